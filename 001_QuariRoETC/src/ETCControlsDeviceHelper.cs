@@ -1,0 +1,219 @@
+using QuariRo.Contracts.DataObjects;
+using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.TestDevice;
+using QuariRo.Datalogic;
+using QuariRo.Device;
+using QuariRo.Utilities.Statics;
+using System;
+using log4net;
+
+namespace QuariRo.ETC
+{
+    /// <summary>
+    /// Helper for <see cref="IControlsDevice"/>.
+    /// </summary>
+    public class ETCControlsDeviceHelper
+    {
+        /// <summary>
+        /// Picks the control set for a connected device. Returns null for unmapped models and only
+        /// logs that, so callers must check for null.
+        /// </summary>
+        public static IControlsDevice GetControlsDevice(IDevice idevice)  
+        {
+            IControlsDevice cd = null;
+            
+            // Profitest-S / Seculife-S
+            if (idevice.DeviceID == DeviceID.SECULIFE_SR)
+            {
+                cd = new ControlsSeculifeSR(true);
+            }
+             // Secutest S5
+            else if (idevice.DeviceID == DeviceID.Secutest_S5)
+                {
+                    cd = new ControlsSecutestS5(true);
+                }
+            // Profitest Master
+            else if (idevice.DeviceID == DeviceID.PROFITEST_M)
+            {
+                // Both Profitest Master variants are given the device's order number. Only this
+                // branch tolerates a missing Ident.
+                cd = new ControlsProfitestM(true, idevice?.Ident?.OrderNummer);
+            }
+            // Profitest204 Master
+            else if (idevice.DeviceID == DeviceID.PROFITEST_204578M)
+            {
+                // Here Ident is dereferenced without a null check.
+                cd = new ControlsProfitestM(true, idevice.Ident.OrderNummer);
+            }
+            // Minitest Standard
+            else if (idevice.DeviceID == DeviceID.MiniTestPro)
+            {
+                cd = new ControlsMiniTestPro(true);
+            }
+            else if (idevice.DeviceID == DeviceID.MINITEST_Master_MHD)
+            {
+                cd = new ControlsMinitestMaster(true);
+            }
+            // Minitest Master
+            else if (idevice.DeviceID == DeviceID.MINITEST_Master_Slave)
+            {
+                cd = new ControlsMinitestMaster(true);
+            }
+            else if (idevice.DeviceID == DeviceID.Secustore)
+            {
+                cd = new ControlsSecuStore(true);
+            }
+            // Secutest PSI / Secutest204
+            else if (idevice.DeviceID == DeviceID.SECUTEST_PSI || idevice.DeviceID == DeviceID.SECUTEST_204578)
+            {
+                cd = new ControlsSecutestPSI(true);
+            }
+            else if (idevice.DeviceID == DeviceID.METRISO_G1000PLUS)
+            {
+                cd = new ControlsMetrisoG1000PLUS(true);
+            }
+            else if (idevice.DeviceID == DeviceID.METRISO_5000DPI)
+            {
+                cd = new ControlsMetriso5000DPI(true);
+            }
+            else if (idevice.DeviceID == DeviceID.METRISO_2000)
+            {
+                cd = new ControlsMetriso2000(true);
+            }
+            else if (idevice.DeviceID == DeviceID.METRISO_3000)
+            {
+                cd = new ControlsMetriso3000(true);
+            }
+
+            if (cd == null)
+            {
+                ILog log = LogManager.GetLogger(typeof(ETCControlsDeviceHelper));
+                log.ErrorFormat("cd=null for {0}", idevice.DeviceID);
+            }
+            
+            return cd;
+        }
+
+        /// <summary>
+        /// Picks the control set by model alone. Unmapped models and both Profitest Master variants
+        /// throw, because those need an order number.
+        /// </summary>
+        public static IControlsDevice GetControlsDevice(DeviceID deviceId)
+        {
+            IControlsDevice cd = null;
+
+            // Profitest-S / Seculife-S
+            if (deviceId == DeviceID.SECULIFE_SR)
+            {
+                cd = new ControlsSeculifeSR(false);
+            }
+            // Secutest S5
+            else if (deviceId == DeviceID.Secutest_S5)
+            {
+                cd = new ControlsSecutestS5(false);
+            }
+            // Profitest204 Pro
+            else if (deviceId == DeviceID.PROFITEST_204578PRO)
+            {
+                // Profitest204 Pro uses the Secutest PSI control set in this overload.
+                cd = new ControlsSecutestPSI(false);
+            }
+
+            // Profitest204
+            else if (deviceId == DeviceID.PROFITEST_204578)
+            {
+                cd = new ControlsProfitest204(false);
+            }
+
+            // Secutest204
+            else if (deviceId == DeviceID.SECUTEST_204578)
+            {
+                cd = new ControlsSecutestPSI(false);
+            }
+            // Profitest Master
+            else if (deviceId == DeviceID.PROFITEST_M)
+            {
+                throw new Exception("Use GetControlsDevice(Enums.DeviceID deviceId, string orderNo) instead");
+            }
+            // Profitest204 Master
+            else if (deviceId == DeviceID.PROFITEST_204578M)
+            {
+                throw new Exception("Use GetControlsDevice(Enums.DeviceID deviceId, string orderNo) instead");
+            }
+            // Minitest Standard
+            else if (deviceId == DeviceID.MiniTestPro)
+            {
+                cd = new ControlsMiniTestPro(false);
+            }
+            // Minitest Master
+            else if (deviceId == DeviceID.MINITEST_Master_MHD)
+            {
+                cd = new ControlsMinitestMaster(false);
+            }
+            else if (deviceId == DeviceID.MINITEST_Master_Slave)
+            {
+                cd = new ControlsMinitestMaster(false);
+            }
+            else if (deviceId == DeviceID.Secustore)
+            {
+                cd = new ControlsSecuStore(false);
+            }
+            // Secutest PSI
+            else if (deviceId == DeviceID.SECUTEST_PSI)
+            {
+                cd = new ControlsSecutestPSI(false);
+            }
+            else if (deviceId == DeviceID.METRISO_G1000PLUS)
+            {
+                cd = new ControlsMetrisoG1000PLUS(false);
+            }
+            else if (deviceId == DeviceID.METRISO_5000DPI)
+            {
+                cd = new ControlsMetriso5000DPI(false);
+            }
+            else if (deviceId == DeviceID.METRISO_2000)
+            {
+                cd = new ControlsMetriso2000(false);
+            }
+            else if (deviceId == DeviceID.METRISO_3000)
+            {
+                cd = new ControlsMetriso3000(false);
+            }
+            else if (deviceId == DeviceID.METRISO_420 || deviceId == DeviceID.METRISO_5200)
+            {
+                cd = new ControlsProfitestPSI(false);
+            }
+
+            if (cd == null)
+            {
+                ILog log = LogManager.GetLogger(typeof(ETCControlsDeviceHelper));
+                log.ErrorFormat("cd=null for {0}", deviceId);
+                throw new Exception(String.Format("Cannot find control device for {0}", deviceId));
+            }
+
+            return cd;
+        }
+
+        /// <summary>
+        /// Order-number overload; returns null for any model other than the two Profitest Master
+        /// variants.
+        /// </summary>
+        public static IControlsDevice GetControlsDevice(DeviceID deviceId, string orderNo)
+        {
+            IControlsDevice cd = null;
+
+            // Profitest Master
+            if (deviceId == DeviceID.PROFITEST_M)
+            {
+                cd = new ControlsProfitestM(false, orderNo);
+            }
+            // Profitest204 Master
+            else if (deviceId == DeviceID.PROFITEST_204578M)
+            {
+                cd = new ControlsProfitestM(false, orderNo);
+            }
+
+            return cd;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+namespace QuariRo.Normen.Properties
+{
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+  internal class Resources {
+    private static global::System.Resources.ResourceManager resourceMan;
+    
+    private static global::System.Globalization.CultureInfo resourceCulture;
+    
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+    internal Resources() {
+    }
+    
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager {
+      get {
+        if (object.ReferenceEquals(resourceMan, null)) {
+          global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("QuariRo.Normen.Properties.Resources", typeof(Resources).Assembly);
+          resourceMan = temp;
+        }
+        return resourceMan;
+      }
+    }
+
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Globalization.CultureInfo Culture {
+      get {
+        return resourceCulture;
+      }
+      set {
+        resourceCulture = value;
+      }
+    }
+    
+    internal static string Alternative {
+      get {
+        return ResourceManager.GetString("Alternative", resourceCulture);
+      }
+    }
+
+    internal static string Difference {
+      get {
+        return ResourceManager.GetString("Difference", resourceCulture);
+      }
+    }
+
+    internal static string Direct {
+      get {
+        return ResourceManager.GetString("Direct", resourceCulture);
+      }
+    }
+
+    internal static string Fix {
+      get {
+        return ResourceManager.GetString("Fix", resourceCulture);
+      }
+    }
+
+    internal static string PC1 {
+      get {
+        return ResourceManager.GetString("PC1", resourceCulture);
+      }
+    }
+
+    internal static string PC2 {
+      get {
+        return ResourceManager.GetString("PC2", resourceCulture);
+      }
+    }
+
+    internal static string Socket {
+      get {
+        return ResourceManager.GetString("Socket", resourceCulture);
+      }
+    }
+  }
+}

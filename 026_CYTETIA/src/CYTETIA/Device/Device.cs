@@ -1,0 +1,215 @@
+using CYTETIA.Device.Properties;
+using QuariRo.Core.Misc;
+using QuariRo.Extentions;
+using log4net;
+using RealBootloader.SetupAPI;
+using System;
+using System.IO.Ports;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using QuariRo.Contracts;
+using QuariRo.Contracts.Device;
+using QuariRo.Contracts.Device.Commands;
+
+namespace CYTETIA.Device {
+  public class Device : HardwareDevice, IDevice {
+    private string launcherVersion;
+    private string flasherVersion;
+    private string fileSystemVersion;
+    private IEmbeddedFileSystem efs;
+    private ILauncher launcher;
+    private IFlasher flasher;
+    private ISystem system;
+    private IDatabase database;
+    private IRegistry registry;
+    private IMeasureEnvironment measureEnvironment;
+    private IIdn idn;
+    private IExecuter commandExecuter;
+    private IDeviceCommunication communication;
+    private SerialPort SERIALPORT;
+    private static readonly ILog LOGGER = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+    public Device( int deviceInstance ) : base( deviceInstance ) {
+      Check.NotNull( this );
+    }
+
+    /// <summary>
+    /// Assumes the hardware id contains at least one '&amp;' after the vendor prefix is removed.
+    /// Otherwise this returns the whole remainder.
+    /// </summary>
+    public string VendorId { get { return this[EnumDeviceProperty.HardwareId].Replace( Resources.FENMETROVendorId, string.Empty ).Split( '&' )[0]; } }
+
+    /// <summary>
+    /// Needs at least three '&amp;'-separated parts, or the index throws.
+    /// </summary>
+    public string ProductId { get { return this[EnumDeviceProperty.HardwareId].Replace( Resources.FENMETROVendorId, string.Empty ).Split( '&' )[2]; } }
+
+    public string FileSystemVersion {
+      get { return this.fileSystemVersion; }
+      // Leading zeros are stripped, so "0012" becomes "12" and "000" becomes empty.
+      private set { this.fileSystemVersion = ( value ?? string.Empty ).TrimStart( '0' ); }
+    }
+
+    public string FlasherVersion {
+      get { return this.flasherVersion; }
+      // TrimStart treats the prefix as a set of characters, not a literal prefix, so any leading
+      // run of those characters is removed.
+      set { this.flasherVersion = ( value ?? string.Empty ).TrimStart( Resources.sVersionPrefix.ToCharArray() ); }
+    }
+
+    public string LauncherVersion {
+      get { return this.launcherVersion; }
+      set { this.launcherVersion = ( value ?? string.Empty ).TrimStart( Resources.LauncherVersionPrefix.ToCharArray() ); }
+    }
+
+    public IIdn IDN {
+      get {
+        // Resolved lazily on first access and cached. The same pattern applies to the service
+        // getters below.
+        return this.idn = this.idn ?? Container.Instance.Resolve<IIdn>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public ISystem System {
+      get {
+        return this.system = this.system ?? Container.Instance.Resolve<ISystem>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IRegistry Registry {
+      get {
+        return this.registry = this.registry ?? Container.Instance.Resolve<IRegistry>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IDatabase Database {
+      get {
+        return this.database = this.database ?? Container.Instance.Resolve<IDatabase>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IMeasureEnvironment MeasureEnvironment {
+      get {
+        return this.measureEnvironment = this.measureEnvironment ?? Container.Instance.Resolve<IMeasureEnvironment>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IExecuter CommandExecuter {
+      get {
+        return this.commandExecuter = this.commandExecuter ?? Container.Instance.Resolve<IExecuter>( new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IEmbeddedFileSystem FileSystem {
+      get {
+        // The version is queried only while blank, so a failed query that stored the default is
+        // never retried. The 5000 timeout bounds the wait.
+        if( string.IsNullOrWhiteSpace( this.FileSystemVersion ) ) {
+          var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestFilesystemVersion, null, 5000 );
+          var resultValue = reply.Result.GetValue<string>();
+          if( reply.IsSuccess ) {
+            // The version is taken from the second non-empty line of the reply. With fewer lines
+            // the default version is used.
+            var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
+            this.FileSystemVersion = split.Length > 1 ? split[1] : Resources.sDefaultVersion;
+          } else {
+            // On failure, any non-blank reply text is itself used as the version.
+            this.FileSystemVersion = string.IsNullOrWhiteSpace( resultValue ) ? Resources.sDefaultVersion : resultValue;
+          }
+        }
+
+        // The version string picks the container registration, and the instance is then cached. A
+        // later change to FileSystemVersion does not replace an already resolved file system.
+        return this.efs = this.efs ?? Container.Instance.Resolve<IEmbeddedFileSystem>( this.FileSystemVersion, new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public ILauncher Lancher {
+      get {
+        if( string.IsNullOrWhiteSpace( this.LauncherVersion ) ) {
+          // Legacy devices are not queried, and their version is built from the interface flags
+          // instead.
+          if( this.HasLegacyBootloaderVersion ) {
+            this.LauncherVersion = string.Format( Resources.sBootLoaderVersionFormat1, this.IsUsbDevice, this.IsSerialInterface );
+          } else {
+            var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestLauncherVersion, null, 5000 );
+            var resultValue = reply.Result.GetValue<string>();
+            if( reply.IsSuccess ) {
+              var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
+              this.LauncherVersion = split.Length > 1 ? split[1] : Resources.sDefaultVersion;
+            } else {
+              this.LauncherVersion = string.IsNullOrWhiteSpace( resultValue ) ? Resources.sDefaultVersion : resultValue;
+            }
+          }
+        }
+
+        return this.launcher = this.launcher ?? Container.Instance.Resolve<ILauncher>( this.LauncherVersion, new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    public IFlasher Flasher {
+      get {
+        if( string.IsNullOrWhiteSpace( this.FlasherVersion ) ) {
+          if( this.HasLegacyBootloaderVersion ) {
+            this.FlasherVersion = string.Format( Resources.sBootLoaderVersionFormat1, this.IsUsbDevice, this.IsSerialInterface );
+          } else {
+            var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestFlasherVersion, null, 5000 );
+            var resultValue = reply.Result.GetValue<string>();
+            if( reply.IsSuccess ) {
+              var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
+              // A success reply with no second line falls back to the formatted bootloader string,
+              // not the default version that the launcher and file system use.
+              this.FlasherVersion = split.Length > 1 ? split[1] : string.Format( Resources.sBootLoaderVersionFormat1, this.IsUsbDevice, this.IsSerialInterface );
+            } else {
+              this.FlasherVersion = string.IsNullOrWhiteSpace( resultValue ) ? Resources.sDefaultVersion : resultValue;
+            }
+          }
+        }
+
+        return this.flasher = this.flasher ?? Container.Instance.Resolve<IFlasher>( this.FlasherVersion, new DependencyParameter<IDevice>( this ) );
+      }
+    }
+
+    private bool HasLegacyBootloaderVersion { get { return this.IDN.Identify[3].Equal( "1.0.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "3" ) || this.IDN.Identify[3].Equal( "1.0.1.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "5" ) || this.IDN.Identify[3].Equal( "1.1.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "10" ); } }
+
+    public IDeviceCommunication Communication { get { return this.communication; } private set { this.communication = value; } }
+
+    public void Initialize() {
+      // Runs only once, so calling it again keeps the existing serial link. Connect and Disconnect
+      // need this to have run first, or Communication is null.
+      if( this.Communication == null ) {
+        // The port name is read from the device id. An id without parentheses yields an empty port
+        // name.
+        this.SERIALPORT = new SerialPort( this.GetPort(), 9600, Parity.Odd, 8, StopBits.One ) {ReadTimeout = InstanceProperties.Default.TimeoutShort};
+        this.Communication = Container.Instance.Resolve<IDeviceCommunication>( "Serial", new DependencyParameter<IDevice>( this.SERIALPORT ) );
+      }
+    }
+
+    public string Port { get { return this.GetPort(); } }
+
+    public void Connect() {
+      this.Communication.Connect();
+      LOGGER.Debug( "Device connected successfully" );
+    }
+
+    public void Disconnect() {
+      this.Communication.Close();
+      LOGGER.Debug( "Device disconnected successfully" );
+    }
+
+    private string GetPort() {
+      var result = string.Empty;
+      var regex = new Regex( @"(?<=\().*(?=\))" );
+      // Without an id there is no port, so an empty string is returned.
+      if( this.ID == null )
+        return result;
+      foreach( Match match in regex.Matches( this.ID ) ) {
+        // Drops the last character inside the parentheses as well as the parentheses. If several
+        // parenthesised groups match, only the last one is kept.
+        result = match.Value.Substring( 0, match.Value.Length - 1 );
+      }
+
+      return result;
+    }
+  }
+}

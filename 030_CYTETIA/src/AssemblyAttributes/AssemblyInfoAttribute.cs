@@ -1,0 +1,9 @@
+namespace AssemblyAttributes
+{
+    internal class AssemblyInfoAttribute : System.Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}

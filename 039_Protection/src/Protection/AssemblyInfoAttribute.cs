@@ -1,0 +1,10 @@
+namespace Protection;
+
+using System;
+
+internal class AssemblyInfoAttribute : Attribute
+{
+    public AssemblyInfoAttribute(string str)
+    {
+    }
+}

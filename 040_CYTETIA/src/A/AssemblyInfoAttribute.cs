@@ -1,0 +1,12 @@
+namespace A
+{
+    using System;
+
+    internal class AssemblyInfoAttribute : Attribute
+    {
+
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+using Infralution.Localization;
+
+namespace QuariRo.Contracts.Converter
+{
+    /// <summary>
+    /// Defines the <see cref="FrequencyEnumConverter" />
+    /// </summary>
+    public class FrequencyEnumConverter : ResourceEnumConverter
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FrequencyEnumConverter"/> class.
+        /// </summary>
+        public FrequencyEnumConverter() : base(typeof(FrequencyEnum), Language_switching.ResourceManager)
+        {
+        }
+    }
+}

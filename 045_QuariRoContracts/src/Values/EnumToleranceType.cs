@@ -1,0 +1,14 @@
+namespace QuariRo.Contracts.Values
+{
+    using System;
+
+    /// <summary>
+    /// Flags, so a tolerance can hold both limits; LowerLimit | UpperLimit is 0x03.
+    /// </summary>
+    [Flags]
+    public enum EnumToleranceType
+    {
+        LowerLimit = 0x01,
+        UpperLimit = 0x02
+    }
+}

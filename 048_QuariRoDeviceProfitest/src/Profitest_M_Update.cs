@@ -1,0 +1,2051 @@
+using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.TestDevice;
+using QuariRo.Dataobjects;
+using QuariRo.Dialogs.BaseForms;
+using QuariRo.Utilities;
+using QuariRo.Utilities.Statics;
+using QuariRo.Device.Profitest.Properties;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Media;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using log4net;
+namespace QuariRo.Device.Profitest
+{
+	public class Profitest_M_Update : Profitest_Master_Update, QuariRo.Device.Update.IUpdateDevice, QuariRo.Contracts.TestDevice.IDevice
+	{
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipKT = QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100;
+
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBL = QuariRo.Contracts.Enums.UpdateChips.BL_Xtra;
+
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBILD = QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100;
+
+		public Profitest_M_Update()
+		{
+			base.AllowVerify = true;
+			this.Initialize();
+		}
+
+		public Profitest_M_Update(QuariRo.Contracts.DelegateThreadFinished delegateThreadFinished) : this()
+		{
+			base.DelegateThreadFinished = delegateThreadFinished;
+		}
+
+		private void Initialize()
+		{
+			Profitest_M_Update.UpdateFilesCount = 10;
+			base.UtilitiesUpdateFile = string.Empty;
+			base.UpdateFile = null;
+			base.VerifyFirmwareVersionFile = QuariRo.Contracts.Enums.Verifys.YES;
+			base.DeviceID = QuariRo.Contracts.Enums.DeviceID.Profitest_M;
+			base.ComPortSettings = new QuariRo.Device.Profitest.ComPortSettings(base.DeviceID, false);
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.ConfigureDevice()
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+
+			try
+			{
+				this.InitializeComPort();
+				this.myFirmware = base.UpdateFile.Header.FirmwareVersion.ToString();
+				StatusBarViewModel.Instance.Set(1, 4, Resources.CONFIGURING_DEVICE);
+				Profitest_M_Update.log.Info("Bootloader verlassen gestartet");
+				Profitest_M_Update.log.Info(string.Format("Bootloader: {0} Bootloader verlassen erfolgreich", this.DeviceID));
+				StatusBarViewModel.Instance.Set(2, 4, Resources.CONFIGURING_DEVICE);
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} konfigurieren gestartet - Status: {1}", this.DeviceID, this.Error));
+				this.ConfigureKopfteil();
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} konfigurieren erfolgreich", this.DeviceID));
+				QuariRo.Device.Update.VersionInfo deviceVersionInfo = new QuariRo.Device.Update.VersionInfo("01.04.00");
+				QuariRo.Device.Update.VersionInfo versionInfo = new QuariRo.Device.Update.VersionInfo(base.UpdateFile.Header.FirmwareVersion.ToString());
+				QuariRo.Device.Update.Upgradables upgradables = new QuariRo.Device.Update.Upgradables();
+				// The order-number change applies only when both order numbers read back as
+				// Profitest-E-Band (underscores turned to hyphens), the package is 01.04.00 or
+				// newer, and the serial is listed as upgradable.
+				if (base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_M && this.myOrderNummer == QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Band.ToString().Replace("_", "-") && this.myInternOrderNummer == QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Band.ToString().Replace("_", "-"))
+				{
+					if (versionInfo.IsGleich(deviceVersionInfo) || versionInfo.IsGrößerAls(deviceVersionInfo))
+					{
+						if (upgradables.Find(this.myOrderNummer, this.myInternOrderNummer, this.Seriennummer))
+						{
+							this.Configurate(MDCommandProfitest.IDN_SET_ORDERNO + " " + QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Plus.ToString().Replace("_", "-"), false);
+							this.Configurate(MDCommandProfitest.IDN_SET_INTERNORDERNO + " " + QuariRo.Contracts.Enums.Bestellnummern.Profitest_E.ToString().Replace("_", "-"), false);
+							base.Ident.OrderNummer = QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Plus.ToString().Replace("_", "-");
+							base.Ident.InternOrderNummer = QuariRo.Contracts.Enums.Bestellnummern.Profitest_E.ToString().Replace("_", "-");
+						}
+					}
+				}
+
+				if (base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_PR_4100 || base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_STE)
+				{
+					// 30 s timeout for the list init and save-all, which the device may take a
+					// long time to answer.
+					base.SerialPort.ReadTimeout = 30000;
+					this.Configurate("AWL:INIT", true);
+					this.Configurate(MDCommandProfitest.CFG_SAVE_ALL, true);
+				}
+				else
+				{
+					this.Configurate(MDCommandProfitest.SYS_GOME_SETTINGS, true);
+				}
+				StatusBarViewModel.Instance.Set(3, 4, Resources.RESTARTING_DEVICE);
+				Profitest_M_Update.log.Info("Gerät resetten gestartet");
+				// After this reset the device restarts with the settings written above.
+				base.SendReset(QuariRo.Contracts.Enums.PlatineID.KopfTeil);
+				Profitest_M_Update.log.Info("Gerät resetten erfolgreich");
+				StatusBarViewModel.Instance.Set(4, 4, Resources.CONFIGURATION_OF_THE_DEVICE_SUCCESSFUL);
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.ConfigureDevice): " + this.ErrorMessage);
+			}
+			finally
+			{
+				// Every interface method closes the port and signals the finished delegate in
+				// finally. Callers rely on Error/ErrorMessage rather than exceptions.
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_ConfigureDevice);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.SetUpdateMode(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 0;
+
+			try
+			{
+				string data = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
+				bool flag;
+				if (bool.TryParse(data, out flag))
+				{
+					// The device's "is bootloader" answer is inverted. A true flag here means it
+					// runs normally and must be reset into the bootloader. An unparseable answer
+					// skips the reset and goes straight to the USB search.
+					flag = !flag;
+					if (flag)
+					{
+						Profitest_M_Update.log.Info("Gerät ist im Normalmodus");
+						Profitest_M_Update.log.Info("Gesendet:" + Profitest_M_Update.GetCommandoForReset(this.myUpdateChipBL));
+						string data2 = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipBL), true, true);
+						Profitest_M_Update.log.Info("Empfangen:" + data2);
+						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
+						this.InitializeComPort();
+						// The reset is written with WriteLine and no reply is read, because the
+						// device drops off the link while restarting.
+						base.SerialPort.WriteLine(MDCommandUpate.UPD_RESET + 1978.ToString(CultureInfo.InvariantCulture));
+						this.CloseComPort();
+						Profitest_M_Update.log.Info("Empfangen: Keine Antwort auf Reset..!!");
+						this.Error = false;
+						Profitest_M_Update.log.Info(Resources.DEVICE_IS_SET_INTO_UPDATE_MODE);
+						// 300 steps of 100 ms give the device about 30 s to re-enumerate before
+						// the USB search below, with progress reported at each step.
+						for (int i = 0; i < 300; i++)
+						{
+							if (progress != null)
+							{
+								progress.Report(new CYTETIA.Core.ProgressInfo(300L, i, Resources.DEVICE_IS_SET_INTO_UPDATE_MODE));
+							}
+							Thread.Sleep(100);
+						}
+						Profitest_M_Update.log.Info(Resources.DEVICE_IS_SET_INTO_UPDATE_MODE);
+					}
+					// Identity is read fresh only for Profitest_M on a package-based update (no
+					// utilities file). ConfigureKopfteil later writes these values back.
+					if (base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_M && this.UtilitiesUpdateFile == string.Empty)
+					{
+						this.GetIdentFromDevice(null);
+					}
+				}
+
+				string vid = Testdevice.GetVID(base.DeviceID);
+				string pid = Testdevice.GetPID(base.DeviceID);
+				// Finds the port by USB VID/PID after the mode change, since the COM port name may
+				// differ. No match throws.
+				string text = Testdevice.SearchUSBDevice(vid, pid);
+				if (text != string.Empty)
+				{
+					base.ComPort = text;
+				}
+				else
+				{
+					throw new Exception(Resources.NO_TEST_INSTRUMENT_CONNECTED);
+				}
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(2L, num, Resources.DEVICE_IN_UPDATE_MODE_FOUND));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.SetUpdateMode): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SetUpdateMode);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.SetNormalMode(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+
+			try
+			{
+				string data = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
+				bool flag;
+				if (bool.TryParse(data, out flag))
+				{
+					if (flag)
+					{
+						Profitest_M_Update.log.Info("Gerät ist im Bootloadermodus");
+						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", Profitest_M_Update.GetCommandoForReset(this.myUpdateChipKT)));
+						string data2 = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipKT), true, true);
+						Profitest_M_Update.log.Info("Empfangen:" + data2);
+						this.InitializeComPort();
+						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
+						base.SerialPort.WriteLine(string.Format("{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
+						this.CloseComPort();
+						Profitest_M_Update.log.Info("Empfangen: Keine Antwort auf Reset..!!");
+						this.Error = false;
+						Profitest_M_Update.log.Info("10 Sekunden warten gestartet");
+						// Fixed 10 s wait for the device to restart in normal mode before the USB
+						// search.
+						Thread.Sleep(10000);
+						Profitest_M_Update.log.Info("10 Sekunden warten beendet");
+					}
+					if (base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_M && this.UtilitiesUpdateFile == string.Empty)
+					{
+						this.GetIdentFromDevice(null);
+					}
+				}
+
+				// Always looks up Profitest_M IDs, whatever base.DeviceID holds.
+				string vid = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				string pid = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				string text = Testdevice.SearchUSBDevice(vid, pid);
+				if (text != string.Empty)
+				{
+					base.ComPort = text;
+				}
+				else
+				{
+					throw new Exception(Resources.NO_TEST_INSTRUMENT_CONNECTED);
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.SetNormalMode): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SetNormalMode);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.UpdateFirmwareLauncher(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 0;
+
+			try
+			{
+				this.InitializeComPort();
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.DELETING_PROGRAM_MEMORY));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER));
+				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Chip löschen erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.PARAMETRIZED_DEVICE));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error.ToString(CultureInfo.InvariantCulture)));
+				// 2081 is passed as the chip number here, not the LAUNCHER enum value used by
+				// ClearChip and the other calls.
+				string text = MDCommandUpate.UPD_BEGIN + 2081.ToString(CultureInfo.InvariantCulture);
+				string text2 = base.SendData(text, true, true);
+				if (!(text2 == "0"))
+				{
+					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} parametrisieren erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.UNLOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen unlock gestartet", this.DeviceID));
+				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen unlock erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.TRANSMITTING_UPDATE_FILE));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Updatefile senden gestartet", this.DeviceID));
+				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER, progress);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} senden erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} FLUSH - GO gestartet", this.DeviceID));
+				text = MDCommandUpate.UPD_GO + 2081.ToString(CultureInfo.InvariantCulture);
+				text2 = base.SendData(text, true, true);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} FLUSH - GO erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen lock gestartet", this.DeviceID));
+				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen lock erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} END gestartet", this.DeviceID));
+				text = MDCommandUpate.UPD_END + 2081.ToString(CultureInfo.InvariantCulture);
+				text2 = base.SendData(text, true, true);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} END erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.CHECKING_DATA));
+				}
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Verify gestartet", this.DeviceID));
+				this.Verify(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER, null);
+				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Verify erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.UpdateFirmwareLAUNCHER): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateLauncherFirmware);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.UpdateFirmwareBootloader(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 8;
+			int num2 = 0;
+
+			try
+			{
+				this.InitializeComPort();
+				string text = base.SendData(MDCommandProfitest.IDN_GET_FIRMWARE_XTRA_BL, true, true);
+				Profitest_M_Update.log.Info("Bootloaderversion: " + text);
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100));
+				this.ClearChip(this.myUpdateChipBL);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.PARAMETRIZED_DEVICE));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error));
+				string text2 = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				string text3 = base.SendData(text2, true, true);
+				if (!(text3 == "0"))
+				{
+					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} parametrisieren erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.UNLOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen unlock gestartet", this.DeviceID));
+				this.LockRegions(false, this.myUpdateChipBL);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen unlock erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.TRANSMITTING_UPDATE_FILE));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Updatefile senden gestartet", this.DeviceID));
+				this.SendUpdateFile(this.myUpdateChipBL, progress);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} senden erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} FLUSH - GO gestartet", this.DeviceID));
+				text2 = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				text3 = base.SendData(text2, true, true);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} FLUSH - GO erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen lock gestartet", this.DeviceID));
+				this.LockRegions(true, this.myUpdateChipBL);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen lock erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} END gestartet", this.DeviceID));
+				text2 = MDCommandUpate.UPD_END + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				text3 = base.SendData(text2, true, true);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} END erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.CHECKING_DATA));
+				}
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Verify gestartet", this.DeviceID));
+				this.Verify(this.myUpdateChipBL, progress);
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Verify erfolgreich", this.DeviceID));
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.UpdateFirmwareBootloader): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwareBootloader);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.UpdateFirmwareKopfteil(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 0;
+
+			try
+			{
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.DELETING_PROGRAM_MEMORY));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100));
+				this.ClearChip(this.myUpdateChipKT);
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.PARAMETRIZED_DEVICE));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error));
+
+				// Order per chip: erase, begin, unlock, write blocks, go, lock, end, then
+				// read-back verify. The begin reply must be "0". Go and end replies are logged but
+				// not checked.
+				string text = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
+				string text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+
+				if (!(text2 == "0"))
+				{
+					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} parametrisieren erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.UNLOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen unlock gestartet", this.DeviceID));
+				this.LockRegions(false, this.myUpdateChipKT);
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen unlock erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.TRANSMITTING_UPDATE_FILE));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Updatefile senden gestartet", this.DeviceID));
+				this.SendUpdateFile(this.myUpdateChipKT, progress);
+
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} senden erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} FLUSH - GO gestartet", this.DeviceID));
+
+				text = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
+				text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} FLUSH - GO erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen lock gestartet", this.DeviceID));
+				this.LockRegions(true, this.myUpdateChipKT);
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen lock erfolgreich", this.DeviceID));
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} END gestartet", this.DeviceID));
+
+				text = MDCommandUpate.UPD_END + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
+				text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} END erfolgreich", this.DeviceID));
+
+				// Verify is optional only for the head board. Other chips always verify.
+				if (base.AllowVerify)
+				{
+					if (progress != null)
+					{
+						progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.CHECKING_DATA));
+					}
+					Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Verify gestartet", this.DeviceID));
+					this.Verify(this.myUpdateChipKT, progress);
+					Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Verify erfolgreich", this.DeviceID));
+				}
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)num, Resources.UPDATE_FOR_THE_HEAD_BOARD_SUCCESSFUL));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.UpdateFirmwareKopfteil): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwareHead);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.UpdateFirmwarePicture(IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 8;
+			int num2 = 0;
+
+			try
+			{
+				this.InitializeComPort();
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen gestartet " + QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100.ToString());
+				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.PARAMETRIZED_DEVICE));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " parametrisieren gestartet - Status: " + this.Error.ToString());
+				// The picture chip uses 1738 in begin, go and end, while erase, lock and verify
+				// use the enum value.
+				string text = MDCommandUpate.UPD_BEGIN + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + text);
+				string text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+
+				if (!(text2 == "0"))
+				{
+					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
+				}
+				Profitest_M_Update.log.Info("Kopfteil " + this.DeviceID.ToString() + " parametrisieren erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.UNLOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen unlock gestartet");
+				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen unlock erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.TRANSMITTING_UPDATE_FILE));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Updatefile senden gestartet");
+				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100, progress);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " senden erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " FLUSH - GO gestartet");
+
+				text = MDCommandUpate.UPD_GO + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + text);
+				text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " FLUSH - GO erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen lock gestartet");
+				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen lock erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " END gestartet");
+
+				text = MDCommandUpate.UPD_END + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + text);
+				text2 = base.SendData(text, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " END erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.CHECKING_DATA));
+				}
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Verify gestartet");
+				this.Verify(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100, progress);
+				Profitest_M_Update.log.Info("Kopfteil " + this.DeviceID.ToString() + " Verify erfolgreich");
+
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo((long)num, (long)num, Resources.UPDATE_FOR_THE_PICTURES_SUCCESSFUL));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.UpdateFirmwarePicture): " + this.ErrorMessage);
+			}
+			finally
+			{
+				this.CloseComPort();
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwarePicture);
+				}
+			}
+		}
+
+		protected virtual void ClearChip(QuariRo.Contracts.Enums.UpdateChips chipID)
+		{
+			string text = MDCommandUpate.UPD_BEGIN + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			string text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			text = MDCommandUpate.UPD_GET_SIZE + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			text2 = Testdevice.RemoveErrorCode(text2);
+			int num = 0;
+			// UPD_GET_SIZE must answer a decimal integer once the error code is removed. It is
+			// sent back in hex, for example 131072 becomes 0x20000.
+			if (!int.TryParse(text2, out num))
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			// Unlocks the whole chip range from 0 to the size the device reports, then erases,
+			// then locks the same range again. Any reply other than "0" aborts the erase.
+			text = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", num);
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			text = MDCommandUpate.UPD_CLEAR + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			text = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", num);
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			text = MDCommandUpate.UPD_END + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+		}
+
+		protected void Verify(QuariRo.Contracts.Enums.UpdateChips chipID, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+		{
+			string text = base.UtilitiesUpdateFile;
+			int startAdresse = this.GetStartAdresse(chipID);
+			int sendeBuffer = this.GetSendeBuffer(chipID);
+			if (base.UpdateFile != null)
+			{
+				QuariRo.Contracts.Enums.DateiID dateiID = this.GetDateiID(chipID);
+				text = base.UpdateFile.Header.GetUpdateFile(dateiID);
+			}
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, text);
+			// When the file cannot be read, Verify silently does nothing. SendUpdateFile throws in
+			// the same case.
+			if (sendInformation.Fehlerfrei)
+			{
+				string text3 = string.Empty;
+				for (int i = 0; i < sendInformation.AnzahlLoops; i++)
+				{
+					int num = 0;
+					Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
+					int num2 = 0;
+					// The last block is shorter when the file size is not a multiple of the
+					// buffer. Example: 25000 bytes at 10204 gives three loops, the last 4592
+					// bytes, if Restzeichen is the remainder.
+					if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+					{
+						num2 = sendInformation.Restzeichen;
+						text3 = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
+					}
+					else
+					{
+						num2 = sendInformation.SendeBuffer;
+						text3 = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
+					}
+					if (progress != null)
+					{
+						progress.Report(new CYTETIA.Core.ProgressInfo((long)sendInformation.AnzahlLoops, (long)i, Resources.CHECKING_DATA));
+					}
+					if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+					{
+						num = sendInformation.Restzeichen;
+					}
+					else
+					{
+						num = sendInformation.SendeBuffer;
+					}
+					byte[] array = new byte[num];
+					for (int j = 0; j < num; j++)
+					{
+						array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+					}
+					string mD5Checksum = this.GetMD5Checksum(array);
+					Profitest_M_Update.log.Info("Gesendet:" + text3);
+					// Expected reply length is the block plus 35 bytes. That covers the status
+					// line, the "$" marker, the 32-character MD5 hex and the newlines. Example: a
+					// 10204-byte block waits for 10239 bytes.
+					byte[] array2 = base.SendDataBin(text3 + "\n", num2 + 35, false, 0);
+					string text4 = FileOperations.ConvertBytesToString(array2);
+					// The first line of the binary reply is the status code. A reply without "\n"
+					// makes IndexOf return -1, and Substring then throws.
+					string text5 = text4.Substring(0, text4.IndexOf("\n"));
+					Profitest_M_Update.log.Info("Empfangen:" + text5);
+					if (!(text5 == "0"))
+					{
+						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+					}
+					// The device's checksum is whatever follows the last "$". The trailing newline
+					// is stripped before it is compared with the lowercase local MD5.
+					string text6 = text4.Substring(text4.LastIndexOf("$") + "$".Length);
+					if (text6.EndsWith("\n"))
+					{
+						text6 = text6.Substring(0, text6.Length - 1);
+					}
+					if (text6 != mD5Checksum)
+					{
+						throw new Exception(Resources.VERIFY_UNSUCCESSFUL);
+					}
+				}
+			}
+		}
+
+		protected void SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips chipID, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+		{
+			Profitest_M_Update.log.Info("Funktionsaufruf \"SendUpdateFileKopfteil()\". ChipID: " + ((int)chipID).ToString());
+			string text = base.UtilitiesUpdateFile;
+			int startAdresse = this.GetStartAdresse(chipID);
+			int sendeBuffer = this.GetSendeBuffer(chipID);
+			if (base.UpdateFile != null)
+			{
+				QuariRo.Contracts.Enums.DateiID dateiID = this.GetDateiID(chipID);
+				text = base.UpdateFile.Header.GetUpdateFile(dateiID);
+			}
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, text);
+			if (!sendInformation.Fehlerfrei)
+			{
+				throw new Exception(Resources.UPDATE_FILE_FOR_THE_HEAD_BOARD_DOES_NOT_EXIST);
+			}
+			string text3 = string.Empty;
+			for (int i = 0; i < sendInformation.AnzahlLoops; i++)
+			{
+                if (progress != null)
+                {
+                    progress.Report(new CYTETIA.Core.ProgressInfo(sendInformation.AnzahlLoops, i ,Resources.TRANSMITTING_UPDATE_FILE));
+                }
+				int num = 0;
+				Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
+				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+				{
+					text3 = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
+				}
+				else
+				{
+					text3 = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
+				}
+				Profitest_M_Update.log.Info("Gesendet:" + text3);
+				string text4 = base.SendData(text3, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text4);
+				// "503" is accepted here as well as "0" for the write announcement. Every other
+				// reply aborts.
+				if (!text4.Equals("503") && !text4.Equals("0"))
+				{
+					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+				}
+				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+				{
+					num = sendInformation.Restzeichen;
+				}
+				else
+				{
+					num = sendInformation.SendeBuffer;
+				}
+				byte[] array = new byte[num];
+				for (int j = 0; j < num; j++)
+				{
+					array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+				}
+				// Block framing is the raw data, then "$" (36), then 32 lowercase hex MD5
+				// characters, then "\n". The device answers "0\n" once it accepts the block.
+				byte[] array2 = new byte[]
+				{
+					36
+				};
+				string mD5Checksum = this.GetMD5Checksum(array);
+				IEnumerable<char> source = mD5Checksum;
+				// The MD5 string is ASCII hex, so a char-to-byte cast encodes it exactly.
+				byte[] array3 = source.Select(c => (byte)c).ToArray<byte>();
+				byte[] bytes = Encoding.Default.GetBytes("\n");
+				byte[] array4 = new byte[array.Length + array2.Length + array3.Length + bytes.Length];
+				Array.Copy(array, 0, array4, 0, array.Length);
+				Array.Copy(array2, 0, array4, array.Length, array2.Length);
+				Array.Copy(array3, 0, array4, array.Length + array2.Length, array3.Length);
+				Array.Copy(bytes, 0, array4, array.Length + array2.Length + array3.Length, bytes.Length);
+				try
+				{
+					Profitest_M_Update.log.Info("Gesendet:" + array4.Length + " Zeichen");
+					text4 = Encoding.ASCII.GetString(base.SendDataBin(array4, '\n'));
+					if (!text4.Equals("0\n"))
+					{
+						Profitest_M_Update.log.Info("Empfangen:" + text4);
+						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+					}
+					Profitest_M_Update.log.Info("Empfangen:" + text4);
+				}
+				catch (Exception ex)
+				{
+					// Rethrows with only the message, so the original exception type and stack are
+					// lost.
+					throw new Exception(ex.Message);
+				}
+			}
+		}
+
+		protected void LockRegions(bool setLockBits, QuariRo.Contracts.Enums.UpdateChips chipID)
+		{
+			// With no utilities file set (package-based update), locking and unlocking are skipped
+			// completely.
+			if (base.UtilitiesUpdateFile == string.Empty)
+			{
+				return;
+			}
+			string text = string.Empty;
+			int startAdresse = this.GetStartAdresse(chipID);
+			// The lock range size comes from the utilities file length. A missing file gives 0,
+			// which yields a zero-length range.
+			int size = this.GetSize(base.UtilitiesUpdateFile);
+			if (setLockBits)
+			{
+				text = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
+			}
+			else
+			{
+				text = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
+			}
+			Profitest_M_Update.log.Info("Gesendet:" + text);
+			string text2 = base.SendData(text, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + text2);
+			if (text2 != "0")
+			{
+				throw new Exception(Resources.FAILURE_WHILE_SETTING_THE_LOCK_BITS);
+			}
+		}
+
+		protected override void ConfigureKopfteil()
+		{
+			// "---" or empty fields get defaults. The internal order number and type copy the
+			// public ones when empty, so the device never receives blank identity fields.
+			if (this.myOrderNummer.Equals("---") || this.myOrderNummer.Equals(""))
+			{
+				this.myOrderNummer = Bestellnummern.Profitest_E.ToString().Replace("_", "-");
+			}
+			if (this.myInternOrderNummer.Equals("---") || this.myInternOrderNummer.Equals(""))
+			{
+				this.myInternOrderNummer = this.myOrderNummer;
+			}
+			if (this.myGeräteTyp.Equals("---") || this.myGeräteTyp.Equals(""))
+			{
+				this.myGeräteTyp = Profitest_Master.GetDeviceType(this.myOrderNummer);
+			}
+			if (this.myInternType.Equals("---") || this.myInternType.Equals(""))
+			{
+				this.myInternType = this.myGeräteTyp;
+			}
+			if (this.myHersteller == "")
+			{
+				this.myHersteller = "QUARIRO";
+			}
+			if (this.mySerienNummer == "")
+			{
+				this.mySerienNummer = "NoNumber";
+			}
+			if (this.myHersteller != "")
+			{
+				this.Configurate(MDCommandProfitest.IDN_SET_MANUFACTURER + this.myHersteller, true);
+			}
+			if (this.mySerienNummer != "")
+			{
+				this.Configurate(MDCommandProfitest.IDN_SET_SERIALNO + this.mySerienNummer, true);
+			}
+			if (this.myFirmware != "")
+			{
+				this.Configurate(MDCommandProfitest.IDN_SET_FIRMWARE + this.myFirmware, true);
+			}
+			this.Configurate(MDCommandProfitest.IDN_SET_INTERNORDERNO + this.myInternOrderNummer, true);
+			this.Configurate(MDCommandProfitest.IDN_SET_INTERNTYPE + this.myInternType, true);
+			this.Configurate(MDCommandProfitest.IDN_SET_ORDERNO + this.myOrderNummer, true);
+			this.Configurate(MDCommandProfitest.IDN_SET_TYPE + this.myGeräteTyp, true);
+			// Sends the PC's local time as HH:mm:ss and yyyy-MM-dd, for example 07:05:09 and
+			// 2024-03-01, zero-padded with "D2"/"D4". Failure here does not abort (false flag).
+			DateTime now = DateTime.Now;
+			string value;
+			string value2;
+			value = string.Concat(new string[]
+			{
+				now.Hour.ToString("D2"),
+				":",
+				now.Minute.ToString("D2"),
+				":",
+				now.Second.ToString("D2")
+			});
+			value2 = now.Year.ToString("D4") + "-" + now.Month.ToString("D2") + "-" + now.Day.ToString("D2");
+			this.Configurate(MDCommandProfitest.SYS_SET_TIME + value, false);
+			this.Configurate(MDCommandProfitest.SYS_SET_DATE + value2, false);
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.ReadLogfile()
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			try
+			{
+				Profitest_M_Update.log.Info("Lesen der Log-Datei gestartet - Status: " + this.Error.ToString());
+				string num = MDCommandProfitest.FS_FILE_READ + "LOG.TXT";
+				string text = base.ReceiveMultilineData(num);
+				if (!string.IsNullOrWhiteSpace(text))
+				{
+					string text2 = Application.StartupPath + RelativeDirectories.Transfer + this.DeviceID.ToString() + RelativeDirectories.TransferTesterReceiveLogfile;
+                    string path = "LOG_" + myOrderNummer + "_" + mySerienNummer + "_" + myFirmware + "_" + FileOperations.GetTimeString() + Extensions.Text;
+					if (!Directory.Exists(text2))
+					{
+						Directory.CreateDirectory(text2);
+					}
+					// The device separates lines with bare CR. These are turned into platform
+					// newlines before saving.
+					File.WriteAllText(text2 + path, text.Replace("\r", Environment.NewLine));
+					Profitest_M_Update.log.Info("LOGFILE nach " + text2 + path + " gespeichert.");
+				}
+				Profitest_M_Update.log.Info("Lesen der Log-Datei erfolgreich");
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+			}
+			finally
+			{
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_ReadLogfile);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.RemoveLogfile()
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			try
+			{
+				Profitest_M_Update.log.Info("Löschen der Log-Datei gestartet - Status: " + this.Error.ToString());
+				string num = MDCommandProfitest.FS_FILE_REMOVE + "LOG.TXT";
+				string text = base.SendData(num, true, true);
+				Profitest_M_Update.log.Info("Löschen der Log-Datei erfolgreich - Status:" + text);
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+			}
+			finally
+			{
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_RemoveLogFile);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.VerifyUpdateDatei(object param)
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			// param must be a string path. Anything else throws InvalidCastException before the
+			// try, and then the finished delegate is never called.
+			string text = (string)param;
+			int num = 2;
+			int num2 = 0;
+			try
+			{
+				Profitest_M_Update.log.Info("Updatedatei prüfen gestartet - Status: " + this.Error.ToString());
+				StatusBarViewModel.Instance.Set(num2++, num, Resources.VERIFYING_UPDATE_FILE);
+				Profitest_M_Update.log.Info("Updatedatei einlesen gestartet");
+				if (File.Exists(text))
+				{
+					base.UpdateFile = QuariRo.Device.Update.UpdateFile.DeserializeBinaryToClass(text);
+				}
+				else
+				{
+					throw new Exception(Resources.FILE_NOT_FOUND);
+				}
+				Profitest_M_Update.log.Info("Updatedatei einlesen erfolgreich (" + QuariRo.Device.Update.UpdateFile.Updatefile + ")");
+				Profitest_M_Update.log.Info("Updatedatei in einzelne Datei splitten gestartet");
+				if (!base.UpdateFile.DecodeUpdateFile())
+				{
+					throw new Exception(Resources.UPDATEFILE_CANNOT_NOT_BE_EXTRACTED);
+				}
+				Profitest_M_Update.log.Info("Updatedatei in einzelne Datei splitten erfolgreich (" + QuariRo.Device.Update.UpdateFile.DirectoryUpdatefiles + ")");
+				Profitest_M_Update.log.Info("Checksumme überprüfen gestartet");
+				if (!base.UpdateFile.CheckChksum())
+				{
+					throw new Exception(Resources.DEFECTIVE_FILE);
+				}
+				Profitest_M_Update.log.Info("Checksumme überprüfen erfolgreich");
+				Profitest_M_Update.log.Info("DeviceID vergleichen gestartet");
+				Profitest_M_Update.log.Info("DeviceID Updatedatei: " + base.UpdateFile.Header.DeviceID.ToString());
+				Profitest_M_Update.log.Info("DeviceID Sicherheitstester: " + this.DeviceID.ToString());
+				if (base.UpdateFile.Header.DeviceID != base.DeviceID)
+				{
+					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
+				}
+				Profitest_M_Update.log.Info("DeviceID vergleichen erfolgreich");
+				// Both normal- and update-mode IDs are looked up for Profitest_M, so the package
+				// must carry the same VID/PID for both modes.
+				string vid = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				string vid2 = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				bool flag = base.UpdateFile.Header.VIDNormal == vid;
+				Profitest_M_Update.log.Info("VendorID vergleichen gestartet");
+				Profitest_M_Update.log.Info("VendorID Normalmodus Firmwaredatei: " + base.UpdateFile.Header.VIDNormal);
+				Profitest_M_Update.log.Info("VendorID Updatemodus Firmwaredatei: " + base.UpdateFile.Header.VIDUpdate);
+				Profitest_M_Update.log.Info("VendorID Normalmodus Sicherheitstester: " + vid);
+				Profitest_M_Update.log.Info("VendorID Updatemodus Sicherheitstester: " + vid2);
+				if (!flag || !(base.UpdateFile.Header.VIDUpdate == vid2))
+				{
+					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
+				}
+				Profitest_M_Update.log.Info("VendorID vergleichen erfolgreich");
+				string pid = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				string pid2 = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				Profitest_M_Update.log.Info("ProductID vergleichen gestartet");
+				Profitest_M_Update.log.Info("ProductID Normalmodus Firmwaredatei: " + base.UpdateFile.Header.PIDNormal);
+				Profitest_M_Update.log.Info("ProductID Updatemodus Firmwaredatei: " + base.UpdateFile.Header.PIDUpdate);
+				Profitest_M_Update.log.Info("ProductID Normalmodus Sicherheitstester: " + pid);
+				Profitest_M_Update.log.Info("ProductID Updatemodus Sicherheitstester: " + pid2);
+				if (!(base.UpdateFile.Header.PIDNormal == pid) || !(base.UpdateFile.Header.PIDUpdate == pid2))
+				{
+					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
+				}
+				Profitest_M_Update.log.Info("ProductID vergleichen erfolgreich");
+				StatusBarViewModel.Instance.Set(num2, num, Resources.FINISHED_VERIFYING_THE_UPDATE_FILE);
+				Profitest_M_Update.log.Info("Updatedatei prüfen erfolgreich");
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+			}
+			finally
+			{
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_VerifyUpdateFile);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.ReadDataFromFlash()
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			try
+			{
+				Profitest_M_Update.log.Info("Daten aus SP sichern");
+				Profitest_M_Update.log.Info("Entfällt beim Profitest XTRA");
+				Profitest_M_Update.log.Info("Daten aus SPI sichern erfolgreich");
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message;
+				Profitest_M_Update.log.Error(ex);
+				Profitest_M_Update.log.Error("Fehler in Funktion (IUpdateDevice.ReadDataFromFlash): " + this.ErrorMessage);
+			}
+			finally
+			{
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SP_SICHERN);
+				}
+			}
+		}
+
+		void QuariRo.Device.Update.IUpdateDevice.VerifyKompabilität()
+		{
+			this.Error = false;
+			this.ErrorMessage = "NoError";
+			int num = 1;
+			int num2 = 0;
+			try
+			{
+				Profitest_M_Update.log.Info("Kompatibilität überprüfen gestartet - Status: " + this.Error.ToString());
+				StatusBarViewModel.Instance.Set(num2, num, Resources.VERIFYING_COMPATIBILITY);
+				Profitest_M_Update.log.Info("Sleep 500 gestartet");
+				Thread.Sleep(500);
+				Profitest_M_Update.log.Info("Kompatibilität überprüfen erfolgreich");
+			}
+			catch (Exception ex)
+			{
+				this.Error = true;
+				this.ErrorMessage = ex.Message.ToString();
+			}
+			finally
+			{
+				if (base.DelegateThreadFinished != null)
+				{
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_Kompatibilität);
+				}
+			}
+		}
+
+		protected QuariRo.Contracts.Enums.UpdateChips GetUpdateChipID(QuariRo.Contracts.Enums.PlatineID platineID)
+		{
+			// -1 marks a board without a matching chip. Callers must check for it before using the
+			// value as a command argument.
+			QuariRo.Contracts.Enums.UpdateChips result = (QuariRo.Contracts.Enums.UpdateChips)(-1);
+			if (platineID == QuariRo.Contracts.Enums.PlatineID.MessTeil_PR4100)
+			{
+				result = QuariRo.Contracts.Enums.UpdateChips.BL_Xtra;
+			}
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.KopfTeil)
+			{
+				result = QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100;
+			}
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.LauncherXtra)
+			{
+				result = QuariRo.Contracts.Enums.UpdateChips.LAUNCHER;
+			}
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.SteuerTeil_STE || platineID == QuariRo.Contracts.Enums.PlatineID.TransformatorBoard)
+			{
+				result = QuariRo.Contracts.Enums.UpdateChips.GAV_KT;
+			}
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.BildTeil_FUE_PR4100)
+			{
+				result = QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100;
+			}
+			return result;
+		}
+
+		protected int GetStartAdresse(QuariRo.Contracts.Enums.UpdateChips chipID)
+		{
+			int result = 0;
+			switch (chipID)
+			{
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS1:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS3:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.Pim_PR4100:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			{
+				result = 0;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GAV_KT:
+			{
+				result = 0;
+				break;
+			}
+			}
+			return result;
+		}
+
+		protected int GetSendeBuffer(QuariRo.Contracts.Enums.UpdateChips chipID)
+		{
+			// 10204-byte blocks for all listed chips, 1024 for the GIG flash transfer, 256
+			// otherwise. Changing these changes the read length in Verify (+35 bytes).
+			int result = 256;
+			switch (chipID)
+			{
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS1:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS3:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.Pim_PR4100:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GAV_KT:
+			{
+				result = 10204;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.FLASH_FROM_CONTROL_TO_GIG:
+			{
+				result = 1024;
+				break;
+			}
+			default:
+			{
+				result = 256;
+				break;
+			}
+			}
+			return result;
+		}
+
+		protected QuariRo.Contracts.Enums.DateiID GetDateiID(QuariRo.Contracts.Enums.UpdateChips chipID)
+		{
+			// Chips not listed fall back to GIG_KT. GAV_KT deliberately reads the head-board file.
+			QuariRo.Contracts.Enums.DateiID result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
+			switch (chipID)
+			{
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS1:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.LAUNCHER_BIS3:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.BootloaderXtra;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.KopfTeil_PR4100;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.BildTeil_FUE_PR4100;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.Pim_PR4100:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.Pim_PR4100;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.MessTeil_PR4100;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GAV_KT:
+			{
+				result = QuariRo.Contracts.Enums.DateiID.KopfTeil_PR4100;
+				break;
+			}
+			}
+			return result;
+		}
+
+		protected int GetSize(string file)
+		{
+			int num = 0;
+			if (!File.Exists(file))
+			{
+				return num;
+			}
+			return FileOperations.LoadBinaryFile(file).Length;
+		}
+
+		public static string GetCommandoForReset(QuariRo.Contracts.Enums.UpdateChips updateChip)
+		{
+			string result = string.Empty;
+			// Chips other than the three listed return an empty string, which sends a bare
+			// command.
+			switch (updateChip)
+			{
+			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			{
+				result = MDCommandUpate.UPD_BOOTLOADER_START + "RLBTLDR.BIN";
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			{
+				result = MDCommandUpate.UPD_BOOTLOADER_STOPP + "PTM_KT.BIN";
+				break;
+			}
+			case QuariRo.Contracts.Enums.UpdateChips.GAV_KT:
+			{
+				result = MDCommandUpate.UPD_BOOTLOADER_STOPP + "GIG_KT.BIN";
+				break;
+			}
+			}
+			return result;
+		}
+
+		protected string GetMD5Checksum(byte[] data)
+		{
+			// MD5 here checks transfer integrity only. The hex is lowercased because the device's
+			// reply is compared as an exact string.
+			byte[] array = new MD5CryptoServiceProvider().ComputeHash(data);
+			StringBuilder stringBuilder = new StringBuilder();
+			byte[] array2 = array;
+			for (int i = 0; i < array2.Length; i++)
+			{
+				byte b = array2[i];
+				stringBuilder.AppendFormat("{0:X2}", b);
+			}
+			return stringBuilder.ToString().ToLower();
+		}
+
+		protected override void LockRegionsInFlash(bool setLockBits, QuariRo.Contracts.Enums.PlatineID platine)
+		{
+			int num = 2;
+			int num2 = 16;
+			string value = string.Empty;
+			string text = string.Empty;
+			string text2 = string.Empty;
+			if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
+			{
+				// The launcher and Pim boards take text commands ending in "\n". Other boards take
+				// the short W…# form. The wait-state word must be written before any lock bits
+				// change.
+				text2 = "UPD:MT:WRITE_WORD ffffff70 00340100\n";
+			}
+			else
+			{
+				text2 = "Wffffff70,00340100#";
+			}
+			Profitest_M_Update.log.Info("Gesendet:" + text2 + " //FlashWaitState (ohne dem kann man keine Lockbits setzen/nicht setzen)");
+			string text3 = base.SendData(text2, false, true);
+			if (!(text3 == "0"))
+			{
+				MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+			}
+			Profitest_M_Update.log.Info("Empfangen:" + text3);
+			if (setLockBits)
+			{
+				if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
+				{
+					value = "02\n";
+				}
+				else
+				{
+					value = "02#";
+				}
+			}
+			else if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
+			{
+				value = "04\n";
+			}
+			else
+			{
+				value = "04#";
+			}
+			for (int i = 0; i < num; i++)
+			{
+				text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, i, (int)platine);
+				Profitest_M_Update.log.Info("Gesendet:" + text2);
+				text3 = base.SendData(text2, false, true);
+				if (!text3.Equals("0"))
+				{
+					MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+					Profitest_M_Update.log.Info("Empfangen:" + text3);
+					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+				}
+				Profitest_M_Update.log.Info("Empfangen:" + text3);
+				if (i == 0)
+				{
+					if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
+					{
+						text = "UPD:MT:WRITE_WORD FFFFFF64 5A";
+					}
+					else
+					{
+						text = "Wffffff64,5A";
+					}
+				}
+				else if (i == 1 && (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim))
+				{
+					text = "UPD:MT:WRITE_WORD FFFFFF74 5A";
+				}
+				else
+				{
+					text = "Wffffff74,5A";
+				}
+				for (int j = 0; j < num2; j++)
+				{
+					if (!this.IsFlashReady(2000, (int)platine, i))
+					{
+						throw new Exception("Update Modus meldet \"nicht bereit\". Flash ist nicht wieder bereit.");
+					}
+					// Each of 16 regions starts at page j*64+1 (64 pages per region), written as 4
+					// hex digits. Example: region 2 gives 0081.
+					int num3 = j * 64 + 1;
+					text2 = text + string.Format("{0:X4}", num3) + value;
+					Profitest_M_Update.log.Info(string.Concat(new string[]
+					{
+						"---------------EFC",
+						i.ToString(),
+						" Region: ",
+						j.ToString(),
+						" Page: ",
+						string.Format("{0:X4}", num3),
+						"---------------"
+					}));
+					Profitest_M_Update.log.Info("Gesendet:" + text2);
+					text3 = base.SendData(text2, false, true);
+					if (!(text3 == "0"))
+					{
+						MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+					}
+					Profitest_M_Update.log.Info("Empfangen:" + text3);
+					// Progress runs across both EFCs: 2×16 = 32 steps.
+					StatusBarViewModel.Instance.Set(j + i * num2, num2 * num, Resources.UNLOCK_THE_LOCKBITS);
+				}
+			}
+		}
+
+        protected override void SendMonitor(QuariRo.Contracts.Enums.PlatineID platine, int startadresse, string file, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+		{
+			Profitest_M_Update.log.Info("Monitordatei einlesen gestartet (" + file + ")");
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(256, startadresse, file);
+			Profitest_M_Update.log.Info("Monitordatei einlesen fehlerfrei: " + sendInformation.Fehlerfrei.ToString());
+			if (!sendInformation.Fehlerfrei)
+			{
+				throw new Exception(Resources.MONITOR_FILE_DOES_NOT_EXIST);
+			}
+			Profitest_M_Update.log.Info("Anzahl Loops: " + sendInformation.AnzahlLoops);
+			Profitest_M_Update.log.Info("Bytes: " + sendInformation.BytesOfFile.ToString());
+			string text = string.Empty;
+			for(int i = 0; i < sendInformation.AnzahlLoops; i++)
+			{
+				Profitest_M_Update.log.Info("-------------------(" + (i + 1).ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
+				// Monitor blocks use a 256-byte buffer. Each block goes out as a send command with
+				// an address, then raw bytes, and each part must be answered "0".
+				int num = i * sendInformation.SendeBuffer + sendInformation.Startadresse;
+				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+				{
+					text = QuariRo.Device.Update.UpdateFunc.GetCommandSend(num, sendInformation.Restzeichen, (int)platine);
+				}
+				else
+				{
+					text = QuariRo.Device.Update.UpdateFunc.GetCommandSend(num, sendInformation.SendeBuffer, (int)platine);
+				}
+				if (progress != null)
+				{
+					progress.Report(new CYTETIA.Core.ProgressInfo((long)sendInformation.AnzahlLoops, (long)i, Resources.TRANSMITTING_MONITOR_FILE));
+				}
+				Profitest_M_Update.log.Info("Gesendet:" + text);
+				string text2 = base.SendData(text, false, true);
+				if (text2 != "0")
+				{
+					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + text2);
+					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+				}
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				Profitest_M_Update.log.Info("Gesendet:Binäre Daten");
+				byte[] array;
+				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+				{
+					array = new byte[sendInformation.Restzeichen];
+					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, array, 0, sendInformation.Restzeichen);
+				}
+				else
+				{
+					array = new byte[sendInformation.SendeBuffer];
+					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, array, 0, sendInformation.SendeBuffer);
+				}
+				base.SerialPort.Write(array, 0, array.Length);
+				text2 = base.SerialPort.ReadLine();
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				if (text2 != "0")
+				{
+					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + text2);
+					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+				}
+			}
+		}
+
+		protected override void SendUpdateFileMessteil(QuariRo.Contracts.Enums.PlatineID platine, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+		{
+			string text = base.UtilitiesUpdateFile;
+			if (base.UtilitiesUpdateFile == string.Empty)
+			{
+				// Without a utilities file, the measure-board image is taken from the update
+				// package.
+				text = base.UpdateFile.Header.GetUpdateFile(QuariRo.Contracts.Enums.DateiID.MessTeil);
+			}
+			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen gestartet (" + text + ")");
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(256, 2102272, text);
+			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen erfolgreich");
+			string text2 = string.Empty;
+			string text3 = "0";
+			string text4 = string.Empty;
+			if (sendInformation.Fehlerfrei)
+			{
+				text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 0, (int)platine);
+				Profitest_M_Update.log.Info("Gesendet:" + text2 + "  //EFC0 ausgewählen");
+				text3 = base.SendData(text2, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text3);
+				if (text3 != "0")
+				{
+					MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+				}
+				for (int i = 0; i < sendInformation.AnzahlLoops; i++)
+				{
+					// Read-back address for this block. It uses a fixed base of 1048576 plus the
+					// block offset, not sendInformation.Startadresse (2102272). Example: block 3
+					// at 256 bytes reads from 1048576 + 768 = 1049344.
+					int num2 = i * sendInformation.SendeBuffer + 1048576;
+					int num3 = 0;
+					bool flag = false;
+					bool flag2 = true;
+					// Stays on this block while a step asked for a retry (flag) or the read-back
+					// did not match (flag2 false). Either case reinitialises the metering unit at
+					// the top of the next pass.
+					do
+					{
+						try
+						{
+							if (flag || !flag2)
+							{
+								this.ReInitializeMeteringUnitUpdate(platine, i, progress);
+								flag = false;
+							}
+							Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
+							// Block 1024 is the first block past the first 1024 pages. Here the
+							// write target switches to EFC1, before the block's send command goes
+							// out.
+							if (i == 1024)
+							{
+								text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 1, (int)platine);
+								Profitest_M_Update.log.Info("Gesendet:" + text2 + "  //EFC1 auswählen");
+								text3 = base.SendData(text2, false, true);
+								Profitest_M_Update.log.Info("Empfangen:" + text3);
+								if (text3 != "0")
+								{
+									Profitest_M_Update.log.Error(text3);
+									Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+									flag = true;
+									continue;
+								}
+							}
+							if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+							{
+								// Every block is sent with the same Startadresse. Only the page
+								// write at 1704 and the read-back at 1615 differ per block.
+								text4 = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.Restzeichen, (int)platine);
+							}
+							else
+							{
+								text4 = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.SendeBuffer, (int)platine);
+							}
+							if (progress != null)
+							{
+								progress.Report(new CYTETIA.Core.ProgressInfo((long)sendInformation.AnzahlLoops, (long)i, Resources.TRANSMITTING_FIRMWARE_FOR_THE_MEASURE_BOARD));
+							}
+							Profitest_M_Update.log.Info("Gesendet:" + text4);
+							text3 = base.SendData(text4, false, true);
+							Profitest_M_Update.log.Info("Empfangen:" + text3);
+							if (text3 != "0")
+							{
+								Profitest_M_Update.log.Error(text3);
+								Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+								flag = true;
+							}
+							else
+							{
+								num3++;
+								int num4;
+								if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
+								{
+									num4 = sendInformation.Restzeichen;
+								}
+								else
+								{
+									num4 = sendInformation.SendeBuffer;
+								}
+								byte[] array = new byte[num4];
+								for (int j = 0; j < num4; j++)
+								{
+									array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+								}
+								Profitest_M_Update.log.Info("Gesendet:" + num4 + " Zeichen");
+								base.SerialPort.Write(array, 0, array.Length);
+								Profitest_M_Update.log.Info("try to read result from port: 1st");
+								// One timed-out ReadLine is forgiven with a second read. A second
+								// timeout goes to the outer catch, which counts as a retry.
+								try
+								{
+									text3 = base.SerialPort.ReadLine();
+								}
+								catch (TimeoutException arg)
+								{
+									Profitest_M_Update.log.ErrorFormat("reading failed try again: {0}", arg);
+									Profitest_M_Update.log.Info("try to read result from port: 2nd");
+									text3 = base.SerialPort.ReadLine();
+								}
+								Profitest_M_Update.log.Info("Empfangen:" + text3);
+								if (text3 != "0")
+								{
+									Profitest_M_Update.log.Error(text3);
+									Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+									flag = true;
+								}
+								else
+								{
+									Profitest_M_Update.log.Info("Empfangen:" + text3 + " - Binäre Daten erfolgreich gesendet. V:" + num3.ToString(CultureInfo.InvariantCulture));
+									// The page index wraps at 1024, so EFC1 pages count from zero
+									// again. Example: block 1030 writes page 6 in EFC1.
+									text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102528, i % 1024, (int)platine);
+									Profitest_M_Update.log.Info("Gesendet:" + text2);
+									text3 = base.SendData(text2, false, true);
+									Profitest_M_Update.log.Info("Empfangen:" + text3);
+									if (text3 != "0")
+									{
+										Profitest_M_Update.log.Error(text3);
+										Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+										flag = true;
+									}
+									else
+									{
+										text2 = QuariRo.Device.Update.UpdateFunc.GetCommandGo((int)platine);
+										Profitest_M_Update.log.Info("Gesendet:" + text2);
+										text3 = base.SendData(text2, false, true);
+										Profitest_M_Update.log.Info("Empfangen:" + text3);
+										if (text3 != "0")
+										{
+											Profitest_M_Update.log.Error(text3);
+											Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+											flag = true;
+										}
+										else
+										{
+											int efc;
+											if (i < 1024)
+											{
+												efc = 0;
+											}
+											else
+											{
+												efc = 1;
+											}
+											if (!this.IsFlashReady(2000, (int)platine, efc))
+											{
+												throw new Exception(Resources.A_MEMORY_ELEMENT_DOES_NOT_RESPOND);
+											}
+											// num3 counts successful binary sends of this block. A
+											// fourth successful send still ends in
+											// VERIFY_UNSUCCESSFUL, which bounds verify retries.
+											// The catch below rethrows on the same count.
+											if (num3 > 3)
+											{
+												throw new Exception(Resources.VERIFY_UNSUCCESSFUL);
+											}
+											flag2 = this.VerifyData(num2, num4, array, (int)platine);
+										}
+									}
+								}
+							}
+						}
+						catch (Exception ex)
+						{
+							// Up to three successful sends, any exception here is logged and the
+							// block is retried after 2 s. After that the exception is rethrown
+							// with "throw ex", which resets its stack trace.
+							if (num3 > 3)
+							{
+								throw ex;
+							}
+							Profitest_M_Update.log.ErrorFormat("SendUpdateFileMessteil exception -> {0}", ex);
+							Profitest_M_Update.log.Info("Vorgang wird wiederholt");
+							Thread.Sleep(2000);
+							flag = true;
+						}
+					}
+					while (flag || !flag2);
+				}
+				return;
+			}
+			Profitest_M_Update.log.Error("Probleme mit der Updatedatei: " + text);
+			throw new Exception(QuariRo.Device.Profitest.Properties.Resources.UPDATE_FILE_FOR_THE_MEASURE_BOARD_DOES_NOT_EXIST);
+		}
+
+        /// <summary>
+        /// Endless retry loop: it repeats the whole sequence (update mode, unlock, monitor file,
+        /// EFC select) until one pass throws nothing. No attempt limit exists, so a device that
+        /// never answers keeps this method busy for good, beeping on every pass.
+        /// </summary>
+        private void ReInitializeMeteringUnitUpdate(QuariRo.Contracts.Enums.PlatineID platine, int i, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+        {
+            string receivedData;
+            string command;
+            bool boolDoIt = false;
+
+            do
+            {
+                try
+                {
+                    Profitest_M_Update.log.Error("Fehler aufgetreten. Gerät wird neu für das Update initialisiert");
+                    SystemSounds.Beep.Play();
+                    boolDoIt = false;
+                    int nStep = 0;
+                    SetMeteringUnitIntoUpdateMode(nStep++, 7, progress);
+                    UnlockMeteringUnit(nStep++, 7, null);
+                    SendMonitorFileToMeteringUnit(nStep, 7, progress);
+                    if (i >= 1024)
+                    {
+                        command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 1, (int)platine);
+                        Profitest_M_Update.log.Info("Gesendet:" + command + "  //EFC1 auswählen");
+                        receivedData = this.SendData(command, false, true);
+                        Profitest_M_Update.log.Info("Empfangen:" + receivedData);
+                        if (receivedData != "0")
+                            throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+                    }
+                    else
+                    {
+                        command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 0, (int)platine);
+                        Profitest_M_Update.log.Info("Gesendet:" + command + "  //EFC0 ausgewählen");
+                        receivedData = this.SendData(command, false, true);
+                        Profitest_M_Update.log.Info("Empfangen:" + receivedData);
+                        if (receivedData != "0")
+                            throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Profitest_M_Update.log.ErrorFormat("ReInitializeMeteringUnitUpdate exception: {0}", ex);
+                    boolDoIt = true;
+                }
+            } while (boolDoIt == true);
+        }
+
+		protected override bool IsFlashReady(int timeoutFlash, int platine, int efc)
+		{
+			string text = "";
+			int tickCount = Environment.TickCount;
+			int readTimeOut = this.ComPortSettings.ReadTimeOut;
+			int num = 0;
+			if (this.SerialPort != null)
+			{
+				this.SerialPort.DiscardInBuffer();
+				this.SerialPort.DiscardOutBuffer();
+			}
+			// The settings read timeout is raised while polling and restored after the loop. An
+			// exception inside the loop skips the restore.
+			this.ComPortSettings.ReadTimeOut = 10000;
+			// Polls until the reply contains "0x01" or timeoutFlash ms pass, whichever comes
+			// first. TickCount subtraction stays correct across the int wraparound. At least one
+			// query is always sent unless timeoutFlash is 0 or less.
+			while (Environment.TickCount - tickCount < timeoutFlash && !text.Contains("0x01"))
+			{
+				num++;
+				string text2 = QuariRo.Device.Update.UpdateFunc.GetCommandCheckFlashReady(platine, efc);
+				Profitest_M_Update.log.Info(string.Concat(new object[]
+				{
+					"Gesendet:",
+					text2,
+					" (",
+					num,
+					"ter Versuch)"
+				}));
+				text = this.SendData(text2, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + text);
+			}
+			this.ComPortSettings.ReadTimeOut = readTimeOut;
+			// A failed poll send may have set Error. It is cleared so that only the "0x01" check
+			// below decides the outcome.
+			if (this.Error)
+			{
+				this.Error = false;
+				this.ErrorMessage = "";
+			}
+			if (this.SerialPort != null)
+			{
+				this.SerialPort.DiscardInBuffer();
+				this.SerialPort.DiscardOutBuffer();
+			}
+			if (!text.Contains("0x01"))
+			{
+				string text3 = text.Replace("\n", "<LF>").Replace("\r", "<CR>");
+				Profitest_M_Update.log.Info("Gesendet: IsFlashReady start: " + QuariRo.Device.Update.UpdateFunc.GetCommandCheckFlashReady(platine, efc));
+				Profitest_M_Update.log.Info("Empfangen:" + text3);
+				Profitest_M_Update.log.Error("Flash not ready.");
+				throw new Exception(Resources.A_MEMORY_ELEMENT_DOES_NOT_RESPOND);
+			}
+			return true;
+		}
+
+		protected override bool VerifyData(int readadress, int size, byte[] gesendeteZeichen, int platine)
+		{
+			// VerifyData opens the port itself and writes the read command raw, with no line
+			// ending added, and without going through SendData.
+			this.InitializeComPort();
+			string text = QuariRo.Device.Update.UpdateFunc.GetCommandReadFile(readadress, size, platine);
+			this.SerialPort.Write(text);
+			Profitest_M_Update.log.Info("Gesendet:Verify start: " + text);
+			int readTimeout = this.SerialPort.ReadTimeout;
+			this.SerialPort.ReadTimeout = 2000;
+			bool result;
+			byte[] array;
+			int num;
+			int num2;
+			try
+			{
+				array = new byte[size];
+				num = 0;
+                // SerialPort.Read may return fewer bytes than asked, so it loops until size bytes
+                // are in. A timeout (2 s) throws to the catch, which reports failure.
+                while (num < size)
+                {
+                    Int32 readBytes = this.SerialPort.Read(array, num, size - num);
+                    num += readBytes;
+                }
+				Profitest_M_Update.log.Info("Empfangen:" + array.Length + " Zeichen");
+			}
+			catch (Exception ex)
+			{
+				Profitest_M_Update.log.Error(ex);
+				this.SerialPort.ReadTimeout = readTimeout;
+				result = false;
+				return result;
+			}
+			// Assumes gesendeteZeichen holds at least size bytes. Returning false here skips
+			// restoring ReadTimeout, so the 2 s timeout stays on the port.
+			for (num2 = 0; num2 < size; num2++)
+			{
+				if (gesendeteZeichen[num2] != array[num2])
+				{
+					return false;
+				}
+			}
+			Profitest_M_Update.log.Info("Verify erfolgreich");
+			this.SerialPort.ReadTimeout = readTimeout;
+			return true;
+		}
+
+		protected override void SetNormalModeForMessteil()
+		{
+			// Normal-mode commands for the launcher board are used whatever the measure board is.
+			// Each one must be answered "0".
+			ArrayList commandsInNormalModeSetzen = QuariRo.Device.Update.UpdateFunc.GetCommandsInNormalModeSetzen(QuariRo.Contracts.Enums.PlatineID.LauncherBoard);
+			this.InitializeComPort();
+			foreach (string text in commandsInNormalModeSetzen)
+			{
+				Profitest_M_Update.log.Info("Gesendet:" + text);
+				this.SerialPort.WriteLine(text);
+				string text2 = this.SerialPort.ReadLine();
+				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				if (!text2.Equals("0"))
+				{
+					throw new Exception(Resources.MEASURE_BOARD_COULDNT_BE_SET_INTO_NORMAL_MODE);
+				}
+			}
+		}
+
+		private static readonly ILog log = LogManager.GetLogger(typeof(Profitest_M_Update));
+
+		public static int UpdateFilesCount = 10;
+	}
+}

@@ -1,0 +1,374 @@
+using QuariRo.Contracts.Enums;
+using QuariRo.Device.Update.Properties;
+using QuariRo.Utilities;
+using log4net;
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using QuariRo.Utilities.Statics;
+using System.Windows.Forms;
+namespace QuariRo.Device.Update
+{
+  [Serializable()]
+  public class UpdateFile:ICloneable
+  {
+    private UpdateHeader myUpdateHeader;
+    public static string Updatefile;
+    public static string DirectoryUpdatefiles;
+
+    #region log4net
+    private static readonly ILog log = LogManager.GetLogger(typeof(UpdateFile));
+    #endregion
+
+    private byte[][] myFilesBA;
+
+    public UpdateHeader Header
+    {
+      get { return this.myUpdateHeader; }
+      set { this.myUpdateHeader = value; }
+    }
+
+    public UpdateFile(UpdateHeader updateHeader)
+    {
+      this.myUpdateHeader = updateHeader;
+      this.myFilesBA = new byte[this.myUpdateHeader.AnzahlDateien][];
+    }
+
+    /// <summary>
+    /// Prüft ob alle Datein die in der Update Datei verschickt wurden richtig empfangen wurden (Chksum stimmt überein).
+    /// </summary>
+    /// <returns>True wenn die .upd richtig empfangen wurde, False wenn nicht.</returns>
+    public bool CheckChksum()
+    {
+      CRCTool myCRCTool = new CRCTool(CRCTool.CRCCode.CRC_16);
+
+      for (int i = 0; i < Header.AnzahlDateien; i++)
+      {
+        if (Header.DateiInfo[i].Checksum != (ushort)myCRCTool.crcbitbybit(myFilesBA[i]))
+        {
+          return false;
+        }
+      }
+
+      return true;
+    }
+
+    public bool EncodeUpdateFile(string filename)
+    {
+      // String Filename ist der Pfad zur Datei
+      string pathMit_Filename_NoExtension = filename;
+
+      if ((Header.DeviceID != DeviceID.METRAISO5000_INSULATION ) &&
+          (Header.DeviceID != DeviceID.METRAISO3000_INSULATION ) &&
+          (Header.DeviceID != DeviceID.METRAISO1000PLUS_INSULATION))
+      {
+        pathMit_Filename_NoExtension = filename.Substring(0, filename.LastIndexOf('.')) + "_" +
+                                       Header.FirmwareVersion.ToString() + Extensions.Binär;
+      }
+
+      CRCTool myCRCTool = new CRCTool(CRCTool.CRCCode.CRC_16);
+
+      for (int i = 0; i < Header.AnzahlDateien; i++)
+      {
+        log.DebugFormat("i={0}", i);
+        log.DebugFormat("Checksum={0}", Header.DateiInfo[i].Checksum);
+        log.DebugFormat("DateiID={0}", Header.DateiInfo[i].DateiID);
+        log.DebugFormat("Length={0}", Header.DateiInfo[i].Length);
+        log.DebugFormat("Pfad={0}", Header.DateiInfo[i].Pfad);
+        log.DebugFormat("Softwareversion={0}", Header.DateiInfo[i].Softwareversion);
+
+        myFilesBA[i] = FileOperations.LoadBinaryFile(Header.DateiInfo[i].Pfad);
+
+        Header.DateiInfo[i].Length = myFilesBA[i].Length;
+        Header.DateiInfo[i].Checksum = (ushort)myCRCTool.crcbitbybit(myFilesBA[i]);
+      }
+
+      SerializeClassToBinary(pathMit_Filename_NoExtension);
+
+      return true;
+    }
+
+    public bool DecodeUpdateFile()
+    {
+      string verzeichnisname = DateTime.Now.ToString();
+      verzeichnisname = verzeichnisname.Replace(":", "-");
+
+      string verzeichnis = Path.Combine(Application.StartupPath,
+                                            RelativeDirectories.Firmware) + this.Header.DeviceID.ToString()
+                                                                          + "\\" + verzeichnisname;
+
+      DirectoryUpdatefiles = verzeichnis;
+      if (!Directory.Exists(verzeichnis))
+      {
+        Directory.CreateDirectory(verzeichnis);
+      }
+
+      for (int i = 0; i < Header.AnzahlDateien; i++)
+      {
+        string nameFile = GetStringKennungUPDDatei(myUpdateHeader.DeviceID,
+                                                     Header.DateiInfo[i].DateiID) +
+                          "_V" +
+                          Header.DateiInfo[i].Softwareversion.ToString() +
+                          Extensions.Binär;
+
+        Header.DateiInfo[i].Pfad = verzeichnis + "\\" + nameFile;
+
+        FileOperations.SaveBinaryFile(myFilesBA[i], Header.DateiInfo[i].Pfad);
+      }
+
+      //kopiere die Update .upd Datei in das Hauptverzeichnis des Firmwareordners (aus dem die Dateien stammen) 
+      string namedUpdateFile = Updatefile.Substring(Updatefile.LastIndexOf("\\"));
+      File.Copy(Updatefile, DirectoryUpdatefiles + namedUpdateFile);
+      return true;
+    }
+
+    private string GetStringKennungUPDDatei(DeviceID deviceID, DateiID dateiID)
+    {
+      string retVal = dateiID.ToString();
+
+      if (deviceID == DeviceID.METRAISO5000_INSULATION)
+      {
+        switch (dateiID)
+        {
+          case DateiID.AWL:
+            retVal = "PTM_XTRA_AWL";
+            break;
+          case DateiID.BT:
+            retVal = "PTM_XTRA_BT";
+            break;
+          case DateiID.BL:
+            retVal = "PTM_XTRA_BL";
+            break;
+          case DateiID.CF:
+            retVal = "PTM_XTRA_CF";
+            break;
+          case DateiID.DB:
+            retVal = "PTM_XTRA_DB";
+            break;
+          case DateiID.HISTORY:
+            retVal = "PTM_XTRA_HISTORY";
+            break;
+          case DateiID.KOM:
+            retVal = "PTM_XTRA_KOM";
+            break;
+          case DateiID.KT:
+            retVal = "PTM_XTRA_KT";
+            break;
+          case DateiID.LAUNCHER:
+            retVal = "PTM_XTRA_LAUNCHER";
+            break;
+          case DateiID.LT:
+            retVal = "PTM_XTRA_LT";
+            break;
+          case DateiID.MT:
+            retVal = "PTM_XTRA_MT";
+            break;
+          case DateiID.MONITOR:
+            retVal = "PTM_XTRA_MONITOR";
+            break;
+          case DateiID.BILDER:
+            retVal = "PTM_XTRA_BILDER";
+            break;
+        }
+      }
+      else if (deviceID == DeviceID.METRAISO3000_INSULATION)
+      {
+        switch (dateiID)
+        {
+          case DateiID.AWL:
+            retVal = "METRISO_3000_AWL";
+            break;
+          case DateiID.BT:
+            retVal = "METRISO_3000_BT";
+            break;
+          case DateiID.BL:
+            retVal = "METRISO_3000_BL";
+            break;
+          case DateiID.CF:
+            retVal = "METRISO_3000_CF";
+            break;
+          case DateiID.DB:
+            retVal = "METRISO_3000_DB";
+            break;
+          case DateiID.HISTORY:
+            retVal = "METRISO_3000_HISTORY";
+            break;
+          case DateiID.KOM:
+            retVal = "METRISO_3000_KOM";
+            break;
+          case DateiID.KT:
+            retVal = "METRISO_3000_KT";
+            break;
+          case DateiID.LAUNCHER:
+            retVal = "METRISO_3000_LAUNCHER";
+            break;
+          case DateiID.LT:
+            retVal = "METRISO_3000_LT";
+            break;
+          case DateiID.MT:
+            retVal = "METRISO_3000_MT";
+            break;
+          case DateiID.MONITOR:
+            retVal = "METRISO_3000_MONITOR";
+            break;
+          case DateiID.BILDER:
+            retVal = "METRISO_3000_BILDER";
+            break;
+        }
+      }
+      else if (deviceID == DeviceID.METRAISO1000PLUS_INSULATION)
+      {
+        switch (dateiID)
+        {
+          case DateiID.AWL:
+            retVal = "METRISO_G1000PLUS_AWL";
+            break;
+          case DateiID.BT:
+            retVal = "METRISO_G1000PLUS_BT";
+            break;
+          case DateiID.BL:
+            retVal = "METRISO_G1000PLUS_BL";
+            break;
+          case DateiID.CF:
+            retVal = "METRISO_G1000PLUS_CF";
+            break;
+          case DateiID.DB:
+            retVal = "METRISO_G1000PLUS_DB";
+            break;
+          case DateiID.HISTORY:
+            retVal = "METRISO_G1000PLUS_HISTORY";
+            break;
+          case DateiID.KOM:
+            retVal = "METRISO_G1000PLUS_KOM";
+            break;
+          case DateiID.KT:
+            retVal = "METRISO_G1000PLUS_KT";
+            break;
+          case DateiID.LAUNCHER:
+            retVal = "METRISO_G1000PLUS_LAUNCHER";
+            break;
+          case DateiID.LT:
+            retVal = "METRISO_G1000PLUS_LT";
+            break;
+          case DateiID.MT:
+            retVal = "METRISO_G1000PLUS_MT";
+            break;
+          case DateiID.MONITOR:
+            retVal = "METRISO_G1000PLUS_MONITOR";
+            break;
+          case DateiID.BILDER:
+            retVal = "METRISO_G1000PLUS_BILDER";
+            break;        
+        }
+      }
+      else if (deviceID == DeviceID.VDE_250 || deviceID == DeviceID.VDE_250A)
+      {
+        switch (dateiID)
+        {
+          case DateiID.AWL:
+            retVal = "PTM_AWL";
+            break;
+          case DateiID.BT:
+            retVal = "PTM_BT";
+            break;
+          case DateiID.BL:
+            retVal = "PTM_BL";
+            break;
+          case DateiID.CF:
+            retVal = "PTM_CF";
+            break;
+          case DateiID.DB:
+            retVal = "PTM_DB";
+            break;
+          case DateiID.HISTORY:
+            retVal = "PTM_HISTORY";
+            break;
+          case DateiID.KOM:
+            retVal = "PTM_KOM";
+            break;
+          case DateiID.KT:
+            retVal = "PTM_KT";
+            break;
+          case DateiID.LAUNCHER:
+            retVal = "PTM_LAUNCHER";
+            break;
+          case DateiID.LT:
+            retVal = "PTM_LT";
+            break;
+          case DateiID.MT:
+            retVal = "PTM_MT";
+            break;
+          case DateiID.MONITOR:
+            retVal = "PTM_MONITOR";
+            break;
+          case DateiID.BILDER:
+            retVal = "PTM_BILDER";
+            break;
+        }
+      }
+
+      return retVal;
+    }
+
+    /// <summary>
+    /// Serialisiert die Klasse UpdateFile in ein Binärfile
+    /// 
+    /// </summary>
+    /// <param name="file">Dateiname mit vollständigem Pfad der Datei</param>
+    private void SerializeClassToBinary(string file)
+    {
+      UpdateFile myUpdateFile = (UpdateFile)Clone();
+
+      FileStream stream = new FileStream(file, FileMode.Create);
+      BinaryFormatter formatter = new BinaryFormatter();
+
+      formatter.Serialize(stream, myUpdateFile);
+      stream.Close();
+    }
+
+    /// <summary>
+    /// Deserialisiert die Klasse von einem Binärfile in der Klasse UpdateFile
+    /// file must not be null
+    /// </summary>
+    /// <param name="file">Dateiname mit vollständigem Pfad der Datei</param>
+    /// <returns>Objekt vom Typ UpdateFile</returns>
+    /// <exception cref="System.Exception">Wenn File nicht existiert. </exception>
+    public static UpdateFile DeserializeBinaryToClass(string file)
+    {
+      FileStream stream = null;
+      UpdateFile myUpdateFile = null;
+
+      try
+      {
+        if (!File.Exists(file))
+        {
+          throw new Exception(Resources.FILE_NOT_FOUND);
+        }
+
+        stream = new FileStream(file, FileMode.Open);
+        BinaryFormatter formatter = new BinaryFormatter();
+
+        UpdateFile.Updatefile = file;
+        myUpdateFile = (UpdateFile)formatter.Deserialize(stream);
+
+        stream.Close();
+      }
+      catch (Exception e)
+      {
+        if (stream != null)
+        {
+          stream.Close();
+        }
+
+        throw new Exception(e.Message.ToString());
+      }
+
+      return myUpdateFile;
+    }
+
+    public object Clone()
+    {
+      return this.MemberwiseClone();
+    }
+  }
+}

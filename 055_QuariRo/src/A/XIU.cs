@@ -1,0 +1,33 @@
+using System;
+
+using System.Security.Cryptography;
+using System.IO;
+using System.Text;
+using QuariRo.Extentions;
+using log4net;
+namespace A
+{
+    /// <summary>
+    /// Wraps one MD5 instance; all hashing methods share it, so an instance is not meant for
+    /// concurrent use.
+    /// </summary>
+    public sealed class XIU : IDisposable
+    {
+        MD5 md5;
+        private static ILog log = TAU.S(GAU.S(WTB.S()));
+        public XIU() => md5 = new MD5CryptoServiceProvider();
+        public byte[] S(FileStream stream) => BDB.S(md5, stream);
+        public string yy(FileStream stream) => NAU.S(QDB.S(this.S(stream)));
+        public string S(string path) => LFB.S(WDB.S(QDB.S(yz(path))), WAU.S(4457), string.Empty);
+        public byte[] yz(string path) => BDB.S(md5, XDB.S(path));
+        public string J(byte[] data) => NAU.S(QDB.S(za(data)));
+        public byte[] za(byte[] data) => BDB.S(md5, ODB.S(data));
+        public string S(string text, Encoding encoding = null) => NAU.S(QDB.S(zb(text, encoding)));
+        public byte[] zb(string text, Encoding encoding = null) => BDB.S(md5, ODB.S(MDB.S(encoding ?? HDB.S(), text)));
+        /// <summary>
+        /// Only drops the reference; the MD5 provider is not disposed here, and any hash call
+        /// afterwards fails on the null field.
+        /// </summary>
+        public void Dispose() => md5 = null;
+    }
+}

@@ -1,0 +1,27 @@
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace QuariRo.FirmwareBuilder;
+
+/// <summary>
+/// Explicit defaults for starting tasks: no cancellation and no creation options.
+/// </summary>
+public static class TaskDefaults
+{
+	public static CancellationToken None
+	{
+		get
+		{
+			CancellationToken token = default(CancellationToken);
+			return token;
+		}
+	}
+
+	public static TaskCreationOptions CreationOptions
+	{
+		get
+		{
+			return TaskCreationOptions.None;
+		}
+	}
+}
