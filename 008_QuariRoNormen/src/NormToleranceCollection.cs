@@ -7,6 +7,7 @@ namespace QuariRo.Normen
   using System.Linq;
   using System.Xml.Linq;
   using Contracts.Normen;
+  using Contracts.Values;
   using QuariRo.Normen.Properties;
   using Utilities.Statics;
   using Values;

@@ -1767,7 +1767,7 @@ namespace QuariRo.Localization
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.RU, CountryID.RU);
                     break;
                 default:
-                    new LocalizeInfo(LanguageID.DE, CountryID.DE);
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.DE, CountryID.DE);
                     break;
             }
             return helpLocalizeInfo;

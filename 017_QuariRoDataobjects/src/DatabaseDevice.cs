@@ -9,12 +9,9 @@ using log4net;
 
 using Microsoft.Practices.Prism.Commands;
 
-using QuariRo.Contracts.Classes;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Interfaces;
 using QuariRo.Dataobjects.Properties;
 using QuariRo.Dataobjects;
-using QuariRo.Manager;
 using QuariRo.Utilities;
 
 using QuariRo.Contracts;

@@ -4,7 +4,6 @@ using Microsoft.Practices.Prism.ViewModel;
 
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
-using QuariRo.Manager;
 using QuariRo.Utilities;
 
 namespace QuariRo.Dataobjects

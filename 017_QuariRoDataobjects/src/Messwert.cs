@@ -106,7 +106,7 @@ namespace QuariRo.Dataobjects
         {
             MesswertBewertungsID id = MesswertBewertungsID.Undefiniert;
 
-            if (messung.MessartID != Messart.Tonfrequenzkreis  && messung.MessartID !=  Messart.HG_Spannung && messung.MesswerteList.Count > 0)
+            if (messung.MessartID != MessartID.Tonfrequenzkreis  && messung.MessartID !=  MessartID.HG_Spannung && messung.MesswerteList.Count > 0)
             {
                 Messwert mWert = messung.MesswerteList[0];
 

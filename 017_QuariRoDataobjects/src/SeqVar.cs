@@ -1,4 +1,3 @@
-using QuariRo.Contracts.Interfaces;
 using QuariRo.Contracts.Enums;
 using log4net;
 using QuariRo.Utilities;

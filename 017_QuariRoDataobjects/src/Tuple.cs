@@ -1,5 +1,4 @@
 using System;
-using QuariRo.Contracts.Interfaces;
 using QuariRo.Contracts.Enums;
 using log4net;
 using QuariRo.Utilities;

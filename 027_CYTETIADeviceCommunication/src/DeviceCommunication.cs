@@ -1,5 +1,6 @@
 using log4net;
 using CYTETIA.Core.Device;
+using CYTETIA.Core.Factory;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
@@ -35,14 +36,14 @@ namespace CYTETIA.Device.Communication
         {
             // The reply is resolved before the try, so the catch always has an object to fill. A
             // disposed port therefore yields an empty byte array instead of an exception.
-            IReply reply = new Container().Resolve<IReply>(new ContainerConstructorParameter(false));
+            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(true));
             try
             {
                 reply = SendAndReceiveData(data, readUntil, msSleepBetweenSendReceive);
             }
             catch (ObjectDisposedException)
             {
-                reply.GetValue<IReplyData>().SetValue(new byte[0]);
+                reply.Data.Value = new byte[0];
             }
             return reply;
         }
@@ -52,13 +53,13 @@ namespace CYTETIA.Device.Communication
             ThrowIfNotOpen();
             // The command is terminated with a carriage return. Exactly countOfBytes bytes are
             // then read, with no terminator search.
-            Write((data + "\r").ToByteUTF8());
+            SendData((data + "\r").ToByteUTF8());
             if (msSleepBetweenSendReceive > 0)
             {
                 Thread.Sleep(msSleepBetweenSendReceive);
             }
             waitForData();
-            return createFrom(Port.Read(countOfBytes));
+            return createFrom(SerialPort.Read(countOfBytes));
         }
 
 
@@ -75,7 +76,7 @@ namespace CYTETIA.Device.Communication
             // A carriage return is appended as the command terminator, so callers pass the bare
             // command text.
             IReply reply = SendAndReceiveData((data + "\r").ToByteUTF8(), readUntil, msSleepBetweenSendReceive);
-            byte[] recvData = reply.GetValue<IReplyData>().GetValue<Byte[]>();
+            byte[] recvData = reply.Data.GetValue<Byte[]>();
 
             string recvQuittung = String.Empty;
             if (recvData != null)
@@ -104,7 +105,7 @@ namespace CYTETIA.Device.Communication
 
             // This replaces the byte array in the reply data with the decoded string, so callers
             // of this overload read a string, not bytes.
-            reply.GetValue<IReplyData>().SetValue(recvQuittung);
+            reply.Data.Value = recvQuittung;
             return reply;
         }
 
@@ -120,7 +121,7 @@ namespace CYTETIA.Device.Communication
                 try
                 {
                     ThrowIfNotOpen();
-                    Write(data);
+                    SendData(data);
                     log.DebugFormat("CALLED! Send {1} bytes to device {0}", ToString(), data.Length);
 
                     if (msSleepBetweenSendReceive > 0)
@@ -140,14 +141,14 @@ namespace CYTETIA.Device.Communication
                     {
                         // ReadTo consumes the terminator but leaves it out of the returned text,
                         // so the reply holds only the bytes before readUntil.
-                        recvBytes = Port.ReadTo(readUntil).ToByteUTF8();
+                        recvBytes = SerialPort.ReadTo(readUntil).ToByteUTF8();
                     }
                     log.DebugFormat("CALLED! Send and receive data needed {0} ms", DateTime.Now.Subtract(startTime));
                     return createFrom(recvBytes);                    
                 }
                 finally
                 {
-                    Flush();
+                    DiscardBuffers();
                     Thread.Sleep(10);
                 }
             }
@@ -161,9 +162,8 @@ namespace CYTETIA.Device.Communication
             Int32 waitCnt = 20;            
             log.Debug("BEGIN Busy wait for received data");
 
-            // This waits until more than 60 bytes are buffered, not just one, so shorter answers
-            // only get past here once the timeout has passed and the exception is thrown.
-            while (Port.BytesToRead <= 60)
+            // This waits until the first byte of the answer is buffered.
+            while (SerialPort.BytesToRead <= 0)
             {
                 Thread.Sleep(25);
                 // The counter starts at 20 and grows by 10 per 25 ms sleep, so 220 is reached
@@ -175,7 +175,18 @@ namespace CYTETIA.Device.Communication
                     throw new TimeoutException();
                 }
             }
-            log.DebugFormat("END busy wait for data = {0} bytes", Port.BytesToRead);
+            log.DebugFormat("END busy wait for data = {0} bytes", SerialPort.BytesToRead);
+        }
+
+        /// <summary>
+        /// Commands are written only to a port that is open (see Connect).
+        /// </summary>
+        private void ThrowIfNotOpen()
+        {
+            if (!SerialPort.IsOpen)
+            {
+                throw new InvalidOperationException(string.Format("Port {0} is not open", SerialPort.PortName));
+            }
         }
 
         private Byte[] readData()
@@ -188,11 +199,11 @@ namespace CYTETIA.Device.Communication
                 // since the last byte, or nothing has been read yet. The stopwatch restarts on
                 // every byte, so the read ends 1350 ms after the last byte once at least one byte
                 // has arrived.
-                while (Port.BytesToRead > 0 || abortwatch.Elapsed < TimeSpan.FromMilliseconds(1350) || memStream.Length == 0)
+                while (SerialPort.BytesToRead > 0 || abortwatch.Elapsed < TimeSpan.FromMilliseconds(1350) || memStream.Length == 0)
                 {
-                    if (Port.BytesToRead > 0)
+                    if (SerialPort.BytesToRead > 0)
                     {
-                        memStream.WriteByte((Byte)Port.ReadByte());
+                        memStream.WriteByte((Byte)SerialPort.ReadByte());
                         abortwatch.Restart();
                     }
                 }
@@ -217,14 +228,14 @@ namespace CYTETIA.Device.Communication
         {
             // The reply is resolved before the try, as in the synchronous overload, so a disposed
             // port yields an empty byte array.
-            IReply reply = new Container().Resolve<IReply>(new ContainerConstructorParameter(false));
+            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(true));
             try
             {
                 reply = await SendAndReceiveDataAsync(data, readUntil, msSleepBetweenSendReceive, progress);
             }
             catch (ObjectDisposedException)
             {
-                reply.GetValue<IReplyData>().SetValue(new byte[0]);
+                reply.Data.Value = new byte[0];
             }
             return reply;
         }
@@ -239,7 +250,7 @@ namespace CYTETIA.Device.Communication
             log.DebugFormat("CALLED! Send and receive data '{1}' on device {0}", ToString(), input);
             IReply reply = await SendAndReceiveDataAsync((input + "\r").ToByteUTF8(), readUntil, msSleepBetweenSendReceive, progress);
             string recvQuittung = string.Empty;
-            byte[] recvData = reply.GetValue<IReplyData>().GetValue<Byte[]>();
+            byte[] recvData = reply.Data.GetValue<Byte[]>();
             if (recvData != null)
             {
                 if (recvData.Length != 0)
@@ -271,7 +282,7 @@ namespace CYTETIA.Device.Communication
                 }
                 log.DebugFormat("CALLED! SendAndReceiveAsync from device {0}", ToString());
             }
-            reply.GetValue<IReplyData>().SetValue(recvQuittung);
+            reply.Data.Value = recvQuittung;
             return reply;
         }
 
@@ -279,15 +290,14 @@ namespace CYTETIA.Device.Communication
         public override async Task<IReply> SendAndReceiveCountOfBytesAsync(String data, Int64 countOfBytes,  int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null)
         {
             ThrowIfNotOpen();
-            // The text is sent as given, with no carriage return appended, unlike the synchronous
-            // count-of-bytes overload.
-            await WriteAsync(data.ToByteUTF8());
+            // The command is terminated with a carriage return, as in the synchronous overload.
+            await SendDataAsync((data + "\r").ToByteUTF8());
             if (msSleepBetweenSendReceive > 0)
             {
                 await Task.Delay(msSleepBetweenSendReceive);
             }
-            await waitForDataAsync();
-            byte[] reply = await Port.ReadAsync(countOfBytes);
+            await WaitOnDataAsync();
+            byte[] reply = await SerialPort.ReadAsync(countOfBytes);
             return createFrom(reply);
         }
 
@@ -296,22 +306,22 @@ namespace CYTETIA.Device.Communication
             try
             {
                 ThrowIfNotOpen();
-                await WriteAsync(data);
+                await SendDataAsync(data);
                 if (msSleepBetweenSendReceive > 0)
                 {
                     await Task.Delay(msSleepBetweenSendReceive);
                 }
 
-                await waitForDataAsync();
+                await WaitOnDataAsync();
 
                 byte[] recvBytes = new byte[0];
                 if (readUntil == null)
                 {
-                    recvBytes = await ReadAsync();
+                    recvBytes = await ReadAnswerFromPortAsync();
                 }
                 else
                 {
-                    recvBytes = (await Port.ReadToAsync(readUntil)).ToByteUTF8();
+                    recvBytes = (await SerialPort.ReadToAsync(readUntil)).ToByteUTF8();
                 }
 
                 return createFrom(recvBytes);
@@ -325,7 +335,7 @@ namespace CYTETIA.Device.Communication
             {
                 // As in the synchronous path, the flush and the 10 ms pause always run, whatever
                 // the outcome.
-                Flush();
+                DiscardBuffers();
                 Thread.Sleep(10);
             }
         }
@@ -339,10 +349,10 @@ namespace CYTETIA.Device.Communication
             IReply reply = new Container().Resolve<IReply>();
             // Every reply built here is marked successful; failures reach callers as exceptions,
             // not as a false status.
-            reply.SetStatus(true);
+            reply.ErrorCode = 0;
             IContainer container = new Container();
-            reply.SetValue(container.Resolve<IReplyData>(new ContainerConstructorParameter(false)));
-            reply.GetValue<IReplyData>().SetValue(o);
+            reply.Data = container.Resolve<IReplyData>(new ConstructorParameter(true));
+            reply.Data.Value = o;
             return reply;
         }
         #endregion helper methods

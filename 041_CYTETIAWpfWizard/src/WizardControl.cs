@@ -83,7 +83,7 @@ namespace CYTETIA.Wpf.Wizard
 
 			// Each command binding is registered on this control, so the buttons inside it and
 			// commands routed from page content are handled here. SelectPage has no CanExecute
-			// handler, and ExecuteSelectPage is named here but its body is not in this file.
+			// handler.
 			this.CommandBindings.AddRange(new List<CommandBinding>()
 			{
 				new CommandBinding(WizardCommands.Finish, this.ExecuteFinishWizard, this.CanExecuteFinishWizard),
@@ -247,6 +247,14 @@ namespace CYTETIA.Wpf.Wizard
 			}
 
 			this.ActivePage = nextPage;
+		}
+
+		/// <summary>
+		/// Executes the 'Select page' command: selects the page given as command parameter.
+		/// </summary>
+		private void ExecuteSelectPage(object sender, ExecutedRoutedEventArgs e)
+		{
+			this.ActivePage = e.Parameter as WizardPage;
 		}
 
 		/// <summary>

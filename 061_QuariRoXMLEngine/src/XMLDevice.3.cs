@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 using QuariRo.Contracts;
-using QuariRo.Contracts.Interfaces;
 using QuariRo.Dataobjects;
 using QuariRo.Contracts.Enums;
 

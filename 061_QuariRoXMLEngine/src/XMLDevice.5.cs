@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 
-using QuariRo.ErrorHandling;
 using QuariRo.Dataobjects;
 
 namespace QuariRo.XMLEngine

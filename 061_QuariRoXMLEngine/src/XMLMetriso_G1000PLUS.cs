@@ -5,14 +5,9 @@ using System.Xml;
 using G = QuariRo;
 using QuariRo.Contracts;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Enums;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Enums.G2;
 using QuariRo.Utilities;
 using log4net;
-using DataobjectExtentions;
-using G2ERRORCODEHANDLING = QuariRo.Contracts.Enums.G2.ERRORCODEHANDLING;
-using LimitResult = QuariRo.Contracts.LimitResult;
 
 namespace QuariRo.XMLEngine
 {

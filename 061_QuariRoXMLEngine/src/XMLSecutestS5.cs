@@ -10,12 +10,7 @@ using log4net;
 
 using QuariRo.Extentions;
 using QuariRo.Contracts;
-using QuariRo.Contracts.Ausloeser;
-using QuariRo.Contracts.Protections;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Spannungsart;
-using QuariRo.Contracts.Pruefverfahren;
-using QuariRo.Contracts.Verbindung;
 using QuariRo.Dataobjects;
 using QuariRo.XMLEngine.Properties;
 using QuariRo.Contracts.Progress;

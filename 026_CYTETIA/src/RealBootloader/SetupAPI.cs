@@ -499,6 +499,15 @@ namespace RealBootloader
 
         #region Win32 Constants/enumerators
 
+        /// <summary>
+        /// Device properties readable through the HardwareDevice indexer, valued as their SPDRP
+        /// codes.
+        /// </summary>
+        public enum EnumDeviceProperty : uint
+        {
+            HardwareId = (uint)SPDRP_CODE.SPDRP_HARDWAREID
+        }
+
         public enum DEVICE_INSTALL_STATE
         {
             InstallStateInstalled = 0,
@@ -1205,6 +1214,61 @@ namespace RealBootloader
             /// Retrieves the device location paths.
             /// </summary>
             public string DeviceLocationPaths { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_LOCATION_PATHS); } }
+
+            /// <summary>
+            /// Reads one property as text; of a list (such as the hardware ids) the first entry,
+            /// which is the most specific one.
+            /// </summary>
+            public string this[EnumDeviceProperty property]
+            {
+                get
+                {
+                    object value = GetDeviceRegistryPropertyValue((SPDRP_CODE)property);
+                    string[] values = value as string[];
+                    if (values != null)
+                        return values.Length > 0 ? values[0] : null;
+                    return value as string;
+                }
+            }
+
+            /// <summary>
+            /// The name under which Windows lists the device; for a serial port it ends with the
+            /// port in parentheses, e.g. "USB Serial Device (COM5)".
+            /// </summary>
+            public string ID { get { return FriendlyName; } }
+
+            /// <summary>
+            /// True when the USB bus enumerated the device.
+            /// </summary>
+            public bool IsUsbDevice { get { return EnumeratorName == "USB"; } }
+
+            /// <summary>
+            /// True for devices of the setup class "Ports" (COM and LPT ports).
+            /// </summary>
+            public bool IsSerialInterface { get { return Class == "Ports"; } }
+
+            /// <summary>
+            /// The USB vendor id from the "VID_xxxx" part of the hardware ids, or 0 when there is
+            /// none.
+            /// </summary>
+            public int VendorId
+            {
+                get
+                {
+                    string[] hardwareIds = HardwareIDs;
+                    if (hardwareIds != null)
+                    {
+                        foreach (string hardwareId in hardwareIds)
+                        {
+                            int index = hardwareId.IndexOf("VID_", StringComparison.OrdinalIgnoreCase);
+                            int vendorId;
+                            if (index >= 0 && hardwareId.Length >= index + 8 && int.TryParse(hardwareId.Substring(index + 4, 4), System.Globalization.NumberStyles.HexNumber, null, out vendorId))
+                                return vendorId;
+                        }
+                    }
+                    return 0;
+                }
+            }
 
             #endregion
 

@@ -1,4 +1,4 @@
-    namespace LanguageManager
+    namespace CYTETIA.LanguageManager.Properties
     {
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]

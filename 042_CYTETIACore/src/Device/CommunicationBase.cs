@@ -1,9 +1,7 @@
-using QuariRo.Contracts.Contracts.Device;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
 using QuariRo.Contracts.Extentions;
 using QuariRo.Contracts.Progress;
-using QuariRo.Extentions.IO;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -127,6 +125,27 @@ namespace CYTETIA.Core.Device
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// Exchanges in progress; the outermost one opens the port and closes it again when done.
+        /// </summary>
+        private int communicationDepth = 0;
+
+        protected void InCommunication()
+        {
+            if (Interlocked.Increment(ref communicationDepth) == 1)
+            {
+                OpenPort();
+            }
+        }
+
+        protected void OutOfCommunication()
+        {
+            if (Interlocked.Decrement(ref communicationDepth) == 0)
+            {
+                ClosePort();
+            }
+        }
 
         protected void ClosePort()
         {

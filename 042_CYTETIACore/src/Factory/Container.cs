@@ -36,13 +36,13 @@ namespace CYTETIA.Core.Factory
             {
                 var configuration = xamlConfiguration.GetInstance<CytetiaConfiguration>();
                 log.Info("	Setup BL");
-                foreach (var registration in configuration.Services)
+                foreach (var registration in configuration.Registrations)
                 {
                     log.Info("		" + registration?.ToString());
                     // A type name that cannot be resolved gives null here, and that null is
                     // registered as it is.
-                    var contractingType = Type.GetType(registration.ContractingAssembly);
-                    var implementingType = Type.GetType(registration.ImplementionAssembly);
+                    var contractingType = Type.GetType(registration.ContractType);
+                    var implementingType = Type.GetType(registration.ImplementationType);
 
 
                     // Registrations without a name get a new GUID as their name, so they can only
@@ -51,11 +51,11 @@ namespace CYTETIA.Core.Factory
                                               this.Register(contractingType, implementingType) :
                                               this.Register(registration.Name, contractingType, implementingType);
 
-                    if (string.IsNullOrWhiteSpace(registration.Singleton) == false)
+                    if (string.IsNullOrWhiteSpace(registration.Lifecycle) == false)
                     {
                         // Only the text "true", in any casing, makes a singleton; every other
                         // value keeps a new instance per resolve.
-                        if (registration.Singleton.ToLower() == "true")
+                        if (registration.Lifecycle.ToLower() == "true")
                         {
                             manager.AsSingleton();
                         }

@@ -69,7 +69,7 @@ namespace CYTETIA.Core.MoFiles
 
             // The gettext header is the entry with an empty msgid. The indexer must have that key,
             // otherwise this throws.
-            var moFileHeader = moFileParser.Translations[""].Replace("\r", "");
+            var moFileHeader = moFileParser.FileDictionary[""].Replace("\r", "");
             // Each of the first and last characters is removed. A header of fewer than two
             // characters throws here.
             moFileHeader = moFileHeader.Substring(1, moFileHeader.Length - 2); // remove entry begin & end markers
@@ -114,7 +114,7 @@ namespace CYTETIA.Core.MoFiles
 
             // This drops the header entry, which has an empty first original string, so only real
             // translations are kept.
-            moFile.Translations.AddRange(moFileParser.Translations.Where(t => t.OriginalStrings[0] != string.Empty));
+            moFile.Translations.AddRange(moFileParser.FileDictionary.Where(t => t.Key != string.Empty));
 
             return moFile;
         }
@@ -199,6 +199,25 @@ namespace CYTETIA.Core.MoFiles
         {
             get { return _MoFileList; }
             set { _MoFileList = value; }
+        }
+
+        /// <summary>
+        /// Reads the catalogs anew from the translation file, e.g. after it was received again.
+        /// </summary>
+        public void ReBuild()
+        {
+            Instance = new MoFilesSingleton();
+        }
+
+        /// <summary>
+        /// Writes the current catalogs to the translation file, so later reads find them.
+        /// </summary>
+        public void Build()
+        {
+            if (MoFileList != null)
+            {
+                MoFileList.XmlSerialize(Utilities.GetMoFileInfoFilePath());
+            }
         }
     }
 }

@@ -57,7 +57,7 @@ namespace CYTETIA.Core.Process
                 // thread; this throws if no WPF Application is running.
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new Action(() =>
                 {
-                    progressInfo.Info = Uebersetzung.TranslateWithReplace("Analyze running processes ...");
+                    progressInfo.Text = Uebersetzung.TranslateWithReplace("Analyze running processes ...");
                 }));
             }
 
@@ -110,8 +110,8 @@ namespace CYTETIA.Core.Process
                         {
                             // The same scanInfo instance is reused for every report, so a receiver
                             // that keeps the reference sees it change later.
-                            scanInfo.Counter = counter++;
-                            scanInfo.Info = p.ProcessName;
+                            scanInfo.Value = counter++;
+                            scanInfo.Text = p.ProcessName;
                             progress.Report(scanInfo);
                         }));
                     }

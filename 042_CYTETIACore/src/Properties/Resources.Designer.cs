@@ -48,6 +48,24 @@ namespace CYTETIA.Core.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Communication error on command {0}: error number {1}..
+        /// </summary>
+        public static string CommunicationError_StartCommand {
+            get {
+                return ResourceManager.GetString("CommunicationError_StartCommand", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Communication error on message {0}: error number {1}..
+        /// </summary>
+        public static string CommunicationError_StartUnknown {
+            get {
+                return ResourceManager.GetString("CommunicationError_StartUnknown", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to {0}: Invalid or unexpected response received..
         /// </summary>
         public static string CommunicationException_CommandError {

@@ -13,7 +13,7 @@ namespace CYTETIA.Core.Xml
             if (header.IndexOf("encoding") <= 0) return Encoding.Unicode;
 
             string encoding = header.Substring(header.IndexOf("encoding") + "encoding".Length);
-            return Encoding.GetEncoding(encoding.Substring(2, encoding.IndexOf("\"")));
+            return Encoding.GetEncoding(encoding.Substring(2, encoding.IndexOf("\"", 2) - 2));
 
         }
     }

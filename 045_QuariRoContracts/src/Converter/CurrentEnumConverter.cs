@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="CurrentEnumConverter"/> class.
         /// </summary>
-        public CurrentEnumConverter() : base(typeof(CurrentEnum), Language_switching.ResourceManager)
+        public CurrentEnumConverter() : base(typeof(TestSequences.Enums.EnumCurrent), Language_switching.ResourceManager)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="FrequencyEnumConverter"/> class.
         /// </summary>
-        public FrequencyEnumConverter() : base(typeof(FrequencyEnum), Language_switching.ResourceManager)
+        public FrequencyEnumConverter() : base(typeof(TestSequences.Enums.EnumFrequency), Language_switching.ResourceManager)
         {
         }
     }

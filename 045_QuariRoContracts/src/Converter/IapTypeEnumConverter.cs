@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="IapTypeEnumConverter"/> class.
         /// </summary>
-        public IapTypeEnumConverter() : base(typeof(IapTypeEnum), Language_switching.ResourceManager)
+        public IapTypeEnumConverter() : base(typeof(TestSequences.Enums.EnumIapType), Language_switching.ResourceManager)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="IeTypeEnumConverter"/> class.
         /// </summary>
-        public IeTypeEnumConverter() : base(typeof(IeTypeEnum), Language_switching.ResourceManager)
+        public IeTypeEnumConverter() : base(typeof(TestSequences.Enums.EnumIeType), Language_switching.ResourceManager)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="IpTypeEnumConverter"/> class.
         /// </summary>
-        public IpTypeEnumConverter() : base(typeof(IpTypeEnum), Language_switching.ResourceManager)
+        public IpTypeEnumConverter() : base(typeof(TestSequences.Enums.EnumIpType), Language_switching.ResourceManager)
         {
         }
     }

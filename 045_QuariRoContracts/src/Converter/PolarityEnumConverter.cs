@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="PolarityEnumConverter"/> class.
         /// </summary>
-        public PolarityEnumConverter() : base(typeof(PolarityEnum), Language_switching.ResourceManager)
+        public PolarityEnumConverter() : base(typeof(TestSequences.Enums.EnumPolarity), Language_switching.ResourceManager)
         {
         }
     }

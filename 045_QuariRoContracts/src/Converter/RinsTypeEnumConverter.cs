@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="RinsTypeEnumConverter"/> class.
         /// </summary>
-        public RinsTypeEnumConverter() : base(typeof(RinsTypeEnum), Language_switching.ResourceManager)
+        public RinsTypeEnumConverter() : base(typeof(TestSequences.Enums.EnumRinsType), Language_switching.ResourceManager)
         {
         }
     }

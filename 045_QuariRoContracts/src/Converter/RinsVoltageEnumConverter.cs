@@ -12,7 +12,7 @@ namespace QuariRo.Contracts.Converter
         /// <summary>
         /// Initializes a new instance of the <see cref="RinsVoltageEnumConverter"/> class.
         /// </summary>
-        public RinsVoltageEnumConverter() : base(typeof(RinsVoltageEnum), Language_switching.ResourceManager)
+        public RinsVoltageEnumConverter() : base(typeof(TestSequences.Enums.EnumRinsVoltage), Language_switching.ResourceManager)
         {
         }
     }

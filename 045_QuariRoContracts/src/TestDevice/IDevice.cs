@@ -7,7 +7,6 @@ namespace QuariRo.Contracts.TestDevice
     using Enums;
     using QuariRo.Contracts.DataLogic;
     using QuariRo.Contracts.DataObjects;
-    using Interfaces;
     using QuariRo.Contracts.Progress;
 
     /// <summary>

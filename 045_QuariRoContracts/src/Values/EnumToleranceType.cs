@@ -9,6 +9,14 @@ namespace QuariRo.Contracts.Values
     public enum EnumToleranceType
     {
         LowerLimit = 0x01,
-        UpperLimit = 0x02
+        Minimum = LowerLimit,
+        Min = LowerLimit,
+        MIN = LowerLimit,
+        Negativ = LowerLimit,
+        UpperLimit = 0x02,
+        Maximum = UpperLimit,
+        Max = UpperLimit,
+        MAX = UpperLimit,
+        Positiv = UpperLimit
     }
 }

@@ -1,8 +1,9 @@
+using CYTETIA.Core.Factory;
 using CYTETIA.Device.Properties;
 using QuariRo.Core.Misc;
 using QuariRo.Extentions;
 using log4net;
-using RealBootloader.SetupAPI;
+using static RealBootloader.SetupAPI;
 using System;
 using System.IO.Ports;
 using System.Reflection;
@@ -66,37 +67,37 @@ namespace CYTETIA.Device {
       get {
         // Resolved lazily on first access and cached. The same pattern applies to the service
         // getters below.
-        return this.idn = this.idn ?? Container.Instance.Resolve<IIdn>( new DependencyParameter<IDevice>( this ) );
+        return this.idn = this.idn ?? ServiceController.Container.Resolve<IIdn>( new ConstructorParameter( this ) );
       }
     }
 
     public ISystem System {
       get {
-        return this.system = this.system ?? Container.Instance.Resolve<ISystem>( new DependencyParameter<IDevice>( this ) );
+        return this.system = this.system ?? ServiceController.Container.Resolve<ISystem>( new ConstructorParameter( this ) );
       }
     }
 
     public IRegistry Registry {
       get {
-        return this.registry = this.registry ?? Container.Instance.Resolve<IRegistry>( new DependencyParameter<IDevice>( this ) );
+        return this.registry = this.registry ?? ServiceController.Container.Resolve<IRegistry>( new ConstructorParameter( this ) );
       }
     }
 
     public IDatabase Database {
       get {
-        return this.database = this.database ?? Container.Instance.Resolve<IDatabase>( new DependencyParameter<IDevice>( this ) );
+        return this.database = this.database ?? ServiceController.Container.Resolve<IDatabase>( new ConstructorParameter( this ) );
       }
     }
 
     public IMeasureEnvironment MeasureEnvironment {
       get {
-        return this.measureEnvironment = this.measureEnvironment ?? Container.Instance.Resolve<IMeasureEnvironment>( new DependencyParameter<IDevice>( this ) );
+        return this.measureEnvironment = this.measureEnvironment ?? ServiceController.Container.Resolve<IMeasureEnvironment>( new ConstructorParameter( this ) );
       }
     }
 
     public IExecuter CommandExecuter {
       get {
-        return this.commandExecuter = this.commandExecuter ?? Container.Instance.Resolve<IExecuter>( new DependencyParameter<IDevice>( this ) );
+        return this.commandExecuter = this.commandExecuter ?? ServiceController.Container.Resolve<IExecuter>( new ConstructorParameter( this ) );
       }
     }
 
@@ -120,7 +121,7 @@ namespace CYTETIA.Device {
 
         // The version string picks the container registration, and the instance is then cached. A
         // later change to FileSystemVersion does not replace an already resolved file system.
-        return this.efs = this.efs ?? Container.Instance.Resolve<IEmbeddedFileSystem>( this.FileSystemVersion, new DependencyParameter<IDevice>( this ) );
+        return this.efs = this.efs ?? ServiceController.Container.Resolve<IEmbeddedFileSystem>( this.FileSystemVersion, new ConstructorParameter( this ) );
       }
     }
 
@@ -143,7 +144,7 @@ namespace CYTETIA.Device {
           }
         }
 
-        return this.launcher = this.launcher ?? Container.Instance.Resolve<ILauncher>( this.LauncherVersion, new DependencyParameter<IDevice>( this ) );
+        return this.launcher = this.launcher ?? ServiceController.Container.Resolve<ILauncher>( this.LauncherVersion, new ConstructorParameter( this ) );
       }
     }
 
@@ -166,7 +167,7 @@ namespace CYTETIA.Device {
           }
         }
 
-        return this.flasher = this.flasher ?? Container.Instance.Resolve<IFlasher>( this.FlasherVersion, new DependencyParameter<IDevice>( this ) );
+        return this.flasher = this.flasher ?? ServiceController.Container.Resolve<IFlasher>( this.FlasherVersion, new ConstructorParameter( this ) );
       }
     }
 
@@ -181,7 +182,7 @@ namespace CYTETIA.Device {
         // The port name is read from the device id. An id without parentheses yields an empty port
         // name.
         this.SERIALPORT = new SerialPort( this.GetPort(), 9600, Parity.Odd, 8, StopBits.One ) {ReadTimeout = InstanceProperties.Default.TimeoutShort};
-        this.Communication = Container.Instance.Resolve<IDeviceCommunication>( "Serial", new DependencyParameter<IDevice>( this.SERIALPORT ) );
+        this.Communication = ServiceController.Container.Resolve<IDeviceCommunication>( "Serial", new ConstructorParameter( this.SERIALPORT ) );
       }
     }
 
@@ -204,9 +205,9 @@ namespace CYTETIA.Device {
       if( this.ID == null )
         return result;
       foreach( Match match in regex.Matches( this.ID ) ) {
-        // Drops the last character inside the parentheses as well as the parentheses. If several
-        // parenthesised groups match, only the last one is kept.
-        result = match.Value.Substring( 0, match.Value.Length - 1 );
+        // Takes the text inside the parentheses, e.g. "COM5" of "USB Serial Device (COM5)". If
+        // several parenthesised groups match, only the last one is kept.
+        result = match.Value;
       }
 
       return result;

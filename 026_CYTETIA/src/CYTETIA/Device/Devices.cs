@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QuariRo.Contracts.Device;
 using log4net;
-using RealBootloader.SetupAPI;
+using static RealBootloader.SetupAPI;
 
 namespace CYTETIA.Device {
   public class Devices {
@@ -11,7 +11,7 @@ namespace CYTETIA.Device {
     public static IList<IDevice> GetFENMETRODevices() {
       // USB instances come first and port instances are appended. Only devices whose vendor id is
       // 0x06D4 are kept, and each becomes a new Device.
-      return GetDeviceIds( GetDeviceIds( new List<int>(), DeviceEnumerator.GetDeviceInstances( DeviceInterfaceGuids.Usb ) ), DeviceEnumerator.GetDeviceInstances( DeviceInterfaceGuids.Ports ) ).Select( ( id ) => new{Id = id, HardwareDevice = RealBootloader.Lib.Device.GetDevice( id )} ).Where( ( item ) => item.HardwareDevice.VendorId == 0x06D4 ).Select( item => new Device( item.Id ) ).Cast<IDevice>().ToList();
+      return GetDeviceIds( GetDeviceIds( new List<int>(), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.UsbDevice ) ), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.ComPort ) ).Select( ( id ) => new{Id = id, HardwareDevice = new HardwareDevice( id )} ).Where( ( item ) => item.HardwareDevice.VendorId == 0x06D4 ).Select( item => new Device( item.Id ) ).Cast<IDevice>().ToList();
     }
 
     /// <summary>

@@ -46,7 +46,7 @@ namespace CYTETIA.LanguageManager
         /// </summary>
         /// <param name="resourceManager">The ResourceManager to translate texts into.</param>
         /// <returns></returns>
-        public static LanguageManager GetInstance(ResourceManager resourceManager)
+        public static LanguageManager GetInstance(ResourceManager resourceManager = null)
         {
             // Only the first call's resource manager is used; later arguments are ignored once the
             // instance exists.
@@ -207,7 +207,7 @@ namespace CYTETIA.LanguageManager
                 var cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
 
                 // embedded flags
-                var internalResourceManager = new ResourceManager(typeof(Resources));
+                var internalResourceManager = Resources.ResourceManager;
 
                 foreach (var cultureInfo in cultures)
                 {

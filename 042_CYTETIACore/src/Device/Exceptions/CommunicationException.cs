@@ -30,12 +30,12 @@ namespace CYTETIA.Core.Device.Exceptions
         }
 
         /// <summary>
-        /// Reply must not be null; its Status becomes ErrorNumber.
+        /// Reply must not be null; its ErrorCode becomes ErrorNumber.
         /// </summary>
         public CommunicationException(IReply reply)
             : base()
         {
-            ErrorNumber = reply.Status;
+            ErrorNumber = reply.ErrorCode;
             Reply = reply;
         }
 
@@ -44,6 +44,11 @@ namespace CYTETIA.Core.Device.Exceptions
         {
             ErrorNumber = errorNumber;
             Reply = null;
+        }
+
+        public CommunicationException(string message)
+            : base(message)
+        {
         }
     }
 }

@@ -20,5 +20,7 @@ namespace QuariRo.Contracts.Device.Commands
         /// </summary>
         [DefaultValue(false)]
         bool IsLegacyReply { get; set;}
+
+        bool IsCheckSumValid(byte[] data, string checkSum);
     }
 }

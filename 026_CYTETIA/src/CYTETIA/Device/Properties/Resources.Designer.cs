@@ -179,15 +179,87 @@ namespace CYTETIA.Device.Properties {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to USB\VID_.
+        /// </summary>
+        internal static string FENMETROVendorId {
+            get {
+                return ResourceManager.GetString("FENMETROVendorId", resourceCulture);
+            }
+        }
+        
         internal static string InvalidCharacterInPath {
             get {
                 return ResourceManager.GetString("InvalidCharacterInPath", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to V.
+        /// </summary>
+        internal static string LauncherVersionPrefix {
+            get {
+                return ResourceManager.GetString("LauncherVersionPrefix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bootloader {0} {1}.
+        /// </summary>
+        internal static string sBootLoaderVersionFormat1 {
+            get {
+                return ResourceManager.GetString("sBootLoaderVersionFormat1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 1.0.0.
+        /// </summary>
+        internal static string sDefaultVersion {
+            get {
+                return ResourceManager.GetString("sDefaultVersion", resourceCulture);
+            }
+        }
+        
         internal static string SetBootApplicationFailed {
             get {
                 return ResourceManager.GetString("SetBootApplicationFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to FS:VERSION?.
+        /// </summary>
+        internal static string sRequestFilesystemVersion {
+            get {
+                return ResourceManager.GetString("sRequestFilesystemVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to FLASHER:VERSION?.
+        /// </summary>
+        internal static string sRequestFlasherVersion {
+            get {
+                return ResourceManager.GetString("sRequestFlasherVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LAUNCHER:VERSION?.
+        /// </summary>
+        internal static string sRequestLauncherVersion {
+            get {
+                return ResourceManager.GetString("sRequestLauncherVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to V.
+        /// </summary>
+        internal static string sVersionPrefix {
+            get {
+                return ResourceManager.GetString("sVersionPrefix", resourceCulture);
             }
         }
         

@@ -16,7 +16,7 @@ namespace CYTETIA.Device.Communication2_0
 	/// <summary>
 	/// Device communication for XMl based Communication.
 	/// </summary>
-	public class DeviceCommunication : CommunicationBase
+	public partial class DeviceCommunication : CommunicationBase
 	{
 		private static readonly ILog logger = LogManager.GetLogger(typeof(DeviceCommunication));
 
@@ -24,7 +24,7 @@ namespace CYTETIA.Device.Communication2_0
 
 		private const int c_intMaxCountOfSendRepetitions = 5;
 
-		private readonly XmlSerializer _xmlSerializerReply = new XmlSerializer(typeof(Reply));
+		private readonly XmlSerializer _xmlSerializerReply = new XmlSerializer(typeof(Reply.Reply));
 
 		private readonly object _LockObject;
 
@@ -106,13 +106,13 @@ namespace CYTETIA.Device.Communication2_0
 							IReply ret = DeserializeReply(strDat);
 							// A nonzero status is not a checksum error, so it reaches the general
 							// catch below, is logged and is rethrown without a retry.
-							if (ret.ReplyStatus != 0)
+							if (ret.ErrorCode != 0)
 								throw new DeviceCommunicationReplyException(ret);
 							// The checksum is verified only when the reply carries one; a reply
 							// without a checksum is accepted as is.
-							if (!string.IsNullOrEmpty(ret.ReplyCheckSum))
+							if (!string.IsNullOrEmpty(ret.MD5))
 							{
-								if (!ret.IsCheckSumValid(ret.ReplyString.GetValue<string>().AsByteArray(), ret.ReplyCheckSum))
+								if (!ret.IsCheckSumValid(ret.Data.GetValue<string>().AsByteArray(), ret.MD5))
 									throw new CommunicationCheckSumException();
 							}
 
@@ -165,7 +165,7 @@ namespace CYTETIA.Device.Communication2_0
 				// read from that position.
 				stream.Position = EmbeddedConstants.GetInt32(32);
 
-				return (Reply)_xmlSerializerReply.Deserialize(stream);
+				return (Reply.Reply)_xmlSerializerReply.Deserialize(stream);
 			}
 		}
 
@@ -298,11 +298,11 @@ namespace CYTETIA.Device.Communication2_0
 			string result = await DeviceCommunicationReadExistingAsync(EmbeddedStrings.Get(132));
 			logger.Info(result);
 			IReply reply = DeserializeReply(result);
-			if (reply.ReplyStatus != 0)
-				throw new DeviceCommunicationNoConnectionException((int)reply.ReplyStatus);
-			if (!string.IsNullOrEmpty(reply.ReplyCheckSum))
+			if (reply.ErrorCode != 0)
+				throw new DeviceCommunicationNoConnectionException((int)reply.ErrorCode);
+			if (!string.IsNullOrEmpty(reply.MD5))
 			{
-				if (!reply.IsCheckSumValid(reply.ReplyString.GetValue<string>().AsByteArray(), reply.ReplyCheckSum))
+				if (!reply.IsCheckSumValid(reply.Data.GetValue<string>().AsByteArray(), reply.MD5))
 					throw new CommunicationCheckSumException();
 			}
 

@@ -1,4 +1,5 @@
 using System;
+using CYTETIA.Core.Factory;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Exceptions;
@@ -62,9 +63,9 @@ namespace CYTETIA.Device.Idn
                 if (this.communication == null)
                 {
                     // Create a new communication instance by resolving via container
-                    this.communication = Container.Container.Resolve<IDeviceCommunication>(
+                    this.communication = ServiceController.Container.Resolve<IDeviceCommunication>(
                         "IIdnCommunication",
-                        new ConstructorParameter(new object[] { this.Device.Category }));
+                        new ConstructorParameter(new object[] { this.Device.Communication.SerialPort }));
                 }
 
                 return this.communication;
@@ -82,7 +83,7 @@ namespace CYTETIA.Device.Idn
         /// <returns>answer of device</returns>
         public string Questionmark()
         {
-            string response = this.IIdnCommunication.DeviceCall("*IDN", null, true).GetValue<string>();
+            string response = this.IIdnCommunication.SendAndReceive("*IDN", null, 0).Data.GetValue<string>();
 
             // The reply has the form "code,payload". A code other than 0 is raised as an error,
             // e.g. "0,A,B" returns "A,B", because only the first comma splits.
@@ -105,10 +106,10 @@ namespace CYTETIA.Device.Idn
                 // Each read sends a new query; nothing is cached. Any reply containing "true" in
                 // any case counts, e.g. "1,TRUE" gives true. No error code is parsed, so an error
                 // reply yields false.
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "EXPort:DATA[:EXEC]?",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -121,10 +122,10 @@ namespace CYTETIA.Device.Idn
             {
                 // Same case-insensitive "TRUE" substring test as HasDataExport, with one device
                 // call per read.
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "IMPort:STRucture[:EXEC]?>",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -135,10 +136,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "IMPort:VALue[:EXEC]?>",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -149,10 +150,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "IMPort:SEQ?>",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -163,10 +164,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "IMPort:PROTocol:TEMPlate[:EXEC]?>",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -179,10 +180,10 @@ namespace CYTETIA.Device.Idn
             {
                 // Same substring test as HasDataExport; a reply without "TRUE" gives false rather
                 // than an exception.
-                return this.IIdnCommunication.DeviceCall(
+                return this.IIdnCommunication.SendAndReceive(
                         "REMote:DISPlay?",
                         null,
-                        true).GetValue<string>().ToUpper().Contains("TRUE");
+                        0).Data.GetValue<string>().ToUpper().Contains("TRUE");
             }
         }
 
@@ -193,10 +194,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                string response = this.IIdnCommunication.DeviceCall(
+                string response = this.IIdnCommunication.SendAndReceive(
                     "*TYPE?",
                     null,
-                    true).GetValue<string>();
+                    0).Data.GetValue<string>();
 
                 // With no comma the whole reply is taken as the error code, and int.Parse throws
                 // FormatException if it is not numeric.
@@ -225,10 +226,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                string response = this.IIdnCommunication.DeviceCall(
+                string response = this.IIdnCommunication.SendAndReceive(
                     "*SERIAL?",
                     null,
-                    true).GetValue<string>();
+                    0).Data.GetValue<string>();
 
                 char[] re = new char[1];
                 re[0] = '/';
@@ -243,7 +244,7 @@ namespace CYTETIA.Device.Idn
                     // A reply without '/' falls back to the device's "TYPE" value, which is split
                     // the same way. If that has no '/' either, the whole string is parsed as the
                     // error code.
-                    string type = this.Device.GetValue<string>("TYPE");
+                    string type = this.Device.Registry.GetValue<string>("TYPE");
                     char[] pa = new char[1];
                     pa[0] = '/';
 
@@ -276,10 +277,10 @@ namespace CYTETIA.Device.Idn
         {
             get
             {
-                string response = this.IIdnCommunication.DeviceCall(
+                string response = this.IIdnCommunication.SendAndReceive(
                     "*VERSION?",
                     null,
-                    true).GetValue<string>();
+                    0).Data.GetValue<string>();
 
                 char[] re = new char[1];
                 re[0] = '/';
@@ -290,7 +291,7 @@ namespace CYTETIA.Device.Idn
                 {
                     // Same fallback as SerialNumber: a reply without '/' is replaced by the
                     // device's "TYPE" value.
-                    string type = this.Device.GetValue<string>("TYPE");
+                    string type = this.Device.Registry.GetValue<string>("TYPE");
                     char[] pa = new char[1];
                     pa[0] = '/';
 
@@ -325,7 +326,7 @@ namespace CYTETIA.Device.Idn
             {
                 // Unlike SerialNumber and FirmwareVersion, the stored "TYPE" value is tried first.
                 // The device is queried only when that has no '/'.
-                string devObjResponse = this.Device.GetValue<string>("TYPE");
+                string devObjResponse = this.Device.Registry.GetValue<string>("TYPE");
 
                 char[] re = new char[1];
                 re[0] = '/';
@@ -336,10 +337,10 @@ namespace CYTETIA.Device.Idn
                 {
                     // Reached only when "TYPE" had no '/'. Errors from this path and the check
                     // below carry "Construction level" as context.
-                    string response = this.IIdnCommunication.DeviceCall(
+                    string response = this.IIdnCommunication.SendAndReceive(
                         "*CONS?",
                         null,
-                        true).GetValue<string>();
+                        0).Data.GetValue<string>();
 
                     char[] pa = new char[1];
                     pa[0] = '/';

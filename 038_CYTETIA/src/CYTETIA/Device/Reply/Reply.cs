@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using QuariRo.Contracts.Device.Commands;
-using QuariRo.Contracts.Device.DataSets;
 using static QuariRo.Contracts.Device.Commands.DeviceCommand2Reply;
 using static QuariRo.Contracts.Device.Commands.DeviceCommandInfos;
 
@@ -26,6 +25,7 @@ namespace CYTETIA.Device.Reply
         public Reply(bool isLegacyReply)
         {
             IsLegacyReply = isLegacyReply;
+            Data = new ReplyData(isLegacyReply);
         }
 
         /// <summary>
@@ -57,5 +57,17 @@ namespace CYTETIA.Device.Reply
         [XmlIgnore]
         [DefaultValue(false)]
         public bool IsLegacyReply { get; set; }
+
+        /// <summary>
+        /// The checksum is the MD5 of the data, written as hex digits; case is ignored.
+        /// </summary>
+        public bool IsCheckSumValid(byte[] data, string checkSum)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                string hash = BitConverter.ToString(md5.ComputeHash(data)).Replace("-", string.Empty);
+                return string.Equals(hash, checkSum, StringComparison.OrdinalIgnoreCase);
+            }
+        }
     }
 }

@@ -74,6 +74,11 @@ namespace CYTETIA.Device.Reply
 
         public T GetValue<T>()
         {
+            // Legacy data is what was set through Value; the XML text below is not used for it.
+            if (IsLegacy)
+            {
+                return (T)Value;
+            }
             // Only byte[] requests with a type attribute take the binary path; everything else
             // falls to Convert.ChangeType.
             if (Type != null && typeof(T).TypeHandle.Equals(typeof(byte[]).TypeHandle))

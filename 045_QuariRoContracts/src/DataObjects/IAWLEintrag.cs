@@ -1,0 +1,10 @@
+namespace QuariRo.Contracts.DataObjects
+{
+    /// <summary>
+    /// One entry of a selection list.
+    /// </summary>
+    public interface IAWLEintrag
+    {
+        string ID { get; }
+    }
+}
