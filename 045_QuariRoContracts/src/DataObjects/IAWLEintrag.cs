@@ -6,5 +6,7 @@ namespace QuariRo.Contracts.DataObjects
     public interface IAWLEintrag
     {
         string ID { get; }
+
+        string TXT { get; }
     }
 }

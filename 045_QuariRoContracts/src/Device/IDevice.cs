@@ -20,6 +20,11 @@ namespace QuariRo.Contracts.Device
 
         IEmbeddedFileSystem FileSystem { get; }
 
+        /// <summary>
+        /// The storage volumes of the device.
+        /// </summary>
+        IVolumes GetVolumes();
+
         IFlasher Flasher { get; }
     }
 }

@@ -24,6 +24,13 @@ namespace QuariRo.Contracts.Device
         /// </summary>
         IReply SendAndReceive(string data, string readUntil = null, int msSleepBetweenSendReceive = 0);
 
+        /// <summary>
+        /// Sends the bytes as they are, e.g. the data of a file after its header, and reads the reply.
+        /// </summary>
+        IReply SendAndReceive(byte[] data, string readUntil = null, int msSleepBetweenSendReceive = 0);
+
         Task<IReply> SendAndReceiveAsync(string input, string readUntil = null, int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null);
+
+        Task<IReply> SendAndReceiveAsync(byte[] data, string readUntil = null, int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null);
     }
 }

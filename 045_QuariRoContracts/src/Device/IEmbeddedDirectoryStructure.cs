@@ -8,5 +8,10 @@ namespace QuariRo.Contracts.Device
         IEmbeddedDirectoryList Directories { get; }
 
         IEmbeddedFileList Files { get; }
+
+        /// <summary>
+        /// All directories found, subdirectories included, each right after its parent.
+        /// </summary>
+        IEmbeddedDirectoryList DirectoryList { get; }
     }
 }
