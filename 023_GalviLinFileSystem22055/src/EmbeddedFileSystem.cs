@@ -36,10 +36,10 @@ namespace GalviLin.FileSystem2_2_0_55
             }
 
             this.Device = device;
-            this.Dev = Container.GetInstance().Resolve<IDeviceCommunication>(
+            this.Dev = ServiceController.Container.Resolve<IDeviceCommunication>(
                 "DeviceCommunication",
                 new ConstructorParameter(
-                    this.Device.DeviceCommunicationParameter
+                    this.Device.Communication.SerialPort
                 )
             );
 

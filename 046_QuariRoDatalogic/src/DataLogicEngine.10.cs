@@ -11,7 +11,6 @@ using QuariRo.Dataobjects;
 using QuariRo.Extentions;
 
 using QuariRo.Utilities;
-using QuariRo.Utilities.Exceptions;
 using QuariRo.Utilities.Statics;
 
 using log4net;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Dataobjects;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.DataLogic;

@@ -325,7 +325,7 @@ namespace QuariRo.Datalogic
             // Rows are matched by exact equality on the identification number. No match gives an
             // empty list, not null. Several matches give one entry each, in the order the table
             // returns them.
-            DataTable pl = myIDB.GetDataFromTable(this.GetTableNameFromType(type), InColumnData, DatabaseAlgebraID.Equal);
+            DataTable pl = myIDB.GetDataFromTable(GetTableNameFromType(type), InColumnData, DatabaseAlgebraID.Equal);
 
             foreach (DataRow table in pl.Rows)
             {

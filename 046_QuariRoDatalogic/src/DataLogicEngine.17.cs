@@ -7,18 +7,12 @@ using QuariRo.Contracts.DataLogic;
 
 using QuariRo.Utilities.Statics;
 
-using QuariRo.Utilities.Globals;
 using QuariRo.Utilities;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
-using QuariRo.Utilities.Helper;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Progress;
 using QuariRo.Database;
-using QuariRo.Contracts.UI;
-using QuariRo.Datalogic.Utilities;
-using QuariRo.Datalogic.Tests;
-using QuariRo.Datalogic.Exceptions;
 using CYTETIA.Core;
 
 namespace QuariRo.Datalogic

@@ -1,6 +1,7 @@
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Utilities.Statics;
 using System;
 using System.Collections;

@@ -10,7 +10,6 @@ using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.Database;
 using log4net;
-using QuariRo.Contracts.Database;
 using QuariRo.Contracts.Progress;
 using CYTETIA.Core;
 using QuariRo.Contracts.DataLogic;
@@ -409,7 +408,7 @@ namespace QuariRo.Datalogic
                 
             };
 
-            DatabaseDevice db = ExportDatabase();
+            DatabaseDevice db = ExportDatabase(false);
 
             db.ETCObjVisible = ETCObjVisible;
 
@@ -424,7 +423,7 @@ namespace QuariRo.Datalogic
 
             ExportStartObjekt = GetObject(databaseID, selectedType);
 
-            DatabaseDevice db = ExportDatabase();
+            DatabaseDevice db = ExportDatabase(false);
 
             db.ETCObjVisible = ETCObjVisible;
 
@@ -452,7 +451,7 @@ namespace QuariRo.Datalogic
         /// </summary>
         public new DataTable GetTable(string tablename, bool copy = true)
         {
-            ResetError();
+            ResetError(false);
             DataTable ret = myIDB.GetTable(tablename, copy);
             this.Error = myIDB.Error;
             this.ErrorMessage = myIDB.ErrorMessage;

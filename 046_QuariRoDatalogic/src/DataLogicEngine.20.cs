@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using QuariRo.Contracts.DataLogic;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;

@@ -6,6 +6,7 @@ using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Datalogic
 {

@@ -12,7 +12,6 @@ using QuariRo.Dataobjects;
 using QuariRo.Database;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
-using QuariRo.WPF.ETC.Converter;
 using QuariRo.XMLEngine;
 using log4net;
 
@@ -44,7 +43,7 @@ namespace QuariRo.Datalogic {
             searchCriterias.Add(MDColumn.T023_Prüfgerät_C004_Seriennummer, tdi.Seriennummer);
             searchCriterias.Add(MDColumn.T023_Prüfgerät_C005_Firmware, tdi.Firmware);
 
-            DataTable dataTableTestdevice = myIDB.GetDataFromTable(MDTable.T023_Prüfgerät, searchCriterias);
+            DataTable dataTableTestdevice = myIDB.GetDataFromTable(MDTable.T023_Prüfgerät, searchCriterias, DatabaseAlgebraID.AND);
 
             if (myIDB.Error) {
                 ErrorMessage = myIDB.ErrorMessage;
@@ -142,7 +141,7 @@ namespace QuariRo.Datalogic {
             ht.Add(MDColumn.T023_Prüfgerät_C004_Seriennummer, seriennummer);
             ht.Add(MDColumn.T023_Prüfgerät_C005_Firmware, firmware);
 
-            DataTable dt = myIDB.GetDataFromTable(MDTable.T023_Prüfgerät, ht);
+            DataTable dt = myIDB.GetDataFromTable(MDTable.T023_Prüfgerät, ht, DatabaseAlgebraID.AND);
 
             if (dt.Rows.Count > 0)
                 result = Convert.ToInt32(dt.Rows[0][MDColumn.T023_Prüfgerät_C000_ID_Prüfgerät]);
@@ -193,9 +192,9 @@ namespace QuariRo.Datalogic {
                 // A selection list only counts when both its device column matches
                 // device.ToString() and its ident number equals the chosen list number.
                 dtAuswahllisten.Rows.Cast<DataRow>().Where(f => f[MDColumn.T024_Auswahlliste_C011_DeviceId].ToString().Equals(device.ToString()) && Convert.ToInt32(f[MDColumn.T024_Auswahlliste_C001_IdentNummer])==messartenId).ToList().ForEach(f => {
-                    var drsAuswahllistenEintrag = dt2.Select($"{MDColumn.T025_AuswahllistenEintrag_C001_Auswahllisten_IdentNummer} = {f[MDColumn.T024_Auswahlliste_C001_IdentNummer]}");
+                    var drsAuswahllistenEintrag = dt2.Select($"{MDColumn.T025_AuswahllistenEintrag_C003_ID_Auswahlliste} = {f[MDColumn.T024_Auswahlliste_C000_ID_Auswahlliste]}");
                     drsAuswahllistenEintrag.ToList().ForEach(dr => {
-                        dictMessarten.Add(dr[MDColumn.T025_AuswahllistenEintrag_C002_Text].ToString(), Convert.ToInt32(dr[MDColumn.T025_AuswahllistenEintrag_C003_ID]));
+                        dictMessarten.Add(dr[MDColumn.T025_AuswahllistenEintrag_C002_Text].ToString(), Convert.ToInt32(dr[MDColumn.T025_AuswahllistenEintrag_C001_IdentNummer]));
                     });
                 });
             }
@@ -216,8 +215,8 @@ namespace QuariRo.Datalogic {
                 DataTable dt2 = myIDB.GetTable(MDTable.T025_AuswahllistenEintrag, true);
                 int selectionListID = device == DeviceID.DEVICE24430 ? 26 : 7;
                 dtAuswahllisten.Rows.Cast<DataRow>().Where(f => f[MDColumn.T024_Auswahlliste_C011_DeviceId].ToString().Equals(device.ToString()) && Convert.ToInt32(f[MDColumn.T024_Auswahlliste_C001_IdentNummer])==selectionListID).ToList().ForEach(f => {
-                    dt2.Select($"{MDColumn.T025_AuswahllistenEintrag_C001_Auswahllisten_IdentNummer} = {f[MDColumn.T024_Auswahlliste_C001_IdentNummer]}").ToList().ForEach(dr => {
-                        dictMessgroessen.Add(dr[MDColumn.T025_AuswahllistenEintrag_C002_Text].ToString(), Convert.ToInt32(dr[MDColumn.T025_AuswahllistenEintrag_C003_ID]));
+                    dt2.Select($"{MDColumn.T025_AuswahllistenEintrag_C003_ID_Auswahlliste} = {f[MDColumn.T024_Auswahlliste_C000_ID_Auswahlliste]}").ToList().ForEach(dr => {
+                        dictMessgroessen.Add(dr[MDColumn.T025_AuswahllistenEintrag_C002_Text].ToString(), Convert.ToInt32(dr[MDColumn.T025_AuswahllistenEintrag_C001_IdentNummer]));
                     });
                 });
 
@@ -337,7 +336,7 @@ namespace QuariRo.Datalogic {
             Hashtable ht = new Hashtable();
             ht.Add(MDColumn.T024_Auswahlliste_C002_Text, awlText);
 
-            DataTable dt = myIDB.GetDataFromTable(MDTable.T024_Auswahlliste, ht);
+            DataTable dt = myIDB.GetDataFromTable(MDTable.T024_Auswahlliste, ht, DatabaseAlgebraID.AND);
 
             if (dt.Rows.Count > 0) {
                 int listNr = 0;

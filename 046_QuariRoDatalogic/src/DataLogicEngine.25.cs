@@ -10,28 +10,13 @@ namespace QuariRo.Datalogic
     using System.Windows.Forms;
     using System.Xml;
     using QuariRo.Contracts;
-    using QuariRo.Contracts.Database;
     using QuariRo.Contracts.DataLogic;
     using QuariRo.Contracts.DataObjects;
     using QuariRo.Contracts.Enums;
-    using QuariRo.Contracts.Language;
     using QuariRo.Contracts.Progress;
-    using QuariRo.Contracts.Transfer;
-    using QuariRo.Contracts.XMLEngine;
     using QuariRo.Database;
-    using QuariRo.Database.Datapool;
-    using QuariRo.Database.Exporting;
-    using QuariRo.Database.Tools;
     using QuariRo.Dataobjects;
-    using QuariRo.Dataobjects.DatagridViewColumns;
-    using QuariRo.Dataobjects.Exceptions;
-    using QuariRo.Dataobjects.Filter;
-    using QuariRo.Dataobjects.JsonNet;
-    using QuariRo.Dataobjects.Language;
-    using QuariRo.Dataobjects.Service;
     using QuariRo.Dataobjects.Sonstiges;
-    using QuariRo.Dataobjects.Verwaltung;
-    using QuariRo.Dataobjects.VisualObject;
     using QuariRo.Utilities.Statics;
     using QuariRo.XMLEngine;
 

@@ -1,22 +1,9 @@
-using CYTETIA.Core.BarcodeScanner;
 using QuariRo.Contracts.DataLogic;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.FormCommon.Mediator.Interfaces;
-using QuariRo.Datalogic.AufgabeLifeCycles;
-using QuariRo.Datalogic.Engineering.StateMachine.RuleManager;
-using QuariRo.Datalogic.Engineering.StateMachine.TypeManager;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.TreeListBase.Common;
-using QuariRo.Datalogic.Engineering.PostProcessing;
-using QuariRo.Datalogic.Engineering.StateMachine.MessageManager;
-using QuariRo.Datalogic.Helper;
-using QuariRo.Datalogic.Trees;
-using QuariRo.Datalogic.Trees.ListNodes;
 using QuariRo.Utilities;
-using QuariRo.Utilities.GMMessageBox;
 using QuariRo.Utilities.Statics;
-using QuariRo.Utilities.TreeListBase.Trees;
 using QuariRo.XMLEngine;
 using Infralution.Localization;
 using Infralution.Localization.Wpf;
@@ -24,17 +11,11 @@ using log4net;
 using log4net.Repository.Hierarchy;
 using Microsoft.Win32;
 using System;
-using System.Collections.Generic.Extended;
 using System.Linq.Expressions;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
-using System.Windows.Threading;
 using static QuariRo.Utilities.Statics.MDColumn;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using MA = QuariRo.Utilities.Statics.MDColumn.T024_Auswahlliste;
-using static QuariRo.Utilities.Statics.ConstDefinitions;
-using static QuariRo.Utilities.Statics.MDColumn.T000_Main;
-using V2Constants = QuariRo.Utilities.Statics.MDColumn.V2Constants;
 
 namespace QuariRo.Datalogic
 {

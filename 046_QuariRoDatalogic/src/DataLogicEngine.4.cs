@@ -5,7 +5,6 @@ using log4net;
 
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.DataLogic;
-using QuariRo.Contracts.Constants;
 using QuariRo.Transfer;
 using QuariRo.Dataobjects;
 using QuariRo.XMLEngine;

@@ -1,10 +1,7 @@
 using System;
 using QuariRo.Database;
 using System.Windows.Forms;
-using QuariRo.Contracts.WorkingZone;
-using QuariRo.Utilities.Collections;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Measurements.General;
 using QuariRo.Contracts.Enums;
 
 
@@ -18,43 +15,26 @@ using QuariRo.Database;
 
 // Datalogik
 using QuariRo.Datalogic;
-using QuariRo.Contracts.DataLogic.Interface;
 using QuariRo.Transfer;
-using QuariRo.Transfer.Contracts;
 
 // Contracts
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Impex;
-using QuariRo.Contracts.Protocol;
-using QuariRo.Contracts.Statics;
-using QuariRo.Contracts.WorkingZone;
-using QuariRo.Contracts.Utilities;
 using QuariRo.Contracts.DataLogic;
 
 // Dataobjects
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Measurements;
-using QuariRo.Dataobjects.Filter.Logic;
 
 // Utileties
 using QuariRo.Utilities;
-using QuariRo.Utilities.Collections;
 using QuariRo.Utilities.Statics;
-using QuariRo.Utilities.Converter;
 
 using System.Windows.Forms;
 using System.Linq;
 using QuariRo.Contracts.DataLogic;
-using QuariRo.Dataobjects.Measurements.General;
-using QuariRo.CYTETIA.Core;
 
 using log4net;
-using QuariRo.Dataobjects.Measurements.General.PowerTests;
-using QuariRo.Contracts.Localization;
 using Microsoft.Win32;
-using QuariRo.Datalogic.Logic.Protocol;
-using QuariRo.Dataobjects.Protocol;
 using Infralution.Localization;
 
 #endregion Using

@@ -70,7 +70,7 @@ namespace QuariRo.Datalogic
             fieldColumn.Add(MDColumn.T034_ReportDevice_C003_Type, childObj.ReportType);
 
             //! If the value passed is "999" - Undefined, then search the device record based on the "ReportType" 
-            if (childObj.ReportTypeID == ReportTypeIDs.UNDEFINED)
+            if (childObj.ReportTypeID == ReportTypes.NoReportTypeID)
             {
                 // The lookup writes the resolved id back onto the caller's ReportDevice, so after
                 // this call the object no longer carries UNDEFINED and a later save of the same

@@ -1,11 +1,9 @@
 using System.Collections;
 
-using QuariRo.Contracts.Extension;
 using QuariRo.Contracts.DataLogic;
 using QuariRo.Dataobjects;
 using QuariRo.Database;
 using QuariRo.Utilities;
-using QuariRo.Dataobjects.Reporting;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
 using MDColumn = QuariRo.Utilities.Statics.MDColumn;

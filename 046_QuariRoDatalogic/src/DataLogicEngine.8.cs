@@ -4,7 +4,6 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
 using QuariRo.Database;
 using QuariRo.Dataobjects;
-using QuariRo.Datalogic.Classes;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
@@ -194,7 +193,7 @@ namespace QuariRo.Datalogic
             // The lookup runs before VID, PID, order number and minimum firmware are added, so
             // only identnummer, text and device decide whether a stored sequence is replaced.
             // Adding columns above this line would narrow the match.
-            DataTable dt = myIDB.GetDataFromTable(MDTable.T036_Prüfsequenzen, htPrüfsequenzen);
+            DataTable dt = myIDB.GetDataFromTable(MDTable.T036_Prüfsequenzen, htPrüfsequenzen, DatabaseAlgebraID.AND);
             htPrüfsequenzen.Add(MDColumn.T036_Prüfsequenzen_C004_VID, prüfsequenz.VID);
             htPrüfsequenzen.Add(MDColumn.T036_Prüfsequenzen_C005_PID, prüfsequenz.PID);
             htPrüfsequenzen.Add(MDColumn.T036_Prüfsequenzen_C006_Bestellnummer, prüfsequenz.OrderNumber);

@@ -12,6 +12,7 @@ namespace QuariRo.Datalogic
     using QuariRo.Dataobjects;
     using QuariRo.Database;
     using QuariRo.Utilities;
+    using Statics = QuariRo.Utilities.Statics;
     using QuariRo.XMLEngine;
     using Auswahlliste = QuariRo.Dataobjects.Auswahlliste;
 

@@ -7,7 +7,6 @@ namespace QuariRo.Datalogic
     using System.Collections;
     using System.Collections.Generic;
     using log4net;
-    using QuariRo.Contracts.XMLEngine.XMLInterface;
     using QuariRo.Contracts.Enums;
     using QuariRo.Contracts.DataLogic;
     using QuariRo.Database;

@@ -11,9 +11,7 @@ namespace QuariRo.Datalogic
     using log4net.Config;
     using System.IO.Compression;
     using QuariRo.Contracts.Progress;
-    using ConverterProvider;
     using Infralution.Localization.Wpf;
-    using QuariRo.Datalogic.UI_Elements;
 
 
     public partial class ProfitestMProtLogicEngine : ProtLogicEngine

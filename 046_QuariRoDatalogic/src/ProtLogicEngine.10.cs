@@ -1,19 +1,13 @@
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
-using QuariRo.Database.Access;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Dataobjects;
-using QuariRo.MBS.Datalogic.Statics;
-using QuariRo.MBS.Utilities.Statics;
 using QuariRo.Utilities.Statics;
 using log4net;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using QuariRo.Datalogic.MT7x7x;
 using Convert = System.Convert;
-using QuariRo.Utilities.Converters;
-using QuariRo.Contracts.Results;
 using QuariRo.Extentions;
 
 namespace QuariRo.Datalogic

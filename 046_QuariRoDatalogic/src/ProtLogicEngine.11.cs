@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using QuariRo.Datalogic.EntityStructure;
-using QuariRo.Datalogic.Helpers;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Contracts.Progress;
 using QuariRo.Dataobjects;
@@ -16,7 +14,7 @@ namespace QuariRo.Datalogic
 	/// <summary>
 	/// Logic functions for protocol database
 	/// </summary>
-	public class ProtLogicEngine : DataLogicEngine
+	public partial class ProtLogicEngine : DataLogicEngine
 	{
 		/// <summary>
 		/// Get a table with "Messwerte" including all "Stromkreise" and "RCD" for export to CSV

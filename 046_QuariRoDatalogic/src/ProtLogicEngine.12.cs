@@ -9,7 +9,7 @@ using QuariRo.Datalogic.Properties;
 
 namespace QuariRo.Datalogic
 {
-    public class ProtLogicEngine : DataLogicEngine
+    public partial class ProtLogicEngine : DataLogicEngine
     {        
         /// <summary>
         /// Builds the report DataSet for an object: inspector table, test instrument table and a

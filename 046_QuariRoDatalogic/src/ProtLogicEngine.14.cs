@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace QuariRo.Datalogic
 {
-    public class ProtLogicEngine : DataLogicEngine
+    public partial class ProtLogicEngine : DataLogicEngine
     {
         /// <summary>
         /// Erzeugung der Parameter für das Metriso G1000+STKR

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Enums;
 
 namespace QuariRo.Datalogic
@@ -179,7 +180,7 @@ namespace QuariRo.Datalogic
 				{
 					Messung aktMessung = messungenAlle[i];
 
-					if (aktMessung.MessartID == (int)MessartID.UBne)
+					if ((int)aktMessung.MessartID == (int)MessartID.UBne)
 					{
                         String a = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 						String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAn);
@@ -191,7 +192,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.Messung_3335)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3335)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAn);
 
@@ -200,7 +201,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.Messung_3334)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3334)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 
@@ -209,7 +210,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.UBneId)
+					else if ((int)aktMessung.MessartID == (int)MessartID.UBneId)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 						String c = Messwert.GetMesswert(aktMessung, MessGrößenID.Ifs);
@@ -220,7 +221,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.Messung_3337)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3337)
 					{
                         String c = Messwert.GetMesswert(aktMessung, MessGrößenID.Ifs);
 						//Wenn der andere Id-Wert nicht Ermittelt werden konnte, dann wird der korrigierte Id-Wert genommen
@@ -235,7 +236,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.Messung_3336)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3336)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 
@@ -244,7 +245,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.Riso || aktMessung.MessartID == (int)MessartID.RisoRs)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Riso || (int)aktMessung.MessartID == (int)MessartID.RisoRs)
 					{
                         String riso = Messwert.GetMesswert(aktMessung, MessGrößenID.RIso);
 						// This fallback checks for null or whitespace, but the branch below checks
@@ -274,7 +275,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.RLO)
+					else if ((int)aktMessung.MessartID == (int)MessartID.RLO)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.RLO);
 
@@ -283,7 +284,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if (aktMessung.MessartID == (int)MessartID.ZisIk)
+					else if ((int)aktMessung.MessartID == (int)MessartID.ZisIk)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.IKU);
 						String cFaktor = Messwert.GetMesswert(aktMessung, MessGrößenID.IKFaktor);
@@ -298,7 +299,7 @@ namespace QuariRo.Datalogic
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
 
-					else if (aktMessung.MessartID == (int)MessartID.Messung_3338)
+					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3338)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.IKU);
                         String c = Messwert.GetMesswert(aktMessung, MessGrößenID.IK);
@@ -310,7 +311,7 @@ namespace QuariRo.Datalogic
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
 
-					else if (aktMessung.MessartID == (int)MessartID.ZsIk)
+					else if ((int)aktMessung.MessartID == (int)MessartID.ZsIk)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.IKU);
                         String c = Messwert.GetMesswert(aktMessung, MessGrößenID.IA);

@@ -16,9 +16,8 @@ using QuariRo.Extentions;
 
 namespace QuariRo.Datalogic
 {
-    public class ProtLogicEngine : DataLogicEngine
+    public partial class ProtLogicEngine : DataLogicEngine
     {
-        public int DatabaseID { get; set; }
         #region Protocol Master
 
         /// <summary>
@@ -672,13 +671,6 @@ namespace QuariRo.Datalogic
 
             return dtProtokoll;
         }
-
-        /// <summary>
-        /// These caches are static, so they persist for the lifetime of the process and are shared
-        /// across all engine instances.
-        /// </summary>
-        private static Dictionary<MessartID, string> MESSARTEN_PROTOCOL_PT_MASTER_STKR { get; set; }
-        private static Dictionary<MessGrößenID, string> MESSGROESSEN_PROTOCOL_PT_MASTER_STKR { get; set; }
         #endregion
     }
 }

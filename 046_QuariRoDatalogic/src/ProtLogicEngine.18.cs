@@ -4,19 +4,12 @@ using System.Data;
 
 using log4net;
 
-using QuariRo.Utilities.DBMapping;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Base;
-using QuariRo.Dataobjects.Decisions;
 
-using QuariRo.Contracts.Utilities;
-using ExpressionCalculation.ExpressionProcessor;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Settings;
 
 using QuariRo.Utilities.Statics;
-using QuariRo.Utilities.Exceptions;
 
 
 using QuariRo.Datalogic.Properties;

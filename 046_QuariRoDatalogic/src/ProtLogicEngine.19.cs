@@ -382,7 +382,7 @@ namespace QuariRo.Datalogic
                     // both go through AddValueIntoRow for the same columns.
                     foreach(Messung mg in messungenAlle)
                     {
-                        if(mg.MessartID == (int)MessartID.AMessungWiderstandImSt2)
+                        if((int)mg.MessartID == (int)MessartID.AMessungWiderstandImSt2)
                         {
                             string RvarsASIMESSEINWIDERSTAND = Messwert.GetMesswert(mg, MessGrößenID.R);
 
@@ -392,7 +392,7 @@ namespace QuariRo.Datalogic
                             // value text is empty. A single failure turns the row to NO.
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.AMessungKontrolleLeiterspannung || mg.MessartID == (int)MessartID.ASpannungUndFrequenz)
+                        else if((int)mg.MessartID == (int)MessartID.AMessungKontrolleLeiterspannung || (int)mg.MessartID == (int)MessartID.ASpannungUndFrequenz)
                         {
                             string UvarsASVLTUL = Messwert.GetMesswert(mg, MessGrößenID.ULN);
 
@@ -400,7 +400,7 @@ namespace QuariRo.Datalogic
 
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.AMessungRLOImSt1)
+                        else if((int)mg.MessartID == (int)MessartID.AMessungRLOImSt1)
                         {
                             // One measurement of this kind gives four values, each written to its
                             // own column: the main value, the P and N values, and the offset.
@@ -416,7 +416,7 @@ namespace QuariRo.Datalogic
 
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.AIsoMessungMitIModules)
+                        else if((int)mg.MessartID == (int)MessartID.AIsoMessungMitIModules)
                         {
                             string UvarsASADCURAMP = Messwert.GetMesswert(mg, MessGrößenID.URAMP);
                             string UvarsASADRIOFFSET = Messwert.GetMesswert(mg, MessGrößenID.RISO_I);
@@ -426,7 +426,7 @@ namespace QuariRo.Datalogic
 
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.AIsoMessungManuell)
+                        else if((int)mg.MessartID == (int)MessartID.AIsoMessungManuell)
                         {
                             string UvarsMANURISO = Messwert.GetMesswert(mg, MessGrößenID.RISO);
                             string UvarsMANUISO = Messwert.GetMesswert(mg, MessGrößenID.URAMP);
@@ -436,7 +436,7 @@ namespace QuariRo.Datalogic
 
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.MessungDynInSpaTb303)
+                        else if((int)mg.MessartID == (int)MessartID.MessungDynInSpaTb303)
                         {
                             string UvarsASDYNISOPRIMFAKTOR = Messwert.GetMesswert(mg, MessGrößenID.PI);
                             string UvarsASDYNISOR1 = Messwert.GetMesswert(mg, MessGrößenID.R1);
@@ -456,7 +456,7 @@ namespace QuariRo.Datalogic
 
                             erfolgreich &= mg.Erfolgreich;
                         }
-                        else if(mg.MessartID == (int)MessartID.MessungDynInSpaTb304)
+                        else if((int)mg.MessartID == (int)MessartID.MessungDynInSpaTb304)
                         {
                             string UvarsASDYNISODYNAMIKAR = Messwert.GetMesswert(mg, MessGrößenID.DAR);
                             string UvarsASDYNISOR1 = Messwert.GetMesswert(mg, MessGrößenID.R1);

@@ -7,7 +7,6 @@ using QuariRo.Database;
 using QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
-using QuariRo.Utilities.Extentions;
 using System.Diagnostics;
 using QuariRo.Extentions;
 using log4net;
@@ -68,14 +67,68 @@ namespace QuariRo.Datalogic
             // Kinds are added in a fixed order: errors, notes, tests, inspections, test runs,
             // documentation. Within each kind, items keep the order of their first occurrence,
             // because Distinct preserves source order.
-            errorDistinctList.ForEach(s => BuildExportDataSet(ds, s));
-            noteDistinctList.ForEach(s => BuildExportDataSet(ds, s));
+            errorDistinctList.ForEach(s => BuildExportDataSet(ds.Tables[MDTable.TT42_Export_Fehlertexte], s));
+            noteDistinctList.ForEach(s => BuildExportDataSet(ds.Tables[MDTable.TT43_Export_Hinweistexte], s));
             pruefungDistinctList.ForEach(r => BuildExportDataSet(ds, r));
             besichtigungDistinctList.ForEach(r => BuildExportDataSet(ds, r));
             erprobungDistinctList.ForEach(r => BuildExportDataSet(ds, r));
             protokollDistinctList.ForEach(r => BuildExportDataSet(ds, r));
 
             return ds;
+        }
+
+        /// <summary>
+        /// Adds one error or note text as a row of its export table (TT42 or TT43).
+        /// </summary>
+        private void BuildExportDataSet(DataTable table, string text)
+        {
+            DataRow row = table.NewRow();
+            row[0] = text;
+            table.Rows.Add(row);
+        }
+
+        /// <summary>
+        /// Adds one report text to the export table of its kind with its result flags: a test
+        /// (TT44) is fulfilled when it succeeded; an inspection or test run (TT45, TT46) and a
+        /// documentation entry (TT47) carry the succeeded and failed flags of the report.
+        /// </summary>
+        private void BuildExportDataSet(DataSet ds, ReportDevice reportDevice)
+        {
+            DataTable table;
+            DataRow row;
+            switch (reportDevice.ReportTypeID)
+            {
+                case ReportTypes.Testreport:
+                    table = ds.Tables[MDTable.TT44_Export_Prüfungsstexte];
+                    row = table.NewRow();
+                    row[MDColumn.TT44_Export_Prüfungsstexte_CC000_Erfüllt] = reportDevice.Erfolgreich;
+                    row[MDColumn.TT44_Export_Prüfungsstexte_CC001_Text] = reportDevice.Text;
+                    break;
+                case ReportTypes.VisualInspection:
+                    table = ds.Tables[MDTable.TT45_Export_Besichtigungstexte];
+                    row = table.NewRow();
+                    row[MDColumn.TT45_Export_Besichtigungstexte_CC000_OK] = reportDevice.Erfolgreich;
+                    row[MDColumn.TT45_Export_Besichtigungstexte_CC001_Nicht_OK] = reportDevice.NichtErfolgreich;
+                    row[MDColumn.TT45_Export_Besichtigungstexte_CC002_Text] = reportDevice.Text;
+                    break;
+                case ReportTypes.TestRun:
+                    table = ds.Tables[MDTable.TT46_Export_Erprobungstexte];
+                    row = table.NewRow();
+                    row[MDColumn.TT46_Export_Erprobungstexte_CC000_OK] = reportDevice.Erfolgreich;
+                    row[MDColumn.TT46_Export_Erprobungstexte_CC001_Nicht_OK] = reportDevice.NichtErfolgreich;
+                    row[MDColumn.TT46_Export_Erprobungstexte_CC002_Text] = reportDevice.Text;
+                    break;
+                case ReportTypes.Documentation:
+                    table = ds.Tables[MDTable.TT47_Export_Protokollierungstexte];
+                    row = table.NewRow();
+                    row[MDColumn.TT47_Export_Protokollierungstexte_CC000_Ja] = reportDevice.Erfolgreich;
+                    row[MDColumn.TT47_Export_Protokollierungstexte_CC001_Nein] = reportDevice.NichtErfolgreich;
+                    row[MDColumn.TT47_Export_Protokollierungstexte_CC002_Text] = reportDevice.Text;
+                    break;
+                default:
+                    return;
+            }
+            table.Rows.Add(row);
         }
 
 

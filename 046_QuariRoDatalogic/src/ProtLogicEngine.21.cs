@@ -11,24 +11,20 @@ using System.Security.AccessControl;
 using CYTETIA.Core;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
-using QuariRo.Contracts.Readings;
 using QuariRo.Database;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.EDT;
-using QuariRo.Dataobjects.ProfitestPlus;
 using QuariRo.Extentions;
 using QuariRo.Transfer;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
 using Infralution.Localization.Wpf;
-using Infralution.Localization.Wpf.Languages;
 using log4net;
 using QuariRo.Dataobjects.ProtocolDataSets;
+using ProtocolDataSets = QuariRo.Dataobjects.ProtocolDataSets;
 using Infralution.Localization;
 
-using QuariRo.WPF.ETC.Converter;
 using QuariRo.Dataobjects.Sonstiges;
 
 namespace QuariRo.Datalogic

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using QuariRo.Contracts;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Interfaces;
 using QuariRo.Contracts.Progress;
-using QuariRo.Contracts.Results;
 using QuariRo.Dataobjects;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Transfer;
@@ -18,19 +16,8 @@ using MDColumn = QuariRo.Utilities.Statics.MDColumn;
 
 namespace QuariRo.Datalogic
 {
-    public class ProtLogicEngine : DataLogicEngine
+    public partial class ProtLogicEngine : DataLogicEngine
     {
-        int databaseID = 0;
-        
-
-        public int DatabaseID
-        {
-            get { return databaseID; }
-            set { databaseID = value; }
-        }
-        private static readonly log4net.ILog log =
-    log4net.LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
-
         protected DataSet GetMesswerteObjekteExport(int databaseID, ObjektTypes selectedType, DeviceID deviceID, IProgress<IProgressInfo> progress = null)
         {
             var result = new DataSet(MDDataSet.DS001_Export);

@@ -89,7 +89,7 @@ namespace QuariRo.Datalogic
                             // Each branch writes a fixed set of columns; when several measurements
                             // share a type, the later one overwrites the earlier values in the
                             // same row.
-                            if (messung.MessartID == 3221) //RPE Messung
+                            if ((int)messung.MessartID == 3221) //RPE Messung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_RPE);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_RPE);
@@ -101,7 +101,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC007_PROFITEST_204_RPE_D_U, dU, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC008_PROFITEST_204_RPE_t, duration, true);
                             }
-                            else if (messung.MessartID == 3222) //Isolationsmessung
+                            else if ((int)messung.MessartID == 3222) //Isolationsmessung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_Isolation_RINS);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_Isolation_RINS);
@@ -111,7 +111,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC010_PROFITEST_204_ISOLATION_RINS_LIMIT, limit, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC011_PROFITEST_204_ISOLATION_U, udc, true);
                             }
-                            else if (messung.MessartID == 3223) //AB Messung
+                            else if ((int)messung.MessartID == 3223) //AB Messung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_AB_I);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_AB_I);
@@ -121,7 +121,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC013_PROFITEST_204_IAB_LIMIT, limit, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC014_PROFITEST_204_UAB, udc, true);
                             }
-                            else if (messung.MessartID == 3224) //UDC Messung
+                            else if ((int)messung.MessartID == 3224) //UDC Messung
                             {
                                 // The U column takes the Emob_Isolation_U quantity, and the limit
                                 // is read from the duration quantity.
@@ -135,7 +135,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC018_PROFITEST_204_U_f, udcN, true);
 
                             }
-                            else if (messung.MessartID == 3225)//AC Messung
+                            else if ((int)messung.MessartID == 3225)//AC Messung
                             {
                                 string hspUp = Messwert.GetMesswert(messung, MessGrößenID.Emob_AC_HSP_MinUp);
                                 string hspUpN = Messwert.GetMesswert(messung, MessGrößenID.Emob_AC_HSP_UpN);
@@ -237,21 +237,21 @@ namespace QuariRo.Datalogic
 
                         foreach (Messung messung in messungen)
                         {
-                            if (messung.MessartID == (int)MessartID.AC_Weg)
+                            if ((int)messung.MessartID == (int)MessartID.AC_Weg)
                             {
                                 string uRamp = Messwert.GetMesswert(messung, MessGrößenID.Uload);
                                 string rIso = Messwert.GetMesswert(messung, MessGrößenID.RISO_I);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC076_URAMP, uRamp, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC081_RISO_I, rIso, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.DC_Weg)
+                            else if ((int)messung.MessartID == (int)MessartID.DC_Weg)
                             {
                                 string rIso = Messwert.GetMesswert(messung, MessGrößenID.RISO);
                                 string uIso = Messwert.GetMesswert(messung, MessGrößenID.UISO);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC088_UISO, uIso, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC077_RISO, rIso, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.LO_Weg)
+                            else if ((int)messung.MessartID == (int)MessartID.LO_Weg)
                             {
                                 string rlo = Messwert.GetMesswert(messung, MessGrößenID.RLO);
                                 string rloP = Messwert.GetMesswert(messung, MessGrößenID.RLO_P);
@@ -263,17 +263,17 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC079_RLO_N, rloN, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC080_RLO_OFFSET, rloOffset, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.HVOLT || messung.MessartID == (int)MessartID.U_SEL)
+                            else if ((int)messung.MessartID == (int)MessartID.HVOLT || (int)messung.MessartID == (int)MessartID.U_SEL)
                             {
                                 string u = Messwert.GetMesswert(messung, MessGrößenID.U);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC075_U, u, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.I_N_Measurement)
+                            else if ((int)messung.MessartID == (int)MessartID.I_N_Measurement)
                             {
                                 string i = Messwert.GetMesswert(messung, MessGrößenID.Ia);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC074_R, i, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.RCD_T_P)
+                            else if ((int)messung.MessartID == (int)MessartID.RCD_T_P)
                             {
                                 string pi = Messwert.GetMesswert(messung, MessGrößenID.PI);
                                 string r1 = Messwert.GetMesswert(messung, MessGrößenID.RCD_R1);
@@ -291,7 +291,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC086_U1, u1, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC087_U2, u2, true);
                             }
-                            else if (messung.MessartID == (int)MessartID.RCD_T_DAR)
+                            else if ((int)messung.MessartID == (int)MessartID.RCD_T_DAR)
                             {
                                 string dar = Messwert.GetMesswert(messung, MessGrößenID.RCD_DAR);
                                 string r1 = Messwert.GetMesswert(messung, MessGrößenID.RCD_R1);

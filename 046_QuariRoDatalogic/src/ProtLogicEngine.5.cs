@@ -1,10 +1,7 @@
 using CYTETIA.Core;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Filestructure;
-using QuariRo.Contracts.Header;
 using QuariRo.Contracts.Progress;
 using QuariRo.Dataobjects;
-using QuariRo.Datalogic.Optimizable;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Data;
 using log4net;
-using QuariRo.DataAccess;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
-using QuariRo.Utilities.Calculation;
 using QuariRo.Contracts.Progress;
 using CYTETIA.Core;
 using QuariRo.Utilities.Statics;
@@ -410,7 +408,7 @@ namespace QuariRo.Datalogic
             }
         }
 
-        protected void AddValueIntoRow(DataRow dataRow, string column, string value, bool append)
+        protected void AddValueIntoRow(DataRow dataRow, string column, string value, bool append = false)
         {
             try
             {

@@ -8,14 +8,13 @@ using DataContracts = QuariRo.Contracts.DataObjects;
 using ProgressContracts = QuariRo.Contracts.Progress;
 using CYTETIA.Core;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Logger;
 using QuariRo.Datalogic.Properties;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities.Statics;
 
 namespace QuariRo.Datalogic
 {
-    public class ProtLogicEngine : DataLogicEngine
+    public partial class ProtLogicEngine : DataLogicEngine
     {
         #region Anzeigen
         /// <summary>

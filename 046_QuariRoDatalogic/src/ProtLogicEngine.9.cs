@@ -1,12 +1,12 @@
 namespace QuariRo.Datalogic
 {
 	using log4net;
-	using QuariRo.Contracts.ClassHelper;
 	using QuariRo.Contracts.Enums;
 	using QuariRo.Contracts.Progress;
 	using QuariRo.Dataobjects;
 	using QuariRo.Dataobjects.ProtocolDataSets;
 	using QuariRo.Utilities;
+	using Statics = QuariRo.Utilities.Statics;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;

@@ -1,26 +1,15 @@
 using QuariRo.Contracts;
-using QuariRo.Contracts.APCReport;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
 using QuariRo.Dataobjects;
-using QuariRo.Datalogic.Factories;
-using QuariRo.Database.Parsen;
-using QuariRo.Extensions;
 using QuariRo.Transfer;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
-using QuariRo.XMLEngine.Writer;
-using QuariRo.XMLEngine.Writer.Contracts;
-using QuariRo.XMLEngine.Writer.Factories;
-using QuariRo.XMLEngine.Writer.Properties;
 using System;
 using System.Data;
 using System.Windows;
 using Infralution.Localization.Wpf;
-using QuariRo.Contracts.Language;
-using QuariRo.Contracts.Settings;
-using LanguageType = QuariRo.Contracts.Enums.LanguageType;
 
 
 

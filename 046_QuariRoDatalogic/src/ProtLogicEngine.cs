@@ -4,7 +4,6 @@ namespace QuariRo.Datalogic
     using QuariRo.Contracts.Enums;
     using QuariRo.Contracts.Progress;
     using QuariRo.Dataobjects;
-    using QuariRo.Dataobjects.Extensions;
     using QuariRo.Database;
     using QuariRo.Utilities;
     using QuariRo.Utilities.Statics;

@@ -8,10 +8,8 @@ namespace QuariRo.Datalogic
     using System.Linq;
     using QuariRo.Extentions;
     using QuariRo.Utilities.Statics;
-    using QuariRo.Datalogic.Constants;
     using QuariRo.Datalogic.Properties;
     using QuariRo.Transfer;
-    using QuariRo.Transfer.SecutestS4;
     using QuariRo.Contracts.Enums;
     using System.Drawing;
 

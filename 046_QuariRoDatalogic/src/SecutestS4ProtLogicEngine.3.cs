@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using CYTETIA.Core.MoFiles;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.General;
 using QuariRo.Contracts.Progress;
 using QuariRo.Utilities.Statics;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using QuariRo.Utilities;
 using CYTETIA.Core;
 using QuariRo.Contracts.Progress;
-using QuariRo.WPF.ETC.Converter;
 
 namespace QuariRo.Datalogic
 {

@@ -54,8 +54,8 @@ namespace QuariRo.XMLEngine
 
         /// <summary>
         /// Maps each order number to the measuring modes (MessartID) that model can run. Sequence
-        /// steps are presumably checked against this list, so a model or mode missing here makes
-        /// its sequences count as unsupported.
+        /// steps are checked against this list (IsPruefsequenzSupported), so a mode missing here
+        /// makes its sequences count as unsupported on that model.
         /// </summary>
         private IDictionary<Bestellnummern, List<MessartID>> dict = new Dictionary<Bestellnummern, List<MessartID>>()
         {
@@ -554,6 +554,23 @@ namespace QuariRo.XMLEngine
                 }
                 throw;
             }
+        }
+
+        /// <summary>
+        /// A sequence is supported when the model named by the device's internal order number can
+        /// run the measuring mode of each of its measurement steps (dict). A model that dict does
+        /// not list has no such limit; report steps are always supported.
+        /// </summary>
+        protected virtual bool IsPruefsequenzSupported(Prüfsequenz prüfsequenz)
+        {
+            Bestellnummern bestellnummer;
+            if (!Enum.TryParse(Ident.InternOrderNummer.Trim().Replace("-", "_"), true, out bestellnummer) || !dict.ContainsKey(bestellnummer))
+            {
+                return true;
+            }
+
+            List<MessartID> messarten = dict[bestellnummer];
+            return prüfsequenz.Prüfschritte.OfType<Messung>().All(messung => messarten.Contains(messung.MessartID));
         }
 
         /// <summary>

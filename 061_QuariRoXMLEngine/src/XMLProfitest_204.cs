@@ -195,7 +195,7 @@ namespace QuariRo.XMLEngine
             // so the entry at DefaultIndex is the one used.
             if (Auswahllisten != null && Auswahllisten.AuswahllistenAL != null) {
                 foreach (Auswahlliste al in Auswahllisten.AuswahllistenAL) {
-                    if (al.ID == ((int)AuswahllistenID.Tester).ToString()) {
+                    if (al.ID == ((int)AWLListe.AWL_GENERELL_PRUEFER).ToString()) {
                         Tester = al.AWLEinträgeAL[al.SelectedIndex].TXT;
                         Tester = al.AWLEinträgeAL[al.DefaultIndex].TXT;
                     }
@@ -1513,9 +1513,9 @@ namespace QuariRo.XMLEngine
                             b |= (byte)(n.Length + 1);
                         }
                         bytes.Add(b);
-                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.RPE);
-                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.U_Drop);
-                        Messwert z = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.TestDuration);
+                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.RPE);
+                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.U_Drop);
+                        Messwert z = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.TestDuration);
                         // The order U_Drop, RPE value, test duration, RPE limit is the order in
                         // which the reader expects voltage, current, rpe and leakage for type
                         // 0x10. If any of these values is missing from the measurement, Find
@@ -1552,8 +1552,8 @@ namespace QuariRo.XMLEngine
                             b |= (byte)(n.Length + 1);
                         }
                         bytes.Add(b);
-                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.RINS);
-                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.Voltage);
+                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.RINS);
+                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.Voltage);
                         // RINS writes value, voltage, lower limit, matching the 0x20 branch of the
                         // reader.
                         byte[] b1 = GetBytes(r.Value);
@@ -1584,8 +1584,8 @@ namespace QuariRo.XMLEngine
                             b |= (byte)(n.Length + 1);
                         }
                         bytes.Add(b);
-                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.LeakageCurrent);
-                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.LeakageVoltage);
+                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.LeakageCurrent);
+                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.LeakageVoltage);
 
                         byte[] b1 = GetBytes(l.Value);
                         byte[] b2 = GetBytes(r.Value);
@@ -1617,9 +1617,9 @@ namespace QuariRo.XMLEngine
                         }
                         bytes.Add(b);
 
-                        Messwert u = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.TestDuration);
-                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.Voltage);
-                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.Frequency);
+                        Messwert u = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.TestDuration);
+                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.Voltage);
+                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.Frequency);
 
                         byte[] b1 = GetBytes(r.Value);
                         byte[] b2 = GetBytes(u.Value);
@@ -1657,11 +1657,11 @@ namespace QuariRo.XMLEngine
                         }
                         bytes.Add(b);
 
-                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.InsulationVoltage);
-                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.LeakageCurrentLoad);
-                        Messwert u = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.TestDuration);
-                        Messwert a = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.InsulationNominalVoltage);
-                        Messwert t = m.MesswerteList.Find(mw => mw.VariableID == (int)MessGrößenID.FadingTime);
+                        Messwert l = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.InsulationVoltage);
+                        Messwert r = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.LeakageCurrentLoad);
+                        Messwert u = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.TestDuration);
+                        Messwert a = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.InsulationNominalVoltage);
+                        Messwert t = m.MesswerteList.Find(mw => mw.VariableID == MessGrößenID.FadingTime);
 
 
                         // For high voltage the order is insulation voltage, test current, test

@@ -104,11 +104,11 @@ namespace CYTETIA.Device {
     public IEmbeddedFileSystem FileSystem {
       get {
         // The version is queried only while blank, so a failed query that stored the default is
-        // never retried. The 5000 timeout bounds the wait.
+        // never retried.
         if( string.IsNullOrWhiteSpace( this.FileSystemVersion ) ) {
-          var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestFilesystemVersion, null, 5000 );
-          var resultValue = reply.Result.GetValue<string>();
-          if( reply.IsSuccess ) {
+          var reply = this.Communication.SendAndReceive( global::CYTETIA.Device.Properties.Resources.sRequestFilesystemVersion );
+          var resultValue = reply.Data.GetValue<string>();
+          if( reply.ErrorCode == 0 ) {
             // The version is taken from the second non-empty line of the reply. With fewer lines
             // the default version is used.
             var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
@@ -133,9 +133,9 @@ namespace CYTETIA.Device {
           if( this.HasLegacyBootloaderVersion ) {
             this.LauncherVersion = string.Format( Resources.sBootLoaderVersionFormat1, this.IsUsbDevice, this.IsSerialInterface );
           } else {
-            var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestLauncherVersion, null, 5000 );
-            var resultValue = reply.Result.GetValue<string>();
-            if( reply.IsSuccess ) {
+            var reply = this.Communication.SendAndReceive( global::CYTETIA.Device.Properties.Resources.sRequestLauncherVersion );
+            var resultValue = reply.Data.GetValue<string>();
+            if( reply.ErrorCode == 0 ) {
               var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
               this.LauncherVersion = split.Length > 1 ? split[1] : Resources.sDefaultVersion;
             } else {
@@ -154,9 +154,9 @@ namespace CYTETIA.Device {
           if( this.HasLegacyBootloaderVersion ) {
             this.FlasherVersion = string.Format( Resources.sBootLoaderVersionFormat1, this.IsUsbDevice, this.IsSerialInterface );
           } else {
-            var reply = this.Communication.Execute( global::CYTETIA.Device.Properties.Resources.sRequestFlasherVersion, null, 5000 );
-            var resultValue = reply.Result.GetValue<string>();
-            if( reply.IsSuccess ) {
+            var reply = this.Communication.SendAndReceive( global::CYTETIA.Device.Properties.Resources.sRequestFlasherVersion );
+            var resultValue = reply.Data.GetValue<string>();
+            if( reply.ErrorCode == 0 ) {
               var split = resultValue.Split( new[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries );
               // A success reply with no second line falls back to the formatted bootloader string,
               // not the default version that the launcher and file system use.
@@ -171,7 +171,7 @@ namespace CYTETIA.Device {
       }
     }
 
-    private bool HasLegacyBootloaderVersion { get { return this.IDN.Identify[3].Equal( "1.0.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "3" ) || this.IDN.Identify[3].Equal( "1.0.1.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "5" ) || this.IDN.Identify[3].Equal( "1.1.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "10" ); } }
+    private bool HasLegacyBootloaderVersion { get { return this.IDN.FirmwareVersion.Equal( "1.0.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "3" ) || this.IDN.FirmwareVersion.Equal( "1.0.1.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "5" ) || this.IDN.FirmwareVersion.Equal( "1.1.0.0" ) && this.MeasureEnvironment.MachineInterface[1].Equal( "10" ); } }
 
     public IDeviceCommunication Communication { get { return this.communication; } private set { this.communication = value; } }
 
@@ -194,7 +194,7 @@ namespace CYTETIA.Device {
     }
 
     public void Disconnect() {
-      this.Communication.Close();
+      this.Communication.SerialPort.Close();
       LOGGER.Debug( "Device disconnected successfully" );
     }
 

@@ -11,13 +11,13 @@ namespace CYTETIA.Device.FileSystem
         public static void Delete(IDevice device, string directoryName)
         {
             // Passes the name unchanged to the device, which handles any failure.
-            device.FileSystem.DeleteDirectory(directoryName);
+            device.FileSystem.DirectoryRemove(directoryName);
         }
 
         public static async Task DeleteAsync(IDevice device, string directoryName)
         {
             // Awaits the device call, so device errors surface to the caller.
-            await device.FileSystem.DeleteDirectoryAsync(directoryName);
+            await device.FileSystem.DirectoryRemoveAsync(directoryName);
         }
         #endregion Delete
 

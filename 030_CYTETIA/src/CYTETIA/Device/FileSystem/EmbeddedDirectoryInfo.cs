@@ -10,6 +10,7 @@ namespace CYTETIA.Device.FileSystem
     public class EmbeddedDirectoryInfo : EmbeddedDirectoryInfoBase 
     {
         #region Properties 
+        private const char PathSeperatorChar = '/';
         private IDevice _device;
         private string _name;
         private string _fullname;

@@ -11,12 +11,12 @@ namespace CYTETIA.Device.FileSystem
         public static void Delete(IDevice device, string fullFileName)
         {
             // Deletion goes straight to the device file system, and no local file info is updated.
-            device.FileSystem.DeleteFile(fullFileName);
+            device.FileSystem.FileRemove(fullFileName);
         }
         public static async Task DeleteAsync(IDevice device, string fullFileName)
         {
             // Awaited, so a failure from the device surfaces at this await.
-            await device.FileSystem.DeleteFileAsync(fullFileName);
+            await device.FileSystem.FileRemoveAsync(fullFileName);
         }
         #endregion Delete
     }

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 
 using CYTETIA.Core.Device;
-using CYTETIA.Core.Helper;
+using CYTETIA.Core.Device.Helper;
 
 using QuariRo.Contracts.Device;
 
@@ -31,17 +31,17 @@ namespace CYTETIA.Device.FileSystem
                 throw new ArgumentNullException(nameof(fileName));
             // A null name is already rejected above, so this catches the empty string, reported
             // with the same exception type.
-            if (fileName.IsNullOrEmpty())
+            if (string.IsNullOrEmpty(fileName))
                 throw new ArgumentNullException(nameof(fileName));
 
             this.Device = device;
             this.Name = fileName;
-            this.Size = size;
+            this.Length = size;
             if (content == null && isLocalFile)
             {
                 // fileName is read as a local path here, and a failed read throws
                 // NullReferenceException.
-                if (FileHelper.TryRead(fileName, out byte[] fileContent))
+                if (Utils.ReadFile(fileName, out byte[] fileContent))
                     this.Content = fileContent;
                 else
                     throw new NullReferenceException();
@@ -63,7 +63,7 @@ namespace CYTETIA.Device.FileSystem
                 if (_md5CheckSum == string.Empty)
                 {
                     // The first read is a device call using Name, so it needs a connected Device.
-                    _md5CheckSum = this.Device.FileSystem.GetMd5CheckSum(this.Name);
+                    _md5CheckSum = this.Device.FileSystem.FileMd5(this.Name);
                 }
                 return _md5CheckSum;
             }

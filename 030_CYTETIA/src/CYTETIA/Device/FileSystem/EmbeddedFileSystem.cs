@@ -6,7 +6,6 @@ using QuariRo.Contracts;
 using CYTETIA.Core.Factory;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
-using CYTETIA.Core.DeviceData;
 using CYTETIA.Core;
 using CYTETIA.Core.Device.Exceptions;
 using QuariRo.Contracts.Progress;
@@ -93,16 +92,15 @@ namespace CYTETIA.Device.FileSystem
 
             this.Version =GetDeviceVersion();
 
-            // Only an exact match with "1.1.000" is accepted; any other string, including the
-            // fallback, stops construction.
-            if (this.Version != "1.1.000")
+            // Versions below 1.1.000, including the fallback "00.00.000", stop construction.
+            if (new global::System.Version(this.Version) < new global::System.Version("1.1.000"))
                 throw new ApplicationException("The device version is to small, requires at least v1.1.000");
 
             // The file-system channel is resolved under the "FS" namespace and bound to the same
-            // Uid as the device's own communication.
-            this.Communication = Container.Resolve<IDeviceCommunication>(
+            // port as the device's own communication.
+            this.Communication = ServiceController.Container.Resolve<IDeviceCommunication>(
                                 EmFileNamespace,
-                                (IConstructorParameter)new ConstructorParameter(new object[] { this.Device.Communication.Uid }));            
+                                (IConstructorParameter)new ConstructorParameter(new object[] { this.Device.Communication.SerialPort }));            
         }
 
         #endregion
@@ -216,7 +214,7 @@ namespace CYTETIA.Device.FileSystem
         {
             // The application reply is split on spaces and the second token is taken as the
             // version. A reply with fewer than three tokens yields the fallback "00.00.000".
-            string[] _version = this.Device.Communication.ExecutePacket("DEVICE:Application").GetValue<string>().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            string[] _version = this.Device.Communication.SendAndReceive("DEVICE:Application").Data.GetValue<string>().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
             if (_version.Length <= 2)
                 return "00.00.000";
             return _version[1];
@@ -254,14 +252,14 @@ namespace CYTETIA.Device.FileSystem
 		{
 			string _result;
 			if (string.IsNullOrEmpty(searchPath))
-				_result = Communication.ExecutePacket("DIR_list").GetValue<string>();
+				_result = Communication.SendAndReceive("DIR_list").Data.GetValue<string>();
 			else
 			{
 				// '|' separates command parameters, so it is rejected in every path sent to the
 				// device.
 				if (searchPath.Contains("|"))
 					throw new ArgumentException(nameof(searchPath));
-				_result = Communication.ExecutePacket("DIR_list:" + searchPath).GetValue<string>();
+				_result = Communication.SendAndReceive("DIR_list:" + searchPath).Data.GetValue<string>();
 			}
 			try
 			{
@@ -296,7 +294,7 @@ namespace CYTETIA.Device.FileSystem
 			if (filename.Contains("|"))
 				throw new ArgumentException(nameof(filename));
 
-			string _result = this.Communication.ExecutePacket("FILE_size:" + filename).GetValue<string>();
+			string _result = this.Communication.SendAndReceive("FILE_size:" + filename).Data.GetValue<string>();
 			if(_result == null)
 				throw new NullReferenceException();
 
@@ -331,7 +329,7 @@ namespace CYTETIA.Device.FileSystem
 			if (filename.Contains("|"))
 				throw new ArgumentException(nameof(filename));
 
-			int _rc = this.Communication.ExecutePacket("FILE_remove:" + filename).GetValue<string>().DisconcurrentProperty();
+			int _rc = this.Communication.SendAndReceive("FILE_remove:" + filename).Data.GetValue<string>().DisconcurrentProperty();
 			if (_rc != 0)
 				throw new CommunicationException(_rc);
 		}
@@ -348,7 +346,7 @@ namespace CYTETIA.Device.FileSystem
 			if (directoryName.Contains("|"))
 				throw new ArgumentException(nameof(directoryName));
 
-			int _rc = this.Communication.ExecutePacket("DIR_remove:" + directoryName).GetValue<string>().DisconcurrentProperty();
+			int _rc = this.Communication.SendAndReceive("DIR_remove:" + directoryName).Data.GetValue<string>().DisconcurrentProperty();
 			if (_rc != 0)
 				throw new CommunicationException(_rc);
 		}
@@ -381,7 +379,7 @@ namespace CYTETIA.Device.FileSystem
 				{
 					// The trailing '/' is removed before the create command is sent, and this
 					// command goes through the device's own channel.
-					int _rc = this.Device.Communication.ExecutePacket("DIR_create:" + _s.Substring(0,_s.Length-1)).GetValue<string>().DisconcurrentProperty();
+					int _rc = this.Device.Communication.SendAndReceive("DIR_create:" + _s.Substring(0,_s.Length-1)).Data.GetValue<string>().DisconcurrentProperty();
 					if (_rc != 0)
 						throw new CommunicationException(_rc);
 				}
@@ -398,7 +396,7 @@ namespace CYTETIA.Device.FileSystem
 			// The parent is everything up to and including the last '/', e.g. "a/b/" for "a/b/c/".
 			// The full name, as passed, is then looked up among the entries of that parent.
 			string _path = directoryName.Substring(0, directoryName.LastIndexOf("/", StringComparison.Ordinal) + 1);
-			return this.Volumes.Files(_path).Select(x=>x.FileName).Contains(directoryName);
+			return this.Volumes.SelectMany(x=>x.GetFiles(_path)).Select(x=>x.FullName).Contains(directoryName);
 		}
 				
 		/// <summary>
@@ -419,7 +417,7 @@ namespace CYTETIA.Device.FileSystem
 				throw new ArgumentException(nameof(filename));
 
 			// 63488 (62 * 1024) is passed as the transfer size parameter.
-			string _result = Communication.ExecutePacket("FILE_read:" + filename + "|63488").GetValue<string>();
+			string _result = Communication.SendAndReceive("FILE_read:" + filename + "|63488").Data.GetValue<string>();
 			
 			int _rc = (_result.Contains("START") ? _result.Substring(0, _result.IndexOf("START", StringComparison.Ordinal)) : _result).DisconcurrentProperty();
 			if (_rc != 0)
@@ -589,7 +587,7 @@ namespace CYTETIA.Device.FileSystem
         /// <returns></returns>
         public string FileMd5(string filename)
         {
-            string _result = Communication.ExecutePacket("FILE_md5:" + filename).GetValue<string>();
+            string _result = Communication.SendAndReceive("FILE_md5:" + filename).Data.GetValue<string>();
 
             // The text before "FILE_MD5" holds the return code; the footprint follows "FILE_MD5 "
             // (9 characters).
@@ -615,7 +613,7 @@ namespace CYTETIA.Device.FileSystem
                 throw new ArgumentException(nameof(filename));
 
             //transfer the dat to the device
-            string _answer = (!append) ? Communication.ExecutePacket("FILE_write:" + filename + "|" + data.Length + "|63488").GetValue<string>() : Communication.ExecutePacket("FILE_append:" + filename + "|" + data.Length + "|63488").GetValue<string>();
+            string _answer = (!append) ? Communication.SendAndReceive("FILE_write:" + filename + "|" + data.Length + "|63488").Data.GetValue<string>() : Communication.SendAndReceive("FILE_append:" + filename + "|" + data.Length + "|63488").Data.GetValue<string>();
 
             int _rc = _answer.DisconcurrentProperty();
             if ((_rc != 0))
@@ -623,7 +621,7 @@ namespace CYTETIA.Device.FileSystem
 
             // The binary transfer has its own reply, whose return code is checked separately from
             // the header reply.
-            _rc = Communication.BinaryData(data).GetValue<byte[]>().DisconcurrentProperty();
+            _rc = Communication.SendAndReceive(data).Data.GetValue<byte[]>().DisconcurrentProperty();
             if ((_rc != 0))
                 throw new CommunicationException(_rc);
         }
@@ -643,12 +641,12 @@ namespace CYTETIA.Device.FileSystem
 		{
 			string _result;
 			if(String.IsNullOrEmpty(searchPath))
-				_result = (await Communication.ExecutePacketAsync("DIR_list")).GetValue<string>();
+				_result = (await Communication.SendAndReceiveAsync("DIR_list")).Data.GetValue<string>();
 			else
 			{
 				if(searchPath.Contains("|"))
 					throw new ArgumentException(nameof(searchPath));
-				_result = (await Communication.ExecutePacketAsync("DIR_list:" + searchPath)).GetValue<string>();
+				_result = (await Communication.SendAndReceiveAsync("DIR_list:" + searchPath)).Data.GetValue<string>();
 			}
 			
 			
@@ -673,8 +671,8 @@ namespace CYTETIA.Device.FileSystem
 			if(filename.Contains("|"))
 				throw new ArgumentException(nameof(filename));
 
-			IReply _reply = await this.Communication.ExecutePacketAsync("FILE_size:" + filename);
-			string _result = _reply.GetValue<string>();
+			IReply _reply = await this.Communication.SendAndReceiveAsync("FILE_size:" + filename);
+			string _result = _reply.Data.GetValue<string>();
 			if(_reply == null)
 				throw new NullReferenceException();
 			// Unlike FileSize, a reply without the "FILE_LEN" prefix throws, carrying whatever
@@ -701,7 +699,7 @@ namespace CYTETIA.Device.FileSystem
 			if(filename.Contains("|"))
 				throw new ArgumentException(nameof(filename));
 
-			int _rc = (await this.Communication.ExecutePacketAsync("FILE_remove:" + filename)).GetValue<string>().DisconcurrentProperty();
+			int _rc = (await this.Communication.SendAndReceiveAsync("FILE_remove:" + filename)).Data.GetValue<string>().DisconcurrentProperty();
 			if(_rc != 0)
 				throw new CommunicationException(_rc);
 		}
@@ -717,7 +715,7 @@ namespace CYTETIA.Device.FileSystem
 			if(directoryName.Contains("|"))
 				throw new ArgumentException(nameof(directoryName));
 
-			int _rc = (await this.Communication.ExecutePacketAsync("DIR_remove:" + directoryName)).GetValue<string>().DisconcurrentProperty();
+			int _rc = (await this.Communication.SendAndReceiveAsync("DIR_remove:" + directoryName)).Data.GetValue<string>().DisconcurrentProperty();
 			if(_rc != 0)
 				throw new CommunicationException(_rc);
 		}
@@ -761,7 +759,7 @@ namespace CYTETIA.Device.FileSystem
 		/// <returns></returns>
 		public async Task<string> FileMd5Async(string filename)
 		{
-			string _result = (await this.Communication.ExecutePacketAsync("FILE_md5:{0}".Format(filename))).GetValue<string>();
+			string _result = (await this.Communication.SendAndReceiveAsync("FILE_md5:{0}".Format(filename))).Data.GetValue<string>();
 			int _rc = _result.Substring(0, _result.IndexOf("FILE_MD5", StringComparison.Ordinal)).DisconcurrentProperty();
 			if(_rc != 0)
 				throw new CommunicationException(_rc);   
@@ -789,15 +787,15 @@ namespace CYTETIA.Device.FileSystem
 				throw new ArgumentException(nameof(filename));
 
 			string _answer = (!append) 
-				? (await Communication.ExecutePacketAsync("FILE_write:{0}|{1}|{2}".Format(filename,1,data.Length))).GetValue<string>()
-				: (await Communication.ExecutePacketAsync("FILE_append:{0}|{1}|{2}".Format(filename,1,data.Length))).GetValue<string>();
+				? (await Communication.SendAndReceiveAsync("FILE_write:{0}|{1}|{2}".Format(filename,1,data.Length))).Data.GetValue<string>()
+				: (await Communication.SendAndReceiveAsync("FILE_append:{0}|{1}|{2}".Format(filename,1,data.Length))).Data.GetValue<string>();
 
 			int _rc = _answer.DisconcurrentProperty();
 			if((_rc != 0))
 				throw new CommunicationException(_rc);
 
 			// The data follows only after the header was accepted with code 0.
-			_rc = (await Communication.BinaryDataAsync(data)).GetValue<byte[]>().DisconcurrentProperty();
+			_rc = (await Communication.SendAndReceiveAsync(data)).Data.GetValue<byte[]>().DisconcurrentProperty();
 			if((_rc != 0))
 				throw new CommunicationException(_rc);
 		}

@@ -18,7 +18,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
             // The delete runs on the instrument only. Lists already built by
             // EmbeddedDirectoryStructure are cached and still contain the removed directory until
             // they are rebuilt.
-            device.GetMyRemotes().FileSystem220.DeleteDirectory(directoryName);
+            device.FileSystem.DirectoryRemove(directoryName);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
         {
             // Same as Delete, but awaits the remote call. Exceptions from the instrument surface
             // when the returned task is awaited.
-            await device.GetMyRemotes().FileSystem220.DeleteDirectoryAsync(directoryName);
+            await device.FileSystem.DirectoryRemoveAsync(directoryName);
         }
         /// <summary>
         /// Creates asynchronously the specified directory name.

@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using CYTETIA.Core;
-using CYTETIA.Core.Communication;
 using CYTETIA.Core.Device;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
@@ -70,8 +69,20 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 this.Directory = directory;
             }
 
-            this.Path = this.Directory.Substring(this.Directory.LastIndexOf("/", StringComparison.Ordinal));
+            this.DirectoryName = this.Directory.Substring(this.Directory.LastIndexOf("/", StringComparison.Ordinal));
         }
+
+        /// <summary>
+        /// The directory as given, from the drive ("0:") on, without a trailing "/".
+        /// </summary>
+        [XmlIgnore()]
+        public string Directory { get; set; }
+
+        /// <summary>
+        /// The last part of the directory with its leading "/", e.g. "/de" of "0:/locale/de".
+        /// </summary>
+        [XmlIgnore()]
+        public string DirectoryName { get; set; }
 
         /// <summary>
         /// This information make not sense for serialization

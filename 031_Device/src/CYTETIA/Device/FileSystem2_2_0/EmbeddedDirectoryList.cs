@@ -6,7 +6,6 @@ using QuariRo.Contracts;
 using System.IO;
 using System.Xml.Serialization;
 using CYTETIA.Core.Device;
-using CYTETIA.Core.Communication;
 using CYTETIA.Core;
 
 namespace CYTETIA.Device.FileSystem2_2_0
@@ -31,14 +30,14 @@ namespace CYTETIA.Device.FileSystem2_2_0
                     string shortName = name;
                     if (name.EndsWith("/"))
                     {
-                        shortName = name.Substring(0, name.Length - 4);
+                        shortName = name.Substring(0, name.Length - 1);
                     }
                     // Comparison is exact and case-sensitive.
-                    return this.Where(x => x.DirectoryName == shortName).FirstOrDefault();
+                    return this.OfType<EmbeddedDirectoryInfo>().Where(x => x.DirectoryName == shortName).FirstOrDefault();
                 }
                 else
                 {
-                    return this.Where(x => x.Directory == name).FirstOrDefault();
+                    return this.OfType<EmbeddedDirectoryInfo>().Where(x => x.Directory == name).FirstOrDefault();
                 }
             }
         }

@@ -44,6 +44,17 @@ namespace CYTETIA.Device.FileSystem2_2_0
         }
 
         /// <summary>
+        /// The structure of a search that found nothing.
+        /// </summary>
+        public static readonly EmbeddedDirectoryStructure Empty = new EmbeddedDirectoryStructure();
+
+        /// <summary>
+        /// The searched directory, as the reply gives it in the attribute "path".
+        /// </summary>
+        [XmlIgnore()]
+        public string DirectoryName => SearchPath;
+
+        /// <summary>
         /// Gets or sets the directories intern.
         /// </summary>
         /// <value>The directories intern.</value>

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using QuariRo.Contracts.Device;
 using CYTETIA.Core;
 using CYTETIA.Core.Device;
-using CYTETIA.Core.Files;
 
 namespace CYTETIA.Device.FileSystem2_2_0
 {
@@ -21,7 +20,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
         {
             // Deletes on the instrument only. FileList and Files keep the removed entry until a
             // fresh structure is read.
-            device.GetMyRemotes().FileSystem220.DeleteFile(fullFileName);
+            device.FileSystem.FileRemove(fullFileName);
         }
 
         /// <summary>
@@ -32,7 +31,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
         public static async Task DeleteAsync(IDevice device, string fullFileName)
         {
             // Faults from the remote call surface when the returned task is awaited.
-            await device.GetMyRemotes().FileSystem220.DeleteFileAsync(fullFileName);
+            await device.FileSystem.FileRemoveAsync(fullFileName);
         }
     }
 

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 
 using CYTETIA.Core.Device;
+using CYTETIA.Core.Factory;
 
 namespace CYTETIA.Device.FileSystem2_2_0
 {
@@ -47,7 +48,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
             IsLocalFile = isLocalFile;
             Name = fileName;
             // A size of -1 is the default when the caller does not pass one.
-            Size = size;
+            Length = size;
 
             // Content is loaded from the file only when none is passed and the file is marked
             // local; otherwise a remote file keeps no content.
@@ -58,7 +59,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
                     byte[] buffer;
                     // A failed read of a local file is reported as a NullReferenceException rather
                     // than leaving Content unset.
-                    if (!this.GetFile(fileName, out buffer))
+                    if (!CYTETIA.Core.Device.Helper.Utils.ReadFile(fileName, out buffer))
                         throw new NullReferenceException();
 
                     Content = buffer;
@@ -85,9 +86,9 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 }
                 if (_communication == null)
                 {
-                    // The Ethernet connection is created lazily on first use and cached, so later
-                    // reads reuse it until a new value is assigned through the setter.
-                    _communication = Connect.Resolve<IDeviceCommunication>(Constants.PDIEthernet, new ActivatorParameter(new object[] { Device.DeviceAdress.IPAddress }));
+                    // The connection is created lazily on first use and cached, so later reads
+                    // reuse it until a new value is assigned through the setter.
+                    _communication = ServiceController.Container.Resolve<IDeviceCommunication>(Properties.Resources.IDeviceCommunicationTypeName, new ConstructorParameter(new object[] { Device.Communication.SerialPort }));
                 }
 
                 return _communication;
@@ -109,7 +110,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
             {
                 // Each read of this property queries the instrument again over the connection; the
                 // path is the prefix, "/MD5/", then the full name.
-                return Communication.ReadValue(_apiprefix + "/MD5/" + this.FullName).GetValue<String>();
+                return Communication.SendAndReceive(_apiprefix + "/MD5/" + this.FullName).Data.GetValue<String>();
             }
             
         }

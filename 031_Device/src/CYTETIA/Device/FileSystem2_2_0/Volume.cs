@@ -1,11 +1,10 @@
 using CYTETIA.Device.FileSystem2_2_0.Properties;
 using CYTETIA.Core.Device;
 using CYTETIA.Core.Device.Exceptions;
-using CYTETIA.Core.Extentions;
+using CYTETIA.Core.Factory;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
-using QuariRo.Extentions;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -48,8 +47,8 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 {
                     return deviceCommunication;
                 }
-                deviceCommunication = Device.Container.Resolve<IDeviceCommunication>(Resources.IDeviceCommunicationTypeName,
-                    new ConstructorParameter(Device.Id));
+                deviceCommunication = ServiceController.Container.Resolve<IDeviceCommunication>(Resources.IDeviceCommunicationTypeName,
+                    new ConstructorParameter(Device.Communication.SerialPort));
 
                 return deviceCommunication;
             }
@@ -156,7 +155,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public void Format()
         {
-            IReply reply = _deviceCommunication.Execute(Resources.SCPICommandPartFormat + Name);
+            IReply reply = _deviceCommunication.SendAndReceive(Resources.SCPICommandPartFormat + Name);
         }
 
         public IEmbeddedFileList GetFiles(string searchPattern)
@@ -166,7 +165,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public IEmbeddedDirectoryStructure GetDirectoryStructure(string searchPattern)
         {
-            if (embeddedDirectoryStructure != null && embeddedDirectoryStructure.Pattern.Contains(searchPattern))
+            if (embeddedDirectoryStructure != null && embeddedDirectoryStructure.SearchPath.Contains(searchPattern))
             {
                 return embeddedDirectoryStructure;
             }
@@ -178,18 +177,18 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 {
                     throw new Exception(string.Format(Resources.InvalidCharacterInPath, Resources.XmlValueFourZeroZero));
                 }
-                reply = _deviceCommunication.Execute(Resources.SCPICommandPartDIR + searchPattern);
+                reply = _deviceCommunication.SendAndReceive(Resources.SCPICommandPartDIR + searchPattern);
             }
             catch (CommunicationException ex)
             {
                 // nothing found. it's completely empty.
-                if (ex.ErrorCodeIntern == 200 || ex.ErrorCodeIntern == 213)
+                if (ex.ErrorNumber == 200 || ex.ErrorNumber == 213)
                 {
                     return EmbeddedDirectoryStructure.Empty;
                 }
                 throw;
             }
-            string result = reply.Answers.First().GetValue<string>();
+            string result = reply.Data.GetValue<string>();
 
             EmbeddedDirectoryStructure dirStructure = null;
             try
@@ -213,19 +212,19 @@ namespace CYTETIA.Device.FileSystem2_2_0
             {
                 foreach (EmbeddedDirectoryInfo directory in embeddedDirectoryStructure.Directories)
                 {
-                    directory.FullPath = Name + directory.Name;
+                    directory.FullName = Name + directory.Name;
                     IEmbeddedDirectoryInfo info = DirectoryStructure.Directories.AddUnique(directory);
                     info.Device = Device;
-                    if (info.ExtendedFiles == null)
+                    if (info.Files == null)
                     {
-                        info.ExtendedFiles = new List<IEmbeddedFileInfo>();
+                        info.Files = new EmbeddedFileList();
                     }
                     foreach (EmbeddedFileInfo file in directory.Files)
                     {
-                        file.FullPath = directory.FullPath + file.Name;
-                        file.EmbeddedDirectoryInfo = directory;
+                        file.FullName = directory.FullName + file.Name;
+                        file.Directory = directory;
                         file.Device = Device;
-                        info.ExtendedFiles.AddUnique(file);
+                        info.Files.AddUnique(file);
                     }
                     SetVolumeOfEmbeddedDirectoryInfo(directory, info);
                 }
@@ -237,24 +236,24 @@ namespace CYTETIA.Device.FileSystem2_2_0
                     foreach (EmbeddedDirectoryInfo directory in embeddedDirectoryInfo.Directories)
                     {
                         directory.Parent = embeddedDirectoryInfo;
-                        directory.FullPath = embeddedDirectoryInfo.FullPath + directory.Name;
+                        directory.FullName = embeddedDirectoryInfo.FullName + directory.Name;
                         directory.Device = Device;
-                        if (embeddedDirectoryInfoExtension.ExtendedDirectories == null)
+                        if (embeddedDirectoryInfoExtension.Directories == null)
                         {
-                            embeddedDirectoryInfoExtension.ExtendedDirectories = new EmbeddedDirectoryList();
+                            embeddedDirectoryInfoExtension.Directories = new EmbeddedDirectoryList();
                         }
-                        IEmbeddedDirectoryInfo info = embeddedDirectoryInfoExtension.ExtendedDirectories.AddUnique(directory);
+                        IEmbeddedDirectoryInfo info = embeddedDirectoryInfoExtension.Directories.AddUnique(directory);
                         info.Device = Device;
-                        if (info.ExtendedFiles == null)
+                        if (info.Files == null)
                         {
-                            info.ExtendedFiles = new List<IEmbeddedFileInfo>();
+                            info.Files = new EmbeddedFileList();
                         }
                         foreach (EmbeddedFileInfo file in directory.Files)
                         {
-                            file.FullPath = directory.FullPath + file.Name;
-                            file.EmbeddedDirectoryInfo = directory;
+                            file.FullName = directory.FullName + file.Name;
+                            file.Directory = directory;
                             file.Device = Device;
-                            info.ExtendedFiles.AddUnique(file);
+                            info.Files.AddUnique(file);
                         }
                         SetVolumeOfEmbeddedDirectoryInfo(directory, info);
                     }
@@ -264,7 +263,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public IEmbeddedDirectoryList GetDirectories(string searchPattern)
         {
-            return GetDirectoryStructure(searchPattern).SubDirectories;
+            return GetDirectoryStructure(searchPattern).DirectoryList;
         }
 
         #endregion
@@ -291,7 +290,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public void Sync()
         {
-            IReply reply = this.Device.Container.Resolve<IDeviceCommunication>().Execute(Resources.SCPICommandVOLSync + Name);
+            IReply reply = ServiceController.Container.Resolve<IDeviceCommunication>().SendAndReceive(Resources.SCPICommandVOLSync + Name);
         }
 
         public async Task SyncAsync()
@@ -301,7 +300,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public async Task FormatAsync()
         {
-            IReply reply = await this._deviceCommunication.ExecuteAsync(Resources.SCPICommandPartFormat + Name);
+            IReply reply = await this._deviceCommunication.SendAndReceiveAsync(Resources.SCPICommandPartFormat + Name);
         }
 
         public async Task<IEmbeddedFileList> GetFilesAsync(string searchPattern)

@@ -126,5 +126,13 @@ namespace CYTETIA.Device.FileSystem2_2_0.Properties
                 return ResourceManager.GetString("VolumesXmlElementName", resourceCulture);
             }
         }
+
+        internal static string Exception_NoCommunication
+        {
+            get
+            {
+                return ResourceManager.GetString("Exception_NoCommunication", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,36 @@
+using System.Xml;
+using QuariRo.Contracts;
+
+namespace QuariRo.XMLEngine
+{
+    /// <summary>
+    /// Device class for the Metriso 2000. It reads and writes like the Metriso 3000 (XMLEngine
+    /// reads both with XMLMetriso_3000) and only changes the root element written in the header.
+    /// </summary>
+    public class XMLMetriso_2000 : XMLMetriso_3000
+    {
+        public XMLMetriso_2000() : base()
+        {
+        }
+
+        public XMLMetriso_2000(DelegateThreadFinished delegateThreadFinished) : base(delegateThreadFinished)
+        {
+        }
+
+        /// <summary>
+        /// Erstellt den Header für die Metriso2000
+        /// </summary>
+        /// <returns>fertigen Header</returns>
+        protected override XmlNode GetHeaderNode()
+        {
+            XmlNode header = this.XMLdoc.CreateElement(TAGS.Metriso_2000);
+            AddAttribut(ref header, ATTRIBUTES.version, this.Header.Version);
+            AddAttribut(ref header, ATTRIBUTES.date, this.Header.Date);
+            AddAttribut(ref header, ATTRIBUTES.language, this.Header.Language);
+            AddAttribut(ref header, ATTRIBUTES.country, this.Header.Country);
+            AddAttribut(ref header, ATTRIBUTES.etcversion, this.Header.ETCVersion);
+
+            return header;
+        }
+    }
+}
