@@ -15,7 +15,6 @@ namespace CYTETIA.Device
     using QuariRo.Contracts.Database;
     using System.Data.SQLite;
     using QuariRo.Contracts.Progress;
-    using CYTETIA.Core.Factory;
 
     /// <summary>
     /// Device-side database operations over a lazily resolved communication channel. Most commands

@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 
 namespace CYTETIA.Device.Flasher
 {
-    using Chip = global::CYTETIA.Device.Flasher.Chip;
-
     /// <summary>
     /// Chips read from XML get their device only by assignment afterwards, so the protected
     /// constructor leaves Device unset until the caller sets it.
@@ -35,7 +33,7 @@ namespace CYTETIA.Device.Flasher
             get
             {
                 // Names must match exactly; an unknown name yields null rather than throwing.
-                IChip chip = this.FirstOrDefault(item => item.Name() == name);
+                IChip chip = this.FirstOrDefault(item => item.Name == name);
                 if (chip != null)
                 {
                     // Each lookup points the found chip back at this list, so chips reached by

@@ -1,15 +1,14 @@
 using QuariRo.Contracts;
-using QuariRo.Contracts.Configfile;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
 using QuariRo.Extentions;
+using CYTETIA.Core.Factory;
 using System;
+using System.IO;
 using System.Xml.Serialization;
 
 namespace CYTETIA.Device.Flasher
 {
-    using Chip = global::CYTETIA.Device.Flasher.Chip;
-
     public class Flasher : IFlasher
     {
         private const string VersionDefault = "01.00.000";
@@ -58,12 +57,10 @@ namespace CYTETIA.Device.Flasher
                     return communication;
                 }
 
-                // Spontaneous devices talk over the client channel, others over the device
-                // channel; the result is cached after the first request.
-                communication = QuariRo.Contracts.Container.Resolve<IDeviceCommunication>("onlineCommunication"
-                  , new QuariRo.Contracts.ConstructorParameter(Device.Spontaneous ?
-                          Device.ClientDataCommunication :
-                          Device.DeviceDataCommunication));
+                // Built on the device's serial port; the result is cached after the first
+                // request.
+                communication = ServiceController.Container.Resolve<IDeviceCommunication>("onlineCommunication"
+                  , new ConstructorParameter(Device.Communication.SerialPort));
 
                 return communication;
             }
@@ -78,7 +75,7 @@ namespace CYTETIA.Device.Flasher
         protected virtual IChips GetChips()
         {
             Chips chips;
-            string flasherXmlFilename = Device.GetIniValue("Device", "FlasherDescription", null, "IO.vfs").GetValue<string>();
+            string flasherXmlFilename = Device.GetIniValue("Device", "FlasherDescription", null, "IO.vfs");
             if (flasherXmlFilename == null)
             {
                 return new Chips(Device);
@@ -90,7 +87,7 @@ namespace CYTETIA.Device.Flasher
                 // name "a.fli.xml" becomes "a0200003.fli.xml".
                 flasherXmlFilename = flasherXmlFilename.Replace(".fli", Version.Replace(".", "") + ".fli");
 
-                chips = XmlSerializer.FromTypes(new[] { typeof(Chips) })[0].Deserialize(new VirtualFileStream(flasherXmlFilename)) as Chips;
+                chips = XmlSerializer.FromTypes(new[] { typeof(Chips) })[0].Deserialize(new MemoryStream(Device.FileSystem.FileRead(flasherXmlFilename))) as Chips;
             }
             else
             {
@@ -104,7 +101,7 @@ namespace CYTETIA.Device.Flasher
 
         private string GetVersion()
         {
-            string softwareVersion = Device.GetIniValue("Device", "SoftwareVersion", null, "IO.vfs").GetValue<string>();
+            string softwareVersion = Device.GetIniValue("Device", "SoftwareVersion", null, "IO.vfs");
             string[] versionNumbers = softwareVersion.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
             // Only a reply of three or more space-separated parts carries a version, taken from

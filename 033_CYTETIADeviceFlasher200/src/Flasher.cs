@@ -1,13 +1,12 @@
 using CYTETIA.Core.Device;
 using CYTETIA.Core.Device.Exceptions;
 using QuariRo.Contracts.Device;
-using QuariRo.Extentions.json;
 using System;
 using System.IO;
 using System.Xml.Serialization;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device.Commands;
-using QuariRo.ContractsExt.Device;
+using CYTETIA.Core.Factory;
 
 namespace CYTETIA.Device.Flasher2_0_0
 {
@@ -61,7 +60,7 @@ namespace CYTETIA.Device.Flasher2_0_0
 
                 // The channel is created once from the device's communication port and reused on
                 // later calls.
-                deviceCommunication = new QuariRo.ContractsExt.Container.Container().Resolve<IDeviceCommunication>("JSON_IN_C", new ConstructorParameter(new object[] { this.Device.GetDeviceCommunication().GetCommunicationPort() }));
+                deviceCommunication = new Container().Resolve<IDeviceCommunication>("JSON_IN_C", new ConstructorParameter(new object[] { this.Device.Communication.SerialPort }));
 
                 return deviceCommunication;
 
@@ -87,7 +86,7 @@ namespace CYTETIA.Device.Flasher2_0_0
         private IChips LoadXml()
         {
 
-            var result = DeviceCommunication.SendCommand("ReadChipNamespaceAddressCommand", null).GetResult().GetValue<string>();
+            var result = DeviceCommunication.SendAndReceive("ReadChipNamespaceAddressCommand", null).Data.GetValue<string>();
 
             // A null reply gives an empty list bound to the device instead of an error.
             if (result == null)

@@ -141,6 +141,11 @@ namespace QuariRo.Datalogic
         }
 
 
+#if SECUTEST_S4_TYPED_DATABASE
+        // The Convert* overrides below belong to a version whose ProtLogicEngine declares
+        // ConvertMValue, ConvertParam, ConvertSIGHTCHECK, ConvertAMESSWERT, ConvertSEQVAR and
+        // ConvertSEQVARMESS and holds the typed database dsDB. Neither exists in this version and
+        // nothing calls these methods, so they stay out of the build.
         /// <summary>
         /// Convert Table MVALUE to prepared version.
         /// </summary>
@@ -501,6 +506,7 @@ namespace QuariRo.Datalogic
             }
             return dtNew;
         }
+#endif
 
     }
 }

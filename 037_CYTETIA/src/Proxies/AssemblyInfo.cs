@@ -8,6 +8,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Cryptography;
+using log4net;
+using QuariRo.Contracts;
+using QuariRo.Contracts.Device;
+using QuariRo.Contracts.Device.Commands;
 
 [assembly: AssemblyTitle("FENMETRO-I.Device.Registry")]
 [assembly: AssemblyDescription("FENMETRO-I.Device.Registry")]
@@ -815,79 +819,98 @@ namespace Proxies
         }
     }
 
+    // Invoke: the proxy-call delegate of each holder below, in the form that MethodProxyBinder and
+    // ConstructorProxyBinder fill at run time from metadata tokens. The tokens were not part of the
+    // source, so the fields stay unbound (null) and nothing hidden is decoded: ResourceReader, and
+    // with it NumberTable and StringTable, throws on first use.
     internal sealed class SendCommand
     {
         protected internal static readonly SendCommand Instance;
+        internal static Func<IDeviceCommunication, string, string, int, IReply> Invoke;
     }
 
     internal sealed class TransformFinalBlock
     {
         protected internal static readonly TransformFinalBlock Instance;
+        internal static Func<ICryptoTransform, byte[], int, int, byte[]> Invoke;
     }
 
     internal sealed class ReverseArray
     {
         internal static readonly ReverseArray Instance;
+        internal static Action<Array> Invoke;
     }
 
     internal sealed class CreateMemoryStream
     {
         internal static readonly CreateMemoryStream Instance;
+        internal static Func<int, MemoryStream> Invoke;
     }
 
     internal sealed class ReadByte
     {
         protected internal static readonly ReadByte Instance;
+        internal static Func<Stream, int> Invoke;
     }
 
     internal sealed class CreateObject
     {
         internal static readonly CreateObject Instance;
+        internal static Func<object> Invoke;
     }
 
     internal sealed class CreateDes
     {
         internal static readonly CreateDes Instance;
+        internal static Func<DESCryptoServiceProvider> Invoke;
     }
 
     internal sealed class ChangeType
     {
         internal static readonly ChangeType Instance;
+        internal static Func<object, Type, object> Invoke;
     }
 
     internal sealed class WriteStream
     {
         protected internal static readonly WriteStream Instance;
+        internal static Action<Stream, byte[], int, int> Invoke;
     }
 
     internal sealed class ConcatTwo
     {
         internal static readonly ConcatTwo Instance;
+        internal static Func<string, string, string> Invoke;
     }
 
     internal sealed class SetKey
     {
         protected internal static readonly SetKey Instance;
+        internal static Action<SymmetricAlgorithm, byte[]> Invoke;
     }
 
     internal sealed class GetContainer
     {
         internal static readonly GetContainer Instance;
+        internal static Func<IContainer> Invoke;
     }
 
     internal sealed class GetLength
     {
         protected internal static readonly GetLength Instance;
+        internal static Func<Stream, long> Invoke;
     }
 
     internal sealed class GetDeviceMember
     {
         protected internal static readonly GetDeviceMember Instance;
+        internal static Func<IDevice, object> Invoke;
     }
 
     internal sealed class ReadStream
     {
         protected internal static readonly ReadStream Instance;
+        internal static Func<Stream, byte[], int, int, int> Invoke;
     }
 
     internal sealed class EmptyMemoryStream
@@ -898,41 +921,49 @@ namespace Proxies
     internal sealed class GetReplyPayload
     {
         protected internal static readonly GetReplyPayload Instance;
+        internal static Func<IReply, IReplyData> Invoke;
     }
 
     internal sealed class SetCapacity
     {
         protected internal static readonly SetCapacity Instance;
+        internal static Action<MemoryStream, int> Invoke;
     }
 
     internal sealed class CreateException
     {
         internal static readonly CreateException Instance;
+        internal static Func<string, string, Exception> Invoke;
     }
 
     internal sealed class GetExecutingAssembly
     {
         internal static readonly GetExecutingAssembly Instance;
+        internal static Func<Assembly> Invoke;
     }
 
     internal sealed class FormatBoolean
     {
         protected internal static readonly FormatBoolean Instance;
+        internal static Func<string, string> Invoke;
     }
 
     internal sealed class GetOutputBlockSize
     {
         protected internal static readonly GetOutputBlockSize Instance;
+        internal static Func<ICryptoTransform, int> Invoke;
     }
 
     internal sealed class CreateStateException
     {
         internal static readonly CreateStateException Instance;
+        internal static Func<string, Exception> Invoke;
     }
 
     internal sealed class ToArray
     {
         protected internal static readonly ToArray Instance;
+        internal static Func<MemoryStream, byte[]> Invoke;
     }
 
     internal sealed class EmptyBytes
@@ -943,130 +974,156 @@ namespace Proxies
     internal sealed class GetMemberValue
     {
         protected internal static readonly GetMemberValue Instance;
+        internal static Func<object, object> Invoke;
     }
 
     internal sealed class MonitorEnter
     {
         internal static readonly MonitorEnter Instance;
+        internal static Action<object> Invoke;
     }
 
     internal sealed class Substring
     {
         protected internal static readonly Substring Instance;
+        internal static Func<string, int, int, string> Invoke;
     }
 
     internal sealed class CreateDeflateStream
     {
         internal static readonly CreateDeflateStream Instance;
+        internal static Func<Stream, CompressionMode, DeflateStream> Invoke;
     }
 
     internal sealed class CreateConstructorParameter
     {
         internal static readonly CreateConstructorParameter Instance;
+        internal static Func<object[], object> Invoke;
     }
 
     internal sealed class MonitorExit
     {
         internal static readonly MonitorExit Instance;
+        internal static Action<object> Invoke;
     }
 
     internal sealed class ConcatArray
     {
         internal static readonly ConcatArray Instance;
+        internal static Func<string[], string> Invoke;
     }
 
     internal sealed class GetInputBlockSize
     {
         protected internal static readonly GetInputBlockSize Instance;
+        internal static Func<ICryptoTransform, int> Invoke;
     }
 
     internal sealed class SetDevice
     {
         internal static readonly SetDevice Instance;
+        internal static Action<CYTETIA.Device.Registry.Registry, IDevice> Invoke;
     }
 
     internal sealed class GetBytes
     {
         internal static readonly GetBytes Instance;
+        internal static Func<long, byte[]> Invoke;
     }
 
     internal sealed class GetExceptionArgument
     {
         internal static readonly GetExceptionArgument Instance;
+        internal static Func<string> Invoke;
     }
 
     internal sealed class SetIV
     {
         protected internal static readonly SetIV Instance;
+        internal static Action<SymmetricAlgorithm, byte[]> Invoke;
     }
 
     internal sealed class TypeEquals
     {
         internal static readonly TypeEquals Instance;
+        internal static Func<Type, Type, bool> Invoke;
     }
 
     internal sealed class CreateDecryptor
     {
         protected internal static readonly CreateDecryptor Instance;
+        internal static Func<SymmetricAlgorithm, ICryptoTransform> Invoke;
     }
 
     internal sealed class GetDevice
     {
         internal static readonly GetDevice Instance;
+        internal static Func<CYTETIA.Device.Registry.Registry, IDevice> Invoke;
     }
 
     internal sealed class GetPosition
     {
         protected internal static readonly GetPosition Instance;
+        internal static Func<Stream, long> Invoke;
     }
 
     internal sealed class GetFullName
     {
         protected internal static readonly GetFullName Instance;
+        internal static Func<Assembly, string> Invoke;
     }
 
     internal sealed class ConcatFour
     {
         internal static readonly ConcatFour Instance;
+        internal static Func<string, string, string, string, string> Invoke;
     }
 
     internal sealed class TransformBlock
     {
         protected internal static readonly TransformBlock Instance;
+        internal static Func<ICryptoTransform, byte[], int, int, byte[], int, int> Invoke;
     }
 
     internal sealed class GetLogger
     {
         internal static readonly GetLogger Instance;
+        internal static Func<Type, ILog> Invoke;
     }
 
     internal sealed class ParseInt64
     {
         internal static readonly ParseInt64 Instance;
+        internal static Func<string, NumberStyles, long> Invoke;
     }
 
     internal sealed class GetTypeFromHandle
     {
         internal static readonly GetTypeFromHandle Instance;
+        internal static Func<RuntimeTypeHandle, Type> Invoke;
     }
 
     internal sealed class GetChar
     {
         protected internal static readonly GetChar Instance;
+        internal static Func<string, int, char> Invoke;
     }
 
     internal sealed class IndexOfChar
     {
         protected internal static readonly IndexOfChar Instance;
+        internal static Func<string, char, int> Invoke;
     }
 
     internal sealed class IndexOfString
     {
         protected internal static readonly IndexOfString Instance;
+        internal static Func<string, string, int> Invoke;
     }
 
     internal sealed class SetPosition
     {
         protected internal static readonly SetPosition Instance;
+        internal static Action<Stream, long> Invoke;
     }
 }

@@ -11,6 +11,11 @@ namespace QuariRo.Contracts.Device
         /// get a formatted string containing the device and all its measurement definitions
         /// </summary>
         string GetAllDefinitions();
+
+        /// <summary>
+        /// the parts of the device's machine interface version
+        /// </summary>
+        string[] MachineInterface { get; }
         
         // asynchronous methods
 

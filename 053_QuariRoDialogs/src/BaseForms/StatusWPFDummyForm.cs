@@ -20,7 +20,7 @@ namespace QuariRo.Dialogs.BaseForms
 	public class StatusWPFDummyForm : Form
 	{
 		private DelegateThreadFinished DelegateThreadFinished;
-		private IContainer components;
+		private System.ComponentModel.IContainer components;
 
 		public StatusWPF StatusWPF { get; set; }
 		public StatusViewModel StatusViewModel { get; set; }

@@ -125,6 +125,25 @@ namespace CYTETIA.Device {
       }
     }
 
+    /// <summary>
+    /// Asks the device for its volumes. The reply lists them as "volume" elements, within a
+    /// "volumes" element or without one; each volume lists its own files and directories.
+    /// </summary>
+    public IVolumes GetVolumes() {
+      var reply = this.Communication.SendAndReceive( global::CYTETIA.Device.Properties.Resources.sRequestVolumes );
+      var volumes = new global::CYTETIA.Device.FileSystem2_2_0.Volumes();
+      var settings = new global::System.Xml.XmlReaderSettings {ConformanceLevel = global::System.Xml.ConformanceLevel.Fragment};
+      using( var reader = global::System.Xml.XmlReader.Create( new global::System.IO.StringReader( reply.Data.GetValue<string>() ), settings ) ) {
+        reader.MoveToContent();
+        if( reader.IsStartElement( "volumes" ) && !reader.IsEmptyElement )
+          reader.ReadStartElement();
+        volumes.ReadXml( reader );
+      }
+
+      volumes.Device = this;
+      return volumes;
+    }
+
     public ILauncher Lancher {
       get {
         if( string.IsNullOrWhiteSpace( this.LauncherVersion ) ) {

@@ -257,6 +257,15 @@ namespace CYTETIA.Device.Properties {
         /// <summary>
         ///   Looks up a localized string similar to V.
         /// </summary>
+        /// <summary>
+        ///   Looks up a localized string similar to FS:VOL:LIST.
+        /// </summary>
+        internal static string sRequestVolumes {
+            get {
+                return ResourceManager.GetString("sRequestVolumes", resourceCulture);
+            }
+        }
+        
         internal static string sVersionPrefix {
             get {
                 return ResourceManager.GetString("sVersionPrefix", resourceCulture);

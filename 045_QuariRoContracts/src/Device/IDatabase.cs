@@ -1,0 +1,9 @@
+namespace QuariRo.Contracts.Device
+{
+    /// <summary>
+    /// The database held on the device.
+    /// </summary>
+    public interface IDatabase
+    {
+    }
+}
