@@ -97,6 +97,27 @@ namespace CYTETIA.Device.MeasureEnvironment
         #endregion
 
         #endregion
+
+        #region Machine interface
+
+        /// <summary>
+        /// The device's machine interface version, asked like the version of the other device
+        /// components (FS:VERSION?, LAUNCHER:VERSION?) and split into its parts: a reply "0;1.3.0"
+        /// gives { "1", "3", "0" }.
+        /// </summary>
+        public String[] MachineInterface
+        {
+            get
+            {
+                IReply reply = Communication.SendAndReceive("MEASURE:ENVIRONMENT:VERSION?", null, 0);
+                String version = (String)reply.Data.GetValue<String>();
+                // Same reply form as the definitions: the text after the first ';'.
+                version = version.Substring(version.IndexOf(";") + 1);
+                return version.Trim().Split('.');
+            }
+        }
+
+        #endregion
         #endregion
     }
 }
