@@ -1,4 +1,4 @@
-using Fenmetro.Instrumentation.DomainBase.Utils;
+using CYTETIA.Core.Factory;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
@@ -60,9 +60,9 @@ namespace CYTETIA.Device.Launcher2_0_0
                 }
                 if (this.deviceCommunication == null)
                 {
-                    deviceCommunication = Container.Instance.Resolve<IDeviceCommunication>(
+                    deviceCommunication = ServiceController.Container.Resolve<IDeviceCommunication>(
                         "FENMETRO-I.IDeviceCommunication_1493697184_SerialVid1MidSerNrSpeedMs",
-                        ParameterBuilder<IConstructorParameter>.Instance.GetDictParameter(
+                        new ConstructorParameter(
                         new object[] { this.Device.ProductId.ToString() }
                         )
                     );
@@ -83,23 +83,23 @@ namespace CYTETIA.Device.Launcher2_0_0
             {
                 return bootloaderFilename;
             }
-            ReplyElement replyElement = (ReplyElement)IDeviceCommunication.Send("ADDRESSGET", null, 500);
-            bootloaderFilename = replyElement.GetValue<string>();
+            IReply replyElement = IDeviceCommunication.SendAndReceive("ADDRESSGET", null, 500);
+            bootloaderFilename = replyElement.Data.GetValue<string>();
             return bootloaderFilename;
         }
 
         public string GetFilenameToBoot()
         {
-            ReplyElement replyElement = (ReplyElement)IDeviceCommunication.Send("ADDREPEAT", null, 500);
-            return replyElement.GetValue<string>();
+            IReply replyElement = IDeviceCommunication.SendAndReceive("ADDREPEAT", null, 500);
+            return replyElement.Data.GetValue<string>();
         }
 
         public string[] BootFiles()
         {
-            ReplyElement replyElement = (ReplyElement)IDeviceCommunication.Send("TABLEC", null, 500);
+            IReply replyElement = IDeviceCommunication.SendAndReceive("TABLEC", null, 500);
             // The reply is an XML document; each Activity element's text is one stored application
             // name. Malformed XML makes XDocument.Parse throw.
-            IEnumerable<XElement> activities = XDocument.Parse(replyElement.GetValue<string>()).XPathSelectElements(".//Activity");
+            IEnumerable<XElement> activities = XDocument.Parse(replyElement.Data.GetValue<string>()).XPathSelectElements(".//Activity");
             return activities.Select((activity) =>
             {
                 return activity.Value;
@@ -115,16 +115,16 @@ namespace CYTETIA.Device.Launcher2_0_0
                 throw new Exception();
             }
             
-            ReplyElement replyElement = (ReplyElement)IDeviceCommunication.Send("SETADD" + filename, null, 500);
+            IReply replyElement = IDeviceCommunication.SendAndReceive("SETADD" + filename, null, 500);
 
-            string value = replyElement.GetValue<string>();
+            string value = replyElement.Data.GetValue<string>();
             // Fails on a missing reply value or a nonzero error code; otherwise success is
             // confirmed by reading back the next-boot name.
             if (value == null)
             {
                 return false;
             }
-            else if (replyElement.Error != 0)
+            else if (replyElement.ErrorCode != 0)
             {
                 return false;
             }
@@ -140,8 +140,8 @@ namespace CYTETIA.Device.Launcher2_0_0
 
         public bool? IsBootloader()
         {
-            ReplyElement replyElement = (ReplyElement)IDeviceCommunication.Send("BOOTSTATUS", null, 500);
-            return replyElement.GetValue<bool>();
+            IReply replyElement = IDeviceCommunication.SendAndReceive("BOOTSTATUS", null, 500);
+            return replyElement.Data.GetValue<bool>();
         }
 
         public void Reset()
@@ -193,21 +193,21 @@ namespace CYTETIA.Device.Launcher2_0_0
             {
                 return bootloaderFilename;
             }
-            ReplyElement replyElement = (ReplyElement)await IDeviceCommunication.SendAsync("ADDRESSGET");
-            bootloaderFilename = replyElement.GetValue<string>();
+            IReply replyElement = await IDeviceCommunication.SendAndReceiveAsync("ADDRESSGET");
+            bootloaderFilename = replyElement.Data.GetValue<string>();
             return bootloaderFilename;
         }
 
         public async Task<string> GetFilenameToBootAsync()
         {
-            ReplyElement replyElement = (ReplyElement)await IDeviceCommunication.SendAsync("ADDREPEAT");
-            return replyElement.GetValue<string>();
+            IReply replyElement = await IDeviceCommunication.SendAndReceiveAsync("ADDREPEAT");
+            return replyElement.Data.GetValue<string>();
         }
 
         public async Task<IList<string>> BootFilesAsync()
         {
-            ReplyElement replyElement = (ReplyElement)await IDeviceCommunication.SendAsync("TABLEC");
-            IEnumerable<XElement> activities = XDocument.Parse(replyElement.GetValue<string>()).XPathSelectElements(".//Activity");
+            IReply replyElement = await IDeviceCommunication.SendAndReceiveAsync("TABLEC");
+            IEnumerable<XElement> activities = XDocument.Parse(replyElement.Data.GetValue<string>()).XPathSelectElements(".//Activity");
             return activities.Select((activity) =>
             {
                 return activity.Value;
@@ -272,15 +272,15 @@ namespace CYTETIA.Device.Launcher2_0_0
         /// </summary>
         private void WaitNewDevice()
         {
-            String address = this.Device.SerialNumber;
+            String address = this.Device.IDN.SerialNumber;
             bool deviceFind = false;
             while (!deviceFind)
             {
                 deviceFind = true;
                 logHelper.Debug("wait: searching FENMETRO-I device!");
-                foreach (IDevice device in DeviceTree.GetTree().Childs)
+                foreach (IDevice device in Devices.GetFENMETRODevices())
                 {
-                    if (device.SerialNumber.Equals(address))
+                    if (device.IDN.SerialNumber.Equals(address))
                     {
                         deviceFind = false;
                         break;
@@ -293,9 +293,9 @@ namespace CYTETIA.Device.Launcher2_0_0
                 deviceFind = false;
                 logHelper.Debug("wait: waiting for FENMETRO-I device!");
                 Thread.Sleep(500);
-                foreach (IDevice device in DeviceTree.GetTree().Childs)
+                foreach (IDevice device in Devices.GetFENMETRODevices())
                 {
-                    if (device.SerialNumber.Equals(address))
+                    if (device.IDN.SerialNumber.Equals(address))
                     {
                         deviceFind = true;
                         // The reconnected instance replaces the stored device, so later calls and

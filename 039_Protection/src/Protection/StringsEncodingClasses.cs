@@ -16,7 +16,7 @@ using QuariRo.Contracts.Device.Commands;
 namespace Protection
 {
     /// <summary>
-    /// Each class below holds only a static field of its own type.
+    /// Each class below holds a static field of its own type and its proxy delegate S.
     /// </summary>
     internal sealed class DesKeySetter
     {
