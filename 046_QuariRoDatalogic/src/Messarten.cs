@@ -86,4 +86,19 @@ namespace QuariRo.Datalogic
         public const MessartID Differential = MessartID.MT_IDIF;
         public const MessartID Touch = MessartID.MT_IBER;
     }
+
+    /// <summary>
+    /// The measurement types of the Metriso 3000 as its protocol reads them: the P3xx codes, and
+    /// the continuity and insulation tests under the code the protocol gives them (P302, P303).
+    /// </summary>
+    internal enum ParameterType
+    {
+        P300 = 300,
+        P301 = 301,
+        P302 = 302,
+        Durchgangspruefung = P302,
+        Basisisolation = 303,
+        PE_PA = Basisisolation,
+        P305 = 305
+    }
 }

@@ -490,17 +490,17 @@ namespace QuariRo.Datalogic
                             string strMpType = string.Empty;
                             string strMessart = string.Empty;
 
-                            if (m.MessartID == ((int)ParameterType.P300))
+                            if ((int)m.MessartID == ((int)ParameterType.P300))
                             {
                                 strMesswert = Messwert.GetMesswert(m, MessGrößenID.MessgroesseISOWiderstand);
 
                             }
-                            else if (m.MessartID == ((int)ParameterType.P301))
+                            else if ((int)m.MessartID == ((int)ParameterType.P301))
                             {
                                 strHochspannung = Messwert.GetMesswert(m, MessGrößenID.MessgroesseISOHochspannung);
                             }
                             // Messungsstörung
-                            else if (m.MessartID == ((int)ParameterType.P305))
+                            else if ((int)m.MessartID == ((int)ParameterType.P305))
                             {
                                 strMessungStoerung = Messwert.GetMesswert(m, MessGrößenID.MessgroesseRESD);
                                 strRESDLimit = Messwert.GetGrenzwert(m, MessGrößenID.MessgroesseRESD);
@@ -516,12 +516,12 @@ namespace QuariRo.Datalogic
                                 strMessart = (wslIeff != null) ? wslIeff.Value.ToString() : " ";
 
                             }
-                            else if ((m.MessartID == ((int)ParameterType.P302)) || (m.MessartID == ((int)ParameterType.Durchgangspruefung)))
+                            else if (((int)m.MessartID == ((int)ParameterType.P302)) || ((int)m.MessartID == ((int)ParameterType.Durchgangspruefung)))
                             {
                                 strRobustWiderstand = Messwert.GetMesswert(m, MessGrößenID.MessgroesseDurchgang);
 
                             }
-                            else if ((m.MessartID == ((int)ParameterType.Basisisolation)) || (m.MessartID == ((int)ParameterType.PE_PA)))
+                            else if (((int)m.MessartID == ((int)ParameterType.Basisisolation)) || ((int)m.MessartID == ((int)ParameterType.PE_PA)))
                             {
                                 strIsolationswiderstand = Messwert.GetMesswert(m, MessGrößenID.MessgroesseRISO);
 
@@ -779,12 +779,12 @@ namespace QuariRo.Datalogic
                 }
                 List<Messung> messungenAlle = GetMessungenByObjekt(id, ObjektTypes.ESD).ToList();
 
-                string geb = string.Empty;
+                string gebText = string.Empty;
                 if (gebäudeList != null && gebäudeList.Count > 0)
                 {
                     gebäudeList.ForEach(gx =>
                     {
-                        geb += (((geb.Length > 0) ? System.Environment.NewLine : string.Empty) + gx.Item1.Identnummer + " " + gx.Item1.Text);
+                        gebText += (((gebText.Length > 0) ? System.Environment.NewLine : string.Empty) + gx.Item1.Identnummer + " " + gx.Item1.Text);
                     });
                 }
 
@@ -891,11 +891,11 @@ namespace QuariRo.Datalogic
 
                     if (t.Item2 != null && t.Item2.Count > 0)
                     {
-                        t.Item2.Where(mx => mx.MessartID == (int)ParameterType.P300).ToList().ForEach(mx =>
+                        t.Item2.Where(mx => (int)mx.MessartID == (int)ParameterType.P300).ToList().ForEach(mx =>
                         {
                             buildingTTmp += (((buildingTTmp.Length > 0) ? System.Environment.NewLine : string.Empty) + Messwert.GetMesswert(mx, MessGrößenID.MessgroesseISOWiderstand));
                         });
-                        t.Item2.Where(mx => mx.MessartID == (int)ParameterType.P301).ToList().ForEach(mx =>
+                        t.Item2.Where(mx => (int)mx.MessartID == (int)ParameterType.P301).ToList().ForEach(mx =>
                         {
                             buildingHTmp += (((buildingHTmp.Length > 0) ? System.Environment.NewLine : string.Empty) + Messwert.GetMesswert(mx, MessGrößenID.MessgroesseISOHochspannung));
                         });
@@ -984,7 +984,7 @@ namespace QuariRo.Datalogic
                     messwertString = string.Format("{0} ({1})", m.Messart, m.Text);
                 }
 
-                if (m.MessartID == (int)ParameterType.P300) //Metriso 3000: P300
+                if ((int)m.MessartID == (int)ParameterType.P300) //Metriso 3000: P300
                 {
                     if (rowT == null)
                     {
@@ -1037,7 +1037,7 @@ namespace QuariRo.Datalogic
                     allSuccessfull &= m.Erfolgreich;
 
                 }
-                else if (m.MessartID == (int)ParameterType.P301)  //Metriso 3000: P301
+                else if ((int)m.MessartID == (int)ParameterType.P301)  //Metriso 3000: P301
                 {
                     if (rowR == null)
                     {
@@ -1086,7 +1086,7 @@ namespace QuariRo.Datalogic
 
                 }
 
-                else if (m.MessartID == (int)ParameterType.P305) //Metriso 3000: P305
+                else if ((int)m.MessartID == (int)ParameterType.P305) //Metriso 3000: P305
                 {
                     // The MP type, the network system and the measuring point are read by the
                     // names of their selection-list entries.
@@ -1163,7 +1163,7 @@ namespace QuariRo.Datalogic
                     AddValueIntoRow(rowS, MDColumn.TT64_Prot_Messwerte_METRISO_3000_CC006_Bestanden, ((m.Erfolgreich) ? QuariRo.Datalogic.Properties.Resources.YES : QuariRo.Datalogic.Properties.Resources.NO) + Environment.NewLine);
                 }
 
-                else if (m.MessartID == (int)ParameterType.P302 || m.MessartID == (int)ParameterType.Durchgangspruefung) //Metriso 3000: P302
+                else if ((int)m.MessartID == (int)ParameterType.P302 || (int)m.MessartID == (int)ParameterType.Durchgangspruefung) //Metriso 3000: P302
                 {
                     if (rowU == null)
                     {
@@ -1209,7 +1209,7 @@ namespace QuariRo.Datalogic
                     AddValueIntoRow(rowU, MDColumn.TT64_Prot_Messwerte_METRISO_3000_CC006_Bestanden, (m.Erfolgreich) ? QuariRo.Datalogic.Properties.Resources.YES : QuariRo.Datalogic.Properties.Resources.NO);
                 }
 
-                else if (m.MessartID == (int)ParameterType.Basisisolation || m.MessartID == (int)ParameterType.PE_PA) //Metriso 3000: P303
+                else if ((int)m.MessartID == (int)ParameterType.Basisisolation || (int)m.MessartID == (int)ParameterType.PE_PA) //Metriso 3000: P303
                 {
                     if (rowH == null)
                     {
