@@ -1,12 +1,8 @@
 using QuariRo.Contracts;
 using QuariRo.Contracts.Device;
-using QuariRo.Contracts.Device.Extentions;
 using QuariRo.Contracts.Firmware.Updater;
-using QuariRo.Contracts.Logging;
-using QuariRo.Contracts.Logging.Extentions;
 using QuariRo.Contracts.Progress;
 
-using QuariRo.Extentions.Availability;
 
 using QuariRo.FirmwareBuilder;
 

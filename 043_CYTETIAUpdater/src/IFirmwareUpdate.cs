@@ -1,11 +1,9 @@
-using GalviLin.Flasher.Xtra;
 using CYTETIA.Core;
 using QuariRo.Contracts.Device;
 using QuariRo.Contracts.Device.Commands;
 using QuariRo.Contracts.Progress;
 using QuariRo.FirmwareBuilder;
 using System.Threading.Tasks;
-using QuariRo.Extentions;
 
 namespace CYTETIA.Updater
 {

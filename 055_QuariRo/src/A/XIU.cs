@@ -3,7 +3,6 @@ using System;
 using System.Security.Cryptography;
 using System.IO;
 using System.Text;
-using QuariRo.Extentions;
 using log4net;
 namespace A
 {

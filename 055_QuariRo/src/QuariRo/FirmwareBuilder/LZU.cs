@@ -15,6 +15,11 @@ using log4net;
 
 namespace QuariRo.FirmwareBuilder
 {
+    // CommandLineProcessor (the command line of the firmware builder tool) is left out of the build:
+    // the other half of this partial class, with the per-argument parser S(string) that it calls, is
+    // held by no file, nor are the obfuscated classes it calls (RAU, DAU, WIU, AZU, YAU, DVU, YPU, VZU,
+    // IVU, LVU, EVU, GVU, ...). Nothing in the build calls it.
+#if FIRMWAREBUILDER_COMMANDLINE
     public sealed partial class CommandLineProcessor
     {
         private List<RAU> items;
@@ -310,6 +315,7 @@ namespace QuariRo.FirmwareBuilder
             }
         }
     }
+#endif
 
     internal class AssemblyInfoAttribute : Attribute
     {

@@ -1,4 +1,3 @@
-using QuariRo.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -9,7 +8,6 @@ using NAU = A.NAU;
 using CPU = A.CPU;
 using WAU = A.WAU;
 using LDB = A.LDB;
-using EDB = A.EDB;
 using MPU = A.MPU;
 using GDB = A.GDB;
 using TDB = A.TDB;

@@ -1,4 +1,3 @@
-using QuariRo.Exceptions;
 using log4net;
 using System;
 using System.Xml.Serialization;

@@ -9,7 +9,7 @@ namespace QuariRo.FirmwareBuilder;
 /// Handler for the SubCanIdle family. It collects Vid, Pid, construction states and the minimum
 /// updater version, and it builds the firmware updater entry at the end.
 /// </summary>
-internal sealed class SubCanIdleFirmwareApparatlist : ApparatlistCreator
+internal sealed class SubCanIdleBootloaderFirmwareApparatlist : ApparatlistCreator
 {
 	private bool statesAreAllowed { get; set; }
 
@@ -23,7 +23,7 @@ internal sealed class SubCanIdleFirmwareApparatlist : ApparatlistCreator
 
 	private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-	public SubCanIdleFirmwareApparatlist()
+	public SubCanIdleBootloaderFirmwareApparatlist()
 	{
 		List<FlasherType> list = new List<FlasherType>();
 		list.Add(FlasherType.SubCanIdle);

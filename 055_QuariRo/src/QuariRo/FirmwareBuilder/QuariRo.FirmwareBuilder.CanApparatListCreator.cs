@@ -75,7 +75,7 @@ public static class CanApparatListCreator
 		Dictionary<FlasherType, List<Type>> dictionary9 = dictionary;
 		FlasherType key8 = FlasherType.SubCanPrint;
 		List<Type> list7 = new List<Type>();
-		list7.Add(typeof(SubCanIdleFirmwareApparatlist));
+		list7.Add(typeof(SubCanIdleBootloaderFirmwareApparatlist));
 		dictionary9.Add(key8, list7);
 		Dictionary<FlasherType, List<Type>> dictionary10 = dictionary;
 		FlasherType key9 = FlasherType.SubCanPrintBang;

@@ -10,7 +10,7 @@ namespace QuariRo.FirmwareBuilder;
 /// Handler for print items. The first value is the template file name and the second is the
 /// stylesheet name, and both are required at the end.
 /// </summary>
-internal sealed class SubCanFirmwareApparatlist : ApparatlistCreator
+internal sealed class SubCanPrintFirmwareBoardApparatlist : ApparatlistCreator
 {
 	private string filename;
 
@@ -42,7 +42,7 @@ internal sealed class SubCanFirmwareApparatlist : ApparatlistCreator
 
 	private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-	public SubCanFirmwareApparatlist()
+	public SubCanPrintFirmwareBoardApparatlist()
 	{
 		List<FlasherType> list = new List<FlasherType>();
 		list.Add(FlasherType.SubCanPrint);

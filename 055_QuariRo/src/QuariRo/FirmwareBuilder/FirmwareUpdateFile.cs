@@ -1,0 +1,21 @@
+using System;
+
+namespace QuariRo.FirmwareBuilder
+{
+    /// <summary>
+    /// One file of a firmware package.
+    /// </summary>
+    [Serializable]
+    public class FirmwareUpdateFile
+    {
+        private string folder;
+
+        /// <summary>
+        /// Takes the folder the package was unpacked to; Package.S passes it on to every file.
+        /// </summary>
+        protected internal void S(string value)
+        {
+            folder = value;
+        }
+    }
+}
