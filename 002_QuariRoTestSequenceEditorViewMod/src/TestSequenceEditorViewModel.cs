@@ -13,7 +13,6 @@ using Quariro.TestSequenceExecuter;
 using QuariRo.Contracts.Enums;
 using QuariRo.TestSequenceEditor.ViewModel.Properties;
 using log4net;
-using QuariRo.TestSequenceEditor.ViewModel.EventArgs;
 using QuariRo.Utilities.Statics;
 using WindowState = Xceed.Wpf.Toolkit.WindowState;
 

@@ -152,8 +152,8 @@ namespace QuariRo.TestSequencesLib
 
         private List<IToleranceValue> GetTolerances(INormToleranceValues norm)
         {
-            // LE_LIN only shows a message on the device and has no tolerances.
-            if(Parameter.MeasureType == QuariRo.Contracts.TestSequences.Enums.EnumIe.LE_LIN)
+            // A user message only shows a message on the device and has no tolerances.
+            if(Parameter.MeasureType == EnumMeasureType.UserMessage)
             {
                 return null;
             }
@@ -189,7 +189,7 @@ namespace QuariRo.TestSequencesLib
             }
             Parameter.Duration = Time;
 
-            if(Parameter.MeasureType == QuariRo.Contracts.TestSequences.Enums.EnumIe.LE_LIN)
+            if(Parameter.MeasureType == EnumMeasureType.UserMessage)
             {
                 device.ShowMessage(Parameter);
             }

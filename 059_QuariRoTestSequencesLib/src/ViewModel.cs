@@ -6,7 +6,6 @@ using System.Threading;
 using QuariRo.Contracts.InspectionQuestion;
 using QuariRo.Contracts.Normen;
 using QuariRo.Contracts.Values;
-using QuariRo.Extentions;
 using QuariRo.Normen;
 using QuariRo.Values;
 using QuariRo.WPF.Helper;

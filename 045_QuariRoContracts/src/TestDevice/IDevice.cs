@@ -112,7 +112,7 @@ namespace QuariRo.Contracts.TestDevice
         
         void SendScriptFile( object filename );
         
-        void ReceiveMultilineData( object param );
+        void ReceiveMultilineData( object param, IProgress<IProgressInfo> progress = null );
         
         void SendDatabaseFile( string filename, IDataLogicEngine dataLogicEngine, IProgress<IProgressInfo> progress );
 

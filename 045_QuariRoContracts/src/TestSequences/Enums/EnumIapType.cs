@@ -10,6 +10,7 @@ namespace QuariRo.Contracts.TestSequences.Enums
     public enum EnumIapType
     {
         Direct = 0,
-        Alternative
+        Alternative,
+        L1_L2_L3
     }
 }

@@ -11,6 +11,7 @@ namespace QuariRo.Contracts.TestSequences.Enums
     {
         Direct = 0,
         Difference,
-        Alternative
+        Alternative,
+        L1L2L3
     }
 }

@@ -32,7 +32,7 @@ namespace QuariRo.TestSequencesLib.Std.Activities
       Parameter.Category = new[] { "Message" };
       // Message is null when the designer left it empty, and it is passed on unchanged.
       Parameter.Description = Message;
-      Parameter.MeasureType = EnumMeasureType.Message;
+      Parameter.MeasureType = EnumMeasureType.UserMessage;
       Parameter.MeasureTypeText = QuariRo.TestSequencesLib.Properties.Resources.ShowMessageSequenceDisplayName;
       ExecuteActionOnDevice(context);
     }

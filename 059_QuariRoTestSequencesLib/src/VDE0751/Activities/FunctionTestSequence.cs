@@ -25,8 +25,8 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
     public FunctionTestSequence()
     {
       DisplayName = Name;
-      // A new step defaults to Polarity2 with line voltage on.
-      Polarity = EnumPolarity.Polarity2;
+      // A new step defaults to NL with line voltage on.
+      Polarity = EnumPolarity.NL;
       LinevoltageOn = true;
     }
 
@@ -45,7 +45,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       var freqFunctionTest = (EnumVoltage)paraFreq;
 
       Parameter.Category = new[] { "U", "I", "P", "S" };
-      Parameter.MeasureType = EnumMeasureType.W;
+      Parameter.MeasureType = EnumMeasureType.Functest;
       Parameter.MeasureTypeText = QuariRo.TestSequencesLib.Properties.Resources.FunctionTestSequenceDisplayName;
       // A leading 0, then the integer value of the polarity. For example, a polarity value of 1
       // gives "0 1".

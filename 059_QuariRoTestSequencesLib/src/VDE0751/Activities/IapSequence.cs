@@ -19,16 +19,16 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
     public EnumIapType Type
     {
       get { return _type; }
-      // Setting Type also sets line voltage: only Rg turns it on, and every other type turns it
+      // Setting Type also sets line voltage: only Direct turns it on, and every other type turns it
       // off. Any LinevoltageOn value set earlier is overwritten.
       set
       {
         _type = value;
-        if (_type == EnumIapType.Rg)
+        if (_type == EnumIapType.Direct)
         {
           LinevoltageOn = true;
         }
-        else if (_type == EnumIapType.RgOhne_CR)
+        else if (_type == EnumIapType.Alternative)
         {
           LinevoltageOn = false;
         }
@@ -71,7 +71,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
     public IapSequence()
     {
       DisplayName = Name;
-      Polarity = EnumPolarity.Polarity2;
+      Polarity = EnumPolarity.NL;
     }
 
     protected override void Execute(NativeActivityContext context)
@@ -85,12 +85,12 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       var freqIaph = (EnumVoltage)paraFreq;
 
       Parameter.Category = new[] { "IAC" };
-      Parameter.MeasureType = EnumMeasureType.A;
+      Parameter.MeasureType = EnumMeasureType.Iap;
       Parameter.MeasureTypeText = QuariRo.TestSequencesLib.Properties.Resources.IapSequenceDisplayName;
-      // Positional, space-separated device string. For RgOhne_CR the fourth field is the frequency
+      // Positional, space-separated device string. For Alternative the fourth field is the frequency
       // and the fifth is 0. For other types the fourth field is 0 and the fifth is the polarity.
       // For example, voltage 1 and polarity 2 give "<type> 0 1 0 2".
-      if (Type == EnumIapType.RgOhne_CR)
+      if (Type == EnumIapType.Alternative)
       {
         Parameter.MeasureParameterString = $"{(int)Type} 0 {(int)voltageIaph} {(int)freqIaph} 0";
       }

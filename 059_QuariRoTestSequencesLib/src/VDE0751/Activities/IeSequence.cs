@@ -22,14 +22,14 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       set 
       { 
         _type = value;
-        // Rg and RgOhne_CR turn line voltage on; US and every other type turn it off. Any
+        // Direct and Difference turn line voltage on; Alternative and every other type turn it off. Any
         // LinevoltageOn value set earlier is overwritten.
-        if (_type == EnumIeType.Rg ||
-          _type == EnumIeType.RgOhne_CR)
+        if (_type == EnumIeType.Direct ||
+          _type == EnumIeType.Difference)
         {
           LinevoltageOn = true;
         }
-        else if (_type == EnumIeType.US)
+        else if (_type == EnumIeType.Alternative)
         {
           LinevoltageOn = false;
         }
@@ -55,7 +55,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       // Type keeps the enum default and its setter does not run, so LinevoltageOn is not derived
       // until Type is assigned.
       DisplayName = Name;
-      Polarity = EnumPolarity.Polarity2;
+      Polarity = EnumPolarity.NL;
     }
 
     protected override void Execute(NativeActivityContext context)
@@ -69,13 +69,13 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       var freqIab = (EnumVoltage)paraFreq;
 
       // Category depends on Type and throws ArgumentOutOfRangeException for any type other than
-      // Rg, US and RgOhne_CR. The exception stops the step before the device is called.
+      // Direct, Alternative and Difference. The exception stops the step before the device is called.
       Parameter.Category = new[] { Category };
-      Parameter.MeasureType = EnumMeasureType.V;
+      Parameter.MeasureType = EnumMeasureType.Ie;
       Parameter.MeasureTypeText = QuariRo.TestSequencesLib.Properties.Resources.IeSequenceDisplayName;
-      // Only US sends the frequency in field four, with 0 in field five. The others send 0 and
+      // Only Alternative sends the frequency in field four, with 0 in field five. The others send 0 and
       // then the polarity. For example, voltage 1 and polarity 2 give "<type> 0 1 0 2".
-      if (Type == EnumIeType.US)
+      if (Type == EnumIeType.Alternative)
       {
         Parameter.MeasureParameterString = $"{(int)Type} 0 {(int)voltageIab} {(int)freqIab} 0";
       }
@@ -98,7 +98,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
     }
 
     /// <summary>
-    /// Rg maps to category "I", while US and RgOhne_CR map to "IAC".
+    /// Direct maps to category "I", while Alternative and Difference map to "IAC".
     /// </summary>
     protected string Category
     {
@@ -107,11 +107,11 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         string category;
         switch (Type)
         {
-          case EnumIeType.Rg:
+          case EnumIeType.Direct:
             category = "I";
             break;
-          case EnumIeType.US:
-          case EnumIeType.RgOhne_CR:
+          case EnumIeType.Alternative:
+          case EnumIeType.Difference:
             category = "IAC";
             break;
           default:

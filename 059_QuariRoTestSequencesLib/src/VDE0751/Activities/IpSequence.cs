@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Contracts.TestSequences;
-using QuariRo.Contracts.TestSequences.Activities;
 using QuariRo.Contracts.TestSequences.Enums;
 using QuariRo.Contracts.Values;
 using QuariRo.TestSequencesLib.VDE0751.ActivityDesigner;
@@ -24,7 +23,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         private EnumIpType _type;
 
         /// <summary>
-        /// Changing Type also sets LinevoltageOn. AC switches line voltage on, and every other type
+        /// Changing Type also sets LinevoltageOn. Direct switches line voltage on, and every other type
         /// switches it off. Any LinevoltageOn value set before Type is overwritten.
         /// </summary>
         public EnumIpType Type
@@ -33,7 +32,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
             set
             {
                 _type = value;
-                if (_type == EnumIpType.AC)
+                if (_type == EnumIpType.Direct)
                     LinevoltageOn = true;
                 else
                     LinevoltageOn = false;
@@ -56,14 +55,14 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         #region Constructor
 
         /// <summary>
-        /// Setting Type to AC here also turns LinevoltageOn on, so a new step starts with line
+        /// Setting Type to Direct here also turns LinevoltageOn on, so a new step starts with line
         /// voltage applied.
         /// </summary>
         public IpSequence()
         {
             DisplayName = Name;
-            Type = EnumIpType.AC;
-            Polarity = EnumPolarity.Plus;
+            Type = EnumIpType.Direct;
+            Polarity = EnumPolarity.LN;
         }
 
         #endregion
@@ -88,7 +87,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
 
             // This step reports under both the IAC and the IDC category.
             Parameter.Category = new string[2] { "IAC", "IDC" };
-            Parameter.MeasureType = EnumMeasureType.ProtectiveConductorInsulationResistance;
+            Parameter.MeasureType = EnumMeasureType.Ip;
             Parameter.MeasureTypeText = Resources.IpSequenceDisplayName;
             // Five space-separated fields, with fixed zeros in the second and fourth places. With
             // Type 1, voltage 2 and Polarity 0 the string is "1 0 2 0 0".

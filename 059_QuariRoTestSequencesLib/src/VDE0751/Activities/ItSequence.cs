@@ -42,7 +42,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         public ItSequence()
         {
             DisplayName = Name;
-            Polarity = EnumPolarity.Plus;
+            Polarity = EnumPolarity.LN;
         }
 
         #endregion
@@ -63,13 +63,13 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
 
             // Uses the single category inherited from the base class rather than a fixed list.
             Parameter.Category = new[] { Category }; ;
-            Parameter.MeasureType = EnumMeasureType.IsolationResistance;
+            Parameter.MeasureType = EnumMeasureType.It;
             Parameter.MeasureTypeText = Resources.ItSequenceDisplayName;
 
-            // Uf50 sends frequency in the fourth field and zero in the fifth. With Type 3, voltage
-            // 2 and frequency 1 the string is "3 0 2 1 0". Every other type sends polarity in the
+            // Alternative sends frequency in the fourth field and zero in the fifth. With Type 2, voltage
+            // 2 and frequency 1 the string is "2 0 2 1 0". Every other type sends polarity in the
             // fifth field instead.
-            if (Type == EnumIeType.Uf50)
+            if (Type == EnumIeType.Alternative)
                 Parameter.MeasureParameterString = string.Format("{0} 0 {1} {2} 0", (int)Type, (int)voltage,
                                                                  (int)frequency);
             else

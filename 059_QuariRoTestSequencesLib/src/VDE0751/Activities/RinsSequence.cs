@@ -36,7 +36,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         {
             DisplayName = Name;
             LinevoltageOn = false;
-            TestVoltage = EnumRinsVoltage.Rins500;
+            TestVoltage = EnumRinsVoltage.V500;
         }
 
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider",
@@ -51,7 +51,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
             Thread.CurrentThread.CurrentUICulture = CultureManager.ApplicationUICulture;
 
             Parameter.Category = new[] { "R" };
-            Parameter.MeasureType = EnumMeasureType.InsulationResistance;
+            Parameter.MeasureType = EnumMeasureType.Rins;
             Parameter.MeasureTypeText = Resources.RinsSequenceDisplayName;
             // Three fields, with a fixed zero in the middle. Type 1 and TestVoltage 2 give "1 0
             // 2".

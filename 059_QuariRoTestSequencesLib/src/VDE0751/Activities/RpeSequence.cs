@@ -35,12 +35,12 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
         }
 
         /// <summary>
-        /// Defaults to Current50 with line voltage off.
+        /// Defaults to mA50 with line voltage off.
         /// </summary>
         public RpeSequence()
         {
             DisplayName = Name;
-            Current = EnumCurrent.Current50;
+            Current = EnumCurrent.mA50;
             LinevoltageOn = false;
         }
 
@@ -56,7 +56,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
                 Thread.CurrentThread.CurrentUICulture = CultureManager.ApplicationUICulture;
 
                 Parameter.Category = new[] { "R" };
-                Parameter.MeasureType = EnumMeasureType.ProtectiveConductorResistance;
+                Parameter.MeasureType = EnumMeasureType.Rpe;
                 Parameter.MeasureTypeText = Resources.RpeSequenceDisplayName;
                 // Four fields. Type 1 and Current 2 give "1 0 2 68". Only Type and Current come
                 // from settings.
