@@ -24,7 +24,7 @@ namespace QuariRo.Datalogic
     public partial class DataLogicEngine : DataLogicEngineBase, IDataLogicEngine
     {
         #region XML-Export
-        public void ExportDataToFile(string xmlFilename, XMLFileID xmlFileIDExport, DeviceID deviceID, IIdent ident, bool onlySaveFile, IProgress<IProgressInfo> progress = null)
+        public void ExportDataToFile(string xmlFilename, XMLFileID xmlFileIDExport, DeviceID deviceID, IIdent ident, bool onlySaveFile = false, IProgress<IProgressInfo> progress = null)
         {
             ResetError(true);
             // Six progress reports are sent below, with steps 1 to 6 of 7. The final report comes

@@ -1,5 +1,6 @@
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.XMLEngineInterfaces;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects.Sonstiges;
@@ -15,6 +16,7 @@ using System.Globalization;
 using QuariRo.Contracts.Progress;
 using CYTETIA.Core;
 using System.Reflection;
+using QuariRo.Contracts.Enums.ExtensionMethods;
 using QuariRo.Database;
 using QuariRo.Extentions;
 using MDTable = QuariRo.Utilities.Statics.MDTable;

@@ -13,6 +13,7 @@ using QuariRo.Datalogic.Properties;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects.Sonstiges;
+using QuariRo.Extentions;
 using QuariRo.Utilities;
 using MDColumn = QuariRo.Utilities.Statics.MDColumn;
 using MDTable = QuariRo.Utilities.Statics.MDTable;

@@ -5,6 +5,8 @@ using System.Data;
 using log4net;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
+using QuariRo.Datalogic.Utilities;
+using QuariRo.Datalogic.Database;
 using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Contracts.Enums;
 using QuariRo.Utilities;

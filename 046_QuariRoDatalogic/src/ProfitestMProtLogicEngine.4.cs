@@ -8,10 +8,15 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
 using QuariRo.Database;
 using QuariRo.Dataobjects;
+using QuariRo.Dataobjects.BusinessObjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Extentions;
+using QuariRo.Transfer.Interfaces;
+using QuariRo.Transfer.StorableClasses;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
+using QuariRo.Utilities.CustomExtentions.Business_Objects;
+using QuariRo.XMLEngine.XMLClassesTaskAdvanced;
 using CYTETIA.Core;
 
 namespace QuariRo.Datalogic

@@ -11,7 +11,9 @@ namespace QuariRo.Datalogic
     using log4net.Config;
     using System.IO.Compression;
     using QuariRo.Contracts.Progress;
+    using ConverterProvider;
     using Infralution.Localization.Wpf;
+    using QuariRo.Datalogic.UI_Elements;
 
 
     public partial class ProfitestMProtLogicEngine : ProtLogicEngine

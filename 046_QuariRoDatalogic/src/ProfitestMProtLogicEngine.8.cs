@@ -5,15 +5,20 @@ using System.Linq;
 
 using CYTETIA.Core;
 using QuariRo.Contracts;
+using QuariRo.Contracts.Files;
+using QuariRo.Contracts.Protocol;
+using QuariRo.Contracts.Report;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Datalogic.Properties;
+using QuariRo.Datalogic.Datasources;
 using QuariRo.Transfer;
 using QuariRo.Utilities;
 
 using log4net;
 using QuariRo.Contracts.Progress;
+using QuariRo.Dataobjects.Text;
 using QuariRo.Utilities.Statics;
 
 namespace QuariRo.Datalogic

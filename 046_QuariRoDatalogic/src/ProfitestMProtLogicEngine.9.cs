@@ -2,17 +2,27 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Collections.Generic;
+using QuariRo.Datalogic.Conversions;
 
 using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.Triggers;
+using QuariRo.Contracts.Contexts;
 using QuariRo.Contracts.Progress;
+using QuariRo.Contracts.Reporting;
+using QuariRo.Contracts.Calculation;
 
 using QuariRo.Dataobjects;
+using QuariRo.Dataobjects.CommonDataSets;
 using QuariRo.Dataobjects.ProtocolDataSets;
 
 using QuariRo.Database;
+using QuariRo.Database.Adapters;
 
+using QuariRo.Utilities.Globals;
+using QuariRo.XMLEngine.Token;
 
 using CYTETIA.Core;
+using CYTETIA.Core.Messages;
 
 namespace QuariRo.Datalogic
 {

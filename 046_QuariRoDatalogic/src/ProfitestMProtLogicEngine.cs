@@ -6,18 +6,44 @@ using DataRow = System.Data.DataRow;
 
 using Linq = System.Linq;
 
+using GMGlobals = QuariRo.Contracts.Globals;
 using DelegateThreadFinished = QuariRo.Contracts.DelegateThreadFinished;
+using DialogMessageResult = QuariRo.Contracts.DialogMessageResult;
+using ConstantsLogic = QuariRo.Contracts.ConstantsLogic;
+using EParameterModel = QuariRo.Contracts.Enums.EParameterModel;
+using EParameterDomain = QuariRo.Contracts.Enums.EParameterDomain;
+using EParameterEngData = QuariRo.Contracts.Enums.EParameterEngData;
+using EParameterEngDataValue = QuariRo.Contracts.Enums.EParameterEngDataValue;
+using EParameterProt = QuariRo.Contracts.Enums.EParameterProt;
+using EParameterProtValue = QuariRo.Contracts.Enums.EParameterProtValue;
+using EParameterPrtData = QuariRo.Contracts.Enums.EParameterPrtData;
+using EParameterPrtDataValue = QuariRo.Contracts.Enums.EParameterPrtDataValue;
 using MessGrößenID = QuariRo.Contracts.Enums.MessGrößenID;
 
+using Dec = QuariRo.Dataobjects.Decls;
+using CommonDataset = QuariRo.Dataobjects.CommonDataset;
 using Messung = QuariRo.Dataobjects.Messung;
+using MV = QuariRo.Dataobjects.MesswertView;
 
+using IXMLProtSchema = QuariRo.Contracts.IXMLProtSchema;
+using GADIApplication = QuariRo.Contracts.GADIApplication;
+using GADISelectNode = QuariRo.Contracts.GADISelectNode;
+using GADISelectedTab = QuariRo.Contracts.GADISelectedTab;
+using GMFlowChartUtil = QuariRo.Contracts.GMFlowChartUtil;
 
+using Datenbasis = QuariRo.Contracts.Datenbasis;
+using DBStrings = QuariRo.Database.Strings;
 using Hashtable = System.Collections.Hashtable;
 using Stromkreis = QuariRo.Dataobjects.Stromkreis;
+using Messwerttabelle = QuariRo.Dataobjects.Messwerttabelle;
 using Betriebsmittel = QuariRo.Dataobjects.Betriebsmittel;
+using MuWaThread = QuariRo.Contracts.MuWaThread;
 using Maschine = QuariRo.Dataobjects.Maschine;
 using RCD = QuariRo.Dataobjects.RCD;
 using DialogResult = System.Windows.Forms.DialogResult;
+using PathTool = QuariRo.Utilities.PathTool;
+using MessungHistorie = QuariRo.Dataobjects.MessungHistorie;
+using OperatingState = QuariRo.Transfer.OperatingState;
 using ReportDevice = QuariRo.Dataobjects.ReportDevice;
 using QuariRo.Transfer;
 using QuariRo.Contracts;

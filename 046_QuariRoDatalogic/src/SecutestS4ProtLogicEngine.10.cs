@@ -8,8 +8,10 @@ namespace QuariRo.Datalogic
     using System.Linq;
     using QuariRo.Extentions;
     using QuariRo.Utilities.Statics;
+    using QuariRo.Datalogic.Constants;
     using QuariRo.Datalogic.Properties;
     using QuariRo.Transfer;
+    using QuariRo.Transfer.SecutestS4;
     using QuariRo.Contracts.Enums;
     using System.Drawing;
 
@@ -141,11 +143,6 @@ namespace QuariRo.Datalogic
         }
 
 
-#if SECUTEST_S4_TYPED_DATABASE
-        // The Convert* overrides below belong to a version whose ProtLogicEngine declares
-        // ConvertMValue, ConvertParam, ConvertSIGHTCHECK, ConvertAMESSWERT, ConvertSEQVAR and
-        // ConvertSEQVARMESS and holds the typed database dsDB. Neither exists in this version and
-        // nothing calls these methods, so they stay out of the build.
         /// <summary>
         /// Convert Table MVALUE to prepared version.
         /// </summary>
@@ -506,7 +503,6 @@ namespace QuariRo.Datalogic
             }
             return dtNew;
         }
-#endif
 
     }
 }

@@ -9,6 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using QuariRo.WPF.ETC.Converter.Element;
+using QuariRo.WPF.ETC.Converter;
 using System.Windows;
 using Infralution.Localization.Wpf;
 

@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuariRo.Contracts;
+using QuariRo.Contracts.Events;
 using System.Data;
 using QuariRo.Utilities.Statics;
 using System.Windows.Forms;
+using QuariRo.Datalogic.Extentions;
 using QuariRo.Contracts.Enums;
+using QuariRo.Utilities.Extentions;
 using QuariRo.Utilities;
 using QuariRo.Database;
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using CYTETIA.Core.MoFiles;
 using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.General;
 using QuariRo.Contracts.Progress;
 using QuariRo.Utilities.Statics;
 

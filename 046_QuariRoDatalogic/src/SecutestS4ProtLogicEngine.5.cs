@@ -5,6 +5,7 @@ using System.Linq;
 using QuariRo.Utilities;
 using CYTETIA.Core;
 using QuariRo.Contracts.Progress;
+using QuariRo.WPF.ETC.Converter;
 
 namespace QuariRo.Datalogic
 {

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuariRo.Datalogic.Properties;
+using QuariRo.WPF.ETC.Converter;
 
 namespace QuariRo.Datalogic
 {

@@ -5,6 +5,7 @@ namespace QuariRo.Datalogic
     using QuariRo.Contracts.Progress;
     using QuariRo.Database;
     using QuariRo.Utilities;
+    using QuariRo.WPF.ETC.Converter;
     using log4net;
     using System;
     using System.Collections;

@@ -8,6 +8,7 @@ using Infralution.Localization;
 using QuariRo.Dataobjects;
 using QuariRo.XMLEngine;
 using QuariRo.Utilities;
+using QuariRo.Datalogic.Resource;
 
 namespace QuariRo.Datalogic
 {
