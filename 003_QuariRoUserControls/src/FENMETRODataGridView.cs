@@ -18,6 +18,7 @@ using System.Threading;
 using QuariRo.UserControls.Properties;
 using MDColumn = QuariRo.Utilities.Statics.MDColumn;
 using MDTable = QuariRo.Utilities.Statics.MDTable;
+using Statics = QuariRo.Utilities.Statics;
 #endregion
 
 namespace QuariRo.UserControls

@@ -14,7 +14,6 @@ using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Progress;
 using QuariRo.Contracts.DataObjects;
-using QuariRo.Contracts.Language;
 using QuariRo.XMLEngine;
 using QuariRo.Dataobjects;
 using QuariRo.Transfer;
@@ -22,7 +21,6 @@ using QuariRo.Localization;
 using QuariRo.Dialogs.Properties;
 using log4net;
 using QuariRo.Dialogs.BaseForms;
-using QuariRo.Dataobjects.Elements;
 using BaseForm = QuariRo.Dialogs.BaseForms.BaseForm;
 using QuariRo.Contracts.TestDevice;
 

@@ -206,7 +206,7 @@ namespace QuariRo.Dialogs
         }
 
         /// <summary>
-        /// Turns the display text back into an enum name and takes that name's position as the ID.
+        /// Turns the display text back into an enum name and takes that name's value as the ID.
         /// For example, "Model Secutest PRO" becomes "Model_Secutest_PRO". If nothing matches, the
         /// previous ID is kept.
         /// </summary>
@@ -224,7 +224,7 @@ namespace QuariRo.Dialogs
                 {
                     if (names[i] == ReplaceToEnumsDevideId(this.comboBox_Testdevice.SelectedItem.ToString()))
                     {
-                        mySelectedDeviceID = (QuariRo.Contracts.Enums.DeviceID)i;
+                        mySelectedDeviceID = (QuariRo.Contracts.Enums.DeviceID)Enum.Parse(typeof(QuariRo.Contracts.Enums.DeviceID), names[i]);
                         // Secutest PRO and PRO_I are both reported as Model_Secutest_BASE.
                         if ((mySelectedDeviceID != QuariRo.Contracts.Enums.DeviceID.Model_Secutest_PRO) &&
                             (mySelectedDeviceID != QuariRo.Contracts.Enums.DeviceID.Model_Secutest_PRO_I))
