@@ -53,25 +53,25 @@ namespace QuariRo.Device
             string measureCommand;
             switch (parameter.MeasureType)
             {
-                case EnumMeasureType.RPE:
+                case EnumMeasureType.Rpe:
                     measureCommand = MDCommandSeculifeSR.MES_START_RPE;
                     break;
-                case EnumMeasureType.RINS:
+                case EnumMeasureType.Rins:
                     measureCommand = MDCommandSeculifeSR.MES_START_RINS;
                     break;
-                case EnumMeasureType.IE:
+                case EnumMeasureType.Ie:
                     measureCommand = MDCommandSeculifeSR.MES_START_IE;
                     break;
-                case EnumMeasureType.IT:
+                case EnumMeasureType.It:
                     measureCommand = MDCommandSeculifeSR.MES_START_IT;
                     break;
-                case EnumMeasureType.IP:
+                case EnumMeasureType.Ip:
                     measureCommand = MDCommandSeculifeSR.MES_START_IP;
                     break;
-                case EnumMeasureType.IAP:
+                case EnumMeasureType.Iap:
                     measureCommand = MDCommandSeculifeSR.MES_START_IAP;
                     break;
-                case EnumMeasureType.FUNCTEST:
+                case EnumMeasureType.Functest:
                     measureCommand = MDCommandSeculifeSR.MES_START_FUNCTEST;
                     break;
                 default:

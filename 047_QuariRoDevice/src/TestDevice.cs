@@ -24,6 +24,7 @@ using QuariRo.Datalogic;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Transfer;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using CYTETIA.Core;
 using CYTETIA.Core.Xml;
 using Infralution.Localization;
@@ -1234,7 +1235,7 @@ namespace QuariRo.Device
 		/// Methode empfängt abgebrochene Daten im XML-Format nach einer Query-Command
 		/// </summary>
 		/// <param name="param"></param>
-		public virtual void ReceiveMultilineData(object param, IProgress<IProgressInfo> progress)
+		public virtual void ReceiveMultilineData(object param, IProgress<IProgressInfo> progress = null)
 		{
 			var fullfilename = (string)((ArrayList)param)[0];
 			var command = (string)((ArrayList) param)[1];
@@ -1265,7 +1266,7 @@ namespace QuariRo.Device
 		/// <param name="progress"></param>
 		/// <returns></returns>
 		[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-		public virtual string ReceiveMultilineData(string command, IProgress<IProgressInfo> progress)
+		public virtual string ReceiveMultilineData(string command, IProgress<IProgressInfo> progress = null)
 		{
 		    var sbReturnText = new StringBuilder();
 

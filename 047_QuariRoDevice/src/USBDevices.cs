@@ -129,10 +129,10 @@ namespace QuariRo.Device
         /// in order, so one device instance reached through both interface classes is only counted
         /// once.
         /// </summary>
-        private static List<uint> MergeRange(List<uint> list, IEnumerable<uint> items)
+        private static List<int> MergeRange(List<int> list, IEnumerable<int> items)
         {
-            List<uint> target = new List<uint>(list);
-            foreach (uint item in items)
+            List<int> target = new List<int>(list);
+            foreach (int item in items)
             {
                 if (!target.Contains(item))
                 {
@@ -225,16 +225,16 @@ namespace QuariRo.Device
             Prüfgeräte.Clear();
             try
             {
-                List<uint> deviceList = new List<uint>();
+                List<int> deviceList = new List<int>();
                 deviceList = MergeRange(deviceList, SetupAPI.GetDeviceInstancesByDeviceInterfaceClass(SetupAPI.DeviceInterfaceClass.FENMETRO_Thesycon_CDC));
                 deviceList = MergeRange(deviceList, SetupAPI.GetDeviceInstancesByDeviceInterfaceClass(SetupAPI.DeviceInterfaceClass.FENMETRO_Thesycon_VCOM));
-                foreach (uint item in deviceList)
+                foreach (int item in deviceList)
                 {
-                    SetupAPI.Device device = new SetupAPI.Device(item);
+                    SetupAPI.HardwareDevice device = new SetupAPI.HardwareDevice(item);
 
                     // Only installed instances count. Leftover entries for unplugged devices are
                     // ignored.
-                    if (device.DeviceInstallState == SetupAPI.DEVICE_INSTALL_STATE.Installed)
+                    if (device.DeviceInstallState == SetupAPI.DEVICE_INSTALL_STATE.InstallStateInstalled)
                     {
                         USBDevice usbDevice = new USBDevice();
                         if (device.DeviceDescription == "CYTETIA Update Device")

@@ -113,6 +113,12 @@ namespace QuariRo.Contracts.TestDevice
         void SendScriptFile( object filename );
         
         void ReceiveMultilineData( object param, IProgress<IProgressInfo> progress = null );
+
+        string ReceiveLinesUntilEndestring( string command, string endestring );
+
+        void SwitchToCmdModeRs232( IProgress<IProgressInfo> progress = null );
+
+        void SwitchBackFromCmdModeRs232( IProgress<IProgressInfo> progress = null );
         
         void SendDatabaseFile( string filename, IDataLogicEngine dataLogicEngine, IProgress<IProgressInfo> progress );
 
