@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using QuariRo.Contracts.Settings;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Export.Properties;
 using VALRABEX.OpenSaveFileDialogs;

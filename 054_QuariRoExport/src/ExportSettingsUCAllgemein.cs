@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QuariRo.Contracts.Settings;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Export.Properties;
 

@@ -259,10 +259,9 @@ namespace QuariRo.Limits
 				}
 			}
 
-			// A value is never OK when neither setpoint mode nor any fixed limit is enabled. This
-			// also applies in automatic mode unless a limit checkbox is also set, so automatic
-			// limits alone always report false.
-			if (!myUseSollwert && !myUntererGrenzwertChecked && !myObererGrenzwertChecked)
+			// A value is never OK when neither setpoint mode, automatic mode nor any fixed limit is
+			// enabled.
+			if (!myUseSollwert && !myUseAutomatic && !myUntererGrenzwertChecked && !myObererGrenzwertChecked)
 			{
 				bOK = false;
 			}

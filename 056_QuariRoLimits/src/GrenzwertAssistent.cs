@@ -11,6 +11,7 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using log4net;
 
 namespace QuariRo.Limits

@@ -522,12 +522,10 @@ namespace QuariRo.Limits
             double r120 = (z_ges - MES_CALC_Z_120A_FDA) * (100 / (100 + MES_CALC_Z_120A_FEHLER_PROZENT));
             double r240 = (z_ges - MES_CALC_Z_240A_FDA) * (100 / (100 + MES_CALC_Z_240A_FEHLER_PROZENT));
 
-            // Both assignments sit inside the condition, so the || short-circuits: when the first
-            // test is already below 120, returnValue is never recomputed from r120. Either way the
-            // value is then reset to 0, so only the r240 result is ever returned.
+            // Both assignments sit inside the condition, so the || short-circuits: a current below
+            // 120 keeps the r0 result, one below 240 the r120 result, and only above that r240 is used.
             if ((returnValue = MES_CALC_Z_UNENN / r0) < 120 || (returnValue = MES_CALC_Z_UNENN / r120) < 240)
             {
-                returnValue = 0;
             }
             else
                 returnValue = MES_CALC_Z_UNENN / r240;
