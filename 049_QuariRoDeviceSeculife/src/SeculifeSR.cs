@@ -439,8 +439,14 @@ namespace QuariRo.Device.Seculife {
             }
         }
 
+        private EnumPatientConnections _patientConnection;
+
         public EnumPatientConnections PatientConnection {
+            get {
+                return _patientConnection;
+            }
             set {
+                _patientConnection = value;
                 // A combined flags value prints as "A, B". Removing commas and spaces sends it as
                 // "AB", the joined form of the connection names.
                 string connection = value.ToString().Replace(",", string.Empty);

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Dataobjects;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Device.Seculife.Properties;

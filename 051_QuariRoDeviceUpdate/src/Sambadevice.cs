@@ -6,16 +6,13 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Utilities;
 using QuariRo.Dataobjects;
 using QuariRo.Contracts.DataObjects;
-using QuariRo.Contracts.ViewModel;
 using System.Xml.Serialization;
 using System.IO;
-using QuariRo.Utilities.Extensions;
 using Microsoft.Win32;
 using QuariRo.Utilities.Statics;
 using log4net;
 using QuariRo.Device;
 using QuariRo.Contracts.TestDevice;
-using QuariRo.Contracts.Exceptions;
 using QuariRo.Contracts.Progress;
 using QuariRo.Dialogs.BaseForms;
 using CYTETIA.Core;
@@ -398,6 +395,10 @@ namespace QuariRo.Device.Update
     {
       if (DelegateThreadFinished != null)
         DelegateThreadFinished(ThreadID.UpdateFirmwareLeistungsteil);
+    }
+
+    void IUpdateDevice.UpdateFirmwareMaintenance()
+    {
     }
 
     void IUpdateDevice.UpdateFirmwarePicture(IProgress<IProgressInfo> progress = null)
