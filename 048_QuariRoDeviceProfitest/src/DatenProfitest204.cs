@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using QuariRo.Dataobjects;
+using QuariRo.Contracts;
 
 namespace QuariRo.Device.Profitest
 {

@@ -224,14 +224,14 @@ namespace QuariRo.Device.Profitest
             string zLPE = messungen[10].ToString().Trim();
             if (zLPE != string.Empty)
             {
-                list.Add(Get_ZLPE_Messung(zLPE, ik));
+                list.Add(Get_ZLPE_Messung(ik, zLPE));
             }
 
             ik = messungen[11].ToString().Trim();
             string zLN = messungen[12].ToString().Trim();
             if (zLN != string.Empty)
             {
-                list.Add(Get_ZLN_IK_Messung(zLN, ik));
+                list.Add(Get_ZLN_IK_Messung(ik, zLN));
             }
 
             string uIso = messungen[13].ToString().Trim();
@@ -314,13 +314,13 @@ namespace QuariRo.Device.Profitest
             string zLPE = messungen[9].ToString().Trim().Replace("-", "");
             if (zLPE != string.Empty)
             {
-                list.Add(Get_ZLPE_Messung(zLPE, ik));
+                list.Add(Get_ZLPE_Messung(ik, zLPE));
             }
 
             string zLN = messungen[10].ToString().Trim().Replace("-", "");
-            if (zLPE != string.Empty)
+            if (zLN != string.Empty)
             {
-                list.Add(Get_ZLN_IK_Messung(zLPE, zLN));
+                list.Add(Get_ZLN_IK_Messung(ik, zLN));
             }
 
             string rIso = messungen[11].ToString().Trim().Replace("-", "");

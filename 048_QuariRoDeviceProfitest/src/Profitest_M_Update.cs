@@ -46,7 +46,7 @@ namespace QuariRo.Device.Profitest
 			base.UpdateFile = null;
 			base.VerifyFirmwareVersionFile = QuariRo.Contracts.Enums.Verifys.YES;
 			base.DeviceID = QuariRo.Contracts.Enums.DeviceID.Profitest_M;
-			base.ComPortSettings = new QuariRo.Device.Profitest.ComPortSettings(base.DeviceID, false);
+			base.ComPortSettings = new ComPortSettings(base.DeviceID, false);
 		}
 
 		void QuariRo.Device.Update.IUpdateDevice.ConfigureDevice()

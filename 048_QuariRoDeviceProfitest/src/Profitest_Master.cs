@@ -12,7 +12,6 @@ using CYTETIA.Core.Xml;
 using QuariRo.Contracts;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.DataLogic;
-using QuariRo.Contracts.Dialogs;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
 using QuariRo.Device.Profitest.Properties;

@@ -716,6 +716,10 @@ namespace QuariRo.Device.Profitest
 			if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.UpdateFirmwareLeistungsteil); }
 		}
 
+		void IUpdateDevice.UpdateFirmwareMaintenance()
+		{
+		}
+
 		/// <summary>
 		/// Method for transferring the pictures to the device.
 		/// </summary>

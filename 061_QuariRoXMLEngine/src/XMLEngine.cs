@@ -393,6 +393,12 @@ namespace QuariRo.XMLEngine
 		public static string ESD = "ESD";
 		public static string XMLABORT = "XMLABORT";
 		public static string LANGUAGES = "LANGUAGES";
+		//Zeichen der Geräteprotokolle (Secutest S5)
+		public static string LS = "\n";
+		public static string CR = "\r";
+		public static string SLASH = "/";
+		public static string ZERO = "0";
+		public static string HW = "HW";
 		#endregion -------------- members ---------------
 	}
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using QuariRo.Contracts;
-using QuariRo.Contracts.ActiveDocument;
-using QuariRo.Contracts.Dialogs;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Utilities;
 

@@ -248,17 +248,17 @@ namespace QuariRo.Device.Secutest
 
 			if(this.myAllgemein.Auswertungsprotokoll.HH05_Schalterstellung_Teil_200)
 			{
-				str += "VDE 0701 Teil 1";
+				str += "VDE 0701 Teil 200";
 			}
 
 			if(this.myAllgemein.Auswertungsprotokoll.HH06_Schalterstellung_Teil_240)
 			{
-				str += "VDE 0701 Teil 1";
+				str += "VDE 0701 Teil 240";
 			}
 
 			if(this.myAllgemein.Auswertungsprotokoll.HH07_Schalterstellung_Teil_260)
 			{
-				str += "VDE 0701 Teil 1";
+				str += "VDE 0701 Teil 260";
 			}
 
 			if (this.myAllgemein.Auswertungsprotokoll.HH08_Schalterstellung_0702)

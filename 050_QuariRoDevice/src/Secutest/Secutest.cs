@@ -3,6 +3,7 @@ using QuariRo.Contracts;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Utilities;
 using MDCommandMetriso = QuariRo.Utilities.Statics.MDCommandMetriso;
+using Enums = QuariRo.Contracts.Enums;
 
 namespace QuariRo.Device.Secutest
 {

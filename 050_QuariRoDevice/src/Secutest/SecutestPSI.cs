@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using log4net;
 
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Contracts;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;

@@ -6,11 +6,8 @@ using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
 using System.Windows.Forms;
 using System.Runtime.ExceptionServices;
-using CYTETIACoreScope.XMLEngine;
 using QuariRo.Extentions;
 using QuariRo.Utilities;
-using WALLBOX;
-using QuariRo.eventArgs;
 using QuariRo.Contracts.Progress;
 
 namespace QuariRo.Device.Secutest
