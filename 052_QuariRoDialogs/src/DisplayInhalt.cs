@@ -103,7 +103,7 @@ namespace QuariRo.Dialogs
             pictureBox.Image = Image.FromHbitmap(myAktuellesBMP.GetHbitmap());
         }
 
-        private Bitmap ConvertByteArrayToBMP(byte[] bildbytes, int widthPixel, int heightPixel)
+        internal static Bitmap ConvertByteArrayToBMP(byte[] bildbytes, int widthPixel, int heightPixel)
         {
             var mybmp = new Bitmap(widthPixel, heightPixel, PixelFormat.Format1bppIndexed);
             BitmapData myBMPData = mybmp.LockBits(new Rectangle(0, 0, widthPixel, heightPixel), ImageLockMode.WriteOnly, mybmp.PixelFormat);
@@ -154,7 +154,7 @@ namespace QuariRo.Dialogs
         }
 
         // Konvertiert aus horizontaler nebeneinander liegender Datei in vertikale untereinander liegende Datei
-        private byte[] ConvertVerticalIntoHorizontalFormat(byte[] bytes)
+        internal static byte[] ConvertVerticalIntoHorizontalFormat(byte[] bytes)
         {
             byte[] ret = new byte[bytes.Length];
             byte[] tmp = new byte[128];
@@ -188,7 +188,7 @@ namespace QuariRo.Dialogs
         }
 
         //Zeile mit nur einer 8 im Array wird vertikal auf 16 Zeilen mit nur einer 8 verteilt (Skalierung von 8 -> 128 Bits)
-        private byte[] Skalieren(byte[] data, int widthPixel, int heightPixel, int factor)
+        internal static byte[] Skalieren(byte[] data, int widthPixel, int heightPixel, int factor)
         {
             int widthBytes = widthPixel / 8;
             int heightBytes = heightPixel;
@@ -229,7 +229,7 @@ namespace QuariRo.Dialogs
         /// Widens one byte of 8 pixels into factor bytes, repeating each pixel factor times and
         /// keeping the leftmost pixel in the MSB. For example, 0x80 with factor 2 gives 0xC0, 0x00.
         /// </summary>
-        private byte[] ScaleAByte(byte b, int factor)
+        private static byte[] ScaleAByte(byte b, int factor)
         {
             byte[] byteArr = new byte[8];
 
