@@ -1,11 +1,7 @@
 using QuariRo.Contracts.Enums;
 
-using QuariRo.Contracts.DeviceDataStruct;
-using QuariRo.Contracts.DelegateStruct;
-using QuariRo.Contracts.Constants;
 using QuariRo.Contracts;
 using QuariRo.Contracts.TestDevice;
-using QuariRo.Contracts.TestDeviceDataResult;
 
 namespace QuariRo.Device.SysKon
 {

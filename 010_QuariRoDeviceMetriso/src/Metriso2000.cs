@@ -20,6 +20,7 @@ namespace QuariRo.Device.Metriso
     using System.Text;
     using System.Threading;
     using Utilities;
+    using Statics = QuariRo.Utilities.Statics;
     using XMLEngine;
 
     /// <summary>

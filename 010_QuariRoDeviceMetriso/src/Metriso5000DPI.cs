@@ -9,6 +9,7 @@ using QuariRo.Device;
 using QuariRo.Device.Metriso.Properties;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
 using CYTETIA.Core;
 using log4net;

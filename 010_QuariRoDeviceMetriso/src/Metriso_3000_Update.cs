@@ -159,27 +159,27 @@ namespace QuariRo.Device.Metriso
         /// </summary>
         protected override void ConfigureKopfteilUpdateModus()
         {
-            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_INTERNORDERNO + ((Dataobjects.Ident)this).myInternOrderNummer, true);
-            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_INTERNTYPE + ((Dataobjects.Ident)this).myInternType, true);
+            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_INTERNORDERNO + this.myInternOrderNummer, true);
+            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_INTERNTYPE + this.myInternType, true);
 
-            if (((Dataobjects.Ident)this).myAdjustmentDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_ADJUSTMENTDATE + ((Dataobjects.Ident)this).myAdjustmentDatum, false);
-            if (((Dataobjects.Ident)this).myKalibrierungsDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_CALIBDATE + ((Dataobjects.Ident)this).myKalibrierungsDatum, false);
-            if (((Dataobjects.Ident)this).myRekalibrierungsDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_RECALIBDATE + ((Dataobjects.Ident)this).myRekalibrierungsDatum, false);
+            if (this.myAdjustmentDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_ADJUSTMENTDATE + this.myAdjustmentDatum, false);
+            if (this.myKalibrierungsDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_CALIBDATE + this.myKalibrierungsDatum, false);
+            if (this.myRekalibrierungsDatum != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_RECALIBDATE + this.myRekalibrierungsDatum, false);
 
-            if (((Dataobjects.Ident)this).myHersteller != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_MANUFACTURER + ((Dataobjects.Ident)this).myHersteller, false);
+            if (this.myHersteller != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_MANUFACTURER + this.myHersteller, false);
 
-            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_ORDERNO + ((Dataobjects.Ident)this).myOrderNummer, false);
+            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_ORDERNO + this.myOrderNummer, false);
 
-            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_TYPE + ((Dataobjects.Ident)this).myGeräteTyp, false);
+            Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_TYPE + this.myGeräteTyp, false);
 
-            if (((Dataobjects.Ident)this).mySerienNummer != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_SERIALNO + ((Dataobjects.Ident)this).mySerienNummer, false);
+            if (this.mySerienNummer != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_SERIALNO + this.mySerienNummer, false);
 
             if (HardwareKopfteil != "") Configurate(Utilities.Statics.MDCommandProfitest.IDN_SET_HARDWARE + HardwareKopfteil, false);
         }
 
         protected override void ConfigureKopfteil()
         {
-            Dataobjects.Ident ident = (Dataobjects.Ident)this;
+            Metriso_3000_Update ident = this;
 
             // Pruefen ob keine unzulaessigen Werte enthalten sind, sonst Werte setzen
             if ((ident.myOrderNummer.Equals("---")) || (ident.myOrderNummer.Equals(""))) ident.myOrderNummer = "M550B";
@@ -241,7 +241,7 @@ namespace QuariRo.Device.Metriso
 
                 InitializeComPort();
 
-                ((Dataobjects.Ident)this).myFirmware = UpdateFile.Header.FirmwareVersion.ToString();
+                this.myFirmware = UpdateFile.Header.FirmwareVersion.ToString();
 
                 // Statusbar aktualisieren
                 Dialogs.BaseForms.StatusBarViewModel.Instance.Set(++status_barcount, status_barhigh, Properties.Resources.CONFIGURING_DEVICE);

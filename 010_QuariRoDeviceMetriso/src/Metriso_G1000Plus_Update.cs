@@ -3,7 +3,6 @@ using System.IO;
 using log4net;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.File;
 using QuariRo.Contracts.Progress;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Device.Profitest;

@@ -9,6 +9,7 @@ using QuariRo.Contracts.Progress;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
 using log4net;
 
@@ -199,7 +200,7 @@ namespace QuariRo.Device.Minitest
         /// </summary>
         private void ConvertToXML(String sourceFile, String destinationFile)
         {
-            Messung.SendeMessungen = true;
+            Dataobjects.Messung.SendeMessungen = true;
             ReportDevice.SendeReports = true;
 
             if (File.Exists(sourceFile))
@@ -229,7 +230,7 @@ namespace QuariRo.Device.Minitest
                 ErrorMessage = Properties.Resources.FILE_NOT_FOUND;
             }
 
-            Messung.SendeMessungen = false;
+            Dataobjects.Messung.SendeMessungen = false;
             ReportDevice.SendeReports = false;
         }
 

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using System.Text;
 
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Dataobjects;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Contracts.TestDevice;
-using QuariRo.Contracts.Dataobjects;
 using log4net;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;

@@ -18,6 +18,11 @@ namespace QuariRo.XMLEngine
         }
 
         /// <summary>
+        /// Name of the tester, as set by the device class before a conversion.
+        /// </summary>
+        public string Tester { get; set; }
+
+        /// <summary>
         /// Erstellt den Header für die Metriso2000
         /// </summary>
         /// <returns>fertigen Header</returns>
@@ -31,6 +36,20 @@ namespace QuariRo.XMLEngine
             AddAttribut(ref header, ATTRIBUTES.etcversion, this.Header.ETCVersion);
 
             return header;
+        }
+
+        /// <summary>
+        /// Writes XMLFile for a memory dump received from the tester: the header, the tester's
+        /// identity (Ident) and the database. The record layout of the dump is not known here, so
+        /// its measurements are not decoded; the dump itself stays in the .dat file that the
+        /// device class writes beside the XML file.
+        /// </summary>
+        public void ConvertToXML(byte[] data)
+        {
+            XMLdoc = new XmlDocument();
+            XMLdoc.InsertBefore(XMLdoc.CreateXmlDeclaration("1.0", this.XMLEncoding, "yes"), XMLdoc.DocumentElement);
+            GenerateXMLDatabase();
+            XMLdoc.Save(XMLFile);
         }
     }
 }
