@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using QuariRo.Contracts.Enums;
+using QuariRo.Dataobjects;
+using QuariRo.XMLEngine;
+using Xunit;
+using Engine = QuariRo.XMLEngine.XMLEngine;
+
+namespace QuariRo.Tests.Data
+{
+    // Messung.SendeMessungen, ReportDevice.SendeReports and Prüfsequenzen.SendePrüfsequenzen are
+    // static switches of the exchange-file writer; tests that set them run one at a time.
+    [CollectionDefinition("Data statics")]
+    public class DataStaticsCollection { }
+
+    /// <summary>Exchange files as two instruments write them.</summary>
+    internal static class InstrumentFiles
+    {
+        public const string ProfitestM = @"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
+<PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
+  <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
+  <DATABASE version=""1"" level=""2"" size=""3"" language=""de"" country=""DE"">
+    <CUSTOMER dbno=""1"" id=""K-1"" txt=""Customer one""><BUILDING dbno=""2"" id=""G-1"" txt=""Building one"">
+      <DISTRIBUTIONCABINET dbno=""3"" id=""V-1"" txt=""Board one""><CIRCUIT id=""S-1"" txt=""Circuit one"">
+        <MEASUREMENT dbno=""5"" id=""M-1"" txt=""Loop"" type=""ZLN"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""3"">
+          <RESULT variable=""ZLN"" value=""0.42"" unit=""Ohm"" passed=""True"" resultno=""7""/>
+        </MEASUREMENT></CIRCUIT></DISTRIBUTIONCABINET></BUILDING></CUSTOMER>
+  </DATABASE>
+  <SELECTIONLISTS version=""1"" level=""1"" size=""1"" language=""de"" country=""DE"">
+    <SELECTIONLIST id=""24"" txt=""Tester"" count=""2"" max=""10"" idsize=""4"" txtsize=""20"" selected=""0"" default=""0"" editable=""True"">
+      <LISTITEM id=""1"" txt=""Tom""/><LISTITEM id=""2"" txt=""Ann""/></SELECTIONLIST>
+  </SELECTIONLISTS>
+  <SEQUENCES><SEQUENCE dbno=""9"" id=""SEQ-1"" txt=""Daily"" deviceid=""Profitest_M"">
+    <SEQSTEPMEASUREMENT txt=""RLO"" type=""RLO"" measureno=""1""/><SEQSTEPREPORT txt=""Visual"" type=""V""/></SEQUENCE></SEQUENCES>
+</PROFITEST_M>";
+
+        public const string GeOHM5 = @"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
+<GEOHM_5 version=""2.0"" date=""2024-06-01"" language=""en"" country=""GB"" etcversion=""3.0"">
+  <TESTDEVICE manufacturer=""QUARIRO"" type=""GEOHM 5"" orderno=""M550A"" serialno=""G55"" firmware=""0.9""/>
+  <DATABASE version=""1"" level=""1"" size=""1"" language=""en"" country=""GB"">
+    <CUSTOMER dbno=""1"" id=""C-7"" txt=""Plant""><GROUNDING dbno=""2"" id=""E-1"" txt=""Earth rod"">
+      <MEASUREMENT dbno=""3"" id=""RE-1"" txt=""RE"" type=""RE"" passed=""False"" measureno=""12"">
+        <RESULT variable=""RE"" value=""12.5"" unit=""Ohm"" resultno=""40""/></MEASUREMENT></GROUNDING></CUSTOMER>
+  </DATABASE>
+</GEOHM_5>";
+    }
+
+    [Collection("Data statics")]
+    public class XMLEngineTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "QuariRoXml_" + Guid.NewGuid().ToString("N"));
+
+        public XMLEngineTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        private Engine Parse(string content)
+        {
+            string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, content);
+            var engine = new Engine(null) { XMLFile = file };
+            engine.StartParsing();
+            return engine;
+        }
+
+        // The reader is chosen by the root element; the header, the instrument ident and the
+        // object tree down to the measured value come from the file.
+        [Theory]
+        [InlineData(InstrumentFiles.ProfitestM, typeof(XMLProfitest_M), DeviceID.Undefined, "1.0", "AB123", "K-1", typeof(Gebäude), "0.42")]
+        [InlineData(InstrumentFiles.GeOHM5, typeof(XMLGeOHM_5), DeviceID.GeOHM_5, "2.0", "G55", "C-7", typeof(Erder), "12.5")]
+        public void An_instrument_file_is_read_by_its_own_reader(string content, Type reader, DeviceID header, string version, string serial, string customer, Type child, string value)
+        {
+            Engine engine = Parse(content);
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.IsType(reader, engine.IXMLDevice);
+            Assert.Equal(header, engine.IXMLDevice.Header.DeviceID);
+            Assert.Equal(version, engine.IXMLDevice.Header.Version);
+            Assert.Equal(serial, engine.IXMLDevice.Ident.Seriennummer);
+            Kunde kunde = Assert.IsType<Kunde>(Assert.Single(engine.IXMLDevice.Database.DatabaseAL));
+            Assert.Equal(customer, kunde.Identnummer);
+            Objekt node = kunde;
+            while (!(node is Messung)) node = node.ObjektAL[0];
+            Assert.IsType(child, kunde.ObjektAL[0]);
+            Assert.Equal(value, Assert.Single(((Messung)node).MesswerteList).Value);
+        }
+
+        // An unknown root ends quietly without a reader; a known root without content, or a file
+        // that is no XML, is an error.
+        [Theory]
+        [InlineData("<FOO><A/></FOO>", false, false)]
+        [InlineData("<PROFITEST_M/>", true, true)]
+        [InlineData("<PROFITEST_M><DATABASE>", true, false)]
+        public void Files_that_cannot_be_read_are_reported(string content, bool error, bool reader)
+        {
+            Engine engine = Parse(content);
+
+            Assert.Equal(error, engine.Error);
+            Assert.Equal(reader, engine.IXMLDevice != null);
+        }
+
+        // Writing a parsed file back keeps the lists and sequences; measurements go into the file
+        // only while Messung.SendeMessungen is on (sending selection lists turns it off).
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void A_written_file_reads_back_with_measurements_only_when_they_are_sent(bool send)
+        {
+            Engine engine = Parse(InstrumentFiles.ProfitestM);
+            string output = Path.Combine(dir, "out.xml");
+            bool messungen = Messung.SendeMessungen, reports = ReportDevice.SendeReports;
+            try
+            {
+                Messung.SendeMessungen = send;
+                ReportDevice.SendeReports = send;
+                engine.XMLFile = output;
+                engine.OnlySaveFile = true;
+                engine.GenerateXMLDeviceFile(XMLFileID.ALL, null);
+            }
+            finally
+            {
+                Messung.SendeMessungen = messungen;
+                ReportDevice.SendeReports = reports;
+            }
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            IXMLDevice reread = Parse(File.ReadAllText(output)).IXMLDevice;
+            Assert.Equal(new[] { "Tom", "Ann" }, ((Auswahlliste)Assert.Single(reread.Auswahllisten.AuswahllistenAL)).AWLEinträgeAL.ConvertAll(e => e.TXT));
+            Assert.Equal(2, Assert.Single(reread.Prüfsequenzen.PrüfsequenzenList).Prüfschritte.Count);
+            Objekt circuit = ((Objekt)reread.Database.DatabaseAL[0]).ObjektAL[0].ObjektAL[0].ObjektAL[0];
+            Assert.Equal("S-1", circuit.Identnummer);
+            Assert.Equal(send ? 1 : 0, circuit.ObjektAL.Count);
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using QuariRo.Contracts.Enums;
+using QuariRo.Device.Update;
+using Xunit;
+
+namespace QuariRo.Tests.Instruments
+{
+    public class DeviceUpdateTests
+    {
+        // VerifyFirmware compares the update file's version with the instrument's, numerically part by part.
+        [Theory]
+        [InlineData("1.2.4", "1.2.3", true, false)]
+        [InlineData("1.2.3", "01.02.03", false, true)]
+        [InlineData("1.2.3", "1.10.0", false, false)]
+        public void The_update_version_is_compared_part_by_part_with_the_instruments(string file, string device, bool newer, bool equal)
+        {
+            var version = new VersionInfo(file);
+            Assert.Equal(new[] { newer, equal }, new[] { version.IsGrößerAls(device), version.IsGleich(device) });
+        }
+
+        [Fact]
+        public void A_version_without_three_numeric_parts_is_refused()
+        {
+            Assert.Throws<Exception>(() => new VersionInfo("1.2"));
+            Assert.Throws<Exception>(() => new VersionInfo("1.2.3").IsGrößerAls("1.x.3"));
+            Assert.False(new VersionInfo().SetVersion("1.2.3.4"));
+        }
+
+        // An update file holds the firmware files with their CRC; the update refuses it when a checksum
+        // does not match. METRISO files keep their name, others get the version in theirs.
+        [Theory]
+        [InlineData(DeviceID.Seculife_SR, "fw_01.02.03.bin")]
+        [InlineData(DeviceID.METRAISO3000_INSULATION, "fw.upd")]
+        public void An_update_file_is_written_read_back_and_checked(DeviceID device, string written)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "upd_" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "kt.bin"), "123456789");
+                var header = new UpdateHeader(1) { DeviceID = device, FirmwareVersion = new VersionInfo("1.2.3") };
+                header.DateiInfo[0] = new DateiInfo { DateiID = DateiID.KT, Pfad = Path.Combine(dir, "kt.bin"), Softwareversion = new VersionInfo("1.2.3") };
+                Assert.True(new UpdateFile(header).EncodeUpdateFile(Path.Combine(dir, "fw.upd")));
+
+                UpdateFile read = UpdateFile.DeserializeBinaryToClass(Path.Combine(dir, written));
+                Assert.True(read.CheckChksum());
+                Assert.Equal(9, read.Header.DateiInfo[0].Length);
+                Assert.Equal("01.02.03", read.Header.GetVersionFile(DateiID.KT).ToString());
+                read.Header.DateiInfo[0].Checksum++;
+                Assert.False(read.CheckChksum());
+                Assert.Throws<Exception>(() => UpdateFile.DeserializeBinaryToClass(Path.Combine(dir, "none.upd")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // A firmware file is sent in blocks of the send buffer, the last one holding the rest, each with
+        // the send command of its board.
+        [Fact]
+        public void A_firmware_file_is_sent_in_blocks_with_the_boards_send_command()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[1000]);
+            SendInformation info = UpdateFunc.GetSendInformation(256, 0x201600, file);
+            File.Delete(file);
+            Assert.Equal(new[] { 1, 4, 232 }, new[] { info.Fehlerfrei ? 1 : 0, info.AnzahlLoops, info.Restzeichen });
+            Assert.False(UpdateFunc.GetSendInformation(256, 0x201600, file).Fehlerfrei);
+
+            Assert.Equal("S201600,100#", UpdateFunc.GetCommandSend(0x201600, 256, (int)PlatineID.BD2_ATMEL));
+            Assert.Equal("UPD:MT:SEND_FILE 201600 E8\n", UpdateFunc.GetCommandSend(0x201600, 232, (int)PlatineID.MT));
+            Assert.Equal("", UpdateFunc.GetCommandSend(0x201600, 256, (int)PlatineID.SLIT_Kopfteil));
+        }
+    }
+}

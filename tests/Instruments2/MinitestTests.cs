@@ -1,0 +1,50 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using QuariRo.Contracts.Enums;
+using QuariRo.Dataobjects;
+using QuariRo.Device.Minitest;
+using Xunit;
+
+namespace QuariRo.Tests.Instruments2
+{
+    public class MinitestTests
+    {
+        [Theory]
+        [InlineData("1;2;3;RSLD;0.123mOh;0.200 A;x", MessartID.RSLD, "RSLD=0.123E-03|ISLD=0.200E+00")]
+        [InlineData("1;2;3;RISO;  500MOhm; 500 V;x", MessartID.RISO, "RISO=500E+06|UISO=500E+00")]
+        [InlineData("1;2;3;IBER;0.010mA;x;x", MessartID.IBER, "IB=0.010E-03")]
+        [InlineData("1;2;3;ABCD;x;x;x", MessartID.UNKNOWN, "")]
+        public void A_measurement_line_gives_its_kind_and_values(string line, MessartID kind, string values)
+        {
+            Messung m = Minitest_Pro.GetMessung(line);
+            Assert.Equal(kind, m.MessartID);
+            Assert.Equal(values, string.Join("|", m.MesswerteList.Select(w => w.Variable + "=" + w.Value)));
+        }
+
+        [Fact]
+        public void A_measurement_line_of_fewer_than_seven_fields_gives_no_measurement()
+        {
+            Assert.Null(Minitest_Pro.GetMessung("1;2;3;RSLD"));
+        }
+
+        [Fact]
+        public void A_Master_memory_file_gives_one_device_per_record_with_its_measurements()
+        {
+            // Number, 23 characters of name, a blank, then the measurements separated by three NULs.
+            string record = "00001" + "PUMP 1".PadRight(23) + " " + "1RSLD0.123mOh 0.20 AZ\0\0\0" + "1RISO  500MOhm 500 VZ\0\0\0"
+                + "1IDIF0.250mA\0\0\0" + "1IBER0.010mA";
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, record + "\r\n\r\n" + record.Replace("PUMP 1", "PUMP 2") + "\r\n\r\n", Encoding.ASCII);
+
+            var master = new Minitest_Master();
+            DatabaseDevice db = master.GenerateDatabase(file);
+            File.Delete(file);
+
+            Assert.False(master.Error, master.ErrorMessage);
+            Assert.Equal(new[] { "PUMP 1", "PUMP 2" }, db.DatabaseAL.Select(o => o.Text));
+            Assert.Equal(new[] { "RSLD RSLD=0.123E-03", "RSLD ISLD=0.20E+00", "RISO RISO=500E+06", "RISO UISO=500E+00",
+                "IDIF ID=0.250E-03", "IBER IB=0.010E-03" }, ProfitestTests.Values(db.DatabaseAL[0].ObjektAL.Cast<Messung>()));
+        }
+    }
+}
