@@ -42,15 +42,15 @@ namespace QuariRo.Tests.Screens
             table.Rows.Add("U", "230 V");
 
             CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
-            using (var grid = Grid(FENMETROTableID.Besichtigung))
+            using (var texts = Grid(FENMETROTableID.Besichtigung))
             using (var parameters = Grid(FENMETROTableID.Parameter))
             try
             {
                 parameters.FENMETROShowData(ds, false);
                 Assert.Equal("230 V", parameters.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
 
-                grid.FENMETROLocalizeControl();
-                Assert.Equal("OK|Nicht OK|Text", string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+                texts.FENMETROLocalizeControl();
+                Assert.Equal("OK|Nicht OK|Text", string.Join("|", texts.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
             }
             finally
             {

@@ -1,0 +1,89 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using QuariRo.Contracts.Enums;
+using QuariRo.Dataobjects;
+using Xunit;
+
+namespace QuariRo.Tests.Data
+{
+    public class DataobjectsTests
+    {
+        private static T InCulture<T>(string name, Func<T> action)
+        {
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try { return action(); }
+            finally { Thread.CurrentThread.CurrentCulture = saved; }
+        }
+
+        // The limit check of the limit values (056 Grenzwert) and of the worst-measurement search:
+        // a value against one limit with the given comparison; "---" is no limit, and a value
+        // that is no number fails.
+        [Theory]
+        [InlineData("0.5", "0.45", MesswertBewertungsID.Groesser, true)]
+        [InlineData("0.45", "0.45", MesswertBewertungsID.Groesser, false)]
+        [InlineData("0.45", "0.45", MesswertBewertungsID.GroeßerGleich, true)]
+        [InlineData("0.2", "0.3", MesswertBewertungsID.Kleiner, true)]
+        [InlineData("0.31", "0.3", MesswertBewertungsID.KleinerGleich, false)]
+        [InlineData(">=0.5", "<0.45", MesswertBewertungsID.Groesser, true)]
+        [InlineData("abc", "1", MesswertBewertungsID.Kleiner, false)]
+        [InlineData("abc", "---", MesswertBewertungsID.Kleiner, true)]
+        public void A_value_is_judged_against_a_limit(string value, string limit, MesswertBewertungsID comparison, bool passed)
+        {
+            Assert.Equal(passed, InCulture("de-DE", () => Messwert.MesswertBewertung(value, limit, comparison)));
+        }
+
+        [Fact(Skip = "Fault in 017 Messwert.MesswertBewertung: it turns '.' into ',' and parses with the current culture, so with an English UI culture 0.5 reads as 5 and 0.45 as 45 and the check fails")]
+        public void A_value_is_judged_the_same_in_an_English_culture()
+        {
+            Assert.True(InCulture("en-GB", () => Messwert.MesswertBewertung("0.5", "0.45", MesswertBewertungsID.Groesser)));
+        }
+
+        // The protocols print the worst measurement of a kind: the highest protective conductor
+        // resistance (BeruecksichtigenUndMax), the lowest insulation resistance (...Min).
+        [Theory]
+        [InlineData(MesswertBewertungsID.BeruecksichtigenUndMax, "M-2")]
+        [InlineData(MesswertBewertungsID.BeruecksichtigenUndMin, "M-3")]
+        public void The_worst_measurement_is_picked_by_the_comparison(MesswertBewertungsID comparison, string worst)
+        {
+            Messung[] messungen = new[] { "0.2", "0.7", "0.1" }.Select((wert, i) =>
+            {
+                var messung = new Messung("M-" + (i + 1), "RPE") { Messart = "RPE" };
+                messung.MesswerteList.Add(new Messwert { Variable = "R", Value = wert });
+                messung.MesswerteList.Add(new Messwert { Variable = "U", Value = "9" });
+                return messung;
+            }).ToArray();
+
+            Messung result = InCulture("de-DE", () => Messung.GetSchlechtesteMessung(messungen, new[] { "RPE" }, new[] { "R" }, comparison));
+
+            Assert.Equal(worst, result.Identnummer);
+        }
+
+        // The limit text of the protocols: set point with its tolerances, or lower ... upper limit.
+        [Theory]
+        [InlineData("230E+00", "10", "10", "", "", " 230 V (+/- 10%)")]
+        [InlineData("230E+00", "5", "10", "", "", " 230 V (- 5% /+ 10%)")]
+        [InlineData("", "", "", "200E-03", "2E+00", " 200 mV ...  2 V")]
+        public void The_limit_text_shows_set_point_or_range(string sollwert, string lower, string upper, string lowerLimit, string upperLimit, string text)
+        {
+            var messwert = new Messwert { Unit = "V", Sollwert = sollwert, LowerToleranz = lower, UpperToleranz = upper, Lowerlimit = lowerLimit, Upperlimit = upperLimit };
+
+            Assert.Equal(text, InCulture("", () => Messwert.GetGrenzwert(messwert)));
+        }
+
+        // Sequence limits carry their comparison in front of the number ("<=0,3").
+        [Theory]
+        [InlineData(">=1", MesswertBewertungsID.GroeßerGleich)]
+        [InlineData(">1", MesswertBewertungsID.Groesser)]
+        [InlineData("<=1", MesswertBewertungsID.KleinerGleich)]
+        [InlineData("<1", MesswertBewertungsID.Kleiner)]
+        [InlineData("---", MesswertBewertungsID.Undefiniert)]
+        [InlineData("<", MesswertBewertungsID.Undefiniert)]
+        public void The_comparison_is_read_from_the_limit(string limit, MesswertBewertungsID comparison)
+        {
+            Assert.Equal(comparison, Messwert.GetBewertungsID(limit));
+        }
+    }
+}
