@@ -10,11 +10,9 @@ using System.Threading;
 using System.Windows.Forms;
 
 using QuariRo;
-using QuariRo.Contracts.Help;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Events;
 using QuariRo.Contracts.Progress;
 
 using log4net;

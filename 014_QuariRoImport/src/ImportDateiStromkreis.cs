@@ -3,7 +3,7 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using CYTETIA.Wpf.Dialogs.ProgressDialog;
+using ProgressDialog = CYTETIA.Wpf.Dialogs.ProgressDialog.ProgressDialog;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
 using QuariRo.Dialogs.BaseForms;

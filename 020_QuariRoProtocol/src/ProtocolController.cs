@@ -6,8 +6,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Markup;
 using DevExpress.Xpf.Printing;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects.Sonstiges;
@@ -28,10 +26,10 @@ namespace QuariRo.Protocol
 
         public ProtocolTemplateNew ProtocolTemplateNew { get; set; }
 
-        public ProtocolController(DataSet dataSet)
+        public ProtocolController(DataSet _DataDS)
         {
             log.Debug(null);
-            DataSet = dataSet;
+            DataSet = _DataDS;
         }
 
         public void ShowPreviewWindow()
@@ -117,7 +115,7 @@ namespace QuariRo.Protocol
         /// Blocks until the preview closes, then disposes the report and model and sets both ref
         /// arguments to null.
         /// </summary>
-        private static void GenerateXtraReport(ref DocumentPreviewWindow window, ref DevExpress.XtraReports.UI.XtraReport report)
+        internal static void GenerateXtraReport(ref DocumentPreviewWindow window, ref DevExpress.XtraReports.UI.XtraReport report)
         {
             XtraReportPreviewModel previewModel = new XtraReportPreviewModel(report);
 

@@ -25,6 +25,7 @@ using QuariRo.Utilities;
 using QuariRo.XMLEngine.Protocol;
 using Infralution.Localization.Wpf;
 using log4net;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 
-using DevExpress.Mvvm;
 using Microsoft.Practices.Prism.ViewModel;
-using DevExpress.Mvvm.POCO;
 
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;

@@ -11,6 +11,7 @@ using System.Xml;
 using log4net;
 
 using QuariRo.Utilities.Statics;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

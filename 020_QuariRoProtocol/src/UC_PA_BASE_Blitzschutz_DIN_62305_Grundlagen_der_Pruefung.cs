@@ -7,7 +7,6 @@ namespace QuariRo.Protocol
     using QuariRo.Dataobjects.ProtocolDataSets;
     using QuariRo.Dialogs;
     using QuariRo.Protocol.Properties;
-    using QuariRo.Reports;
     using System.Collections.Generic;
 
     public partial class UC_PA_BASE_Blitzschutz_DIN_62305_Grundlagen_der_Pruefung : UC_PA_BASE, IFinalizeDataTable

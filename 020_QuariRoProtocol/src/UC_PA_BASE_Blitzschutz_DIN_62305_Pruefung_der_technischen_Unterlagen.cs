@@ -5,14 +5,10 @@ using QuariRo.UserControls;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
-using QuariRo.Extensions;
-using QuariRo.Dataobjects.Annotations;
-using QuariRo.Datalogic.DAO;
 using QuariRo.Extentions;
 using QuariRo.Datalogic;
 using System.ComponentModel.DataAnnotations;
 using QuariRo.Protocol.Properties;
-using MAXTRAS.Contracts.Transfer;
 using log4net;
 
 namespace QuariRo.Protocol

@@ -1,7 +1,6 @@
 namespace QuariRo.Protocol
 {
     using QuariRo.Dataobjects.ProtocolDataSets;
-    using QuariRo.Dataobjects.ProtocolDataSets.DataSet_Pruefung_BlitzschutzsystemsTableAdapters;
     using QuariRo.Protocol.Properties;
     using Microsoft.Practices.Prism;
     using System;

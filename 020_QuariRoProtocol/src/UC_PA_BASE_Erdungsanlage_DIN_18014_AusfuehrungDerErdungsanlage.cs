@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.Datalogic.DataUtilities;
 using log4net;
 
 namespace QuariRo.Protocol

@@ -4,16 +4,13 @@ using QuariRo.Dataobjects;
 using log4net;
 using System.Data;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.UserControls.EventArgObjects;
 using System.Drawing;
 using System.IO;
-using QuariRo.Utilities.Language;
-using QuariRo.Utilities.Lists;
 using QuariRo.Datalogic;
 
 namespace QuariRo.Protocol
 {
-    public partial class UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift : QuariRo.UserControls.UC_PA_BASE, IFinalizeDataTable
+    public partial class UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift : UC_PA_BASE, IFinalizeDataTable
     {
         /// <summary>
         /// a ILog object for logging

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.Datalogic.DataUtilities;
 using log4net;
 
 namespace QuariRo.Protocol

@@ -4,10 +4,8 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using QuariRo.Classes;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.Classes.Extentions;
 using log4net;
 
 namespace QuariRo.Protocol

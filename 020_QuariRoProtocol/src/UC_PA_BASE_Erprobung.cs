@@ -1,6 +1,5 @@
 using log4net;
 using QuariRo.Contracts.Enums;
-using QuariRo.Dataobjects.Pruefablauf;
 using QuariRo.UserControls;
 using QuariRo.Utilities;
 

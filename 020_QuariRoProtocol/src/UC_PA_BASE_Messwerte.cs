@@ -10,6 +10,7 @@ using QuariRo.Dialogs;
 using QuariRo.Dataobjects;
 using QuariRo.Utilities;
 using QuariRo.Protocol.Properties;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

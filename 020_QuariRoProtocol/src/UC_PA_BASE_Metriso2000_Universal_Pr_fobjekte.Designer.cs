@@ -1,4 +1,3 @@
-using QuariRo.UserControls.EventArgObjects;
 using System.Drawing;
 using System.Windows.Forms;
 

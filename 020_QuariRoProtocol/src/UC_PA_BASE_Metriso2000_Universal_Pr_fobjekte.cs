@@ -7,11 +7,10 @@ using QuariRo.XMLEngine;
 using QuariRo.Datalogic;
 using System.Data;
 using System.Diagnostics;
-using QuariRo.Utilities.Language;
 
 namespace QuariRo.Protocol
 {
-    public partial class UC_PA_BASE_Metriso2000_Universal_Prüfobjekte : QuariRo.UserControls.UC_PA_BASE, IFinalizeDataTable
+    public partial class UC_PA_BASE_Metriso2000_Universal_Prüfobjekte : UC_PA_BASE, IFinalizeDataTable
     {
         /// <summary>
         /// a ILog object for logging

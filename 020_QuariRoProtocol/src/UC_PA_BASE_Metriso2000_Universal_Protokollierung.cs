@@ -14,6 +14,7 @@ using QuariRo.Utilities;
 using VALRABEX.OpenSaveFileDialogs;
 
 using log4net;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

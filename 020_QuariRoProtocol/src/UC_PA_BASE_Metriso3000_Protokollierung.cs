@@ -7,6 +7,7 @@ using System.IO;
 using VALRABEX.OpenSaveFileDialogs;
 using QuariRo.Localization;
 using QuariRo.UserControls;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

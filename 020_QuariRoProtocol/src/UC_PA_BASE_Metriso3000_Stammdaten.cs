@@ -8,7 +8,6 @@ using QuariRo.Utilities;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.Sonstiges;
-using QuariRo.Datalogic.Sonstiges;
 using log4net;
 
 namespace QuariRo.Protocol

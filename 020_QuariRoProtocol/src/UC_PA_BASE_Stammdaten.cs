@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using FENMETROLocalization;
 using QuariRo;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
@@ -14,6 +13,7 @@ using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Utilities;
 
 using log4net;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.Protocol
 {

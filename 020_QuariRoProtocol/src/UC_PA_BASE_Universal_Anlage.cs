@@ -3,10 +3,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using QuariRo.Dataobjects.Base;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.Datalogic.Interfaces;
-using QuariRo.Datalogic.Protocol;
 
 #endregion
 

@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using VALRABEX.OpenSaveFileDialogs;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Protocol;
-using QuariRo.Dataobjects.Protocol;
 using QuariRo.Dialogs;
 using QuariRo.Protocol.Properties;
 using QuariRo.Utilities;

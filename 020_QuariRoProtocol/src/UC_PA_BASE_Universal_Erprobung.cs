@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using QuariRo.Dataobjects.ProtocolDataSets;
-using QuariRo.Datalogic.DBInterface;
 using QuariRo.Dialogs;
 using QuariRo.Utilities;
 using QuariRo.Contracts.Enums;
@@ -19,7 +18,6 @@ using QuariRo.Protocol.Properties;
 using DevExpress.Xpf.Printing;
 using DevExpress.XtraPrinting;
 using QuariRo.Datalogic;
-using DevExpress.XtraReports.Serialization;
 using System.Drawing.Printing;
 using System.Data;
 

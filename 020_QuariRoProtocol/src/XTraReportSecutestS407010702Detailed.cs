@@ -1,9 +1,7 @@
-using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;
 using QuariRo;
 using QuariRo.Protocol;
 using QuariRo.UserControls;
-using DevExpress.XtraReports.Parameters;
 using QuariRo.Dataobjects;
 
 namespace QuariRo.Protocol

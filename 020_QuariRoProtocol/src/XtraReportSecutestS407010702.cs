@@ -3,8 +3,6 @@ namespace QuariRo.Protocol
     using QuariRo.Localization;
     using DevExpress.XtraReports.UI;
     using log4net;
-    using QuariRo.Contracts.Resources;
-    using QuariRo.UserExceptions;
     
     public partial class XtraReportSecutestS407010702 : DevExpress.XtraReports.UI.XtraReport
     {

@@ -11,11 +11,6 @@ namespace QuariRo.Protocol
 	{
 		#region Felder
 
-		/// <summary>
-		/// Logging
-		/// </summary>
-		/// <remarks>17.02.2017; Bug 10320</remarks>
-		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
 
 		#endregion

@@ -12,7 +12,6 @@ using QuariRo.Barcode.Libary;
 using QuariRo.Datalogic;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.Progress;
-using QuariRo.Datalogic.Exporter;
 using QuariRo.Protocol;
 using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Utilities;
