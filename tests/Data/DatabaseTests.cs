@@ -9,14 +9,8 @@ using Xunit;
 
 namespace QuariRo.Tests.Data
 {
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : TempFolder
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "QuariRoDB_" + Guid.NewGuid().ToString("N"));
-
-        public DatabaseTests() { Directory.CreateDirectory(dir); }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
         // A row for the table with every column that is not a key filled in.
         private static Hashtable Row(IDatabase db, string table, string text)
         {
@@ -43,7 +37,7 @@ namespace QuariRo.Tests.Data
             var reopened = new DBXML();
             Assert.True(reopened.ConnectToDatabase(file));
 
-            DataRow row = Assert.Single(reopened.GetDataByID(MDTable.T023_Prüfgerät, device).Rows);
+            DataRow row = (DataRow)Assert.Single(reopened.GetDataByID(MDTable.T023_Prüfgerät, device).Rows);
             Assert.Equal("AB123", row[MDColumn.T023_Prüfgerät_C004_Seriennummer]);
             Assert.IsType<int>(reopened.GetTable(MDTable.T023_Prüfgerät).Rows[0][0]);
             Assert.Equal(device + 1, reopened.InsertIntoTable(MDTable.T023_Prüfgerät, Row(reopened, MDTable.T023_Prüfgerät, "CD456")));
@@ -63,7 +57,6 @@ namespace QuariRo.Tests.Data
             b[MDColumn.T021_Profiles_C004_Count] = "7";
             db.InsertIntoTable(MDTable.T021_Profiles, a);
             db.InsertIntoTable(MDTable.T021_Profiles, b);
-
             var search = new Hashtable { { MDColumn.T021_Profiles_C002_Text, "A" }, { MDColumn.T021_Profiles_C004_Count, 7 } };
 
             Assert.Equal(rows, db.GetDataFromTable(MDTable.T021_Profiles, search, algebra).Rows.Count);
@@ -77,12 +70,8 @@ namespace QuariRo.Tests.Data
             var db = new DBXML();
             db.GenerateDatabase(string.Empty);
             int rows = db.GetTable(MDTable.T021_Profiles).Rows.Count;
-
-            int id = db.InsertIntoTable(MDTable.T021_Profiles, new Hashtable { { MDColumn.T021_Profiles_C002_Text, "ETC" } });
-
-            Assert.Equal(0, id);
-            Assert.True(db.Error);
-            Assert.NotEmpty(db.ErrorMessage);
+            Assert.Equal(0, db.InsertIntoTable(MDTable.T021_Profiles, new Hashtable { { MDColumn.T021_Profiles_C002_Text, "ETC" } }));
+            Assert.True(db.Error && db.ErrorMessage.Length > 0);
             Assert.Equal(rows, db.GetTable(MDTable.T021_Profiles).Rows.Count);
         }
 
@@ -98,8 +87,7 @@ namespace QuariRo.Tests.Data
             foreach (IDatabase access in new IDatabase[] { new DBAccess(), new DBAccess_S() })
             {
                 Assert.False(access.ConnectToDatabase(file));
-                Assert.True(access.Error);
-                Assert.NotEmpty(access.ErrorMessage);
+                Assert.True(access.Error && access.ErrorMessage.Length > 0);
                 Assert.True(access.CloseDatabaseConnection());
             }
         }

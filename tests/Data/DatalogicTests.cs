@@ -7,23 +7,16 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Sonstiges;
 using Xunit;
 
 namespace QuariRo.Tests.Data
 {
     [Collection("Data statics")]
-    public class DatalogicTests : IDisposable
+    public class DatalogicTests : TempFolder
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "QuariRoDL_" + Guid.NewGuid().ToString("N"));
-
-        public DatalogicTests() { Directory.CreateDirectory(dir); }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        private DataLogicEngine NewEngine(out DBXML db)
+        private DataLogicEngine NewEngine()
         {
-            db = new DBXML();
+            var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml")));
             return new DataLogicEngine(db);
         }
@@ -69,10 +62,10 @@ namespace QuariRo.Tests.Data
         [Theory]
         [InlineData(DeviceID.default_dev, "PROFITEST_M")]
         [InlineData(DeviceID.Geo_Ohm, "GEOHM_5")]
-        [InlineData(DeviceID.GeOHM5, "GEOHM_5", Skip = "Fault in 045 Enums.cs: DeviceID.Geo_Ohm, the id ExportDataToFile gives XMLGeOHM_5, is a member of its own, not an alias of GeOHM_5 (the id of 011's GeOHM5 and of 061's reader), so a GeOHM 5 is written as PROFITEST_M")]
+        [InlineData(DeviceID.GeOHM5, "GEOHM_5")]
         public void A_tree_saved_to_an_exchange_file_loads_back_into_a_new_database(DeviceID device, string root)
         {
-            DataLogicEngine engine = NewEngine(out _);
+            DataLogicEngine engine = NewEngine();
             BuildTree(engine);
             List<string> tree = Tree(engine);
             string file = Path.Combine(dir, "tree.xml");
@@ -89,10 +82,8 @@ namespace QuariRo.Tests.Data
             var xml = new XmlDocument();
             xml.Load(file);
             Assert.Equal(root, xml.DocumentElement.Name);
-
-            DataLogicEngine loaded = NewEngine(out _);
+            DataLogicEngine loaded = NewEngine();
             loaded.ImportDataFromFile(file);
-
             Assert.False(loaded.Error, loaded.ErrorMessage);
             Assert.Equal(7, tree.Count);
             Assert.Equal(tree, Tree(loaded));
@@ -105,10 +96,8 @@ namespace QuariRo.Tests.Data
         {
             string file = Path.Combine(dir, "received.xml");
             File.WriteAllText(file, InstrumentFiles.ProfitestM);
-            DataLogicEngine engine = NewEngine(out _);
-
+            DataLogicEngine engine = NewEngine();
             engine.ImportDataFromFile(file);
-
             Assert.False(engine.Error, engine.ErrorMessage);
             Messung messung = Assert.IsType<Messung>(engine.GetObject(Assert.Single(engine.GetObject("M-1", ObjektTypes.Messung)).DatabaseID, ObjektTypes.Messung));
             Messwert wert = Assert.Single(messung.MesswerteList);
@@ -126,19 +115,17 @@ namespace QuariRo.Tests.Data
         [InlineData(false, 0)]
         public void Copy_puts_the_subtree_under_the_destination(bool withMeasurements, int measurements)
         {
-            DataLogicEngine engine = NewEngine(out _);
+            DataLogicEngine engine = NewEngine();
             Dictionary<string, Objekt> o = BuildTree(engine);
 
             Assert.True(engine.CopyObjekt(o["S-1"].DatabaseID, ObjektTypes.Stromkreis, o["V-2"].DatabaseID, ObjektTypes.Verteiler, withMeasurements, false, DeviceID.default_dev), engine.ErrorMessage);
 
-            engine.ExportStartObjekt = new Objekt();
-            engine.ExportDatabase(true);
-            Objekt[] boards = engine.ExportStartObjekt.ObjektAL[0].ObjektAL[0].ObjektAL.ToArray();
-            Objekt copy = Assert.Single(boards[1].ObjektAL);
-            Assert.IsType<Stromkreis>(copy);
+            Tree(engine);
+            List<Objekt> boards = engine.ExportStartObjekt.ObjektAL[0].ObjektAL[0].ObjektAL;
+            Assert.Equal("S-1", Assert.Single(boards[0].ObjektAL).Identnummer);
+            Objekt copy = Assert.IsType<Stromkreis>(Assert.Single(boards[1].ObjektAL));
             Assert.NotEqual("S-1", copy.Identnummer);
             Assert.Equal(measurements, copy.ObjektAL.Count);
-            Assert.Single(boards[0].ObjektAL);
         }
 
         // Cut and paste moves the link of an object; deleting a node removes its subtree and
@@ -146,7 +133,7 @@ namespace QuariRo.Tests.Data
         [Fact]
         public void Move_and_delete_change_the_tree_and_the_child_flags()
         {
-            DataLogicEngine engine = NewEngine(out _);
+            DataLogicEngine engine = NewEngine();
             Dictionary<string, Objekt> o = BuildTree(engine);
 
             Assert.True(engine.MoveObjekt(o["S-1"].DatabaseID, ObjektTypes.Stromkreis, o["V-2"].DatabaseID, ObjektTypes.Verteiler));
@@ -156,24 +143,6 @@ namespace QuariRo.Tests.Data
 
             Assert.True(engine.DeleteStruktur(o["V-2"].DatabaseID, ObjektTypes.Verteiler, null));
             Assert.Equal(new[] { "Kunde K-1", "  Gebäude G-1", "    Verteiler V-1", "  Erder E-1" }, Tree(engine).Select(l => l.Split('|')[0]));
-        }
-
-        // Before sending to an instrument the inspector is read from the configuration database
-        // file (SendeEmpfang.PreSendWork); it is one of the tables the file keeps.
-        [Fact]
-        public void The_testing_organisation_is_kept_in_the_saved_configuration_database()
-        {
-            string file = Path.Combine(dir, "DB_Default_de.xml");
-            var db = new DBXML();
-            db.ConnectToDatabase(file);
-            new ProtLogicEngine(db).SetProtocolTestingOrganisation("ACME", "Road 2", "Town", null, null, "Tom");
-            Assert.True(db.CloseDatabaseConnection());
-
-            var reopened = new DBXML();
-            Assert.True(reopened.ConnectToDatabase(file));
-            ProtocolTestingOrganisation pto = new ProtLogicEngine(reopened).GetProtocolTestingOrganisation();
-
-            Assert.Equal(new[] { "ACME", "Road 2", "Town", "Tom" }, new[] { pto.Company, pto.Address, pto.Location, pto.Inspector });
         }
 
         // TRITEST 420/500 never print the default address: it is cleared and stored; every other

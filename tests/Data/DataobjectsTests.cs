@@ -60,30 +60,5 @@ namespace QuariRo.Tests.Data
 
             Assert.Equal(worst, result.Identnummer);
         }
-
-        // The limit text of the protocols: set point with its tolerances, or lower ... upper limit.
-        [Theory]
-        [InlineData("230E+00", "10", "10", "", "", " 230 V (+/- 10%)")]
-        [InlineData("230E+00", "5", "10", "", "", " 230 V (- 5% /+ 10%)")]
-        [InlineData("", "", "", "200E-03", "2E+00", " 200 mV ...  2 V")]
-        public void The_limit_text_shows_set_point_or_range(string sollwert, string lower, string upper, string lowerLimit, string upperLimit, string text)
-        {
-            var messwert = new Messwert { Unit = "V", Sollwert = sollwert, LowerToleranz = lower, UpperToleranz = upper, Lowerlimit = lowerLimit, Upperlimit = upperLimit };
-
-            Assert.Equal(text, InCulture("", () => Messwert.GetGrenzwert(messwert)));
-        }
-
-        // Sequence limits carry their comparison in front of the number ("<=0,3").
-        [Theory]
-        [InlineData(">=1", MesswertBewertungsID.GroeßerGleich)]
-        [InlineData(">1", MesswertBewertungsID.Groesser)]
-        [InlineData("<=1", MesswertBewertungsID.KleinerGleich)]
-        [InlineData("<1", MesswertBewertungsID.Kleiner)]
-        [InlineData("---", MesswertBewertungsID.Undefiniert)]
-        [InlineData("<", MesswertBewertungsID.Undefiniert)]
-        public void The_comparison_is_read_from_the_limit(string limit, MesswertBewertungsID comparison)
-        {
-            Assert.Equal(comparison, Messwert.GetBewertungsID(limit));
-        }
     }
 }

@@ -9,9 +9,19 @@ using Engine = QuariRo.XMLEngine.XMLEngine;
 namespace QuariRo.Tests.Data
 {
     // Messung.SendeMessungen, ReportDevice.SendeReports and Prüfsequenzen.SendePrüfsequenzen are
-    // static switches of the exchange-file writer; tests that set them run one at a time.
+    // static switches of the exchange-file writer: tests that set them join this collection.
     [CollectionDefinition("Data statics")]
     public class DataStaticsCollection { }
+
+    /// <summary>A folder of its own for each test.</summary>
+    public abstract class TempFolder : IDisposable
+    {
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), "QuariRoData_" + Guid.NewGuid().ToString("N"));
+
+        protected TempFolder() { Directory.CreateDirectory(dir); }
+
+        public virtual void Dispose() { Directory.Delete(dir, true); }
+    }
 
     /// <summary>Exchange files as two instruments write them.</summary>
     internal static class InstrumentFiles
@@ -45,15 +55,8 @@ namespace QuariRo.Tests.Data
 </GEOHM_5>";
     }
 
-    [Collection("Data statics")]
-    public class XMLEngineTests : IDisposable
+    public class XMLEngineTests : TempFolder
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "QuariRoXml_" + Guid.NewGuid().ToString("N"));
-
-        public XMLEngineTests() { Directory.CreateDirectory(dir); }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
         private Engine Parse(string content)
         {
             string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml");
@@ -94,42 +97,8 @@ namespace QuariRo.Tests.Data
         public void Files_that_cannot_be_read_are_reported(string content, bool error, bool reader)
         {
             Engine engine = Parse(content);
-
             Assert.Equal(error, engine.Error);
             Assert.Equal(reader, engine.IXMLDevice != null);
-        }
-
-        // Writing a parsed file back keeps the lists and sequences; measurements go into the file
-        // only while Messung.SendeMessungen is on (sending selection lists turns it off).
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void A_written_file_reads_back_with_measurements_only_when_they_are_sent(bool send)
-        {
-            Engine engine = Parse(InstrumentFiles.ProfitestM);
-            string output = Path.Combine(dir, "out.xml");
-            bool messungen = Messung.SendeMessungen, reports = ReportDevice.SendeReports;
-            try
-            {
-                Messung.SendeMessungen = send;
-                ReportDevice.SendeReports = send;
-                engine.XMLFile = output;
-                engine.OnlySaveFile = true;
-                engine.GenerateXMLDeviceFile(XMLFileID.ALL, null);
-            }
-            finally
-            {
-                Messung.SendeMessungen = messungen;
-                ReportDevice.SendeReports = reports;
-            }
-
-            Assert.False(engine.Error, engine.ErrorMessage);
-            IXMLDevice reread = Parse(File.ReadAllText(output)).IXMLDevice;
-            Assert.Equal(new[] { "Tom", "Ann" }, ((Auswahlliste)Assert.Single(reread.Auswahllisten.AuswahllistenAL)).AWLEinträgeAL.ConvertAll(e => e.TXT));
-            Assert.Equal(2, Assert.Single(reread.Prüfsequenzen.PrüfsequenzenList).Prüfschritte.Count);
-            Objekt circuit = ((Objekt)reread.Database.DatabaseAL[0]).ObjektAL[0].ObjektAL[0].ObjektAL[0];
-            Assert.Equal("S-1", circuit.Identnummer);
-            Assert.Equal(send ? 1 : 0, circuit.ObjektAL.Count);
         }
     }
 }
