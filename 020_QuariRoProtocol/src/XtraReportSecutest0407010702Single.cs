@@ -161,6 +161,7 @@ namespace QuariRo.Protocol
         private XRLabel xrLabel20;
         private XRLabel xrLabel19;
 
+        private static readonly log4net.ILog log;
 
         /// <summary>
         /// Speichert den Index der zu lesenden Sequenz-Informationen
