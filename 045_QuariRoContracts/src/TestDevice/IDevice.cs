@@ -46,6 +46,8 @@ namespace QuariRo.Contracts.TestDevice
         
         string ComPort { get; set; }
         
+        bool IsUsbConnection { get; set; }
+        
         bool XmlDatabaseTransferActive { get; set; }
 
         void GetDeviceIdentData(IProgress<IProgressInfo> progress = null);

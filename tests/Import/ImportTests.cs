@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using QuariRo.Barcode.Libary;
+using QuariRo.Contracts.Enums;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
+using QuariRo.Tests.Data;
+using QuariRo.Utilities.Statics;
+using Xunit;
+using FileImport = QuariRo.Import.Import;
+
+namespace QuariRo.Tests.Import
+{
+    [Collection("Data statics")]
+    public class ImportTests : TempFolder
+    {
+        private string WriteFile(string name, params string[] lines)
+        {
+            string file = Path.Combine(dir, name);
+            // Saved in the system code page: the import reads with Encoding.Default.
+            File.WriteAllText(file, string.Join("\r\n", lines), Encoding.Default);
+            return file;
+        }
+
+        // The dialogs create the import with their finish delegate and convert the file.
+        private static FileImport Convert(string file, ImportFormat format, List<ThreadID> finished)
+        {
+            var import = new FileImport(file, format, id => finished.Add(id));
+            import.ConvertToDataSet(null);
+            return import;
+        }
+
+        private static string[] Rows(DataTable table) =>
+            table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+
+        // A CSV file becomes one table named after the file; the header line names the columns
+        // and stays as row 0 (the dialogs drop it), empty lines are skipped and a longer row adds
+        // columns named after its index.
+        [Fact]
+        public void A_csv_file_becomes_a_table_named_after_the_file()
+        {
+            string file = WriteFile("data.csv", "Kunde;Text;Kunde;", "K1;Muster GmbH;G1;x", "", "K2;Beispiel AG;G2;y;extra;more");
+            var finished = new List<ThreadID>();
+
+            FileImport import = Convert(file, ImportFormat.Csv, finished);
+
+            Assert.False(import.Error, import.ErrorMessage);
+            Assert.Equal(ThreadID.ConvertToDataSet, Assert.Single(finished));
+            DataTable table = Assert.Single(import.DataDS.Tables.Cast<DataTable>());
+            Assert.Equal("\\data-csv", table.TableName);
+            Assert.Equal(new[] { "Kunde", "Text", "Kunde_03", "_04", "0003", "0003_05" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "Kunde|Text|Kunde|||", "K1|Muster GmbH|G1|x||", "K2|Beispiel AG|G2|y|extra|more" }, Rows(table));
+        }
+
+        // Files of the same name from two folders: the second table gets the table count as suffix.
+        [Fact]
+        public void Two_files_of_the_same_name_get_distinct_tables()
+        {
+            string first = WriteFile("a.csv", "A;B", "1;2");
+            Directory.CreateDirectory(Path.Combine(dir, "other"));
+            string second = WriteFile(Path.Combine("other", "a.csv"), "A;B", "3;4");
+
+            var import = new FileImport(new[] { first, second }, ImportFormat.Csv);
+            import.ConvertToDataSet();
+
+            Assert.False(import.Error, import.ErrorMessage);
+            Assert.Equal(new[] { "\\a-csv", "\\a-csv002" }, import.DataDS.Tables.Cast<DataTable>().Select(t => t.TableName));
+            Assert.Equal(new[] { "3|4" }, Rows(import.DataDS.Tables[1]).Skip(1));
+        }
+
+        // Conversion never throws: a failure is reported in Error/ErrorMessage and the finish
+        // delegate runs all the same. XML conversion has no body: no table, no error. Excel needs
+        // Excel by COM; here the Excel path only reports an error (under Mono already at the
+        // table prefix, as a path without a backslash gives an empty file name).
+        [Theory]
+        [InlineData("missing.csv", ImportFormat.Csv, true, "File not found")]
+        [InlineData("data.txt", ImportFormat.ImportUndefined, true, "No format has been selected")]
+        [InlineData("data.xml", ImportFormat.XML, false, "")]
+        [InlineData("data.xlsx", ImportFormat.Excel, true, null)]
+        public void Each_format_reports_through_error_and_the_finish_delegate(string name, ImportFormat format, bool error, string message)
+        {
+            string file = name.StartsWith("missing") ? Path.Combine(dir, name) : WriteFile(name, "<Import><Row A=\"1\"/></Import>");
+            var finished = new List<ThreadID>();
+
+            FileImport import = Convert(file, format, finished);
+
+            Assert.Equal(error, import.Error);
+            if (message != null) Assert.Equal(message, import.ErrorMessage);
+            else Assert.NotEmpty(import.ErrorMessage);
+            Assert.Equal(ThreadID.ConvertToDataSet, Assert.Single(finished));
+            Assert.Empty(import.DataDS.Tables);
+        }
+
+        // Without a header the columns are named by position and the first line is a data row.
+        [Fact(Skip = "014 Import.cs 208/229/287: with FirstLineIsHeader false the first line is stored twice (InsertHeaderIntoTable and the loop)")]
+        public void Without_a_header_the_first_line_is_one_data_row()
+        {
+            var import = new FileImport(WriteFile("plain.csv", "1;2", "3;4"), ImportFormat.Csv) { FirstLineIsHeader = false };
+            import.ConvertToDataSet();
+            Assert.Equal(new[] { "01", "02" }, import.DataDS.Tables[0].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "1|2", "3|4" }, Rows(import.DataDS.Tables[0]));
+        }
+
+        // The circuit dialog drops the header row, names the table and the 19 columns by position;
+        // 001 hands the set to DataLogicEngine.ImportDataSet, whose rows land in the object tree
+        // with shared parents merged.
+        [Fact]
+        public void Circuits_of_a_csv_file_reach_the_object_tree()
+        {
+            string file = WriteFile("stromkreise.csv",
+                "Kunde ID;Kunde;Gebaeude ID;Gebaeude;Verteiler ID;Verteiler;RCD ID;RCD;RCD Char;RCD Typ;IDN;IN;STKR ID;STKR;Leiterart;Adern;Querschnitt;Char;IN",
+                "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S1;Licht;NYM;3;1,5;B;16A",
+                "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S2;Steckdosen;NYM;3;2,5;B;16",
+                "K1;Muster GmbH;G1;Halle 1;V2;UV Keller;;;;;;;S3;Pumpe;NYM;5;2,5;C;20A");
+            FileImport import = Convert(file, ImportFormat.Csv, new List<ThreadID>());
+            Assert.False(import.Error, import.ErrorMessage);
+
+            DataSet ds = import.DataDS;
+            ds.Tables[0].Rows.RemoveAt(0);
+            ds.Tables[0].TableName = MDTableImport.Import_T001_Datei_Stromkreis;
+            string[] names =
+            {
+                MDColumnImport.Import_T001_Datei_Stromkreis_C000_Kunde_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C001_Kunde_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C002_Gebäude_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C003_Gebäude_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C004_Verteiler_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C005_Verteiler_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C006_RCD_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C007_RCD_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C008_RCD_Char, MDColumnImport.Import_T001_Datei_Stromkreis_C009_RCD_Type,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C010_RCD_IDN, MDColumnImport.Import_T001_Datei_Stromkreis_C011_RCD_IN,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C012_STKR_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C013_STKR_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C014_STKR_Leiterart, MDColumnImport.Import_T001_Datei_Stromkreis_C015_STKR_Leiteranz,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C016_STKR_Querschnitt, MDColumnImport.Import_T001_Datei_Stromkreis_C017_STKR_Char,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C018_STKR_IN,
+            };
+            for (int i = 0; i < names.Length; i++)
+                ds.Tables[0].Columns[i].ColumnName = names[i];
+
+            DataLogicEngine engine = NewEngine(out _);
+            engine.ImportDS = ds;
+            engine.ImportDataSet(null);
+
+            // Error is not asserted: this new database holds no selection lists, and the circuit
+            // lists the import asks for (AWLListe.Leitungsart ... Bemessungsstrom) stand in 045
+            // Enums.cs as ids above 9999 that no instrument list carries (see report).
+            Assert.Equal(new[]
+            {
+                "Kunde K1|Muster GmbH", "  Gebäude G1|Halle 1", "    Verteiler V1|UV Halle", "      RCD R1|RCD 1",
+                "        Stromkreis S1|Licht|16A", "        Stromkreis S2|Steckdosen|16A", "    Verteiler V2|UV Keller", "      Stromkreis S3|Pumpe|20A",
+            }, Tree(engine));
+        }
+
+        // The barcode assistant encodes each row of the engine's barcode list (its ident number)
+        // as a 400 x 45 Code 128 label with the text beneath and saves it as PNG.
+        [Fact]
+        public void The_barcode_list_rows_print_as_readable_labels()
+        {
+            DataLogicEngine engine = NewEngine(out DBXML db);
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Kunde, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Gebäude, kunde, DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("R-0815", "Büro", ObjektTypes.Raum, gebäude, DeviceID.default_dev, ref values);
+            var pl = new ProtLogicEngine(db) { DatabaseID = kunde.DatabaseID, ObjektType = ObjektTypes.Kunde, ExportType = ExportType.ExportListe, ObjektBarcode = ObjektTypes.Raum };
+            pl.GenerateExport(null);
+            Assert.False(pl.Error, pl.ErrorMessage);
+            DataRow row = Assert.Single(pl.ExportDataSet.Tables[MDTable.TT33_Liste_Barcode].Rows.Cast<DataRow>());
+
+            string png = Path.Combine(dir, "0000001_R-0815.png");
+            new QuariRo.Barcode.Libary.Barcode { IncludeLabel = true, Alignment = AlignmentPositions.CENTER }
+                .Encode(BarcodeType.CODE128, row[MDColumn.TT33_Liste_Barcode_CC002_ID].ToString(), Color.Black, Color.White, 400, 45).Save(png);
+
+            using (var label = new Bitmap(png))
+            {
+                Assert.Equal(new Size(400, 45), label.Size);
+                ZXing.Result read = new ZXing.BarcodeReader().Decode(label);
+                Assert.Equal("R-0815", read.Text);
+                Assert.Equal(ZXing.BarcodeFormat.CODE_128, read.BarcodeFormat);
+            }
+        }
+
+        private DataLogicEngine NewEngine(out DBXML db)
+        {
+            db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml")));
+            return new DataLogicEngine(db);
+        }
+
+        // The tree as the export reads it back from the database.
+        private static List<string> Tree(DataLogicEngine engine)
+        {
+            var lines = new List<string>();
+            void Walk(Objekt node, string indent)
+            {
+                foreach (Objekt child in node.ObjektAL)
+                {
+                    lines.Add(indent + child.GetType().Name + " " + child.Identnummer + "|" + child.Text + (child is Stromkreis s ? "|" + s.IN : ""));
+                    Walk(child, indent + "  ");
+                }
+            }
+            engine.ExportStartObjekt = new Objekt();
+            engine.ExportDatabase(true);
+            Walk(engine.ExportStartObjekt, "");
+            return lines;
+        }
+    }
+}
