@@ -1,0 +1,234 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using QuariRo.Contracts.Enums;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects.ProtocolDataSets;
+using QuariRo.Localization;
+using QuariRo.Protocol;
+using QuariRo.Tests.Data;
+using QuariRo.Utilities.Statics;
+using QuariRo.XMLEngine.Protocol;
+using Xunit;
+
+namespace QuariRo.Tests.Protocol
+{
+    [Collection("Data statics")]
+    public class ProtocolTests : TempFolder
+    {
+        // A report definition declaring these parameters and these data sets.
+        private string Rdlc(string[] parameters, params string[] dataSets)
+        {
+            string file = Path.Combine(dir, "Pruefprotokoll.rdlc");
+            File.WriteAllText(file, "<Report xmlns=\"http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition\"><ReportParameters>"
+                + string.Concat(parameters.Select(p => "<ReportParameter Name=\"" + p + "\"><DataType>String</DataType></ReportParameter>"))
+                + "</ReportParameters><DataSets>" + string.Concat(dataSets.Select(d => "<DataSet Name=\"" + d + "\"/>")) + "</DataSets></Report>");
+            return file;
+        }
+
+        private static LocalizeControl Field(string name, string type, string text = "", bool check = false, bool visible = true) =>
+            new LocalizeControl { Name = name, Controltype = type, Text = text, Checked = check, Visible = visible, Enabled = true };
+
+        // A filled-in protocol as the assistant hands it to the engine: one tab of fields, a stored
+        // parameter, the measured values and the PDF to write.
+        private ProtokollTemplate Protocol(string output, ExportFormat format = ExportFormat.PDF)
+        {
+            var pt = new ProtokollTemplate();
+            pt.ProtokollInfo.Ident = "K-1";
+            pt.ProtokollInfo.Report = Rdlc(new[] { "pruefer", "bestanden", "mangel", "intern", "kunde" }, "Messwerte");
+            pt.ProtokollInfo.UsedTemplate = Path.Combine(dir, "used", "K-1.prot");
+            pt.TabsAL.Add(new LocalizeControl { Name = "tabStammdaten", MenuItemAL = new ArrayList {
+                Field("pruefer", "TextBox", "Erika Muster"), Field("bestanden", "CheckBox", check: true), Field("mangel", "CheckBox"),
+                Field("intern", "TextBox", "geheim", visible: false), Field("kunde", "TextBox", "im Formular") } });
+            pt.Add(new ProtokollParameter("kunde", "Stadtwerke Köln"));
+            DataTable messwerte = pt.DataDS.Tables.Add("Messwerte");
+            messwerte.Columns.Add("Messung");
+            messwerte.Columns.Add("Wert");
+            messwerte.Rows.Add("RISO", "550 MΩ");
+            pt.ProtokollEngineInfo.Output = output;
+            pt.ProtokollEngineInfo.OutputFormat = format;
+            return pt;
+        }
+
+        private static string[] Lines(string file) => File.ReadAllLines(file, Encoding.UTF8);
+
+        // The used template as ProtokollAssistent.LoadProtokollTemplate reads it (that form's class
+        // cannot load under Mono, which has no WindowsFormsIntegration).
+        private static ProtokollTemplate Load(string file)
+        {
+            using (var reader = new StreamReader(file))
+                return (ProtokollTemplate)new XmlSerializer(typeof(ProtokollTemplate)).Deserialize(reader);
+        }
+
+        // Printing a protocol writes the report with the form fields (a checked box as "X", hidden
+        // fields left out), the stored parameters (which win over a field of the same name) and the
+        // data rows; the used template records the output and is saved.
+        [Fact]
+        public void A_printed_protocol_holds_its_fields_parameters_and_measured_values()
+        {
+            string pdf = Path.Combine(dir, "K-1.pdf");
+            ProtokollTemplate pt = Protocol(pdf);
+            var engine = new ProtokollEngine { ProtokollTemplate = pt };
+            engine.GenerateProtocol();
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal(new[] { "Pruefprotokoll", "pruefer: Erika Muster", "bestanden: X", "mangel: ", "intern: ", "kunde: Stadtwerke Köln",
+                "", "Messwerte", "Messung | Wert", "RISO | 550 MΩ" }, Lines(pdf).Take(10));
+            ProtokollTemplate saved = Load(pt.ProtokollInfo.UsedTemplate);
+            Assert.Equal(pdf, saved.ProtokollInfo.LastOutput);
+            Assert.Equal(ExportFormat.PDF, saved.ProtokollInfo.LastOutputFormat);
+            Assert.Equal(StatusID.STATUS_PROTOKOLL, saved.ProtokollInfo.StatusID);
+            Assert.Equal(1, saved.ProtokollEngineInfo.AnzahlAusfertigungen);
+            Assert.Equal(pdf, ((ProtokollOutput)Assert.Single(saved.ProtokollInfo.OutputsAL)).OutputFile);
+        }
+
+        // Several protocols printed in one go each get their own file.
+        [Fact]
+        public void A_multi_print_writes_every_protocol()
+        {
+            string[] files = { Path.Combine(dir, "a.pdf"), Path.Combine(dir, "b.xls") };
+            var engine = new ProtokollEngine { MultiProtokollTemplates = new ArrayList { Protocol(files[0]), Protocol(files[1], ExportFormat.Excel) } };
+            engine.GenerateMultiProtocol();
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.All(files, f => Assert.Contains("kunde: Stadtwerke Köln", Lines(f)));
+        }
+
+        // A request without a source, a used template without an output file and a protocol without
+        // an output format are errors, and nothing is recorded as printed.
+        [Fact]
+        public void An_incomplete_print_request_is_an_error()
+        {
+            var engine = new ProtokollEngine();
+            engine.GenerateProtocol();
+            Assert.Equal(new object[] { true, "No source information has been specified" }, new object[] { engine.Error, engine.ErrorMessage });
+
+            engine.UsedTemplateFile = Path.Combine(dir, "K-1.prot");
+            engine.GenerateProtocol();
+            Assert.Equal("No output file has been specified", engine.ErrorMessage);
+
+            ProtokollTemplate pt = Protocol(Path.Combine(dir, "y.pdf"), ExportFormat.None);
+            pt.ProtokollInfo.LastOutput = "old.pdf";
+            engine.ProtokollTemplate = pt;
+            engine.GenerateProtocol();
+            Assert.Equal(new object[] { true, "No output format has been specified", "" }, new object[] { engine.Error, engine.ErrorMessage, pt.ProtokollInfo.LastOutput });
+            Assert.False(File.Exists(pt.ProtokollInfo.UsedTemplate));
+        }
+
+        // The barcode list: the protocol logic exports the objects of one type under the selected
+        // customer, and the engine prints them with their ident numbers and texts.
+        [Fact]
+        public void A_barcode_list_of_the_database_objects_is_printed()
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
+            var logic = new ProtLogicEngine(db);
+            var values = new Dictionary<string, string>();
+            var kunde = logic.InsertNewObjekt("K-1", "Kunde eins", ObjektTypes.Kunde, logic.ExportStartObjekt, DeviceID.default_dev, ref values);
+            var gebäude = logic.InsertNewObjekt("G-1", "Halle", ObjektTypes.Gebäude, kunde, DeviceID.default_dev, ref values);
+            logic.InsertNewObjekt("V-1", "Verteiler Nord", ObjektTypes.Verteiler, gebäude, DeviceID.default_dev, ref values);
+            logic.InsertNewObjekt("V-2", "Verteiler Süd", ObjektTypes.Verteiler, gebäude, DeviceID.default_dev, ref values);
+            logic.DatabaseID = kunde.DatabaseID;
+            logic.ObjektType = ObjektTypes.Kunde;
+            logic.ObjektBarcode = ObjektTypes.Verteiler;
+            logic.ExportType = ExportType.BarcodeList;
+            logic.GenerateExport();
+            Assert.False(logic.Error, logic.ErrorMessage);
+
+            var pt = new ProtokollTemplate { DataDS = logic.ExportDataSet };
+            pt.ProtokollInfo.Report = Rdlc(new[] { MDParameter.P0014_Berichts_Überschrift }, MDTable.TT33_Liste_Barcode);
+            pt.ProtokollInfo.UsedTemplate = Path.Combine(dir, "barcode.prot");
+            pt.ProtocolParameterList.Add(new ProtokollParameter(MDParameter.P0014_Berichts_Überschrift, "Barcodeliste"));
+            pt.ProtokollEngineInfo.Output = Path.Combine(dir, "barcode.pdf");
+            pt.ProtokollEngineInfo.OutputFormat = ExportFormat.PDF;
+            var engine = new ProtokollEngine { ProtokollTemplate = pt };
+            engine.GenerateProtocol();
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            string[] lines = Lines(Path.Combine(dir, "barcode.pdf"));
+            Assert.Contains(MDParameter.P0014_Berichts_Überschrift + ": Barcodeliste", lines);
+            Assert.Equal(new[] { "00001 V-1 Verteiler Nord", "00002 V-2 Verteiler Süd" },
+                lines.Where(l => l.StartsWith("0000")).Distinct().Select(l => l.Split('|').Select(c => c.Trim()).ToArray()).Select(c => c[0] + " " + c[2] + " " + c[4]));
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
+
+        // The DIN 18014 earthing report: what is typed on the assistant's pages goes into the report's
+        // data set and comes out in the report; a page left blank leaves its section out.
+        [Fact]
+        public void The_earthing_report_holds_what_was_typed_on_the_pages()
+        {
+            var ds = new ErdungsanlageDIN18014();
+            using (var stamm = new UC_PA_BASE_Erdungsanlage_DIN_18014_Stammdaten())
+            using (var owner = new UC_PA_BASE_Erdungsanlage_DIN_18014_EigentuemerDesGeaeudes())
+            using (var planer = new UC_PA_BASE_Erdungsanlage_DIN_18014_PlanerDerErdungsanlage())
+            using (var use = new UC_PA_BASE_Erdungsanlage_DIN_18014_VerwendungDerErdungsanlage())
+            {
+                Find<TextBox>(stamm, "textBox_Stammdaten_ProtokollNr").Text = "P-4711";
+                Find<TextBox>(stamm, "textBox_Stammdaten_NameDerErstellers").Text = "Erika Muster";
+                Find<TextBox>(owner, "textBox_EigentuemerDesGebaeudes_Name").Text = "Max Bauherr";
+                Find<TextBox>(owner, "textBox_EigentuemerDesGebaeudes_PlzOrt").Text = "50667 Köln";
+                Find<CheckBox>(use, "checkBox_VerwendungDerErdungsanlage_SchutzerdungFuerElektrischeSicherheit").Checked = true;
+                Find<TextBox>(use, "textBox_VerwendungDerErdungsanlage_FunktionserderFuer").Text = "Blitzschutz";
+                foreach (Action<DataSet> finalize in new Action<DataSet>[] { stamm.FinalizeDataTable, owner.FinalizeDataTable, planer.FinalizeDataTable, use.FinalizeDataTable })
+                    finalize(ds);
+            }
+
+            var stream = new MemoryStream();
+            new XtraReport_Erdungsanlage_DIN_18014 { DataSource = ds }.ExportToText(stream);
+            string[] lines = Encoding.UTF8.GetString(stream.ToArray()).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            Assert.Contains("Protokoll-Nr. | P-4711", lines);
+            Assert.Contains("Name des Erstellers: Erika Muster", lines);
+            Assert.Contains("Name | Max Bauherr", lines);
+            Assert.Contains("PLZ / Ort | 50667 Köln", lines);
+            Assert.Contains(lines, l => l.StartsWith("[X] Schutzerdung für elektrische Anlagen"));
+            Assert.Contains("Funktionserder für | Blitzschutz", lines);
+            Assert.DoesNotContain("Planer der Erdungsanlage", lines);
+        }
+
+        // The signature page writes its place into the report's data set, as the lightning
+        // protection signature page does with its text box.
+        [Fact(Skip = "020 UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift.cs:77 FinalizeDataTable writes the properties Ort and Datum, which only ProtokollAssistent sets (from the stored data, line 2127); what the user types in textBox_Unterschrift_Ort and dateTimePicker1 is never read back, so the report shows an empty place and 01.01.0001")]
+        public void The_signature_page_writes_the_typed_place()
+        {
+            var ds = new ErdungsanlageDIN18014();
+            using (var page = new UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift())
+            {
+                Find<TextBox>(page, "textBox_Unterschrift_Ort").Text = "Köln";
+                page.FinalizeDataTable(ds);
+            }
+            Assert.Equal("Köln", ds.Tables["Unterschrift"].Rows[0]["Ort"]);
+        }
+
+        // The testing page fills an empty text table with the default texts of the protocol's
+        // standard, and leaves a table that already has texts as it is.
+        [Fact]
+        public void The_testing_page_fills_an_empty_text_table_with_the_standards_texts()
+        {
+            var ds = new DataSet();
+            DataTable table = ds.Tables.Add(MDTable.TT46_Export_Erprobungstexte);
+            table.Columns.Add("OK", typeof(bool));
+            table.Columns.Add("Nicht_OK", typeof(bool));
+            table.Columns.Add("Text");
+            using (var page = new UC_PA_BASE_Erprobung())
+            {
+                page.SetData(ds, ProtokollTyp.PRO_ESD_GER, MDTable.TT46_Export_Erprobungstexte);
+                Assert.Equal(11, table.Rows.Count);
+                Assert.Equal("Leitungslänge bzw. Kompensationsleitungslänge .................  m", table.Rows[0]["Text"]);
+                Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { false, false }, new[] { r["OK"], r["Nicht_OK"] }));
+
+                table.Rows[0]["OK"] = true;
+                page.SetData(ds, ProtokollTyp.PRO_ESD_GER, MDTable.TT46_Export_Erprobungstexte);
+                Assert.Equal(11, table.Rows.Count);
+                Assert.Equal(true, table.Rows[0]["OK"]);
+            }
+        }
+    }
+}
