@@ -16,10 +16,8 @@ using CYTETIA.LanguageManager;
 using QuariRo.Localization;
 
 using log4net;
-using QuariRo.Device.Metriso200;
 using QuariRo.ETC.Properties;
 using QuariRo.Device.Secutest;
-using QuariRo.Device.Metriso300;
 
 
 namespace QuariRo.ETC

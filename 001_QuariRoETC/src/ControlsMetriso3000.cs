@@ -15,7 +15,6 @@ using CYTETIA.LanguageManager;
 using QuariRo.Localization;
 
 using log4net;
-using QuariRo.Device.Metriso300;
 using QuariRo.ETC.Properties;
 using QuariRo.Device.Secutest;
 

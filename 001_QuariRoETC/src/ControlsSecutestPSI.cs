@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress;
 using CYTETIA.LanguageManager;
 using QuariRo.Utilities.Diagnostic;
 using QuariRo.Utilities.Statics;

@@ -1,28 +1,23 @@
-using QuariRo.Contracts.ComponentModel.MessageService;
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
 using QuariRo.Dialogs.DeviceForms;
-using QuariRo.Dialogs.DeviceForms.DeviceSendHelper;
 using QuariRo.ETC.Properties;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using CYTETIA.Wpf.Dialogs.ProgressDialog;
 using QuariRo.Contracts.TestDevice;
-using QuariRo.Dialogs.DeviceForms.DeviceReceiveHelper;
 using QuariRo.Device;
 using System;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using QuariRo.UserControls.Statics;
 using log4net;
 using Infralution.Localization;
 using QuariRo.Contracts.Progress;
 using CYTETIA.Core;
-using QuariRo.Dialogs.BaseForms.UserControls;
 
 namespace QuariRo.ETC
 {

@@ -26,7 +26,9 @@ namespace QuariRo.ETC
                 // The stream is null when resName is not embedded in this assembly. The exception
                 // from the reader then lands in the catch below.
                 Stream stream = assembly.GetManifestResourceStream(resName);
-                using (IResourceReader reader = new System.Resources.ResourceReader(stream))
+                // The .resources are built with the System.Resources.Extensions writer (images are
+                // pre-serialized), which only its DeserializingResourceReader reads.
+                using (IResourceReader reader = new System.Resources.Extensions.DeserializingResourceReader(stream))
                 {
                     foreach (DictionaryEntry entry in reader)
                     {

@@ -5,16 +5,12 @@ using System.Data;
 using QuariRo;
 using System.Windows.Forms;
 using System.Threading;
-using DevExpress.XtraEditors.ViewInfo;
 using System.Drawing.Printing;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.Constants;
 using QuariRo.Contracts.Exceptions;
 using QuariRo.UserControls;
-using QuariRo.UserControls.ManageDevices.ViewModel;
-using QuariRo.TestSequenceEditor.ViewModel.Ventilation;
 
 namespace QuariRo.ETC
 {

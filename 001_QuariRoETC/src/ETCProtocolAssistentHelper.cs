@@ -16,7 +16,6 @@ using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Dialogs.BaseForms;
-using QuariRo.ObjectExtentions;
 using QuariRo.Protocol;
 using QuariRo.Transfer;
 using QuariRo.Utilities;
@@ -445,7 +444,7 @@ namespace QuariRo.ETC {
             Thread.CurrentThread.CurrentUICulture = EtcMainForm.LanguageManager.ActiveCulture;
 
             if (progress != null)
-                progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 0, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                progress.Report(new ProgressInfo(4, 0, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
             // pka and pc are reset so that Show opens only what this call built. In the new-format
             // branch, a device setting not listed there leaves both null and Show does nothing.
@@ -469,7 +468,7 @@ namespace QuariRo.ETC {
                 }
 
                 if (progress != null)
-                    progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 1, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                    progress.Report(new ProgressInfo(4, 1, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                 ProtocolTestingOrganisation auftragnehmer = PLEngine.GetProtocolTestingOrganisation();
                 pka = new ProtokollAssistent(pkt)
@@ -499,7 +498,7 @@ namespace QuariRo.ETC {
                 }
 
                 if (progress != null)
-                    progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 2, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                    progress.Report(new ProgressInfo(4, 2, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                 // The signature resource is copied to signature.bmp in the temp folder, but the
                 // parameter added below still carries the original name. FileMode.OpenOrCreate
@@ -521,7 +520,7 @@ namespace QuariRo.ETC {
                     catch (Exception ex) { log.Error(ex); }
                 }
                 if (progress != null)
-                    progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 3, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                    progress.Report(new ProgressInfo(4, 3, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                 ProtokollParameter pp1 = new ProtokollParameter(MDParameter.P0064_Firmenlogo_file, logoFileName);
                 pkt.ProtocolParameterList.Add(pp1);
@@ -544,14 +543,14 @@ namespace QuariRo.ETC {
                 }
 
                 if (progress != null)
-                    progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 4, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                    progress.Report(new ProgressInfo(4, 4, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
             }
             else
             {
                 if (EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST700 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST5 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST5_HIPOT)
                 {
                     if (progress != null)
-                        progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 4, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                        progress.Report(new ProgressInfo(4, 4, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                     // The new-format file names the layout it uses in its template attribute. That
                     // layout is loaded from the folder for the active culture, for example
@@ -580,7 +579,7 @@ namespace QuariRo.ETC {
                 else if (EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST700_0102)
                 {
                     if (progress != null)
-                        progress.Report(new ProgressInfo(TotalWorkUnits: 4, WorkUnitsDone: 4, StatusMessage: Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
+                        progress.Report(new ProgressInfo(4, 4, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                     // This cast assumes PLEngine.DataDS holds the Secutest S407010702 data set for
                     // this device setting. Any other data set throws InvalidCastException.

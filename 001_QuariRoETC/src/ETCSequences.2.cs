@@ -16,8 +16,6 @@ namespace QuariRo.ETC
     #region ETCSequences
     public partial class ETCSequences : BaseForm_UserControl
     {
-        private static readonly ILog log = LogManager.GetLogger
-   (System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         #region ÄnderungeÜbernehmen
         /// <summary>
@@ -196,8 +194,8 @@ namespace QuariRo.ETC
                 return false;
             }
 
-            // Rejects a combo entry whose measurement type resolves to Messart.inodef.
-            if (this.GetMessart(this.GetMessartFromComboBoxString(IndexString)) == Messart.inodef)
+            // Rejects a combo entry whose measurement type resolves to MessartID.INVALID.
+            if (this.GetMessart(this.GetMessartFromComboBoxString(IndexString)) == MessartID.INVALID)
             {
                 return false;
             }
@@ -224,7 +222,7 @@ namespace QuariRo.ETC
                 return false;
             }
 
-            if (this.GetReportType(this.comboBox_Prüfschritt_Art.SelectedItem.ToString()) == ReportType.inodef)
+            if (this.GetReportType(this.comboBox_Prüfschritt_Art.SelectedItem.ToString()) == ReportTypes.INVALID)
             {
                 return false;
             }

@@ -1,7 +1,6 @@
 using QuariRo.Contracts.DataObjects;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
-using QuariRo.Dataobjects.Imports;
 using QuariRo.Device;
 using QuariRo.Device.Metriso;
 using QuariRo.Device.Minitest;
@@ -11,6 +10,7 @@ using QuariRo.Dialogs.BaseForms;
 using QuariRo.ETC.Properties;
 using QuariRo.Limits;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.XMLEngine;
 using log4net;
 using System;
@@ -20,7 +20,6 @@ using System.Windows.Forms;
 
 namespace QuariRo.ETC {
   public partial class ETCSequences : BaseForm_UserControl {
-    private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
     #region T3000 Application
 

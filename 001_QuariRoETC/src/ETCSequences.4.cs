@@ -310,7 +310,7 @@ namespace QuariRo.ETC
                 {
                     string text = GetParameterText(parameterID);
                     this.comboBox_Prüfschritt_Messparameter.Items.Add(text);
-                    this.comboBox_Prüfschritt_Messparameter.Tag = this.comboBox_Prüfschritt_Messparameter.Tag + parameterID + ";";
+                    this.comboBox_Prüfschritt_Messparameter.Tag = this.comboBox_Prüfschritt_Messparameter.Tag.ToString() + parameterID + ";";
                 }
 
                 if (this.comboBox_Prüfschritt_Messparameter.Items.Count > 0)

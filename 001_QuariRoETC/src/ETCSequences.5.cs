@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using CYTETIA.Wpf.Dialogs.ProgressDialog.ProgressDialog;
 using QuariRo.Contracts.DataLogic;
 using QuariRo.Contracts.Enums;
@@ -18,15 +17,8 @@ using System.Drawing;
 using System.Linq;
 using System.Xml.Linq;
 using QuariRo.Import;
-using CYTETIA.Development.MeprotectM_Extentions.Specification;
-using PelvavexFenvanex.Export.Defaults;
-using QuariRo.Dataobjects.ExtensionMethods;
-using CYTETIA.Development.MeprotectM_Extentions.Export.Protocols;
 using QuariRo.Device;
-using QuariRo.Contracts.Enums.ExtensionMethods;
 using QuariRo.Contracts.TestDevice;
-using QuariRo.Contracts.Dataobjects;
-using CYTETIA.SystemInformation;
 using QuariRo.Transfer;
 using QuariRo.Device.Update;
 using System.Reflection;
@@ -37,7 +29,6 @@ namespace QuariRo.ETC
 {
     public partial class ETCSequences : BaseForm_UserControl
     {
-        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         // -------CheckKey-Ereignisse der Comboboxen-------
         private void comboBox_Prüfschritt_Messparameter_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)

@@ -2,9 +2,7 @@ namespace QuariRo.ETC {
     using CYTETIA.Core;
     using QuariRo.Contracts;
     using QuariRo.Contracts.DataObjects;
-    using QuariRo.Controls.ETC_TestSequences.ViewModel;
     using QuariRo.Contracts.Enums;
-    using QuariRo.Controls.ETC_TestSequences;
     using QuariRo.Datalogic;
     using QuariRo.Device.Minitest;
     using QuariRo.Device.Seculife;
@@ -28,75 +26,12 @@ namespace QuariRo.ETC {
 
 
     public partial class ETCSequences : BaseForm_UserControl {
-        private IContainer components;
-        private TableLayoutPanel tableLayoutPanel_UPD_Navi;
-        private Button button_Beenden;
-        private Button button_Abbrechen;
-        private ImageList imageList_Prüfsequenzen;
-        private ContextMenuStrip contextMenuStrip;
-        private ToolStripMenuItem toolStrip_CMS_SelectedIndex;
-        private ListBox listBox_Prüfschritte;
-        private Label label_Prüfschritt;
-        private Label label_Prüfsequenz;
-        private Button button_Prüfsequenz_neu;
-        private ComboBox comboBox_Prüfsequenz;
-        private ComboBox comboBox_Gerät;
-        private Label label_Gerät;
-        private Button button_Prüfsequenz_ändern;
-        private Button button_Prüfsequenz_löschen;
-        private Button button_Gerät_löschen;
-        private Button button_Gerät_ändern;
-        private Button button_Gerät_neu;
-        private Button button_Prüfschritt_löschen;
-        private Button button_Prüfschritt_neu;
-        private Button button_Prüfschritt_ändern;
-        private Button button_Up;
-        private Button button_Down;
-        private ComboBox comboBox_Prüfschritt_Art;
-        private Label label_Prüfschritt_Art;
-        private TextBox textBox_Prüfschritt_Text;
-        private Label label_Prüfschritt_Text;
-        private ComboBox comboBox_Prüfschritt_Messparameter_Value;
-        private ComboBox comboBox_Prüfschritt_Messparameter;
-        private Label label_Prüfschritt_Messparameter;
-        private Panel panel_Prüfschritt_Param;
-        private ComboBox comboBox_Prüfschritt_KleinerGleich;
-        private RadioButton radioButton_Prüfschritt_Grenzwert;
-        private RadioButton radioButton_Prüfschritt_Toleranz;
-        private CheckBox checkBox_Prüfschritt_UntererGrenzwert;
-        private ComboBox comboBox_Prüfschritt_GrößerGleich;
-        private CheckBox checkBox_Prüfschritt_ObererGrenzwert;
-        private TextBox textBox_Prüfschritt_Toleranz;
-        private ComboBox comboBox_Prüfschritt_UEinheit;
-        private TextBox textBox_Prüfschritt_Sollwert;
-        private ComboBox comboBox_Prüfschritt_OEinheit;
-        private TextBox textBox_Prüfschritt_OGrenzwert;
-        private Label label_Prüfschritt_Wert;
-        private TextBox textBox_Prüfschritt_UGrenzwert;
-        private Label label_Einheit;
-        private Label label_Prüfschritt_Einheit_Sollwert;
-        private Label label_Prüfschritt_Sollwert;
-        private Label label_Prüfschritt_OGrenzwert_sein;
-        private ComboBox comboBox_Prüfschritt_Einheit_Sollwert;
-        private Label label_Prüfschritt_UGrenzwert_sein;
-        private Label label_Prüfschritt_Toleranz;
-        private Label label_Prüfschritt_Prozent;
-        private Label label_Prüfschritt_PlusMinus;
-        private Button button_Prüfsequenz_kopieren;
-        private Button button_Prüfschritt_duplizieren;
-        private Label label_Prüfschritt_Messwert;
-        private Panel panel_Prüfschritt_Messwert;
-        private LinkLabel linkLabel_Prüfschritt_Text;
-        private LinkLabel linkLabel_Prüfschritt_Text_Aufnehmen;
-        private Panel panel_Prüfschritt;
-        private Button buttonSendSequences;
-        private Button button_Prüfsequenzen_import;
+        private System.ComponentModel.IContainer components;
         protected internal StatusBarWPF hostedComponent1;
         protected internal StatusBarWPF statusBarWPF1;
         protected internal StatusBarWPF statusBarWPF2;
         protected internal StatusBarWPF statusBarWPF3;
         protected internal StatusBarWPF statusBarWPF4;
-        protected internal StatusBarWPF statusBarWPF5;
 
         /// <summary>
         /// Speichern marks unsaved changes. Every action that changes a sequence or step sets it to
@@ -408,8 +343,7 @@ namespace QuariRo.ETC {
         #region Prüfsequenz
         /// <summary>
         /// maxPrüfsequenzen is compared with the combo's item count, so the limit applies to the
-        /// sequences of the selected device only. While the static limit is still 0, no sequence
-        /// can be added.
+        /// sequences of the selected device only.
         /// </summary>
         private void button_Prüfsequenz_neu_Click(object sender, EventArgs e) {
             if (this.comboBox_Prüfsequenz.Items.Count < maxPrüfsequenzen) {
@@ -570,8 +504,7 @@ namespace QuariRo.ETC {
 
 
         private void button_Prüfschritt_neu_Click(object sender, EventArgs e) {
-            // maxPrüfschritte is a static limit shared by all instances. While it is 0, no step
-            // can be added.
+            // maxPrüfschritte is a static limit shared by all instances.
             if (this.listBox_Prüfschritte.Items.Count < maxPrüfschritte) {
                 this.InsertPrüfschritt();
                 // A new step has no pending edits, so the button to apply changes starts off
@@ -689,12 +622,5 @@ namespace QuariRo.ETC {
             }
         }
         #endregion
-        private static readonly ILog log = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType.ToString());
-        /// <summary>
-        /// The limits are static, so they are shared by every instance of this screen. They default
-        /// to 0 until they are assigned.
-        /// </summary>
-        public static int maxPrüfsequenzen;
-        public static int maxPrüfschritte;
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Collections.Generic;
 using QuariRo.Utilities.Statics;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Contracts.Enums;
 
 namespace QuariRo.ETC

@@ -22,7 +22,6 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Utilities;
 using QuariRo.Transfer;
 
-using QuariRo.Device.UpdateFamilies;
 
 using QuariRo.Dialogs.DeviceForms;
 

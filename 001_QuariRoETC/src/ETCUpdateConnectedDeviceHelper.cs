@@ -136,7 +136,7 @@ namespace QuariRo.ETC
                         // Only these two product IDs are sent the type query. A reply starting
                         // with "0;" has that prefix stripped, and a null or any other reply falls
                         // back to ShowAs.
-                        deviceName = ETCMainForm.IDevice.SendData("IDN:GET:TYPE", doLog: true, doCheck: true);
+                        deviceName = ETCMainForm.IDevice.SendData("IDN:GET:TYPE", true, true);
                         if (deviceName != null && deviceName.StartsWith("0;"))
                         {
                             deviceName = deviceName.Substring(2); // 0; entfernen

@@ -13,7 +13,6 @@ using CYTETIA.LanguageManager;
 using System.Resources;
 using QuariRo.Device;
 using QuariRo.Dialogs.BaseForms;
-using DevExpress.Skins;
 using DevExpress.UserSkins;
 
 namespace QuariRo.ETC

@@ -1,3 +1,4 @@
+using CYTETIA.Core;
 using QuariRo.Contracts;
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.TestDevice;

@@ -13,6 +13,7 @@ namespace QuariRo.ETC
         /// One logger per concrete type, so entries name UC_Details_Anlage and not the base class.
         /// </summary>
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        private bool inFillData;
         /// <summary>
         /// Constructor
         /// </summary>

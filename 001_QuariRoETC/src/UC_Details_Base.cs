@@ -1,6 +1,5 @@
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
-using QuariRo.DeviceManagement;
 using QuariRo.Dialogs.BaseForms;
 using System;
 using System.Collections;
@@ -98,6 +97,24 @@ namespace QuariRo.ETC
         public virtual bool UpdateObject()
         {
             return true;
+        }
+
+        /// <summary>
+        /// Short forms used by the panels: a change by the user, and Enter (apply to the object).
+        /// </summary>
+        public void SetButton()
+        {
+            SetButton(true);
+        }
+
+        public void DoSomething()
+        {
+            DoSomething(true, Contracts.Enums.DoSomething.UpdateObject, null);
+        }
+
+        public void DoSomething(bool modus, Contracts.Enums.DoSomething todo)
+        {
+            DoSomething(modus, todo, null);
         }
 
         public virtual bool UpdateSelectedIndex()

@@ -11,6 +11,7 @@ namespace QuariRo.ETC
     public partial class UC_Details_Definierbar : UC_Details_Base
     {
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(UC_Details_Definierbar));
+        private bool isInitializing;
 
 
         #region Constructor

@@ -7,6 +7,7 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Datalogic;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 
 namespace QuariRo.ETC
 {

@@ -1,5 +1,4 @@
 using System;
-using QuariRo.Contracts.Listen;
 using System.Linq;
 using System.Windows.Forms;
 using QuariRo.Dataobjects;

@@ -8,6 +8,7 @@ using QuariRo.Dataobjects;
 using QuariRo.Datalogic;
 
 using QuariRo.Contracts;
+using Enums = QuariRo.Contracts.Enums;
 using System.Reflection;
 
 namespace QuariRo.ETC

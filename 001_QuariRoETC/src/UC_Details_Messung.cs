@@ -8,6 +8,7 @@ using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
 using QuariRo.ETC.Properties;
 using QuariRo.Utilities;
+using QuariRo.Utilities.Statics;
 using QuariRo.UserControls;
 
 namespace QuariRo.ETC

@@ -12,6 +12,7 @@ namespace QuariRo.ETC
         #region Logging Declaration
 
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(UC_Details_Pruefobjekt));
+        private bool _isUpdating;
 
         #endregion
 

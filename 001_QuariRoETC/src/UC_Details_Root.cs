@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using QuariRo.Dataobjects;
 using QuariRo.Contracts;
+using Enums = QuariRo.Contracts.Enums;
 
 
 namespace QuariRo.ETC

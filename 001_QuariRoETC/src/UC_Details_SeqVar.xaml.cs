@@ -5,7 +5,6 @@ namespace QuariRo.ETC
     using System.Windows.Controls;
 
     using QuariRo.Dataobjects;
-    using QuariRo.Export.Settings;
     using QuariRo.Contracts;
     using QuariRo.XMLEngine;
 

@@ -1,7 +1,6 @@
 using CYTETIA.Wpf.Dialogs;
 using QuariRo.Contracts;
 using QuariRo.Dataobjects;
-using QuariRo.Resources;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -8,6 +8,7 @@ using QuariRo.Datalogic;
 using QuariRo.Database;
 
 using QuariRo.Contracts;
+using Enums = QuariRo.Contracts.Enums;
 using System.Reflection;
 
 namespace QuariRo.ETC

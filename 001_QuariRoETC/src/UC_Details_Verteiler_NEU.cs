@@ -18,7 +18,7 @@ namespace QuariRo.ETC
 	{
 #region Designer
 
-		private IContainer components = null;
+		private System.ComponentModel.IContainer components = null;
 		private TableLayoutPanel tableLayoutPanel_Verteiler_Details;
 		protected TextBox textBox_Verteiler_Ident;
 		protected TextBox textBox_Verteiler_Text;

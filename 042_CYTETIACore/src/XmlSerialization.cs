@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace CYTETIA.Core
 {
-    internal static class XmlSerialization
+    public static class XmlSerialization
     {
         /// <summary>
         /// Reads an object of type T from the XML in the stream.
@@ -27,7 +27,7 @@ namespace CYTETIA.Core
         /// <summary>
         /// Writes the object as XML to the file with the given path, replacing it.
         /// </summary>
-        internal static void XmlSerialize<T>(this T value, string fileName)
+        public static void XmlSerialize<T>(this T value, string fileName)
         {
             using (var stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
