@@ -20,6 +20,7 @@ using QuariRo.Dialogs.DeviceForms.Properties;
 using QuariRo.Export;
 using QuariRo.Limits;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using Infralution.Localization;
 
 using log4net;
@@ -474,42 +475,42 @@ namespace QuariRo.Dialogs.DeviceForms
       // The measurement type from the parsed string picks the limit, the label layout and the
       // display routine. Both socket and fixed earth-conductor readings share the RSL layout but
       // use different limits.
-      if( ( int ) mw.MessartID == ( int ) Measurements.RS_RSL )
+      if( ( int ) mw.MessartID == ( int ) MessartID.RSLD )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_SL );
         InitMesswerteRSL( );
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.SOCKET;
       }
-      else if( ( int ) mw.MessartID == ( int ) Measurements.RS_Rx_ISL )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.RSLF )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_IxL );
         InitMesswerteRSL( );
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.FIX;
       }
-      else if( ( int ) mw.MessartID == ( int ) Measurements.RISO )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.RISO )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RISO );
         InitMesswerteRISO( );
         result = ShowMesswerteRISO( mw );
         label_Messart.Text = Resources.INSULATION_RESISTANCE;
       }
-      else if( ( int ) mw.MessartID == ( int ) Measurements.IBER )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.IBER )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IBER );
         InitMesswerteIBER( );
         result = ShowMesswerteIBER( mw );
         label_Messart.Text = Resources.CONTACT_CURRENT;
       }
-      else if( ( int ) mw.MessartID == ( int ) Measurements.IDIF )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.IDIF )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IDIF );
         InitMesswerteIDIF( );
         result = ShowMesswerteIDIF( mw );
         label_Messart.Text = Resources.DIFFERENTIAL_CURRENT;
       }
-      else if( ( int ) mw.MessartID == ( int ) Measurements.Undefiniert )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.UNKNOWN )
       {
         // An undefined reading clears the last measurement and the limit, so saving afterwards
         // fails with a "no result" message instead of storing stale data.

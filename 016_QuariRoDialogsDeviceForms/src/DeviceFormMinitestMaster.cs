@@ -628,7 +628,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
 							// The pass/fail decision itself comes from IsValueOK, whichever mode
 							// filled the display fields.
-							function.Erfolgreich = grenzwert.IsValueOK(function.Value); 
+							function.Erfolgreich = grenzwert.IsValueOK(function.Value, null); 
 						}
 					}
 

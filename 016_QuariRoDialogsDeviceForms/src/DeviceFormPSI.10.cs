@@ -9,13 +9,10 @@ using QuariRo.Dataobjects;
 using QuariRo.Datalogic;
 using QuariRo.Device.Secutest;
 using QuariRo.Device.Minitest;
-using QuariRo.Device.Teststromgeber;
 using QuariRo.Device.Profitest;
 using QuariRo.Device.Metriso;
-using QuariRo.Device.Sonstige;
 using QuariRo.Contracts.Enums;
 using System.Data;
-using GMConstants = QuariRo.Constants;
 using Infralution.Localization.Wpf;
 using log4net;
 

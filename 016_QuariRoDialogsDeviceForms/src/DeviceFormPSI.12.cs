@@ -306,7 +306,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         // Each value is replaced in place by the result of
                         // DatenSecutestPSI.GetMesswert. Only Secutest-PSI does this step; the
                         // other devices only pass their texts back through the setters.
-                        messung.MesswerteList[index] = DatenSecutestPSI.GetMesswert(messung.MesswerteList[index]);
+                        messung.MesswerteList[index] = QuariRo.Device.Secutest.DatenSecutestPSI.GetMesswert(messung.MesswerteList[index]);
                     }
                 }
                 foreach (ReportDevice rd in datenSecutestPSI.ReportDevices)

@@ -1,23 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using QuariRo.Contracts.DataModels;
-using QuariRo.Datalogic.LanguageCodes;
-using QuariRo.Dataobjects.DataModels;
-using QuariRo.Dataobjects.DataProvider;
-using QuariRo.Device.Report;
 using QuariRo.Dialogs.BaseForms;
-using QuariRo.Dialogs.CommonDialogs;
-using QuariRo.Dialogs.DeviceForms.Common;
-using QuariRo.Io.Common.Base;
-using QuariRo.Limits.Limits.Metriso2100;
-using QuariRo.Transfer.MK30MD5200.Describer;
-using QuariRo.Transfer.MK30MD5200.Io;
-using QuariRo.Transfer.Metriso2100.Io.CommandParameters;
-using QuariRo.Transfer.Profitest4000.Describer;
-using QuariRo.Transfer.Secutest.Io.CommandParameters;
 using QuariRo.Utilities;
 using QuariRo.Utilities.Statics;
-using QuariRo.Validators;
 using Infralution.Localization.Wpf;
 using log4net;
 

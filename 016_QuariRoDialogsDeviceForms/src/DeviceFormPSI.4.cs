@@ -352,7 +352,7 @@ namespace QuariRo.Dialogs.DeviceForms
         {
             log.Debug(null);
 
-            if (modus && todo == DoSomething.SetErrorEvent)
+            if (modus && todo == QuariRo.Contracts.Enums.DoSomething.SetErrorEvent)
             {
             }
         }

@@ -1,17 +1,13 @@
 using VALRABEX.OpenSaveFileDialogs;
-using QuariRo.Contracts.Com.Command;
 using QuariRo.Contracts.Enums;
+using VariableID = QuariRo.Contracts.Enums.MessGrößenID;
 using QuariRo.Dataobjects;
-using QuariRo.Datalogic.Datahandling;
-using QuariRo.Datalogic.TestList;
-using QuariRo.Datalogic.TestListWorkflow;
 using QuariRo.Device.Metriso;
 using QuariRo.Device.Profitest;
 using QuariRo.Device.Secutest;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Dialogs.DeviceForms.Properties;
 using QuariRo.Utilities.Statics;
-using QuariRo.Utilities.Validate;
 using log4net;
 using System;
 using System.Collections.Generic;

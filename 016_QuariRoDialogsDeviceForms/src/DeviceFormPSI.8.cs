@@ -14,16 +14,13 @@ using QuariRo.Transfer;
 using QuariRo.Device.Secutest;
 using QuariRo.Device.Profitest;
 using QuariRo.Device.Metriso;
-using QuariRo.Export.Protocol;
 using System.Windows.Forms.Integration;
 
 using Infralution.Localization.Wpf;
 
 using log4net;
 using VALRABEX.OpenSaveFileDialogs;
-using QuariRo.Device.Metriso.Devices;
 using CYTETIA.Wpf.Dialogs;
-using QuariRo.Wpf.Dialogs;
 
 using QuariRo.Contracts.Enums;
 using QuariRo.Contracts.DataObjects;

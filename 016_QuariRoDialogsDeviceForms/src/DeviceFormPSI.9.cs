@@ -11,16 +11,12 @@ using QuariRo.Dialogs.DeviceForms;
 using log4net;
 using System.Data.SqlClient;
 using QuariRo.Datalogic;
-using QuariRo.Device.Metriso.Statics;
-using QuariRo.Plausi;
 using QuariRo.Dataobjects;
 using VALRABEX.OpenSaveFileDialogs;
 using QuariRo.Device.Secutest;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Device.Profitest;
-using QuariRo.Device.Profitest.Statics;
 using QuariRo.Device.Minitest;
-using QuariRo.Device.Minitest.Statics;
 
 namespace QuariRo.Dialogs.DeviceForms
     {

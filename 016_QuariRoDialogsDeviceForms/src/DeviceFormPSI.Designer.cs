@@ -1,16 +1,11 @@
 using QuariRo.Limits;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuariRo.Dialogs.DynControlLibrary;
 using System.Collections.Generic;
-using QuariRo.Contracts.Data.SystemEnvironment;
 using QuariRo.Dataobjects;
 using QuariRo.Export;
-using Infralution.Localization.Resources;
 using QuariRo.Transfer;
 using log4net;
-using QuariRo.Datalogic.Interfaces;
-using QuariRo.Dataobjects.CompletedData;
 
 namespace QuariRo.Dialogs.DeviceForms
 {

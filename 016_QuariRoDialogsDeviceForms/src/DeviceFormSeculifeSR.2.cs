@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using QuariRo.Dataobjects;
 using QuariRo.Datalogic;
 using QuariRo.Contracts.Enums;
-using QuariRo.Dataobjects.Statics;
-using QuariRo.Transfer.Seculifehandling;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Limits;
 
@@ -195,7 +193,7 @@ namespace QuariRo.Dialogs.DeviceForms {
         /// </summary>
         public override void AnalyzeDoSomething(Boolean modus, DoSomething todo, object datas) {
 
-            if (modus && todo == DoSomething.SAVE_LIMITS && datas != null) {
+            if (modus && todo == QuariRo.Contracts.Enums.DoSomething.SAVE_LIMITS && datas != null) {
                 String datei = Application.StartupPath + RelativeDirectories.DataLimits + CultureManager.ApplicationUICulture.Name + "\\default_limits_Seculife_SR_" + CultureManager.ApplicationUICulture.Name + Extensions.Limits;
 
                 Grenzwerte grenz = (Grenzwerte)datas;
@@ -211,10 +209,10 @@ namespace QuariRo.Dialogs.DeviceForms {
                     ShowErrorMessage(Resources.DATA_COULD_NOT_BE_SUCCESSFULLY_SAVED);
                 }
             }
-            else if (modus && todo == DoSomething.SHOW_MESSWERTE) {
+            else if (modus && todo == QuariRo.Contracts.Enums.DoSomething.SHOW_MESSWERTE) {
                 ShowMesswerte(myReceiveThread.Messwert);
             }
-            else if (modus && todo == DoSomething.SHOW_DISPLAYCONTENT) {
+            else if (modus && todo == QuariRo.Contracts.Enums.DoSomething.SHOW_DISPLAYCONTENT) {
                 // Display frames arriving while the screen check box is unchecked are dropped, so
                 // the error image stays in place.
                 if (checkBox_Screen_deaktivieren.Checked) {
@@ -225,7 +223,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                     ShowNeuesBMP(mySkalierungsFaktor);
                 }
             }
-            else if (modus && todo == DoSomething.SAVE_MEASUREMENT) {
+            else if (modus && todo == QuariRo.Contracts.Enums.DoSomething.SAVE_MEASUREMENT) {
                 SaveMeasurement();
             }
         }

@@ -5,7 +5,7 @@ using QuariRo.Dataobjects;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Device;
 using QuariRo.Limits;
-using static QuariRo.Contracts.Enums;
+using QuariRo.Contracts.Enums;
 using Messwert = QuariRo.Dataobjects.Messwert;
 
 namespace QuariRo.Dialogs.DeviceForms
@@ -63,7 +63,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         // Only the first active limit applies to RPE. With no limits loaded the main value turns
         // red, never green.
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueRPE[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueRPE[1], null))
         {
           label_MW01_Value.BackColor = Color.Green;
         }
@@ -100,7 +100,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
 
         // The colour reflects resistance against the first limit only; no limits means red.
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueRINS[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueRINS[1], null))
         {
           label_MW01_Value.BackColor = Color.Green;
         }
@@ -134,7 +134,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         // The first limit is checked against the main current in field 2, not against the AC or DC
         // parts.
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIE[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIE[1], null))
         {
           label_MW01_Value.BackColor = Color.Green;
         }
@@ -187,7 +187,7 @@ namespace QuariRo.Dialogs.DeviceForms
         }
         // The colour is set after the text here, unlike the other readers, but only the main
         // current in field 2 is checked.
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIT[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIT[1], null))
         {
           label_MW01_Value.BackColor = Color.Green;
         }
@@ -226,7 +226,7 @@ namespace QuariRo.Dialogs.DeviceForms
         // Two limits apply here: the first to the AC part and the second to the DC part. The total
         // IP label keeps the background colour it had. A single loaded limit leaves the DC label
         // red.
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIP_AC[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIP_AC[1], null))
         {
           label_MW02_Value.BackColor = Color.Green;
         }
@@ -235,7 +235,7 @@ namespace QuariRo.Dialogs.DeviceForms
           label_MW02_Value.BackColor = Color.Red;
         }
 
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 1 && myAktuellerGrenzwert[1].IsValueOK(measureValueIP_DC[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 1 && myAktuellerGrenzwert[1].IsValueOK(measureValueIP_DC[1], null))
         { 
           label_MW03_Value.BackColor = Color.Green;
         }
@@ -265,7 +265,7 @@ namespace QuariRo.Dialogs.DeviceForms
         var measureValueUAP = seculifeMeasureValues[3].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         label_MW01_Value.Text = Messwert.GetMesswert(measureValueIAP[1], measureValueIAP[2]);
         label_MW02_Value.Text = Messwert.GetMesswert(measureValueUAP[1], measureValueUAP[2]);
-        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIAP[1]))
+        if (myAktuellerGrenzwert != null && myAktuellerGrenzwert.Count > 0 && myAktuellerGrenzwert[0].IsValueOK(measureValueIAP[1], null))
         {
           label_MW01_Value.BackColor = Color.Green;
         }

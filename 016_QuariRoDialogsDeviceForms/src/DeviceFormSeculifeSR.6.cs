@@ -9,6 +9,7 @@ using QuariRo.Dataobjects;
 using QuariRo.Dialogs.BaseForms;
 using QuariRo.Device;
 using QuariRo.Utilities;
+using Statics = QuariRo.Utilities.Statics;
 using QuariRo.Device.Secutest;
 using QuariRo.Datalogic;
 using QuariRo.Limits;
@@ -382,6 +383,35 @@ namespace QuariRo.Dialogs.DeviceForms
             }
 
             return messwerteList;
+        }
+
+        private List<Parameter> GetParameterList(string[] parameter)
+        {
+            List<Parameter> parameterList = new List<Parameter>();
+
+            // Fields 0 and 1 are header fields, as in the values reply. Each later field is one
+            // parameter; "symbol value unit" gives Selectionlist symbol and Value "value unit",
+            // for example "U 500 V" gives U and "500 V". Any other field is kept whole as Value.
+            for (int i = 2; i < parameter.Length; i++)
+            {
+                string[] parameterString = parameter[i].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+
+                Parameter param = new Parameter();
+
+                if (parameterString.Length == 3)
+                {
+                    param.Selectionlist = parameterString[0];
+                    param.Value = parameterString[1] + " " + parameterString[2];
+                }
+                else
+                {
+                    param.Value = parameter[i].Trim();
+                }
+
+                parameterList.Add(param);
+            }
+
+            return parameterList;
         }
 
         private void AddMeasurementToTable(Messung messung)

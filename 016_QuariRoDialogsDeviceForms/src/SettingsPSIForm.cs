@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using QuariRo.General.Datalogic_DP;
 
-using QuariRo.DeviceSettings;
 using QuariRo.Contracts.Enums;
 
 using QuariRo.Dialogs.BaseForms;

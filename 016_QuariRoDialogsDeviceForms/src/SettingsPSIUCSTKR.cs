@@ -4,13 +4,8 @@ using System.Windows.Forms;
 
 using QuariRo.Dialogs.BaseForms;
 
-using QuariRo.General;
-using QuariRo.General.Datalogic_DP;
-using QuariRo.DeviceSettings;
 
 
-using QuariRo.Device.Profitest.Dialogs;
-using QuariRo.Device.Profitest.Dialogs.Properties;
 
 namespace QuariRo.Dialogs.DeviceForms
 {
