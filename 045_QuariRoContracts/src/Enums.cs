@@ -3400,7 +3400,15 @@ namespace QuariRo.Contracts
 			Zs_Quer,
 			Zs_rad,
 			ZSP_ZK,
-			ZST
+			ZST,
+			Ri_YP_1,
+			Ri_YP_2,
+			Ri_YP_3,
+			Ri_YP_4,
+			Ri_D_YP_1,
+			Ri_D_YP_2,
+			Ri_D_YP_3,
+			Ri_D_YP_4
         };
 
 		#endregion

@@ -7,18 +7,18 @@ namespace QuariRo.Utilities
     /// <summary>
     /// The picture conversions of the instrument's display content, as DisplayInhalt does them.
     /// </summary>
-    internal static class BildOperations
+    public static class BildOperations
     {
-        internal static byte[] ConvertVerticalIntoHorizontalFormat(byte[] bytes) { return DisplayInhalt.ConvertVerticalIntoHorizontalFormat(bytes); }
+        public static byte[] ConvertVerticalIntoHorizontalFormat(byte[] bytes) { return DisplayInhalt.ConvertVerticalIntoHorizontalFormat(bytes); }
 
-        internal static Bitmap ConvertByteArrayToBMP(byte[] bildbytes, int widthPixel, int heightPixel) { return DisplayInhalt.ConvertByteArrayToBMP(bildbytes, widthPixel, heightPixel); }
+        public static Bitmap ConvertByteArrayToBMP(byte[] bildbytes, int widthPixel, int heightPixel) { return DisplayInhalt.ConvertByteArrayToBMP(bildbytes, widthPixel, heightPixel); }
 
-        internal static byte[] Skalieren(byte[] data, int widthPixel, int heightPixel, int factor) { return DisplayInhalt.Skalieren(data, widthPixel, heightPixel, factor); }
+        public static byte[] Skalieren(byte[] data, int widthPixel, int heightPixel, int factor) { return DisplayInhalt.Skalieren(data, widthPixel, heightPixel, factor); }
 
         /// <summary>
         /// Saves the picture, scaled by factor, as a bitmap file.
         /// </summary>
-        internal static void Save(string filename, byte[] data, int widthPixel, int heightPixel, int factor)
+        public static void Save(string filename, byte[] data, int widthPixel, int heightPixel, int factor)
         {
             using (Bitmap bmp = ConvertByteArrayToBMP(Skalieren(data, widthPixel, heightPixel, factor), widthPixel * factor, heightPixel * factor))
             {
