@@ -203,8 +203,8 @@ namespace QuariRo.Import
                             //Header aus der ersten Zeile einlesen
                             if (rowIndex == 0)
                             {
-                                // The first line always defines the column count. When it is not a
-                                // header, it is also stored as a data row.
+                                // The first line always defines the column count. Like every line,
+                                // it is then stored once as a data row below.
                                 InsertHeaderIntoTable(splitted, tempDT);
                                 fieldsCount = splitted.Length;
                             }
@@ -284,7 +284,6 @@ namespace QuariRo.Import
                     // and so on.
                     dt.Columns.Add(new DataColumn(index.ToString("00")));
                 }
-                InsertRowIntoTable(header, dt);
             }
         }
 

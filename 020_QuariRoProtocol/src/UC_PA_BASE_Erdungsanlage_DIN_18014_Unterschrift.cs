@@ -19,10 +19,6 @@ namespace QuariRo.Protocol
 
         #region Properties
 
-        /// <summary>
-        /// Ort and Datum are copied into the row as they are; the text box and date picker values
-        /// are not read back into them in this class.
-        /// </summary>
         public string Ort { get; set; }
 
         public DateTime Datum { get; set; }
@@ -74,7 +70,7 @@ namespace QuariRo.Protocol
                 // Clearing first keeps the table at exactly one signature row, however often this
                 // method runs.
                 dataSet_.Unterschrift.Rows.Clear();
-                dataSet_.Unterschrift.AddUnterschriftRow(Ort, Datum, byte_Unterschrift, byte_Firmenlogo);
+                dataSet_.Unterschrift.AddUnterschriftRow(this.textBox_Unterschrift_Ort.Text, this.dateTimePicker1.Value, byte_Unterschrift, byte_Firmenlogo);
                 // Accepting changes marks the new row as unchanged, so it will not show up as a
                 // pending insert.
                 dataSet_.AcceptChanges();

@@ -1,8 +1,8 @@
 // Stand-in for Microsoft.Reporting.WinForms.LocalReport (Report Viewer): a report processed on this
 // machine from a report definition file (.rdlc). Nothing is laid out or drawn: the definition is read
 // for the parameters and data sets it declares, and Render writes the report's content (the
-// parameters with their values and the rows of each data source) as plain UTF-8 text, whatever the
-// format asked for.
+// parameters with their values and the rows of each declared data set, from the first data source of
+// its name) as plain UTF-8 text, whatever the format asked for.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -89,7 +89,7 @@ namespace Microsoft.Reporting.WinForms
 
         /// <summary>
         /// The content of the report: its definition's name, its parameters and the rows of its data
-        /// sources.
+        /// sets.
         /// </summary>
         internal string RenderText()
         {
@@ -107,8 +107,15 @@ namespace Microsoft.Reporting.WinForms
                 text.AppendLine(name + ": " + string.Join(", ", parameterValues[name]));
             }
 
-            foreach (ReportDataSource dataSource in DataSources)
+            // As in processing, each data set of the definition is bound once, to the first data
+            // source of its name; a data source that no data set names is not used.
+            foreach (string dataSetName in GetDataSourceNames())
             {
+                ReportDataSource dataSource = DataSources.FirstOrDefault(d => d.Name == dataSetName);
+                if (dataSource == null)
+                {
+                    continue;
+                }
                 text.AppendLine();
                 text.AppendLine(dataSource.Name);
                 DataTable table = dataSource.Value as DataTable;

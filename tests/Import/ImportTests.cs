@@ -98,7 +98,7 @@ namespace QuariRo.Tests.Import
         }
 
         // Without a header the columns are named by position and the first line is a data row.
-        [Fact(Skip = "014 Import.cs 208/229/287: with FirstLineIsHeader false the first line is stored twice (InsertHeaderIntoTable and the loop)")]
+        [Fact]
         public void Without_a_header_the_first_line_is_one_data_row()
         {
             var import = new FileImport(WriteFile("plain.csv", "1;2", "3;4"), ImportFormat.Csv) { FirstLineIsHeader = false };

@@ -80,7 +80,7 @@ namespace QuariRo.Tests.Protocol
 
             Assert.False(engine.Error, engine.ErrorMessage);
             Assert.Equal(new[] { "Pruefprotokoll", "pruefer: Erika Muster", "bestanden: X", "mangel: ", "intern: ", "kunde: Stadtwerke Köln",
-                "", "Messwerte", "Messung | Wert", "RISO | 550 MΩ" }, Lines(pdf).Take(10));
+                "", "Messwerte", "Messung | Wert", "RISO | 550 MΩ" }, Lines(pdf));
             ProtokollTemplate saved = Load(pt.ProtokollInfo.UsedTemplate);
             Assert.Equal(pdf, saved.ProtokollInfo.LastOutput);
             Assert.Equal(ExportFormat.PDF, saved.ProtokollInfo.LastOutputFormat);
@@ -154,7 +154,7 @@ namespace QuariRo.Tests.Protocol
             string[] lines = Lines(Path.Combine(dir, "barcode.pdf"));
             Assert.Contains(MDParameter.P0014_Berichts_Überschrift + ": Barcodeliste", lines);
             Assert.Equal(new[] { "00001 V-1 Verteiler Nord", "00002 V-2 Verteiler Süd" },
-                lines.Where(l => l.StartsWith("0000")).Distinct().Select(l => l.Split('|').Select(c => c.Trim()).ToArray()).Select(c => c[0] + " " + c[2] + " " + c[4]));
+                lines.Where(l => l.StartsWith("0000")).Select(l => l.Split('|').Select(c => c.Trim()).ToArray()).Select(c => c[0] + " " + c[2] + " " + c[4]));
         }
 
         private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
@@ -195,7 +195,7 @@ namespace QuariRo.Tests.Protocol
 
         // The signature page writes its place into the report's data set, as the lightning
         // protection signature page does with its text box.
-        [Fact(Skip = "020 UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift.cs:77 FinalizeDataTable writes the properties Ort and Datum, which only ProtokollAssistent sets (from the stored data, line 2127); what the user types in textBox_Unterschrift_Ort and dateTimePicker1 is never read back, so the report shows an empty place and 01.01.0001")]
+        [Fact]
         public void The_signature_page_writes_the_typed_place()
         {
             var ds = new ErdungsanlageDIN18014();
