@@ -29,11 +29,12 @@ namespace QuariRo.Protocol
 
     /// <summary>
     /// Reads public instance properties of an object by name, for the combo box items of the
-    /// lightning protection pages, whose type is known only as object. The name is matched
+    /// lightning protection pages and the test sequence steps (059), whose type is known only as
+    /// object. The name is matched
     /// ignoring case, as the combo boxes match DisplayMember "TEXT" to the items' property "text":
     /// the pages ask for "VALUE" of items built with a property "value".
     /// </summary>
-    internal static class ObjectExtentions
+    public static class ObjectExtentions
     {
         /// <summary>
         /// True when the object's type has a public instance property of that name.

@@ -7,6 +7,7 @@ using System.Linq;
 using QuariRo.Contracts.Normen;
 using QuariRo.Contracts.TestDevice;
 using QuariRo.Contracts.TestSequences.Enums;
+using QuariRo.Protocol;
 
 namespace QuariRo.TestSequencesLib.FlowControl.Activities
 {
