@@ -19,10 +19,11 @@ namespace CYTETIA.Core.Configuration
 
         /// <summary>
         /// Returns the handler itself, so callers fetch the loaded XAML object through GetInstance.
+        /// The section element only wraps the XAML: the object is its first child element.
         /// </summary>
         public object Create(object parent, object configContext, XmlNode section)
         {
-            var reader = XmlReader.Create(new StringReader(section.OuterXml));
+            var reader = XmlReader.Create(new StringReader(section.SelectSingleNode("*").OuterXml));
 
             _instance = System.Windows.Markup.XamlReader.Load(reader);
             return this;

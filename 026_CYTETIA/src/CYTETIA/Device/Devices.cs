@@ -10,8 +10,8 @@ namespace CYTETIA.Device {
 
     public static IList<IDevice> GetFENMETRODevices() {
       // USB instances come first and port instances are appended. Only devices whose vendor id is
-      // 0x06D4 are kept, and each becomes a new Device.
-      return GetDeviceIds( GetDeviceIds( new List<int>(), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.UsbDevice ) ), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.ComPort ) ).Select( ( id ) => new{Id = id, HardwareDevice = new HardwareDevice( id )} ).Where( ( item ) => item.HardwareDevice.VendorId == 0x06D4 ).Select( item => new Device( item.Id ) ).Cast<IDevice>().ToList();
+      // 0x06D4 are kept, and each becomes a new Device with its serial link set up.
+      return GetDeviceIds( GetDeviceIds( new List<int>(), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.UsbDevice ) ), GetDeviceInstancesByDeviceInterfaceClass( DeviceInterfaceClass.ComPort ) ).Select( ( id ) => new{Id = id, HardwareDevice = new HardwareDevice( id )} ).Where( ( item ) => item.HardwareDevice.VendorId == 0x06D4 ).Select( item => new Device( item.Id ) ).Select( device => { device.Initialize(); return device; } ).Cast<IDevice>().ToList();
     }
 
     /// <summary>
