@@ -83,17 +83,17 @@ namespace QuariRo.ETC
 
             if (args.Length == 0)
             {
-                Application.Run(new ETCMainForm(false));
+                RunMainForm(false);
             }
             else if (args.Length == 1 && args[0] == "--reset")
             {
-                Application.Run(new ETCMainForm(true));
+                RunMainForm(true);
             }
             else if (args.Length == 1)
             {
                 string path = args[0];
                 ActionID action = ActionID.Open;
-                Application.Run(new ETCMainForm(path, action, true));
+                RunMainForm(false, path, action);
             }
             else if (args.Length == 2)
             {
@@ -101,7 +101,7 @@ namespace QuariRo.ETC
                 // The second argument must be a plain integer; Convert.ToInt32 throws on anything
                 // else, and this happens before any error handling.
                 ActionID action = (ActionID)Convert.ToInt32(args[1]);
-                Application.Run(new ETCMainForm(path, action, true));
+                RunMainForm(false, path, action);
             }
             else if (args.Length == 3 || args.Length == 4 || args.Length == 5)
             {
@@ -365,6 +365,17 @@ namespace QuariRo.ETC
             return 0;
         }
 
+
+        /// <summary>
+        /// Runs the main window: new ETCMainForm(reset), or new ETCMainForm(path, action, true)
+        /// for a file. It stands apart from Main so that the command-line checks in Main run also
+        /// where the main window's types cannot be loaded (the JIT compiles a method whole).
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void RunMainForm(bool reset, string path = null, ActionID action = ActionID.Open)
+        {
+            Application.Run(path == null ? new ETCMainForm(reset) : new ETCMainForm(path, action, true));
+        }
 
         /// <summary>
         /// ist das Programm von einer Shell gestartet

@@ -1,0 +1,924 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using CYTETIA.Wpf.Dialogs.ProgressDialog.ProgressDialog;
+using log4net;
+using QuariRo.Barcode;
+using QuariRo.Contracts.Enums;
+using QuariRo.Contracts.Progress;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
+using QuariRo.Device;
+using QuariRo.Dialogs;
+using QuariRo.Dialogs.BaseForms;
+using QuariRo.Dialogs.DeviceForms;
+using QuariRo.ETC.Properties;
+using QuariRo.Export;
+using QuariRo.Import;
+using QuariRo.Limits;
+using QuariRo.Utilities;
+using QuariRo.Utilities.Statics;
+
+namespace QuariRo.ETC
+{
+    /// <summary>
+    /// Main window of the ETC: the object tree of the open database (explorer), the details panel
+    /// of the selected object and one menu or toolbar entry per job, each handing the work to the
+    /// helper or form that does it.
+    /// </summary>
+    public partial class ETCMainForm : BaseForm
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(ETCMainForm));
+
+        #region member
+        public QuariRo.Datalogic.ProtLogicEngine myPLEngine;
+        public ETCSettings myETCSettings;
+        public IProgressDialogService _progressDialog;
+        public CYTETIA.LanguageManager.LanguageManager LanguageManager;
+        /// <summary>
+        /// The selection list dialog while it is open (set by ETCAuswahllistenHelper).
+        /// </summary>
+        public ETCSelectionLists awlForm;
+        /// <summary>
+        /// Set by ETCAuswahllistenHelper before an export whose file it sends itself.
+        /// </summary>
+        public bool SEND_AWL_AFTER_EXPORT;
+        /// <summary>
+        /// Set by ETCAuswahllistenHelper before a receive whose file holds selection lists.
+        /// </summary>
+        public bool IMPORT_AWL_AFTER_RECEIVE;
+
+        private DataLogicEngine myDLEngine;
+        private IDatabase myIDB;
+        private USBDevices myUSBDevices;
+        private ETCSequences myETCSequences;
+        private Profile mySelectedProfile;
+        private Objekt mySelectedObjekt;
+        private int mySelectedDatabaseID;
+        private ObjektTypes mySelectedType;
+        private TreeNode myCopyAndCutTreeNode;
+        private bool myCut;
+        private string myFileToOpen;
+        private ActionID myAction;
+        #endregion
+
+        public QuariRo.Contracts.TestDevice.IDevice IDevice { get; set; }
+
+        #region Constructor
+        /// <summary>
+        /// reset: start with default settings instead of the saved ones.
+        /// </summary>
+        public ETCMainForm(bool reset)
+        {
+            InitializeComponent();
+            Initialize(reset);
+        }
+
+        /// <summary>
+        /// Opens the given file and then runs the action on it.
+        /// </summary>
+        public ETCMainForm(string path, ActionID action, bool loadSettings)
+        {
+            InitializeComponent();
+            Initialize(!loadSettings);
+            myFileToOpen = path;
+            myAction = action;
+        }
+
+        private void Initialize(bool reset)
+        {
+            myETCSettings = reset ? new ETCSettings() : (ETCSettings)LoadSettings(new ETCSettings());
+            myETCSettings.Generell.Version = Application.ProductVersion;
+            LanguageManager = CYTETIA.LanguageManager.LanguageManager.GetInstance(new ResourceManager(typeof(Resources)));
+            _progressDialog = new ProgressDialogService(this);
+            myDLEngine = new DataLogicEngine();
+            myPLEngine = new ProtLogicEngine();
+            myUSBDevices = new USBDevices();
+            myAction = ActionID.None;
+
+            // Panel1.Controls[i] shows the objects of type (ObjektTypes)i; ETCAuswahllistenHelper
+            // reaches the panels by this index. Level and the Secutest types have WPF panels,
+            // shown in elementHost_Details at the index of Level.
+            Control[] panels = {
+                new UC_Details_Root(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Kunde(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Gebäude_NEU(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Verteiler_NEU(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_RCD(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Stromkreis(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Messung(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Betriebsmittel(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Erder(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Maschine(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Anlage(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Base(),   // Device: no panel of its own
+                new UC_Details_Liegenschaft(myDelegateSetModus, myDelegateDoSomething),
+                elementHost_Details,
+                new UC_Details_Raum(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Definierbar(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Flaeche(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Standort(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Potenzialausgleich(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Messpunkt(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_ReportDevice(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_ESD(myDelegateSetModus, myDelegateDoSomething),
+                new UC_Details_Pruefobjekt(myDelegateSetModus, myDelegateDoSomething) };
+            foreach (Control panel in panels)
+            {
+                panel.Dock = DockStyle.Fill;
+                panel.Visible = false;
+                splitContainer_Details_Eigenschaften.Panel1.Controls.Add(panel);
+            }
+        }
+        #endregion
+
+        #region Form events
+        private void ETCMainForm_Load(object sender, EventArgs e)
+        {
+            LanguageManager.Menu.BuildLanguageMenu(toolSMI_Sprache);
+            if (myETCSettings.Generell.SelectedCultureInfoName != null)
+            {
+                LanguageManager.ActiveCulture = new System.Globalization.CultureInfo(myETCSettings.Generell.SelectedCultureInfoName);
+            }
+            LanguageManager.LanguageChanged += (s, args) => myETCSettings.Generell.SelectedCulture = args.Culture;
+
+            InitializeProtokolle();
+            OpenDatabase(myFileToOpen ?? DefaultDatabaseFile(), false);
+            toolSMI_Gerät_Suchen_Click(sender, e);
+
+            if (myAction == ActionID.PrintFile)
+            {
+                toolSMI_Protokoll_Erstellen_Click(sender, e);
+            }
+            else if (myAction == ActionID.OpenAndSend || myAction == ActionID.SendFile)
+            {
+                toolSB_DatenSenden_Click(sender, e);
+            }
+            else if (myAction == ActionID.ReceiveFile)
+            {
+                toolSB_DatenEmpfangen_Click(sender, e);
+            }
+        }
+
+        private void ETCMainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (button_Details_Übernehmen.Enabled && ShowQuestionMessage(Resources.SHOULD_THE_CHANGES_BE_SAVED, Resources.SAVE, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                UpdateObjekt();
+            }
+            myIDB.CloseDatabaseConnection();
+            SaveSettings(myETCSettings);
+        }
+
+        public override void AnalyzeModus(bool modus)
+        {
+            button_Details_Übernehmen.Enabled = modus;
+        }
+
+        /// <summary>
+        /// The details panels ask for UpdateObject (Enter, apply) and ChangeSLL (edit the
+        /// selection list given in datas).
+        /// </summary>
+        public override void AnalyzeDoSomething(bool modus, QuariRo.Contracts.Enums.DoSomething todo, object datas)
+        {
+            if (todo == QuariRo.Contracts.Enums.DoSomething.UpdateObject)
+            {
+                UpdateObjekt();
+            }
+            else if (todo == QuariRo.Contracts.Enums.DoSomething.ChangeSLL)
+            {
+                AuswahllistenHelper.AuswahllistenBearbeiten(true, datas);
+            }
+            else
+            {
+                base.AnalyzeDoSomething(modus, todo, datas);
+            }
+        }
+        #endregion
+
+        #region Database and explorer
+        private static string DefaultDatabaseFile()
+        {
+            string culture = Infralution.Localization.CultureManager.ApplicationUICulture.Name;
+            return Application.StartupPath + RelativeDirectories.DataDatabase + culture + "\\DB_Default_" + culture + Extensions.XML;
+        }
+
+        /// <summary>
+        /// Connects a DBXML database to the file (a missing file gives an empty database that is
+        /// written there on save) and shows its tree.
+        /// </summary>
+        private void OpenDatabase(string file, bool neu)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+            IDatabase db = new DBXML();
+            db.ConnectToDatabase(file);
+            if (neu)
+            {
+                db.GenerateDatabase(string.Empty);
+            }
+            myDLEngine.SetDatabase(db);
+            myPLEngine.SetDatabase(db);
+            myIDB = db;
+            myCopyAndCutTreeNode = null;
+            myETCSettings.Directory.DatabaseFile = file;
+            ShowFilenameOnTopOfForm(Resources.ETC_ELECTRIC_TESTING_CENTER, file);
+
+            myDLEngine.ETCObjVisible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().Distinct().ToDictionary(t => t, t => true);
+            foreach (UC_Details_Base panel in splitContainer_Details_Eigenschaften.Panel1.Controls.OfType<UC_Details_Base>())
+            {
+                panel.InitializeUserControl(myDLEngine);
+            }
+            SetOptimizedAktionsbereich();
+            InitializeExplorer();
+        }
+
+        private void InitializeExplorer()
+        {
+            mySelectedProfile = myDLEngine.GetProfileData(myETCSettings.Generell.SoftwareID);
+            TreeNode root = myDLEngine.GetTreeViewStruktur(null);
+            root.Text = Path.GetFileName(myETCSettings.Directory.DatabaseFile);
+            root.ImageIndex = root.SelectedImageIndex = (int)ObjektTypes.Root;
+            treeView_Explorer.Nodes.Clear();
+            treeView_Explorer.Nodes.Add(root);
+            root.Expand();
+            treeView_Explorer.SelectedNode = root;
+        }
+
+        private void treeView_Explorer_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ETCExplorerSelectionChanged();
+        }
+
+        /// <summary>
+        /// Shows the selected object in its details panel and sets the edit entries for it.
+        /// </summary>
+        public void ETCExplorerSelectionChanged()
+        {
+            TreeNode node = treeView_Explorer.SelectedNode;
+            if (node == null)
+            {
+                return;
+            }
+            mySelectedDatabaseID = (int)node.Tag;
+            mySelectedType = (ObjektTypes)node.ImageIndex;
+            Objekt objekt = mySelectedObjekt = myDLEngine.GetObject(mySelectedDatabaseID, mySelectedType) ?? new Objekt(node.Text, node.Text, mySelectedType);
+
+            foreach (Control panel in splitContainer_Details_Eigenschaften.Panel1.Controls)
+            {
+                panel.Visible = false;
+            }
+            if ((int)mySelectedType < splitContainer_Details_Eigenschaften.Panel1.Controls.Count && mySelectedType != ObjektTypes.Ebene)
+            {
+                UC_Details_Base panel = (UC_Details_Base)splitContainer_Details_Eigenschaften.Panel1.Controls[(int)mySelectedType];
+                panel.ShowData(objekt);
+                panel.Visible = true;
+            }
+            else
+            {
+                elementHost_Details.Child = GetWPFDetails(ref objekt);
+                elementHost_Details.Visible = elementHost_Details.Child != null;
+            }
+            button_Details_Übernehmen.Enabled = false;
+
+            CopyPasteCutDuplicateGUIResult result = new ETCCopyPasteCutDuplicateGUIHelper().UpdateValues(mySelectedType, mySelectedProfile, myCopyAndCutTreeNode, myETCSettings.Generell.CopyMesswerte, myETCSettings.Generell.CopyDeviceReport);
+            toolSMI_Kopieren.Enabled = result.Copy;
+            toolSMI_Ausschneiden.Enabled = result.Cut;
+            toolSMI_Einfügen.Enabled = result.Paste;
+            toolSMI_Duplizieren.Enabled = result.Duplicate;
+
+            // The types the profile allows under the selected one (those with a details panel).
+            toolSMI_Objekt_Einfügen.DropDownItems.Clear();
+            if (mySelectedType <= ObjektTypes.Pruefobjekt)
+            {
+                foreach (ObjektTypes type in Enumerable.Range((int)ObjektTypes.Customer, (int)ObjektTypes.Pruefobjekt).Cast<ObjektTypes>().Where(t => mySelectedProfile.GetLogic(mySelectedType, t)))
+                {
+                    toolSMI_Objekt_Einfügen.DropDownItems.Add(type.ToString(), null, toolSMI_Objekt_Einfügen_Click).Tag = type;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The WPF details panel for the object's type, or null where there is none.
+        /// </summary>
+        private System.Windows.UIElement GetWPFDetails(ref Objekt objekt)
+        {
+            if (objekt is Ebene) { UC_Details_Ebene uc = new UC_Details_Ebene(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is Gruppe) { UC_Details_Group uc = new UC_Details_Group(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is Classification) { UC_Details_Classification uc = new UC_Details_Classification(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is Limit) { UC_Details_Limit uc = new UC_Details_Limit(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is MValue) { UC_Details_MValue uc = new UC_Details_MValue(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is MeasurementStep) { UC_Details_MeasurementStep uc = new UC_Details_MeasurementStep(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is SecutestS5Measurement) { UC_Details_SecutestS5Measurement uc = new UC_Details_SecutestS5Measurement(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is SecutestS5Param) { UC_Details_SecutestS5Param uc = new UC_Details_SecutestS5Param(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is SeqVar) { UC_Details_SeqVar uc = new UC_Details_SeqVar(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            if (objekt is SeqVarMess) { UC_Details_SeqVarMess uc = new UC_Details_SeqVarMess(myDelegateSetModus, myDelegateDoSomething); uc.ShowData(ref objekt); return uc; }
+            return null;
+        }
+
+        /// <summary>
+        /// Writes the shown object, as its details panel has changed it, to the database. RCDs are
+        /// written here, as DataLogicEngine.Modify leaves them to the main form.
+        /// </summary>
+        public void UpdateObjekt()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(UpdateObjekt));
+                return;
+            }
+            UC_Details_Base details = splitContainer_Details_Eigenschaften.Panel1.Controls.Cast<Control>().FirstOrDefault(c => c.Visible) as UC_Details_Base;
+            if (details != null && !details.UpdateObject())
+            {
+                return;
+            }
+            Objekt objekt = mySelectedObjekt;
+
+            bool ok;
+            if (objekt is RCD rcd)
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add(MDColumn.T007_RCD_C001_IdentNummer, rcd.Identnummer);
+                ht.Add(MDColumn.T007_RCD_C002_Text, rcd.Text);
+                ht.Add(MDColumn.T007_RCD_C003_IN, rcd.IN);
+                ht.Add(MDColumn.T007_RCD_C004_IDN, rcd.IDN);
+                ht.Add(MDColumn.T007_RCD_C005_Typ, rcd.RCDTyp);
+                ht.Add(MDColumn.T007_RCD_C006_Charakter, rcd.Charakteristik);
+                ht.Add(MDColumn.T007_RCD_C007_Bemerkung, rcd.Bemerkung);
+                ok = myDLEngine.UpdateObjekt(mySelectedDatabaseID, ht, mySelectedType);
+            }
+            else
+            {
+                ok = myDLEngine.Modify(objekt, mySelectedDatabaseID, mySelectedType);
+            }
+
+            if (ok)
+            {
+                button_Details_Übernehmen.Enabled = false;
+                treeView_Explorer.SelectedNode.Text = objekt.Text;
+            }
+            else
+            {
+                ShowErrorMessage(Resources.OBJECT_COULD_NOT_BE_CHANGED);
+            }
+        }
+
+        private void button_Details_Übernehmen_Click(object sender, EventArgs e)
+        {
+            UpdateObjekt();
+        }
+        #endregion
+
+        #region Datei
+        private void toolSMI_Datei_Neu_Click(object sender, EventArgs e)
+        {
+            VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc();
+            if (dialog.SaveFileDialog())
+            {
+                OpenDatabase(dialog.Filename, true);
+            }
+        }
+
+        private void toolSMI_Datei_Öffnen_Click(object sender, EventArgs e)
+        {
+            VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc();
+            if (dialog.OpenFileDialog())
+            {
+                OpenDatabase(dialog.Filename, false);
+            }
+        }
+
+        private void toolSMI_Datei_Speichern_Click(object sender, EventArgs e)
+        {
+            if (!myIDB.CloseDatabaseConnection())
+            {
+                ShowErrorMessage(Resources.DATA_COULD_NOT_BE_SUCCESSFULLY_SAVED);
+            }
+        }
+
+        private void toolSMI_Datei_Beenden_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+
+        #region Bearbeiten
+        /// <summary>
+        /// Inserts an object of the type in the item's Tag under the selected one; the input is
+        /// "identnumber text".
+        /// </summary>
+        private void toolSMI_Objekt_Einfügen_Click(object sender, EventArgs e)
+        {
+            InputDialogText dialog = new InputDialogText(Resources.INSERT_OBJECT, Resources.PLEASE_ENTER_A_TEXT, string.Empty, Resources.OK, Resources.CANCEL);
+            dialog.ShowDialog();
+            if (!dialog.ButtonOKClicked)
+            {
+                return;
+            }
+            string input = dialog.TextBoxText.Trim();
+            if (!input.Contains(" "))
+            {
+                ShowErrorMessage(Resources.THE_INPUT_MUST_CONTAIN_AT_LEAST_ONE_SPACE_CHARACTER_TO_SEPARATE_IDENTNUMBER_FROM_DESCRIPTION);
+                return;
+            }
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            myDLEngine.InsertNewObjekt(input.Substring(0, input.IndexOf(' ')), input.Substring(input.IndexOf(' ') + 1), (ObjektTypes)((ToolStripItem)sender).Tag, mySelectedObjekt, myETCSettings.Generell.OptimizedForDevice, ref values);
+            ShowResultAndRefresh(myDLEngine.Error, Resources.OBJECT_COULD_NOT_BE_CREATED);
+        }
+
+        private void toolSMI_Objekt_Löschen_Click(object sender, EventArgs e)
+        {
+            if (ShowQuestionMessage(Resources.SHOULD_THE_SELECTED_OBJECT_BE_DELETED, Resources.DELETE, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                ShowResultAndRefresh(!myDLEngine.DeleteStruktur(mySelectedDatabaseID, mySelectedType, null), Resources.OBJECT_COULD_NOT_BE_DELETED);
+            }
+        }
+
+        private void toolSMI_Kopieren_Click(object sender, EventArgs e)
+        {
+            myCopyAndCutTreeNode = treeView_Explorer.SelectedNode;
+            myCut = false;
+            ETCExplorerSelectionChanged();
+        }
+
+        private void toolSMI_Ausschneiden_Click(object sender, EventArgs e)
+        {
+            myCopyAndCutTreeNode = treeView_Explorer.SelectedNode;
+            myCut = true;
+            ETCExplorerSelectionChanged();
+        }
+
+        /// <summary>
+        /// Pastes the copied or cut object under the selected one.
+        /// </summary>
+        private void toolSMI_Einfügen_Click(object sender, EventArgs e)
+        {
+            int id = (int)myCopyAndCutTreeNode.Tag;
+            ObjektTypes type = (ObjektTypes)myCopyAndCutTreeNode.ImageIndex;
+            if (myCut)
+            {
+                myCopyAndCutTreeNode = null;
+                ShowResultAndRefresh(!myDLEngine.MoveObjekt(id, type, mySelectedDatabaseID, mySelectedType), Resources.MOVING_UNSUCCESSFUL);
+            }
+            else
+            {
+                ShowResultAndRefresh(!myDLEngine.CopyObjekt(id, type, mySelectedDatabaseID, mySelectedType, myETCSettings.Generell.CopyMesswerte, myETCSettings.Generell.CopyDeviceReport, myETCSettings.Generell.OptimizedForDevice), Resources.COPY_UNSUCCESSFUL);
+            }
+        }
+
+        /// <summary>
+        /// Copies the selected object under its own parent.
+        /// </summary>
+        private void toolSMI_Duplizieren_Click(object sender, EventArgs e)
+        {
+            TreeNode parent = treeView_Explorer.SelectedNode.Parent;
+            ShowResultAndRefresh(parent == null || !myDLEngine.CopyObjekt(mySelectedDatabaseID, mySelectedType, (int)parent.Tag, (ObjektTypes)parent.ImageIndex, myETCSettings.Generell.CopyMesswerte, myETCSettings.Generell.CopyDeviceReport, myETCSettings.Generell.OptimizedForDevice), Resources.COPY_UNSUCCESSFUL);
+        }
+
+        private void toolSMI_Tabelle_Bearbeiten_Click(object sender, EventArgs e)
+        {
+            new ETCTableEditForm(myDLEngine) { Tablename = DataLogicEngine.GetTableNameFromType(mySelectedType) }.ShowDialog();
+        }
+
+        private void ShowResultAndRefresh(bool error, string message)
+        {
+            if (error)
+            {
+                ShowErrorMessage(message);
+            }
+            InitializeExplorer();
+        }
+        #endregion
+
+        #region Gerät
+        /// <summary>
+        /// Searches the instruments on the USB ports; ETCUpdateConnectedDeviceHelper makes the one
+        /// connected the IDevice.
+        /// </summary>
+        private void toolSMI_Gerät_Suchen_Click(object sender, EventArgs e)
+        {
+            myUSBDevices.GetUSBDevicesFromXML();
+            myUSBDevices.SearchUSBDevices();
+            new ETCUpdateConnectedDeviceHelper(myUSBDevices, myETCSettings, this, myETCSequences, awlForm, myDelegateThreadFinished).UpdateConnectedDevices();
+        }
+
+        /// <summary>
+        /// Enables the device entries as the Controls* class of the connected instrument says.
+        /// </summary>
+        public void SetControlsForDevice(IProgress<IProgressInfo> progress)
+        {
+            IControlsDevice cd = IDevice != null ? ETCControlsDeviceHelper.GetControlsDevice(IDevice) : null;
+            toolSB_DatenEmpfangen.Enabled = cd != null && cd.ToolSBDatenEmpfangenEnabled;
+            toolSB_DatenSenden.Enabled = cd != null && cd.ToolSBDatenSendenEnabled;
+            toolSMI_Gerät_Auswahllisten_Senden.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenSendenVisible;
+            toolSMI_Gerät_Auswahllisten_Empfangen.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenEmpfangenVisible;
+            toolSMI_Hilfe_Geräteinfo.Enabled = cd != null && cd.ToolSMIHilfeGeraeteInfoEnabled;
+            if (cd != null)
+            {
+                toolSB_DatenSenden.Image = cd.ButtonStrukturSendenImage;
+                toolSMI_Import_Stromkreis.Visible = cd.ToolSMIExtrasImportAusDateiStromkreisVisible;
+                toolSMI_Import_Betriebsmittel.Visible = cd.ToolSMIExtrasImportAusDateiBMVisible;
+                toolSMI_Import_Maschinen.Visible = cd.ToolSMIExtrasImportAusDateiMaschinenVisible;
+                toolSMI_Import_ESD.Visible = cd.ToolSMIExtrasImportAusDateiESDVisible;
+                toolSMI_Import_Geräte.Visible = cd.ToolSMIExtrasImportAusDateiGeraeteVisible;
+                toolSMI_Import_Prüfobjekte.Visible = cd.ToolSMIExtrasImportAusDateiPruefobjekteVisible;
+                toolSMI_Protokoll_Erstellen.Enabled = cd.CanGenerateReports;
+                toolSMI_Gerät_Prüfsequenzen.Visible = cd.ToolSMIExtrasPruefsequenzenVisible;
+            }
+        }
+
+        /// <summary>
+        /// Points the engines and the details panels at the device the software is optimized for.
+        /// </summary>
+        public void SetOptimizedAktionsbereich()
+        {
+            DeviceID device = myETCSettings.Generell.OptimizedForDevice;
+            myDLEngine.MyDevice = myPLEngine.MyDevice = myDLEngine.XMLDeviceID = device;
+            if (myIDB != null)
+            {
+                AuswahllistenHelper.AuswahllistenAktualisieren();
+            }
+        }
+
+        /// <summary>
+        /// Offers to optimize the software for a newly connected instrument (without asking when
+        /// the settings say so); suppress leaves the setting as it is.
+        /// </summary>
+        public void ChangeOptimizedForNewDeviceConnected(DeviceID id, bool suppress)
+        {
+            if (suppress || id == myETCSettings.Generell.OptimizedForDevice)
+            {
+                return;
+            }
+            if (myETCSettings.Generell.ChangeOptimizedDeviceAuto || ShowQuestionMessage(Resources.DO_YOU_WANT_TO_OPTIMIZE_THE_SOFTWARE_FOR_THE_SELECTED_DEVICE, Resources.QUESTION, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                myETCSettings.Generell.OptimizedForDevice = id;
+            }
+        }
+
+        private bool DeviceConnected()
+        {
+            if (IDevice == null)
+            {
+                ShowErrorMessage(Resources.NO_TEST_INSTRUMENT_CONNECTED);
+            }
+            return IDevice != null;
+        }
+
+        /// <summary>
+        /// Reads the identity of the connected instrument; false (after the error is shown) when
+        /// the instrument did not answer.
+        /// </summary>
+        public bool IdentVomTesterAbrufen(IProgress<IProgressInfo> progress)
+        {
+            IDevice.GetDeviceIdentData(progress);
+            if (IDevice.Error)
+            {
+                Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
+            }
+            return !IDevice.Error;
+        }
+
+        /// <summary>
+        /// Transfer\&lt;device&gt;\&lt;relDir&gt;\&lt;prefix&gt;_&lt;order no&gt;_&lt;serial no&gt;_&lt;firmware&gt;_&lt;time&gt;&lt;ext&gt;,
+        /// without the identity parts when ohneIdent is set; the directory is created.
+        /// </summary>
+        public string GetFullFileNameForReceiveData(string prefix, string ext, string relDir, bool ohneIdent)
+        {
+            string pfad = Application.StartupPath + RelativeDirectories.Transfer + IDevice.DeviceID.ToString() + relDir;
+            Directory.CreateDirectory(pfad);
+            string ident = ohneIdent ? string.Empty : "_" + FileOperations.ReplaceSpecialCharForFileName(IDevice.Ident.OrderNummer, "_")
+                + "_" + FileOperations.ReplaceSpecialCharForFileName(IDevice.Ident.Seriennummer, "_")
+                + "_" + FileOperations.ReplaceSpecialCharForFileName(IDevice.Ident.Firmware, "_");
+            return pfad + prefix + ident + "_" + FileOperations.GetTimeString() + ext;
+        }
+
+        /// <summary>
+        /// Receives the data of the connected instrument: through its 016 dialog where it has one,
+        /// else as the instrument's XML file.
+        /// </summary>
+        private void toolSB_DatenEmpfangen_Click(object sender, EventArgs e)
+        {
+            if (!DeviceConnected())
+            {
+                return;
+            }
+            DeviceID device = myETCSettings.Generell.OptimizedForDevice;
+            IDeviceForm deviceForm = IDevice.DeviceID == DeviceID.SECULIFE_SR ? new DeviceFormSeculifeSR(IDevice)
+                : IDevice.DeviceID == DeviceID.MiniTestPro ? new DeviceFormMinitest(IDevice)
+                : IDevice.DeviceID == DeviceID.MINITEST_Master_MHD || IDevice.DeviceID == DeviceID.MINITEST_Master_Slave ? (IDeviceForm)new DeviceFormMinitestMaster(IDevice)
+                : null;
+            if (deviceForm != null)
+            {
+                deviceForm.SelectedObjekt = mySelectedObjekt;
+                deviceForm.InitializeControl(myDLEngine);
+                deviceForm.ShowDialog();
+                if (deviceForm.Speichern)
+                {
+                    foreach (Objekt messung in deviceForm.MessungenAL)
+                    {
+                        myDLEngine.InsertObjekt(messung, deviceForm.SelectedObjekt, device);
+                    }
+                    ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage);
+                }
+            }
+            else if (device == DeviceID.SecutestPSI || device == DeviceID.ProfitestPSI)
+            {
+                DeviceFormPSI psi = new DeviceFormPSI(device) { IDevice = IDevice, DLEngine = myDLEngine, SelectedObjekt = mySelectedObjekt };
+                psi.ShowDialog();
+                if (psi.Speichern)
+                {
+                    psi.DatenSecutestPSI?.ForEach(d => myDLEngine.ImportSecutest(d.Kunde, d.Gerät, d.Messungen, d.ReportDevices, psi.DatenÜberschreiben, device));
+                    psi.DatenProfitestPSI?.ForEach(d => myDLEngine.ImportProfitestPSI(d.Kunde, d.Gebäude, d.Verteiler, d.RCD, d.Stromkreis, d.Messungen, d.ReportDevices, psi.DatenÜberschreiben, device));
+                    ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage);
+                }
+            }
+            else
+            {
+                _progressDialog.Execute((progress) =>
+                {
+                    if (IdentVomTesterAbrufen(progress))
+                    {
+                        string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterReceiveDB, false);
+                        myETCSettings.Directory.LetzteReceiveDBDatei = path;
+                        IDevice.XMLFile = path;
+                        IDevice.ReceiveFileFromDevice(MDCommandProfitest.XML_GET_ALL, path, progress);
+                        ThreadFinishedDatenEmpfangeXMLDatei(progress);
+                    }
+                }, new ProgressDialogOptions { Label = Resources.RECEIVE_DATA, WindowTitle = Resources.DATATRANSFER });
+            }
+        }
+
+        /// <summary>
+        /// Imports the file just received: the selection lists when IMPORT_AWL_AFTER_RECEIVE is
+        /// set, else the whole file.
+        /// </summary>
+        public void ThreadFinishedDatenEmpfangeXMLDatei(IProgress<IProgressInfo> progress)
+        {
+            bool auswahllisten = IMPORT_AWL_AFTER_RECEIVE;
+            IMPORT_AWL_AFTER_RECEIVE = false;
+            if (IDevice.Error)
+            {
+                Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
+            }
+            else if (auswahllisten)
+            {
+                Invoke(new MethodInvoker(() =>
+                {
+                    if (AuswahllistenHelper.LoadAuswahllisten(myETCSettings.Directory.LetzteReceiveAWLDatei, true, true))
+                    {
+                        AuswahllistenHelper.AuswahllistenAktualisieren();
+                    }
+                }));
+            }
+            else
+            {
+                myDLEngine.ImportDataFromFile(myETCSettings.Directory.LetzteReceiveDBDatei, progress);
+                Invoke(new MethodInvoker(() => ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage)));
+            }
+        }
+
+        /// <summary>
+        /// Sends the database, or the selected object with all below it, to the connected
+        /// instrument as its XML file.
+        /// </summary>
+        private void toolSB_DatenSenden_Click(object sender, EventArgs e)
+        {
+            if (!DeviceConnected())
+            {
+                return;
+            }
+            Objekt start = mySelectedType == ObjektTypes.Root ? new Objekt() : mySelectedObjekt;
+            _progressDialog.Execute((progress) =>
+            {
+                if (IdentVomTesterAbrufen(progress))
+                {
+                    string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
+                    myETCSettings.Directory.LetzteSendDBDatei = path;
+                    InitializeExportToFileThread(true, true, false, start, XMLFileID.Std, path, progress);
+                    if (!myDLEngine.Error)
+                    {
+                        IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_DATABASE, path, progress);
+                    }
+                }
+            }, new ProgressDialogOptions { Label = Resources.SENDING_DATABASE, WindowTitle = Resources.DATATRANSFER });
+        }
+
+        /// <summary>
+        /// Writes the objects from start on (all when start is empty) to the instrument's XML file,
+        /// with measurements and device reports as asked.
+        /// </summary>
+        public void InitializeExportToFileThread(bool sendeMessungen, bool sendeReports, bool onlySaveFile, Objekt start, XMLFileID xmlFileID, string file, IProgress<IProgressInfo> progress)
+        {
+            Messung.SendeMessungen = sendeMessungen;
+            ReportDevice.SendeReports = sendeReports;
+            myDLEngine.ExportStartObjekt = start;
+            myDLEngine.XMLHeader = new Header { Date = DateTime.Now.ToString(), ETCVersion = myETCSettings.Generell.Version, Language = Infralution.Localization.CultureManager.ApplicationUICulture.EnglishName, Version = string.Empty };
+            myDLEngine.ExportDataToFile(file, xmlFileID, myETCSettings.Generell.OptimizedForDevice, IDevice != null ? IDevice.Ident : null, onlySaveFile, progress);
+            // An export for ETCAuswahllistenHelper is sent by the helper itself.
+            SEND_AWL_AFTER_EXPORT = false;
+            if (myDLEngine.Error)
+            {
+                Invoke(new MethodInvoker(() => ShowErrorMessage(myDLEngine.ErrorMessage)));
+            }
+        }
+
+        private void toolSMI_Gerät_Auswahllisten_Senden_Click(object sender, EventArgs e)
+        {
+            AuswahllistenHelper.AuswahllistenÜbertragen(IDevice.DeviceID);
+        }
+
+        private void toolSMI_Gerät_Auswahllisten_Empfangen_Click(object sender, EventArgs e)
+        {
+            AuswahllistenHelper.AuswahllistenEmpfangen(IDevice.DeviceID);
+        }
+
+        private void toolSMI_Gerät_Prüfsequenzen_Click(object sender, EventArgs e)
+        {
+            myETCSequences = new ETCSequences(IDevice, myDLEngine)
+            {
+                Prüfsequenzen = myDLEngine.ExportPrüfsequenzen(),
+                Auswahllisten = myDLEngine.ExportAuswahllisten(myETCSettings.Generell.OptimizedForDevice),
+                ETCSettings = myETCSettings
+            };
+            myETCSequences.ShowDialog();
+            myETCSequences = null;
+        }
+        #endregion
+
+        #region Extras
+        private ETCAuswahllistenHelper AuswahllistenHelper
+        {
+            get { return new ETCAuswahllistenHelper(this, splitContainer_Details_Eigenschaften, null, myDLEngine, myIDB, IDevice, myETCSettings); }
+        }
+
+        private ETCImportDateiHelper ImportDateiHelper
+        {
+            get { return new ETCImportDateiHelper(myDLEngine, myPLEngine, this, myETCSettings); }
+        }
+
+        private void toolSMI_Import_Stromkreis_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiStromkreis(); }
+
+        private void toolSMI_Import_Betriebsmittel_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiBetriebsmittel(); }
+
+        private void toolSMI_Import_Maschinen_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiMaschinen(); }
+
+        private void toolSMI_Import_ESD_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiESD(); }
+
+        private void toolSMI_Import_Geräte_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiGeräte(); }
+
+        private void toolSMI_Import_Prüfobjekte_Click(object sender, EventArgs e) { ImportDateiHelper.ImportDateiPruefobjekte(); }
+
+        private void toolSMI_Import_Datenbank_Click(object sender, EventArgs e)
+        {
+            new ImportDatabase(ImportSoftwareID.Default).ShowDialog();
+        }
+
+        /// <summary>
+        /// Runs after DataLogicEngine.ImportDataSet on the progress dialog's thread.
+        /// </summary>
+        public void ThreadFinishedImportDataSet(IProgress<IProgressInfo> progress)
+        {
+            Invoke(new MethodInvoker(() => ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage)));
+        }
+
+        /// <summary>
+        /// Shows the measured values of the selected object with all below it in the export form.
+        /// </summary>
+        private void toolSMI_Export_Click(object sender, EventArgs e)
+        {
+            myPLEngine.ExportType = ExportType.MesswerteDaten;
+            myPLEngine.DatabaseID = mySelectedDatabaseID;
+            myPLEngine.ObjektType = mySelectedType;
+            _progressDialog.Execute((progress) => myPLEngine.GenerateExport(progress), new ProgressDialogOptions { Label = Resources.EXPORT_DATA, WindowTitle = Resources.EXPORT });
+            if (myPLEngine.Error)
+            {
+                ShowErrorMessage(myPLEngine.ErrorMessage);
+                return;
+            }
+            new ExportForm(myPLEngine.ExportDataSet).ShowDialog();
+        }
+
+        /// <summary>
+        /// Lists the protocol templates under Protokoll\Vorlage and checks the one in the settings.
+        /// </summary>
+        public void InitializeProtokolle()
+        {
+            string directory = Application.StartupPath + RelativeDirectories.ProtocolTemplates;
+            ETCProtocolAssistentHelper helper = ProtocolAssistentHelper;
+            toolSMI_Protokoll_Vorlage.DropDownItems.Clear();
+            foreach (string file in Directory.Exists(directory) ? Directory.GetFiles(directory, "*" + Extensions.ProtocolTemplate) : new string[0])
+            {
+                toolSMI_Protokoll_Vorlage.DropDownItems.Add(Path.GetFileNameWithoutExtension(file), null, (s, e) => helper.SetProtokollvorlageChecked(s)).Tag = file;
+            }
+            helper.SetProtokollvorlageChecked(myETCSettings.Protokoll.ProtokollVorlage);
+        }
+
+        private ETCProtocolAssistentHelper ProtocolAssistentHelper
+        {
+            get { return new ETCProtocolAssistentHelper(mySelectedDatabaseID, mySelectedType, this, myPLEngine, myDLEngine, myETCSettings, toolSMI_Protokoll_Vorlage, button_Details_Übernehmen, new BaseWPFHostingForm()); }
+        }
+
+        /// <summary>
+        /// Sets what ProtLogicEngine.GenerateProtokoll reads.
+        /// </summary>
+        public void InitializeGenerateProtocol(int databaseID, ObjektTypes type, DeviceID device, ProtokollTyp protokollTyp, DataTable vorauswahl)
+        {
+            myPLEngine.DatabaseID = databaseID;
+            myPLEngine.ObjektType = type;
+            myPLEngine.MyDevice = device;
+            myPLEngine.ProtokollType = protokollTyp;
+            myPLEngine.Vorauswahl = vorauswahl;
+        }
+
+        /// <summary>
+        /// Creates the protocol of the selected object with the checked template and shows it in
+        /// the protocol assistant (print and preview).
+        /// </summary>
+        private void toolSMI_Protokoll_Erstellen_Click(object sender, EventArgs e)
+        {
+            ETCProtocolAssistentHelper helper = ProtocolAssistentHelper;
+            _progressDialog.Execute((progress) =>
+            {
+                try
+                {
+                    helper.InitializeProtocol(progress);
+                }
+                catch (Exception ex)
+                {
+                    log.Error(ex);
+                    Invoke(new MethodInvoker(() => ShowErrorMessage(ex.Message)));
+                }
+            }, new ProgressDialogOptions { Label = Resources.GENERATING_PROTOCOL, WindowTitle = Resources.PROTOCOL });
+            helper.Show();
+        }
+
+        private void toolSMI_Grenzwerte_Click(object sender, EventArgs e)
+        {
+            new GrenzwertAssistent(myETCSettings.Generell.OptimizedForDevice).ShowDialog();
+        }
+
+        private void toolSMI_Auswahllisten_Bearbeiten_Click(object sender, EventArgs e)
+        {
+            AuswahllistenHelper.AuswahllistenBearbeiten(false, null);
+        }
+
+        private void toolSMI_Auswahllisten_Laden_Click(object sender, EventArgs e)
+        {
+            VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog_AWL dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog_AWL();
+            if (dialog.OpenFileDialog() && AuswahllistenHelper.LoadAuswahllisten(dialog.Filename, true, true))
+            {
+                AuswahllistenHelper.AuswahllistenAktualisieren();
+            }
+        }
+
+        private void toolSMI_Auswahllisten_Speichern_Click(object sender, EventArgs e)
+        {
+            AuswahllistenHelper.SaveAuswahllisten();
+        }
+
+        private void toolSMI_Barcode_Click(object sender, EventArgs e)
+        {
+            new BarcodeAssistent(mySelectedDatabaseID, mySelectedType, null, myPLEngine).ShowDialog();
+        }
+
+        private void toolSMI_Prüforganisation_Click(object sender, EventArgs e)
+        {
+            new ProtokollTestingOrganisation(myDelegateDoSomething, myPLEngine).ShowDialog();
+        }
+
+        private void toolSMI_Einstellungen_Click(object sender, EventArgs e)
+        {
+            new ETCSettingsForm(myETCSettings).ShowDialog();
+            SetOptimizedAktionsbereich();
+        }
+        #endregion
+
+        #region Hilfe
+        private void toolSMI_Hilfe_Geräteinfo_Click(object sender, EventArgs e)
+        {
+            bool ident = false;
+            _progressDialog.Execute((progress) => ident = IdentVomTesterAbrufen(progress), new ProgressDialogOptions { Label = Resources.DEVICE_IDENTITY_IS_BEING_REQUESTED, WindowTitle = Resources.INFORMATION });
+            if (ident)
+            {
+                new DeviceInfoForm((Ident)IDevice.Ident).ShowDialog();
+            }
+        }
+
+        private void toolSMI_Hilfe_Info_Click(object sender, EventArgs e)
+        {
+            new SoftwareInfo(Application.ProductVersion).ShowDialog();
+        }
+
+        private void toolSMI_Aktivierung_Click(object sender, EventArgs e)
+        {
+            new ETCActivate(Application.ProductVersion).ShowDialog();
+        }
+        #endregion
+    }
+}
