@@ -513,7 +513,7 @@ namespace QuariRo.ETC
         public void SetControlsForDevice(IProgress<IProgressInfo> progress)
         {
             IControlsDevice cd = IDevice != null ? ETCControlsDeviceHelper.GetControlsDevice(IDevice) : null;
-            toolSB_DatenEmpfangen.Enabled = cd != null && cd.ToolSBDatenEmpfangenEnabled;
+            toolSB_DatenEmpfangen.Enabled = cd != null && (cd.ToolSBDatenEmpfangenEnabled || cd.ToolSMIGeraetDatenAuslesenEnabled);
             toolSB_DatenSenden.Enabled = cd != null && cd.ToolSBDatenSendenEnabled;
             toolSMI_Gerät_Auswahllisten_Senden.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenSendenVisible;
             toolSMI_Gerät_Auswahllisten_Empfangen.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenEmpfangenVisible;
