@@ -210,17 +210,18 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Connects a DBXML database to the file (a missing file gives an empty database that is
-        /// written there on save) and shows its tree.
+        /// Connects a DBXML database to the file (a new or missing file gives an empty database with
+        /// the ETC profile, written there on save) and shows its tree.
         /// </summary>
         private void OpenDatabase(string file, bool neu)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+            neu = neu || !File.Exists(file);
             IDatabase db = new DBXML();
             db.ConnectToDatabase(file);
             if (neu)
             {
-                db.GenerateDatabase(string.Empty);
+                SendeEmpfang.InsertETCProfile(db);
             }
             myDLEngine.SetDatabase(db);
             myPLEngine.SetDatabase(db);

@@ -981,49 +981,11 @@ namespace QuariRo.ETC
 
         #region RecieveDataFromSecutest
         /// <summary>
-        /// Parses the received data and converts the measured values. It then imports them into a
-        /// newly generated database and exports that as XML next to the device's XMLFile. The id
-        /// counter is loaded first and saved last, so object ids continue across runs.
+        /// Generates the tables of a new database and enters the profile "ETC", whose setting
+        /// strings give the object types the tree offers at each level.
         /// </summary>
-        private void RecieveDataFromSecutest()
+        public static void InsertETCProfile(QuariRo.Database.IDatabase databaseE)
         {
-            log.Debug("RecieveDataFromSecutest wird gestartet");
-
-            LoadIdentnummernCounter();
-
-            QuariRo.Device.Secutest.SecutestPSI secutest = (QuariRo.Device.Secutest.SecutestPSI)myIDevice;
-            secutest.Parse();
-
-            if (secutest.DatenSecutestPSI != null)
-            {
-                foreach (QuariRo.Device.Secutest.DatenSecutestPSI datenSecutestPSI in secutest.DatenSecutestPSI)
-                {
-                    foreach (QuariRo.Dataobjects.Messung messung in datenSecutestPSI.Messungen)
-                    {
-                        // Values are replaced in place, so the import below sees the converted
-                        // values.
-                        for (int j = 0; j < messung.MesswerteList.Count; j++)
-                        {
-                            messung.MesswerteList[j] =
-                                QuariRo.Device.Secutest.DatenSecutestPSI.GetMesswert(messung.MesswerteList[j]);
-                        }
-                    }
-                }
-            }
-
-            string xmlPathFile = Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
-                               CultureManager.ApplicationUICulture.Name + "\\DB_Default_" + CultureManager.ApplicationUICulture.Name + Utilities.Statics.Extensions.XML;
-            #region erg. DB File zusammenbauen
-            #region DataBase Quelle anlegen
-            QuariRo.Database.IDatabase databaseE = new QuariRo.Database.DBXML(DelegateThreadFinished);
-
-            if (
-                !Directory.Exists(Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
-                                  CultureManager.ApplicationUICulture.Name))
-            {
-                Directory.CreateDirectory(Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
-                                          CultureManager.ApplicationUICulture.Name);
-            }
             #region Hashtable Parameter
             // First row: the profile entry with count "6". All values go in as strings.
             Hashtable ht = new Hashtable();
@@ -1070,6 +1032,53 @@ namespace QuariRo.ETC
             #endregion
 
             databaseE.InsertIntoTable(Utilities.Statics.MDTable.T022_Profile, ht);
+        }
+
+        /// <summary>
+        /// Parses the received data and converts the measured values. It then imports them into a
+        /// newly generated database and exports that as XML next to the device's XMLFile. The id
+        /// counter is loaded first and saved last, so object ids continue across runs.
+        /// </summary>
+        private void RecieveDataFromSecutest()
+        {
+            log.Debug("RecieveDataFromSecutest wird gestartet");
+
+            LoadIdentnummernCounter();
+
+            QuariRo.Device.Secutest.SecutestPSI secutest = (QuariRo.Device.Secutest.SecutestPSI)myIDevice;
+            secutest.Parse();
+
+            if (secutest.DatenSecutestPSI != null)
+            {
+                foreach (QuariRo.Device.Secutest.DatenSecutestPSI datenSecutestPSI in secutest.DatenSecutestPSI)
+                {
+                    foreach (QuariRo.Dataobjects.Messung messung in datenSecutestPSI.Messungen)
+                    {
+                        // Values are replaced in place, so the import below sees the converted
+                        // values.
+                        for (int j = 0; j < messung.MesswerteList.Count; j++)
+                        {
+                            messung.MesswerteList[j] =
+                                QuariRo.Device.Secutest.DatenSecutestPSI.GetMesswert(messung.MesswerteList[j]);
+                        }
+                    }
+                }
+            }
+
+            string xmlPathFile = Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
+                               CultureManager.ApplicationUICulture.Name + "\\DB_Default_" + CultureManager.ApplicationUICulture.Name + Utilities.Statics.Extensions.XML;
+            #region erg. DB File zusammenbauen
+            #region DataBase Quelle anlegen
+            QuariRo.Database.IDatabase databaseE = new QuariRo.Database.DBXML(DelegateThreadFinished);
+
+            if (
+                !Directory.Exists(Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
+                                  CultureManager.ApplicationUICulture.Name))
+            {
+                Directory.CreateDirectory(Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
+                                          CultureManager.ApplicationUICulture.Name);
+            }
+            InsertETCProfile(databaseE);
             #endregion
             #region DataBase Verarbeitungsbetriebsmittel anlegen
             QuariRo.Datalogic.DataLogicEngine database = new QuariRo.Datalogic.DataLogicEngine(databaseE, DelegateThreadFinished);

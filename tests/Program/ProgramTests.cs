@@ -96,24 +96,20 @@ namespace QuariRo.Tests.Program
 
         // Main window, ETCExplorerSelectionChanged: copy, cut and duplicate follow the selected type
         // and the settings; paste follows the profile of the database for the copied or cut node.
-        // The profile is the one SendeEmpfang writes for the ETC.
+        // The profile is the one SendeEmpfang writes for the ETC, as a new database of the main window gets it.
         [Theory]
         [InlineData(ObjektTypes.Kunde, ObjektTypes.Gebäude, false, "copy cut paste duplicate")]
         [InlineData(ObjektTypes.Verteiler, ObjektTypes.Gebäude, true, "copy cut duplicate")]
         [InlineData(ObjektTypes.Verteiler, ObjektTypes.Messung, true, "copy cut paste duplicate")]
         [InlineData(ObjektTypes.Messung, null, false, "cut")]
         [InlineData(ObjektTypes.Messung, null, true, "copy cut duplicate")]
-        [InlineData(ObjektTypes.ReportDevice, ObjektTypes.Messung, false, "cut")]
+        [InlineData(ObjektTypes.ReportDevice, ObjektTypes.Messung, false, "cut paste")]
         [InlineData(ObjektTypes.TEST_SEQUENCE, ObjektTypes.Messung, true, "")]
         public void Copy_cut_paste_and_duplicate_follow_the_type_the_settings_and_the_profile(ObjektTypes selected, ObjektTypes? copied, bool copyValues, string expected)
         {
             var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "etc.xml")));
-            db.InsertIntoTable(MDTable.T022_Profile, new Hashtable
-            {
-                { "Text", "ETC" }, { "IdentityNumber", "0" },
-                { "Customer", "01100010000111100000100" }, { "Distributioncabinet", "00000010000000000000100" },
-            });
+            SendeEmpfang.InsertETCProfile(db);
             var engine = new DataLogicEngine(db);
             TreeNode node = copied == null ? null : new TreeNode { ImageIndex = (int)copied };
 
