@@ -29,7 +29,7 @@ namespace QuariRo.Tests.Instruments
 
         // Replies are "code;value[;value]": code 0 gives the values, any other code throws with its text.
         [Theory]
-        [InlineData("0;GMC-I Messtechnik GmbH", "GMC-I Messtechnik GmbH", null)]
+        [InlineData("0;Maker Ltd", "Maker Ltd", null)]
         [InlineData("0;M520S;;x", "M520S;x", null)]
         [InlineData("0", "", null)]
         [InlineData("303;", null, "MEASUREMENT 303: ERROR_PC_MES_STILL_RUNNING. Messung aktive. IDN:GET:ORDERNO")]

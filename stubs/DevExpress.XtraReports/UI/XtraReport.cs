@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraReports.UI.XtraReport (DevExpress.XtraReports): the report. No page is
 // drawn: CreateDocument prints the report's content as plain text lines into Pages (see
-// DocumentBuilder.cs), and ExportToText writes those lines to a file or stream, so that the content
+// DocumentBuilder.cs), and ExportToText writes those lines to a stream, so that the content
 // of a report can be read back.
 using System;
 using System.Drawing.Printing;
@@ -56,19 +56,8 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>
-        /// Writes the document's content as plain text (UTF-8) to a file, creating the document first
-        /// when it has not been created.
-        /// </summary>
-        public void ExportToText(string path)
-        {
-            using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
-            {
-                ExportToText(stream);
-            }
-        }
-
-        /// <summary>
-        /// Writes the document's content as plain text (UTF-8) to a stream, which stays open.
+        /// Writes the document's content as plain text (UTF-8) to a stream, which stays open, creating
+        /// the document first when it has not been created.
         /// </summary>
         public void ExportToText(Stream stream)
         {
