@@ -250,7 +250,7 @@ namespace QuariRo.ETC
                     // This flag tells the export thread's finish handler that the export is meant
                     // for sending to the device.
                     this.etcMainForm.SEND_AWL_AFTER_EXPORT = true;
-                    this.etcMainForm.InitializeExportToFileThread(false, false, false, new Objekt(), XMLFileID.XMLFileID_ProfitestP_SelectionLists, myETCsettings.Directory.LetzteSendAWLDatei, progress);
+                    this.etcMainForm.InitializeExportToFileThread(false, false, false, new Objekt(), XMLFileID.Auswahllisten, myETCsettings.Directory.LetzteSendAWLDatei, progress);
                     // This will start the ThreadFinishedExportToFileThread() mathod after the thread is finished
 
                     this.etcMainForm.IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_SELECTIONLISTS, this.etcMainForm.myETCSettings.Directory.LetzteSendAWLDatei, progress);
@@ -330,7 +330,7 @@ namespace QuariRo.ETC
                 // ETCVersion.
                 myDLEngine.XMLHeader.Version = string.Empty;
 
-                myDLEngine.ExportDataToFile(saveFileDialog.Filename, XMLFileID.XMLFileID_ProfitestP_SelectionLists, myETCsettings.Generell.OptimizedForDevice, new Ident(), false, null);
+                myDLEngine.ExportDataToFile(saveFileDialog.Filename, XMLFileID.Auswahllisten, myETCsettings.Generell.OptimizedForDevice, new Ident(), false, null);
             }
             else
             {

@@ -32,7 +32,7 @@ namespace QuariRo.ETC
                 // Measurements and device reports may always be cut, but copy and duplicate follow
                 // the caller's flags. Their paste value is set again below from the clipboard
                 // node.
-                if (mySelectedType == ObjektTypes.MEASUREMENT)
+                if (mySelectedType == ObjektTypes.Measurement)
                 {
                     // * Meassuring value *
                     copyResult = copyMesswerts;
@@ -40,7 +40,7 @@ namespace QuariRo.ETC
                     cutResult = true;
                     duplicateResult = copyMesswerts;
                 }
-                else if (mySelectedType == ObjektTypes.DEVICE_REPORT)
+                else if (mySelectedType == ObjektTypes.ReportDevice)
                 {
                     // * Device report *
                     copyResult = copyDeviceReport;

@@ -274,7 +274,7 @@ namespace QuariRo.ETC
             {
                 panel.Visible = false;
             }
-            if ((int)mySelectedType < splitContainer_Details_Eigenschaften.Panel1.Controls.Count && mySelectedType != ObjektTypes.Ebene)
+            if ((int)mySelectedType < splitContainer_Details_Eigenschaften.Panel1.Controls.Count && mySelectedType != ObjektTypes.Level)
             {
                 UC_Details_Base panel = (UC_Details_Base)splitContainer_Details_Eigenschaften.Panel1.Controls[(int)mySelectedType];
                 panel.ShowData(objekt);
@@ -701,7 +701,7 @@ namespace QuariRo.ETC
                 {
                     string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
                     myETCSettings.Directory.LetzteSendDBDatei = path;
-                    InitializeExportToFileThread(true, true, false, start, XMLFileID.Std, path, progress);
+                    InitializeExportToFileThread(true, true, false, start, XMLFileID.All, path, progress);
                     if (!myDLEngine.Error)
                     {
                         IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_DATABASE, path, progress);
@@ -793,7 +793,7 @@ namespace QuariRo.ETC
         /// </summary>
         private void toolSMI_Export_Click(object sender, EventArgs e)
         {
-            myPLEngine.ExportType = ExportType.MesswerteDaten;
+            myPLEngine.ExportType = ExportType.Messwerte;
             myPLEngine.DatabaseID = mySelectedDatabaseID;
             myPLEngine.ObjektType = mySelectedType;
             _progressDialog.Execute((progress) => myPLEngine.GenerateExport(progress), new ProgressDialogOptions { Label = Resources.EXPORT_DATA, WindowTitle = Resources.EXPORT });

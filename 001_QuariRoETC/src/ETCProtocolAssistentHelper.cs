@@ -105,12 +105,12 @@ namespace QuariRo.ETC {
             // accepted for any selection. Type L62630100100800002/3 is accepted only when the
             // selection is neither a machine nor a device; for a machine the branch further down
             // switches templates instead.
-            if (pkt != null && ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.SZ_ETC_001 && (SelectedType == ObjektTypes.Maschine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 && (SelectedType == ObjektTypes.Maschine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001 && (SelectedType == ObjektTypes.Maschine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001 && (SelectedType == ObjektTypes.Maschine || SelectedType == ObjektTypes.Apparat || SelectedType == ObjektTypes.Secutest700)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303000002 && (SelectedType == ObjektTypes.Maschine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003) && (SelectedType != ObjektTypes.Apparat && SelectedType != ObjektTypes.Maschine)) ||
+            if (pkt != null && ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.SZ_ETC_001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat || SelectedType == ObjektTypes.Secutest700)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303000002 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
+                                                                ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003) && (SelectedType != ObjektTypes.Apparat && SelectedType != ObjektTypes.Machine)) ||
                                                                 (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300100001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300102001))
                 )
             {
@@ -159,7 +159,7 @@ namespace QuariRo.ETC {
                 }
             }
             else if (pkt != null && (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002) &&
-                     SelectedType == ObjektTypes.Maschine)
+                     SelectedType == ObjektTypes.Machine)
             {
                 if (ChangeProtokollVorlage(ProtokollTyp.L62630960001300001))
                 {
@@ -174,7 +174,7 @@ namespace QuariRo.ETC {
                 }
             }
             else if (pkt != null && (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001) &&
-                     SelectedType != ObjektTypes.Maschine)
+                     SelectedType != ObjektTypes.Machine)
             {
                 if (ChangeProtokollVorlage(ProtokollTyp.L62630100100800002))
                 {
@@ -190,7 +190,7 @@ namespace QuariRo.ETC {
             }
             else if (pkt != null && pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300311200001)
             {
-                if (SelectedType == ObjektTypes.Maschine)
+                if (SelectedType == ObjektTypes.Machine)
                 {
                     ErstelleProtokoll(true, SelectedDatabaseID, SelectedType, null, progress);
                 }
@@ -532,7 +532,7 @@ namespace QuariRo.ETC {
                 {
                     pka.Gerät = (Gerät)DLEngine.GetObject(databaseID, type);
                 }
-                else if (type == ObjektTypes.Maschine)
+                else if (type == ObjektTypes.Machine)
                 {
                     pka.Maschine = (Dataobjects.Maschine)DLEngine.GetObject(databaseID, type);
                 }

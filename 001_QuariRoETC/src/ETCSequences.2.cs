@@ -108,7 +108,7 @@ namespace QuariRo.ETC
 
                     // The Identnummer is carried over only when the old step was also a
                     // measurement. A report that turns into a measurement gets none.
-                    if (OldEintrag.Type == ObjektTypes.Messung)
+                    if (OldEintrag.Type == ObjektTypes.Measurement)
                     {
                         Eintrag.Identnummer = OldEintrag.Identnummer;
                     }
@@ -222,7 +222,7 @@ namespace QuariRo.ETC
                 return false;
             }
 
-            if (this.GetReportType(this.comboBox_Prüfschritt_Art.SelectedItem.ToString()) == ReportTypes.INVALID)
+            if (this.GetReportType(this.comboBox_Prüfschritt_Art.SelectedItem.ToString()) == ReportTypes.NoReportTypeID)
             {
                 return false;
             }
@@ -782,7 +782,7 @@ namespace QuariRo.ETC
             {
                 Objekt ObjektEintrag = this.mySelectedPrüfsequenz.Prüfschritte[selIndex];
                 this.textBox_Prüfschritt_Text.Text = ObjektEintrag.Text;
-                if (ObjektEintrag.Type == ObjektTypes.Messung)
+                if (ObjektEintrag.Type == ObjektTypes.Measurement)
                 {
                     this.linkLabel_Prüfschritt_Text.Visible = false;
                     this.linkLabel_Prüfschritt_Text_Aufnehmen.Visible = false;

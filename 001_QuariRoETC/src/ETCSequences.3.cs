@@ -450,7 +450,7 @@ namespace QuariRo.ETC {
     }
 
     private ReportTypes GetReportType(string selectedReportType) {
-      ReportTypes reportType = ReportTypes.INVALID;
+      ReportTypes reportType = ReportTypes.NoReportTypeID;
 
       int id;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {

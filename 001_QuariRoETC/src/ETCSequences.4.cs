@@ -342,7 +342,7 @@ namespace QuariRo.ETC
                     // On an existing measurement step, units and limits are reset only when the
                     // type really changed. Limits already set for the same type are kept. For
                     // other step kinds the defaults always apply.
-                    if (this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Messung)
+                    if (this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Measurement)
                     {
                         if (((QuariRo.Dataobjects.Messung)this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex]).MessartID != messartID)
                         {
@@ -403,7 +403,7 @@ namespace QuariRo.ETC
                         //do NOT add AUTO
                     }
                     else if (parameterID == QuariRo.Contracts.Enums.AWLListe.Energieversorgung &&
-                        this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Messung)
+                        this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Measurement)
                     {
                         // The energy supply choices depend on the stored measurement type of the
                         // step, not on the type currently chosen in the combo box.

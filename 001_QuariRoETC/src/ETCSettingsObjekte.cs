@@ -33,7 +33,7 @@ namespace QuariRo.ETC
         private void Initialize()
         {
             this.myText = String.Empty;
-            this.myType = ObjektTypes.UNDEF;
+            this.myType = ObjektTypes.Root;
             this.myVisible = true;
         }
 

@@ -586,7 +586,7 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 			Thread.CurrentThread.CurrentCulture = Infralution.Localization.CultureManager.ApplicationUICulture;
 			Thread.CurrentThread.CurrentUICulture = Infralution.Localization.CultureManager.ApplicationUICulture;
 			var result = MessageBox.Show(Resources.TestSequenceEditor_Message_Header_ValueOutOfToleranz,
-				Resources.TestSequenceEditor_Message_AbortSequence, EnumMessageBoxType.Information,
+				Resources.TestSequenceEditor_Message_AbortSequence, EnumMessageBoxType.Info,
 				MessageBoxViewModel.EnumMessageBoxButton.YesNo);
 			// The dialog returns true for Yes. Only a No answer stops the run.
 			if (!result) 

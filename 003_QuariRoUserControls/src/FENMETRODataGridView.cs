@@ -50,7 +50,7 @@ namespace QuariRo.UserControls
         /// The table id starts as Empty. It must be set before FENMETROCreateControl, because it
         /// chooses both the column set and the layout file name.
         /// </summary>
-        private FENMETROTableID myFENMETROTableID = FENMETROTableID.Empty;
+        private FENMETROTableID myFENMETROTableID = FENMETROTableID.No_Table_ID;
 
         private Color myColorSelectedRow = Color.SteelBlue;
 
@@ -356,7 +356,7 @@ namespace QuariRo.UserControls
             this.myFENMETROSelectedRow = 0;
             this.myFENMETROSelectedRow = 0;
 
-            this.myFENMETROTableID = FENMETROTableID.Empty;
+            this.myFENMETROTableID = FENMETROTableID.No_Table_ID;
             this.RowsDefaultCellStyle.SelectionBackColor = this.myColorSelectedRow;
             this.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
@@ -408,7 +408,7 @@ namespace QuariRo.UserControls
                     this.myDataMember = MDTable.TT38_Export_Parameter;
                     this.InitializeTableParameter();
                     break;
-                case FENMETROTableID.ReportDevice:
+                case FENMETROTableID.Report_Device:
                     this.myDataMember = MDTable.TT35_Export_ReportDevice;
                     this.InitializeTableReportDevices();
                     break;
@@ -421,7 +421,7 @@ namespace QuariRo.UserControls
                 // This case builds columns without setting myDataMember, so FENMETROShowData keeps
                 // the previous data member, which is the empty string after Initialize. The
                 // builder also does not clear Columns first.
-                case FENMETROTableID.Secutest_PSI_Metriso3000:
+                case FENMETROTableID.Secutest_PSI:
                     this.InitializeTableSecutestPSI();
                     break;
             }

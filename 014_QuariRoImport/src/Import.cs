@@ -23,9 +23,9 @@ namespace QuariRo.Import
             if (importFile.Contains(Extensions.XLS2003) || importFile.Contains(Extensions.XLS2007))
                 ImportFormat = ImportFormat.Excel;
             else if (importFile.Contains(Extensions.CSV))
-                ImportFormat = ImportFormat.CommaSeparatedValues;
+                ImportFormat = ImportFormat.CSV;
             else
-                ImportFormat = ImportFormat.ImportUndefined;
+                ImportFormat = ImportFormat.None;
         }
 
 		public Import(string[] importFiles, ImportFormat format)
@@ -72,13 +72,13 @@ namespace QuariRo.Import
             {
                 // Errors are reported through Error and ErrorMessage, never thrown. The finish
                 // delegate always runs afterwards, even after a failure.
-                if (this.ImportFormat == ImportFormat.CommaSeparatedValues)
+                if (this.ImportFormat == ImportFormat.CSV)
                     ConvertCSVToDataSet();
                 else if (this.ImportFormat == ImportFormat.XML)
                     ConvertXMLToDataSet();
                 else if (this.ImportFormat == ImportFormat.Excel)
                     ConvertXLSToDataSet(progress);
-                else if (this.ImportFormat == ImportFormat.ImportUndefined)
+                else if (this.ImportFormat == ImportFormat.None)
                 {
                     base.Error = true;
                     base.ErrorMessage = Resources.NO_FORMAT_HAS_BEEN_SELECTED;
@@ -106,13 +106,13 @@ namespace QuariRo.Import
             base.ErrorMessage = String.Empty;
             try
             {
-                if (this.ImportFormat == ImportFormat.CommaSeparatedValues)
+                if (this.ImportFormat == ImportFormat.CSV)
                     ConvertCSVToDataSet();
                 else if (this.ImportFormat == ImportFormat.XML)
                     ConvertXMLToDataSet();
                 else if (this.ImportFormat == ImportFormat.Excel)
                     ConvertXLSToDataSet(null);
-                else if (this.ImportFormat == ImportFormat.ImportUndefined)
+                else if (this.ImportFormat == ImportFormat.None)
                 {
                     base.Error = true;
                     base.ErrorMessage = Resources.NO_FORMAT_HAS_BEEN_SELECTED;
@@ -323,13 +323,13 @@ namespace QuariRo.Import
             base.ErrorMessage = "";
             try
             {
-                if (this.ImportFormat == ImportFormat.CommaSeparatedValues)
+                if (this.ImportFormat == ImportFormat.CSV)
                     StartCSVImport();
                 else if (this.ImportFormat == ImportFormat.XML)
                     StartXMLImport();
                 else if (this.ImportFormat == ImportFormat.Excel)
                     StartXLSImport();
-                else if (this.ImportFormat == ImportFormat.ImportUndefined)
+                else if (this.ImportFormat == ImportFormat.None)
                 {
                     base.Error = true;
                     base.ErrorMessage = Resources.NO_FORMAT_HAS_BEEN_SELECTED;

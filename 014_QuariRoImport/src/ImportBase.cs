@@ -65,7 +65,7 @@ namespace QuariRo.Import
 		{
 			base.DataDS = new DataSet(MDDataSet.DS005_Import);
 			myImportFiles = new string[0];
-			myImportFormat = ImportFormat.ImportUndefined;
+			myImportFormat = ImportFormat.None;
 		}
 	}//ImportBase
 }

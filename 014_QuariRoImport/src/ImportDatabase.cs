@@ -230,7 +230,7 @@ namespace QuariRo.Import
 
             switch(importSW)
             {
-                case ImportSoftwareID.ELEKTROmanager:
+                case ImportSoftwareID.ELEKTROMANAGER:
                     {
                         result =  GetDataBaseELEKTROmanager();
                         break;
@@ -240,7 +240,7 @@ namespace QuariRo.Import
                         result = GetDataBasePC_DOC_ACCESS();
                         break;
                     }
-                case ImportSoftwareID.PROTOKOLLmanager:
+                case ImportSoftwareID.PROTOKOLLMANAGER:
                     {
                         result = GetDataBasePROTOKOLLmanager();
                         break;
@@ -371,7 +371,7 @@ namespace QuariRo.Import
             // handling below tells them apart.
             switch (importSoftware)
             {
-                case ImportSoftwareID.ELEKTROmanager:
+                case ImportSoftwareID.ELEKTROMANAGER:
                     {
                         myIDB = new DBFirebird();
                         break;
@@ -381,7 +381,7 @@ namespace QuariRo.Import
                         myIDB = new DBAccess();
                         break;
                     }
-                case ImportSoftwareID.PROTOKOLLmanager:
+                case ImportSoftwareID.PROTOKOLLMANAGER:
                     {
                         myIDB = new DBFirebird();
                         break;
@@ -481,7 +481,7 @@ namespace QuariRo.Import
                 // table names are the same as at PC.doc Access
 
                 // ELEKTROmanager
-                case ImportSoftwareID.ELEKTROmanager:
+                case ImportSoftwareID.ELEKTROMANAGER:
                     {
                         // These names follow the PC.doc Access table names.
                         result.Add(MDTableImportAccess.PCdocAccess_T017_Kundendaten);
@@ -504,7 +504,7 @@ namespace QuariRo.Import
                         break;
                     }
                 // PROTOKOLLmanager
-                case ImportSoftwareID.PROTOKOLLmanager:
+                case ImportSoftwareID.PROTOKOLLMANAGER:
                     {
                         result.Add(MDTableImportAccess.PCdocAccess_T017_Kundendaten);
                         result.Add(MDTableImportAccess.PCdocAccess_T063_VDE0100B_Gebäudestammdaten);

@@ -110,20 +110,20 @@ namespace QuariRo.Import
                 {
                     System.IO.FileInfo fi = myDatei.FileInfo;
 
-                    ImportFormat importFormat = ImportFormat.UnknownFormat;
+                    ImportFormat importFormat = ImportFormat.None;
                     // Extensions are compared case-sensitively, so a file whose extension differs
                     // only in case maps to UnknownFormat and is silently ignored.
                     if (fi.Extension == Statics.Extensions.CSV)
                     {
-                        importFormat = ImportFormat.SemicolonSeparatedCSV;
+                        importFormat = ImportFormat.CSV;
                     }
                     else if (fi.Extension == Statics.Extensions.XLS2003 || fi.Extension == Statics.Extensions.XLS2007)
                     {
-                        importFormat = ImportFormat.MicrosoftOfficeExcelFormat;
+                        importFormat = ImportFormat.Excel;
                     }
 
                     // Unknown formats do nothing and show no message.
-                    if (importFormat != ImportFormat.UnknownFormat)
+                    if (importFormat != ImportFormat.None)
                     {
                         myImport = new Import(fi.FullName, importFormat, myDelegateThreadFinished);
                         ThreadStartImport(fi.FullName, importFormat);

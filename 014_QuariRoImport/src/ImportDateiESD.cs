@@ -135,7 +135,7 @@ namespace QuariRo.Import
                     FileInfo fi = openSaveFileDialog.FileInfo;
 
                     // importFormat bestimmen
-                    ImportFormat importFormat = ImportFormat.Unknown;
+                    ImportFormat importFormat = ImportFormat.None;
 
                     // The comparison is an exact string match on the extension, so an extension
                     // with different letter case stays Unknown. Unknown formats are dropped
@@ -146,7 +146,7 @@ namespace QuariRo.Import
                         importFormat = ImportFormat.Excel;
 
                     // gültiges Importformat -> importieren
-                    if (importFormat != ImportFormat.Unknown)
+                    if (importFormat != ImportFormat.None)
                     {
                         // The Import object is created with the finished callback. Its result is
                         // handled later in AnalyzeThreadID, not in this method.

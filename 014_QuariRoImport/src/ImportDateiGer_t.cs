@@ -161,7 +161,7 @@ namespace QuariRo.Import
                     if (myFileInfo.Extension == Extensions.CSV)
                         currentImportFormat = ImportFormat.CSV;
                     else if (myFileInfo.Extension == Extensions.XLS2003 || myFileInfo.Extension == Extensions.XLS2007)
-                        currentImportFormat = ImportFormat.XLS;
+                        currentImportFormat = ImportFormat.Excel;
                     if (currentImportFormat != ImportFormat.None)
                     {
                         // A new Import is created for every selected file, so a result left from

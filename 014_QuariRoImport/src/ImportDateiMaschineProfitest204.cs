@@ -149,19 +149,19 @@ namespace QuariRo.Import
                 if (ofd.OpenFileDialog())
                 {
                     FileInfo fi = ofd.FileInfo;
-                    QuariRo.Contracts.Enums.ImportFormat importFormat = ImportFormat.Undefined;
+                    QuariRo.Contracts.Enums.ImportFormat importFormat = ImportFormat.None;
 
                     // *.CSV
                     if (fi.Extension == Extensions.CSV)
                         importFormat = QuariRo.Contracts.Enums.ImportFormat.CSV;
                     // *.XLS
                     else if (fi.Extension == Extensions.XLS2003 || fi.Extension == Extensions.XLS2007)
-                        importFormat = QuariRo.Contracts.Enums.ImportFormat.ExcelXLS;
+                        importFormat = QuariRo.Contracts.Enums.ImportFormat.Excel;
 
                     // Files with any other extension are ignored without a message. The comparison
                     // is case-sensitive, so it depends on how the Extensions constants are
                     // spelled.
-                    if (importFormat != ImportFormat.Undefined)
+                    if (importFormat != ImportFormat.None)
                     {
                         // The finished-delegate is handed to Import here. This is how
                         // AnalyzeThreadID is later reached with the result.

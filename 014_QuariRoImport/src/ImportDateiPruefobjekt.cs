@@ -204,20 +204,20 @@ namespace QuariRo.Import
                         System.IO.FileInfo fileInfo = openSaveFileDialog.FileInfo;
 
                         // Import-Format ermitteln
-                        ImportFormat importFormat = ImportFormat.Unknown;
+                        ImportFormat importFormat = ImportFormat.None;
                         // The extension is compared with exact case, so an upper-case extension
                         // that does not match the constants also ends up as Unknown.
                         if (fileInfo.Extension == Extensions.CSV)
                         {
-                            importFormat = ImportFormat.Csv;
+                            importFormat = ImportFormat.CSV;
                         }
                         else if (fileInfo.Extension == Extensions.XLS2003 || fileInfo.Extension == Extensions.XLS2007)
                         {
-                            importFormat = ImportFormat.Xls;
+                            importFormat = ImportFormat.Excel;
                         }
 
                         // Files with any other extension are ignored without a message.
-                        if (importFormat != ImportFormat.Unknown)
+                        if (importFormat != ImportFormat.None)
                         {
                             // The delegate passed here is how the finished import reaches
                             // AnalyzeThreadID, so myImport has to exist before the thread starts.

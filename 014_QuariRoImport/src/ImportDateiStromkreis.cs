@@ -97,7 +97,7 @@ namespace QuariRo.Import
                     ImportFormat importFormat = ImportFormat.None;
                     if (fileInfo.Extension == Extensions.CSV)
                     {
-                        importFormat = ImportFormat.Csv;
+                        importFormat = ImportFormat.CSV;
                     }
                     else if (fileInfo.Extension == Extensions.XLS2003 || fileInfo.Extension == Extensions.XLS2007)
                     {

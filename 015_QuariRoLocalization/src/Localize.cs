@@ -318,15 +318,15 @@ namespace QuariRo.Localization
             // Unknown text types, and ids without an entry, return the id itself, so the caller
             // shows the key instead of nothing.
             string helpString = id;
-            if (textType == TextType.ERROR)
+            if (textType == TextType.Error)
                 helpString = GetErrorText(id);
-            else if (textType == TextType.MESSAGE)
+            else if (textType == TextType.Message)
                 helpString = GetMessageText(id);
-            else if (textType == TextType.QUESTION)
+            else if (textType == TextType.Question)
                 helpString = GetQuestionText(id);
-            else if (textType == TextType.WORD)
+            else if (textType == TextType.Word)
                 helpString = GetWordText(id);
-            else if (textType == TextType.TABLE)
+            else if (textType == TextType.Table)
                 helpString = GetTableText(id);
             return helpString;
         }

@@ -654,7 +654,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 if (mySettings.STKR.ImportAusDB)
                 {
-                    System.Collections.Generic.List<Dataobjects.Objekt> obj_list = myDLEngine.GetObject(item.Stromkreis.Identnummer, Contracts.Enums.ObjektTypes.Stromkreis);
+                    System.Collections.Generic.List<Dataobjects.Objekt> obj_list = myDLEngine.GetObject(item.Stromkreis.Identnummer, Contracts.Enums.ObjektTypes.Electrical_Circuit);
                     if (obj_list.Count > 0)
                     {
                         item.Stromkreis = (Dataobjects.Stromkreis)obj_list[0];

@@ -46,7 +46,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 if (mySettings.Maschine.ImportAusDB)
                 {
                     // Datenbankzugriff
-                    List<Objekt> MaschinenStammdaten = myDLEngine.GetObject(datensatz.Maschine.Identnummer, ObjektTypes.Maschine);
+                    List<Objekt> MaschinenStammdaten = myDLEngine.GetObject(datensatz.Maschine.Identnummer, ObjektTypes.Machine);
 
                     if (MaschinenStammdaten.Count > 0)
                     {
@@ -76,7 +76,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 if (mySettings.Maschine.ImportAusDB)
                 {
                         // Datenbankzugriff
-                    List<Objekt> MaschinenStammdaten = myDLEngine.GetObject(datensatz.Maschine.Identnummer, ObjektTypes.Maschine);
+                    List<Objekt> MaschinenStammdaten = myDLEngine.GetObject(datensatz.Maschine.Identnummer, ObjektTypes.Machine);
 
                     if (MaschinenStammdaten.Count > 0)
                     {

@@ -153,7 +153,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     // A customer that has a database id is read back from the engine, so the grid
                     // shows the stored state. A customer with id 0 is not stored and is used
                     // straight from the dialog.
-                    if ( _dlgKunde.SelectedObjekt.DatabaseID != 0 ) _changedKunde = ( Kunde )myDLEngine.GetObject( _dlgKunde.SelectedObjekt.DatabaseID, ObjektTypes.Kunde );
+                    if ( _dlgKunde.SelectedObjekt.DatabaseID != 0 ) _changedKunde = ( Kunde )myDLEngine.GetObject( _dlgKunde.SelectedObjekt.DatabaseID, ObjektTypes.Customer );
                     else _changedKunde = ( Kunde )_dlgKunde.SelectedObjekt;
                     if ( _changedKunde != null && myOptimizedDevice == DeviceID.SECUTEST_PSI )
                         {

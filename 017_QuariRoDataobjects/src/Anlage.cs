@@ -37,7 +37,7 @@ namespace QuariRo.Dataobjects
 		/// </summary>
 		private void Initialize()
 		{
-			myType = ObjektTypes.Anlage;
+			myType = ObjektTypes.System;
 		}
 	}
 }

@@ -107,7 +107,7 @@ namespace QuariRo.Dataobjects
 		/// </summary>
 		private void Initialize()
 		{
-			myType = ObjektTypes.Betriebsmittel;
+			myType = ObjektTypes.Electrical_Equipment;
 			myArt = "Steckdose";
 			myLeitungsart = "NYM-J";
 			myAderanzahl = "3";

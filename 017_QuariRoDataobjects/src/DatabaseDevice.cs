@@ -52,7 +52,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         public DatabaseDevice(Objekt rootelement)
 		{
-			if (rootelement.Type == ObjektTypes.ROOT)
+			if (rootelement.Type == ObjektTypes.Root)
 			{
                 DatabaseAL = rootelement.ObjektAL;
 			}

@@ -4,7 +4,7 @@ namespace QuariRo.Dataobjects
 {
     /// <summary>
     /// A user-definable entry that adds six free text fields, Def07 to Def12, on top of the shared
-    /// Objekt members. Its type tag is set to ObjektTypes.Definierbar in every constructor.
+    /// Objekt members. Its type tag is set to ObjektTypes.Definable in every constructor.
     /// </summary>
     public class Definierbar: Objekt
     {
@@ -142,7 +142,7 @@ namespace QuariRo.Dataobjects
 
         private void Initialize()
         {
-            myType = ObjektTypes.Definierbar;
+            myType = ObjektTypes.Definable;
         }
         #endregion
     }

@@ -75,7 +75,7 @@ namespace QuariRo.Dataobjects
 		/// </summary>
 		private void Initialize()
 		{
-			myType = ObjektTypes.Ebene;
+			myType = ObjektTypes.Level;
             this.Identnummer = string.Empty;
             this.Text = string.Empty;
             this.Area = string.Empty;

@@ -36,7 +36,7 @@ namespace QuariRo.Dataobjects
 		/// </summary>
 		private void Initialize()
 		{
-			myType = ObjektTypes.Erder;
+			myType = ObjektTypes.Earth_Electrode;
 		}
 	}
 }

@@ -106,7 +106,7 @@ namespace QuariRo.Dataobjects
 
         private void Initialize()
         {
-            myType = ObjektTypes.Fläche;
+            myType = ObjektTypes.Area;
         }
         #endregion
 

@@ -149,7 +149,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            this.myType = ObjektTypes.GEBÄUDE;
+            this.myType = ObjektTypes.Building;
 
             this.myAnlage               = String.Empty;
             this.myEVU                  = String.Empty;

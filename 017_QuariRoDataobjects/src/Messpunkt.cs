@@ -85,7 +85,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            myType = ObjektTypes.Messpunkt;
+            myType = ObjektTypes.Point_Of_Measure;
             XPos = String.Empty;
             YPos = String.Empty;
         }

@@ -88,7 +88,7 @@ namespace QuariRo.Dataobjects
 			this.MesswerteList          = new List<Messwert>();
 			this.ParameterList          = new List<Parameter>();
 			this.VerificationList       = new List<Verification>();
-			this.myType                 = ObjektTypes.MESSUNG;
+			this.myType                 = ObjektTypes.Measurement;
 			this.MessartID              = MessartID.EMPTY;
 			this.TestdeviceIdentID      = 0;
         }
@@ -146,7 +146,7 @@ namespace QuariRo.Dataobjects
 
             // StringFormater is configured through static members, so these settings stay in
             // effect for any later caller of TextAlign.
-            StringFormater.Alignment            = Alignment.LEFT;
+            StringFormater.Alignment            = Alignment.Left;
             StringFormater.AnzahlGesamtZeichen  = 25;
             StringFormater.Füllzeichen          = " ";
 

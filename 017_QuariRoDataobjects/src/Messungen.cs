@@ -66,7 +66,7 @@ namespace QuariRo.Dataobjects
     {
       // Each subclass sets its own object type in Initialize, and every constructor calls
       // Initialize first, so the type is always set before any field assignment.
-      base.myType = ObjektTypes.Messschritt;
+      base.myType = ObjektTypes.MeasurementStep;
       this.Erfolgreich = string.Empty;
       this.Zubehoer = string.Empty;
       this.Funktion = string.Empty;
@@ -277,7 +277,7 @@ namespace QuariRo.Dataobjects
 
     private void Initialize()
     {
-      myType = ObjektTypes.Raum;
+      myType = ObjektTypes.Room;
       myBodenbelagArt = string.Empty;
       myBodenbelagFarbe = string.Empty;
       myBodenbelagHersteller = string.Empty;
@@ -463,8 +463,8 @@ namespace QuariRo.Dataobjects
       myDatabaseID = 0;
 
       // The object type is fixed here and never taken from a parameter, so every Gerät reports
-      // itself as ObjektTypes.Gerät.
-      myType = ObjektTypes.Gerät;
+      // itself as ObjektTypes.Device.
+      myType = ObjektTypes.Device;
 
       myHersteller = string.Empty;
       myModellTyp = string.Empty;
@@ -646,7 +646,7 @@ namespace QuariRo.Dataobjects
 
     private void Initialize()
     {
-      myType = ObjektTypes.Kunde;
+      myType = ObjektTypes.Customer;
       myAnschrift = string.Empty;
       myAnrede = string.Empty;
       // A new customer defaults to a company; a caller creating a private person has to set Art
@@ -757,7 +757,7 @@ namespace QuariRo.Dataobjects
 
     private void Initialize()
     {
-      myType = ObjektTypes.Liegenschaft;
+      myType = ObjektTypes.Property;
       myAdresse = string.Empty;
       myFlaeche = string.Empty;
       myLand = string.Empty;
@@ -858,7 +858,7 @@ namespace QuariRo.Dataobjects
 
     private void Initialize()
     {
-      myType = ObjektTypes.Maschine;
+      myType = ObjektTypes.Machine;
 
       // Unlike the other types, a new machine gets preset connection values instead of empty
       // strings; the constructors that take an ident number keep these presets.

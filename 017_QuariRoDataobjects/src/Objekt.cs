@@ -321,8 +321,8 @@ namespace QuariRo.Dataobjects
 			myDef04 = string.Empty;
 			myDef05 = string.Empty;
 			myDef06 = string.Empty;
-			myType = ObjektTypes.Undefined;
-			myParentType = ObjektTypes.Undefined;
+			myType = ObjektTypes.Root;
+			myParentType = ObjektTypes.Root;
 		}
 
 		#endregion
@@ -339,61 +339,61 @@ namespace QuariRo.Dataobjects
 			
 			switch (type)
 			{
-				case ObjektTypes.Kunde:
+				case ObjektTypes.Customer:
 					myObjektAL.Add(new Kunde(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Gebäude:
+				case ObjektTypes.Building:
 					myObjektAL.Add(new Gebäude(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Verteiler:
+				case ObjektTypes.Distributor:
                     myObjektAL.Add(new Verteiler(id_objekt, bez_objekt));
 					break;
 				case ObjektTypes.RCD:
 					myObjektAL.Add(new RCD(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Stromkreis:
+				case ObjektTypes.Electrical_Circuit:
                     myObjektAL.Add(new Stromkreis(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Betriebsmittel:
+				case ObjektTypes.Electrical_Equipment:
 					myObjektAL.Add(new Betriebsmittel(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Messung:
+				case ObjektTypes.Measurement:
 					myObjektAL.Add(new Messung(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Maschine:
+				case ObjektTypes.Machine:
 					myObjektAL.Add(new Maschine(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Anlage:
+				case ObjektTypes.System:
 					myObjektAL.Add(new Anlage(id_objekt, bez_objekt));
 					break;
-                case ObjektTypes.Gerät:
+                case ObjektTypes.Device:
                     myObjektAL.Add(new Gerät(id_objekt, bez_objekt));
 					break;
-				case ObjektTypes.Erder:
+				case ObjektTypes.Earth_Electrode:
 					myObjektAL.Add(new Erder(id_objekt, bez_objekt));
 					break;
-                case ObjektTypes.Liegenschaft:
+                case ObjektTypes.Property:
                     myObjektAL.Add(new Liegenschaft(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Ebene:
+                case ObjektTypes.Level:
                     myObjektAL.Add(new Ebene(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Raum:
+                case ObjektTypes.Room:
                     myObjektAL.Add(new Raum(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Definierbar:
+                case ObjektTypes.Definable:
                     myObjektAL.Add(new Definierbar(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Fläche:
+                case ObjektTypes.Area:
                     myObjektAL.Add(new Fläche(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Standort:
+                case ObjektTypes.Location:
                     myObjektAL.Add(new Standort(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Potenzial:
+                case ObjektTypes.Potential_Equalisation:
                     myObjektAL.Add(new Potenzial(id_objekt, bez_objekt));
                     break;
-                case ObjektTypes.Messpunkt:
+                case ObjektTypes.Point_Of_Measure:
                     myObjektAL.Add(new Messpunkt(id_objekt, bez_objekt));
                     break;
                 case ObjektTypes.ReportDevice:
@@ -650,61 +650,61 @@ namespace QuariRo.Dataobjects
 		{
 			switch (myType)
 			{
-				case ObjektTypes.Kunde:
+				case ObjektTypes.Customer:
 					Kunde.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Gebäude:
+				case ObjektTypes.Building:
 					Gebäude.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Verteiler:
+				case ObjektTypes.Distributor:
 					Verteiler.AnzahlObjekte--;
 					break;
 				case ObjektTypes.RCD:
 					RCD.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Stromkreis:
+				case ObjektTypes.Electrical_Circuit:
 					Stromkreis.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Betriebsmittel:
+				case ObjektTypes.Electrical_Equipment:
 					Betriebsmittel.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Anlage:
+				case ObjektTypes.System:
 					Anlage.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Gerät:
+				case ObjektTypes.Device:
 					Gerät.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Maschine:
+				case ObjektTypes.Machine:
 					Maschine.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Messung:
+				case ObjektTypes.Measurement:
 					Messung.AnzahlObjekte--;
 					break;
-				case ObjektTypes.Erder:
+				case ObjektTypes.Earth_Electrode:
 					Erder.AnzahlObjekte--;
 					break;
-                case ObjektTypes.Liegenschaft:
+                case ObjektTypes.Property:
                     Liegenschaft.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Ebene:
+                case ObjektTypes.Level:
                     Ebene.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Raum:
+                case ObjektTypes.Room:
                     Raum.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Definierbar:
+                case ObjektTypes.Definable:
                     Definierbar.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Fläche:
+                case ObjektTypes.Area:
                     Fläche.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Standort:
+                case ObjektTypes.Location:
                     Standort.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Potenzial:
+                case ObjektTypes.Potential_Equalisation:
                     Potenzial.AnzahlObjekte--;
                     break;
-                case ObjektTypes.Messpunkt:
+                case ObjektTypes.Point_Of_Measure:
                     Messpunkt.AnzahlObjekte--;
                     break;
                 case ObjektTypes.ReportDevice:
@@ -792,7 +792,7 @@ namespace QuariRo.Dataobjects
 		public virtual Objekt Copy(bool copyMesswert, bool copyDeviceReport)
 		{
 			Objekt _newObjekt = null;
-			if (this.Type == ObjektTypes.Messung)
+			if (this.Type == ObjektTypes.Measurement)
 				if (!copyMesswert)
 					return _newObjekt;
 
@@ -859,7 +859,7 @@ namespace QuariRo.Dataobjects
                 {
                     if (this.Type != ObjektTypes.ReportDevice || ShowReportDeviceInTree)
                     {
-                        if (this.Type != ObjektTypes.Messung || ShowMesswertInTree)
+                        if (this.Type != ObjektTypes.Measurement || ShowMesswertInTree)
                         {
 
                             // && binds tighter than ||. SightCheckGroup shows the identification
@@ -875,7 +875,7 @@ namespace QuariRo.Dataobjects
                                 node = new TreeNode(this.myIdentnummer, (int)this.myType, (int)this.myType + Enum.GetNames(typeof(ObjektTypes)).Length);
                                 string _text = this.myText;
                                 //translate <SightCheck> text
-                                if (deviceId == DeviceID.msSecuTEST && this.myType == ObjektTypes.SightCheckItem && secutestLanguage != null && _text != null && secutestLanguage.Count>0)
+                                if (deviceId == DeviceID.msSecuTEST && this.myType == ObjektTypes.SightCheck && secutestLanguage != null && _text != null && secutestLanguage.Count>0)
                                 {
                                     // Only texts found in secutestLanguage are replaced. Any other
                                     // text is shown unchanged.
@@ -888,7 +888,7 @@ namespace QuariRo.Dataobjects
                             {
                                 string _text = this.myText;
                                 //translate <SightCheck> text
-                                if (deviceId == DeviceID.msSecuTEST && this.myType == ObjektTypes.SightCheckItem && secutestLanguage != null && _text != null && secutestLanguage.Count > 0)
+                                if (deviceId == DeviceID.msSecuTEST && this.myType == ObjektTypes.SightCheck && secutestLanguage != null && _text != null && secutestLanguage.Count > 0)
                                 {
                                     if (secutestLanguage.ContainsKey(_text))
                                         _text = secutestLanguage[_text];

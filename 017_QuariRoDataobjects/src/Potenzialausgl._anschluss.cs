@@ -40,7 +40,7 @@ namespace QuariRo.Dataobjects
 
         private void Initialize()
         {
-            myType = ObjektTypes.Potenzial;
+            myType = ObjektTypes.Potential_Equalisation;
         }
         #endregion
     }

@@ -56,7 +56,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            this.myType = ObjektTypes.SeqVarMess;
+            this.myType = ObjektTypes.SeqVarStep;
             this.Name = string.Empty;
             this.Value = string.Empty;
             this.Value_str = string.Empty;

@@ -40,7 +40,7 @@ namespace QuariRo.Dataobjects
 
         private void Initialize()
         {
-            myType = ObjektTypes.Standort;
+            myType = ObjektTypes.Location;
         }
         #endregion
     }

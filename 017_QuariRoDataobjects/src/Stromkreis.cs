@@ -92,7 +92,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            this.myType = ObjektTypes.STROMKREIS;
+            this.myType = ObjektTypes.Electrical_Circuit;
 
             this.myCharakteristik       = "B/L";
             this.myAderanzahl           = "3";

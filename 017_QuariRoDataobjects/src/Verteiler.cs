@@ -177,7 +177,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            this.myType = ObjektTypes.VERTEILER;
+            this.myType = ObjektTypes.Distributor;
 
             this.myAderanzahl           = "3";
             this.myAnzahlDerReihen      = "1";

@@ -449,7 +449,7 @@ namespace QuariRo.Device.Minitest
         {
             List<ObjektTypes> returnValue = new List<ObjektTypes>();
 
-            returnValue.Add(ObjektTypes.ANLAGE);
+            returnValue.Add(ObjektTypes.System);
             returnValue.Add(ObjektTypes.STUECKLISTE);
             returnValue.Add(ObjektTypes.PRUEFLING);
             returnValue.Add(ObjektTypes.PRUEFUNG_DIREKT);

@@ -646,7 +646,7 @@ namespace QuariRo.Protocol
                             {
                                 selectedFile += Utilities.Statics.Extensions.XLS2003;
                             }
-                            selectedOutputFormat = ExportFormat.Excel2003;
+                            selectedOutputFormat = ExportFormat.Excel;
                         }
                         else
                         {

@@ -246,7 +246,7 @@ namespace QuariRo.Protocol
                 myProtokollTemplate = null;
                 myUsedTemplateFile = null;
                 myOutputFile = null;
-                myOutputFormat = ExportFormat.EXPORT_FORMAT_NONE;
+                myOutputFormat = ExportFormat.None;
 
                 // The callback runs on every path, including failure, and gets THREAD_IS_FINISHED
                 // here but THREAD_UID_PROTOCOL from GenerateProtocol.
@@ -282,7 +282,7 @@ namespace QuariRo.Protocol
                     {
                         throw new Exception(QuariRo.Protocol.Properties.Resources.NO_OUTPUT_FILE_HAS_BEEN_SPECIFIED);
                     }
-                    if (myOutputFormat == ExportFormat.EXPORT_FORMAT_NONE)
+                    if (myOutputFormat == ExportFormat.None)
                     {
                         throw new Exception(QuariRo.Protocol.Properties.Resources.NO_OUTPUT_FORMAT_HAS_BEEN_SPECIFIED);
                     }
@@ -309,7 +309,7 @@ namespace QuariRo.Protocol
                 myProtokollTemplate = null;
                 myUsedTemplateFile = null;
                 myOutputFile = null;
-                myOutputFormat = ExportFormat.EXPORT_FORMAT_NONE;
+                myOutputFormat = ExportFormat.None;
 
                 if (DelegateThreadFinished != null)
                 {
@@ -367,11 +367,11 @@ namespace QuariRo.Protocol
                 // current template rather than the argument. The two must be the same object.
                 FillDataSources(localReport, myProtokollTemplate.DataDS);
 
-                if (sourceUsedTemplate.ProtokollEngineInfo.OutputFormat == ExportFormat.EXPORT_FORMAT_EXCEL)
+                if (sourceUsedTemplate.ProtokollEngineInfo.OutputFormat == ExportFormat.Excel)
                 {
                     myError = !RenderReport(localReport, sourceUsedTemplate.ProtokollEngineInfo.Output, "Excel");
                 }
-                else if (sourceUsedTemplate.ProtokollEngineInfo.OutputFormat == ExportFormat.EXPORT_FORMAT_PDF)
+                else if (sourceUsedTemplate.ProtokollEngineInfo.OutputFormat == ExportFormat.PDF)
                 {
                     myError = !RenderReport(localReport, sourceUsedTemplate.ProtokollEngineInfo.Output, "PDF");
                 }
@@ -689,16 +689,16 @@ namespace QuariRo.Protocol
                     // The output target is cleared after being moved into LastOutput, so a saved
                     // template asks for a new target next time.
                     myProtokollTemplate.ProtokollEngineInfo.Output = "";
-                    myProtokollTemplate.ProtokollEngineInfo.OutputFormat = ExportFormat.EXPORT_FORMAT_NONE;
+                    myProtokollTemplate.ProtokollEngineInfo.OutputFormat = ExportFormat.None;
 
-                    myProtokollTemplate.ProtokollInfo.StatusID = StatusID.STATUS_PROTOKOLL;
+                    myProtokollTemplate.ProtokollInfo.StatusID = StatusID.Gedruckt;
 
                     ProtokollOutput temp = new ProtokollOutput();
 
                     temp.ExportFormat = myProtokollTemplate.ProtokollInfo.LastOutputFormat;
                     temp.OutputFile = myProtokollTemplate.ProtokollInfo.LastOutput;
                     temp.UsedTemplateFile = myProtokollTemplate.ProtokollInfo.UsedTemplate;
-                    temp.StatusID = StatusID.STATUS_OK;
+                    temp.StatusID = StatusID.Erledigt;
 
                     myProtokollTemplate.ProtokollInfo.OutputsAL.Add(temp);
 
@@ -708,7 +708,7 @@ namespace QuariRo.Protocol
                 else
                 {
                     myProtokollTemplate.ProtokollInfo.LastOutput = "";
-                    myProtokollTemplate.ProtokollInfo.LastOutputFormat = ExportFormat.EXPORT_FORMAT_NONE;
+                    myProtokollTemplate.ProtokollInfo.LastOutputFormat = ExportFormat.None;
                 }
             }
             catch (Exception e)
@@ -735,7 +735,7 @@ namespace QuariRo.Protocol
                 myMultiProtokollTemplates = null;
                 myUsedTemplateFile = null;
                 myOutputFile = null;
-                myOutputFormat = ExportFormat.EXPORT_FORMAT_NONE; 
+                myOutputFormat = ExportFormat.None; 
                 this.DelegateThreadFinished = null;
                 // Set here but not read anywhere in this class.
                 this.myStepsToSaveAProtocol = 3;

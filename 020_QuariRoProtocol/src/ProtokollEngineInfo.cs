@@ -52,7 +52,7 @@ namespace QuariRo.Protocol
         private void Initialize()
         {
             Output = "";
-            OutputFormat = ExportFormat.EXPORT_FORMAT_NONE;
+            OutputFormat = ExportFormat.None;
             AnzahlAusfertigungen = 0;
             // Defaults to 2 in the constructor; ProtokollEngine neither reads nor changes it.
             AnzahlSeiten = 2;

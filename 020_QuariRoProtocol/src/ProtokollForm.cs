@@ -118,7 +118,7 @@ namespace QuariRo.Protocol
             ProtokollTemplate myClonedTemplate = (ProtokollTemplate)protokollTemplate.Clone();
             String myTempFile = myClonedTemplate.GetPreviewString(Application.StartupPath + RelativeDirectories.ProtocolPreviews);
             
-            myClonedTemplate.ProtokollInfo.StatusID = StatusID.Tentative;
+            myClonedTemplate.ProtokollInfo.StatusID = StatusID.InBearbeitung;
             myClonedTemplate.SaveProtokoll(myTempFile);
 
             // A failed load hides only the viewer, and this overload returns true either way.

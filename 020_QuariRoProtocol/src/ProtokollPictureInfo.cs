@@ -19,7 +19,7 @@ namespace QuariRo.Protocol
         {
             PictureFile = "";
             PictureID = 0;
-            PictureType = QuariRo.Contracts.Enums.PictureID.PICTURE_ID_NONE;
+            PictureType = QuariRo.Contracts.Enums.PictureID.None;
         }
     }
 }

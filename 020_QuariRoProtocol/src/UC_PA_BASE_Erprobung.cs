@@ -18,7 +18,7 @@ namespace QuariRo.Protocol
             log.Debug(null);
             // Table_9 selects which table this panel fills; it is set before InitializeComponent
             // so the value is in place when the designer layout runs.
-            this.myFENMETROTableID = FENMETROTableID.Table_9;
+            this.myFENMETROTableID = FENMETROTableID.Erprobung;
             this.InitializeComponent();
         }
 

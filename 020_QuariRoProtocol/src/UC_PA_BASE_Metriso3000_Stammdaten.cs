@@ -198,7 +198,7 @@ namespace QuariRo.Protocol
                     foreach (Objekt obj in myKunden)
                     {
                         // Objects of any other type are skipped and get no list entry.
-                        if (obj.Type == Contracts.Enums.ObjektTypes.ObjektTyp_Kunde)
+                        if (obj.Type == Contracts.Enums.ObjektTypes.Customer)
                         {
                             Kunde kunde = (Kunde)obj;
                             this.comboBox_Stammdaten_Kunde.Items.Add(obj.Text);
@@ -221,7 +221,7 @@ namespace QuariRo.Protocol
                 {
                     Objekt obj = myKunden[index];
                     // An entry of any other type leaves the text boxes unchanged.
-                    if (obj.Type == Contracts.Enums.ObjektTypes.ObjektTyp_Kunde)
+                    if (obj.Type == Contracts.Enums.ObjektTypes.Customer)
                     {
                         Kunde kunde = (Kunde)obj;
                         this.textBox_Stammdaten_Kunde_Anschrift.Text = kunde.Anschrift;

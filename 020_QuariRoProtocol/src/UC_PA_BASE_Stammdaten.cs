@@ -188,7 +188,7 @@ namespace QuariRo.Protocol
                     comboBox_Stammdaten_Kunde.Items.Clear();
                     foreach (Objekt o in myKunden)
                     {
-                        if (o.Type == Contracts.Enums.ObjektTypes.CUSTOMER)
+                        if (o.Type == Contracts.Enums.ObjektTypes.Customer)
                         {
                             Kunde k = (Kunde)o;
                             comboBox_Stammdaten_Kunde.Items.Add(o.Text);
@@ -317,7 +317,7 @@ namespace QuariRo.Protocol
                 && tmp < myKunden.Length)
             {
                 Objekt o = myKunden[tmp];
-                if (o.Type == Contracts.Enums.ObjektTypes.CUSTOMER)
+                if (o.Type == Contracts.Enums.ObjektTypes.Customer)
                 {
                     Kunde k = (Kunde)o;
                     textBox_Stammdaten_Kunde_Anschrift.Text = k.Anschrift;

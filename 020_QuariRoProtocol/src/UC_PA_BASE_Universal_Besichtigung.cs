@@ -19,7 +19,7 @@ namespace QuariRo.Protocol
         #region Fields
         private readonly static ILog log = LogManager.GetLogger(typeof(UC_PA_BASE_Besichtigung));
 
-        protected FENMETROTableID myFENMETROTableID = FENMETROTableID.Sichtkontrolle;
+        protected FENMETROTableID myFENMETROTableID = FENMETROTableID.Besichtigung;
         protected ProtokollTyp myProtTypID = ProtokollTyp.Universal;
         #endregion
 
@@ -82,7 +82,7 @@ namespace QuariRo.Protocol
             var title = Properties.Resources.TEXT;
             var text = Properties.Resources.PLEASE_INSERT_THE_TEXT_FOR_THE_QUESTION + ":";
             // For the Pruefer table the prompt asks for a test text instead of a question.
-            if (myFENMETROTableID == FENMETROTableID.Pruefer)
+            if (myFENMETROTableID == FENMETROTableID.Erprobung)
             {
                 text = Properties.Resources.PLEASE_ENTER_THE_TEXT_TEST + ":";
             }
@@ -126,7 +126,7 @@ namespace QuariRo.Protocol
             {
                 var title = Properties.Resources.TEXT;
                 var text = Properties.Resources.PLEASE_INSERT_THE_TEXT_FOR_THE_QUESTION + ":";
-                if (myFENMETROTableID == FENMETROTableID.Pruefer)
+                if (myFENMETROTableID == FENMETROTableID.Erprobung)
                 {
                     text = Properties.Resources.PLEASE_ENTER_THE_TEXT_TEST + ":";
                 }
@@ -215,7 +215,7 @@ namespace QuariRo.Protocol
         protected virtual void LoadDefaultTexte(ProtokollTyp protID)
         {
             log.Debug(null);
-            if (protID == ProtokollTyp.VDE_0701_0702)
+            if (protID == ProtokollTyp.DIN_VDE_0701_0702)
             {
                 FillTable(typeof(QuariRo.Protocol.Properties.VDE0701_702_Inspection));
                 return;

@@ -31,7 +31,7 @@ namespace QuariRo.Protocol
         /// Both fields can be replaced by subclasses: the table id chooses the prompt text and the
         /// protocol type chooses the default questions.
         /// </summary>
-        protected FENMETROTableID myFENMETROTableID = FENMETROTableID.T_ErprobungsFrage;
+        protected FENMETROTableID myFENMETROTableID = FENMETROTableID.Erprobung;
         protected ProtokollTyp myProtTypID = ProtokollTyp.PROFITEST_UNIVERSAL;
 
         public UC_PA_BASE_Universal_Erprobung()
@@ -120,7 +120,7 @@ namespace QuariRo.Protocol
                 string prompt = Properties.Resources.PLEASE_INSERT_THE_TEXT_FOR_THE_QUESTION + ":";
                 // The test-specific prompt is used when the table id is T_ErprobungsFrage, which
                 // is this class's default.
-                if (myFENMETROTableID == FENMETROTableID.T_ErprobungsFrage)
+                if (myFENMETROTableID == FENMETROTableID.Erprobung)
                 {
                     prompt = Properties.Resources.PLEASE_ENTER_THE_TEXT_TEST + ":";
                 }
@@ -171,7 +171,7 @@ namespace QuariRo.Protocol
                 {
                     string title = Properties.Resources.TEXT;
                     string prompt = Properties.Resources.PLEASE_INSERT_THE_TEXT_FOR_THE_QUESTION + ":";
-                    if (myFENMETROTableID == FENMETROTableID.T_ErprobungsFrage)
+                    if (myFENMETROTableID == FENMETROTableID.Erprobung)
                     {
                         prompt = Properties.Resources.PLEASE_ENTER_THE_TEXT_TEST + ":";
                     }

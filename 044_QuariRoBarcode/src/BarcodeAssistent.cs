@@ -409,20 +409,20 @@ namespace QuariRo.Barcode
                 List<ObjektTypes> types = new List<ObjektTypes>(
                     new ObjektTypes[]
                         {
-                            ObjektTypes.OT0001_Firma, 
-                            ObjektTypes.OT0002_Geb,
-                            ObjektTypes.OT0003_Dst, 
-                            ObjektTypes.OT0004_Fi, 
-                            ObjektTypes.OT0005_UV,
-                            ObjektTypes.OT0007_UVBGV, 
-                            ObjektTypes.OT0011_EG, 
-                            ObjektTypes.OT0012_EGStandort,
-                            ObjektTypes.OT0013_Etage, 
-                            ObjektTypes.OT0014_Raum, 
-                            ObjektTypes.OT0021_ESD,
-                            ObjektTypes.OT0009_Geraet, 
-                            ObjektTypes.OT0008_Erder,
-                            ObjektTypes.OT0022_Pruefobjekt 
+                            ObjektTypes.Customer, 
+                            ObjektTypes.Building,
+                            ObjektTypes.Distributor, 
+                            ObjektTypes.RCD, 
+                            ObjektTypes.Electrical_Circuit,
+                            ObjektTypes.Electrical_Equipment, 
+                            ObjektTypes.Device, 
+                            ObjektTypes.Property,
+                            ObjektTypes.Level, 
+                            ObjektTypes.Room, 
+                            ObjektTypes.ESD,
+                            ObjektTypes.Machine, 
+                            ObjektTypes.Earth_Electrode,
+                            ObjektTypes.Pruefobjekt 
                         });
 
                 types.ForEach(ot =>
@@ -493,59 +493,59 @@ namespace QuariRo.Barcode
                 ObjektTypes objType = ObjektTypes.OT0000_ObjectType_NoDBObject;
                 if (selectedText == Properties.Resources.CUSTOMER)
                 {
-                    objType = ObjektTypes.OT0001_Firma;
+                    objType = ObjektTypes.Customer;
                 }
                 else if (selectedText == Properties.Resources.BUILDING)
                 {
-                    objType = ObjektTypes.OT0002_Geb;
+                    objType = ObjektTypes.Building;
                 }
                 else if (selectedText == Properties.Resources.DISTRIBUTOR)
                 {
-                    objType = ObjektTypes.OT0003_Dst;
+                    objType = ObjektTypes.Distributor;
                 }
                 else if (selectedText == Properties.Resources.RCD)
                 {
-                    objType = ObjektTypes.OT0004_Fi;
+                    objType = ObjektTypes.RCD;
                 }
                 else if (selectedText == Properties.Resources.ELECTRICAL_CIRCUIT)
                 {
-                    objType = ObjektTypes.OT0005_UV;
+                    objType = ObjektTypes.Electrical_Circuit;
                 }
                 else if (selectedText == Properties.Resources.ELECTRICAL_EQUIPMENT)
                 {
-                    objType = ObjektTypes.OT0007_UVBGV;
+                    objType = ObjektTypes.Electrical_Equipment;
                 }
                 else if (selectedText == Properties.Resources.DEVICE)
                 {
-                    objType = ObjektTypes.OT0011_EG;
+                    objType = ObjektTypes.Device;
                 }
                 else if (selectedText == Properties.Resources.PROPERTY)
                 {
-                    objType = ObjektTypes.OT0012_EGStandort;
+                    objType = ObjektTypes.Property;
                 }
                 else if (selectedText == Properties.Resources.LEVEL)
                 {
-                    objType = ObjektTypes.OT0013_Etage;
+                    objType = ObjektTypes.Level;
                 }
                 else if (selectedText == Properties.Resources.ROOM)
                 {
-                    objType = ObjektTypes.OT0014_Raum;
+                    objType = ObjektTypes.Room;
                 }
                 else if (selectedText == Properties.Resources.ESD_CONTROL_ELEMENT || selectedText == Properties.Resources.ESD)
                 {
-                    objType = ObjektTypes.OT0021_ESD;
+                    objType = ObjektTypes.ESD;
                 }
                 else if (selectedText == Properties.Resources.MACHINE)
                 {
-                    objType = ObjektTypes.OT0009_Geraet;
+                    objType = ObjektTypes.Machine;
                 }
                 else if (selectedText == Properties.Resources.EARTH_ELECTRODE)
                 {
-                    objType = ObjektTypes.OT0008_Erder;
+                    objType = ObjektTypes.Earth_Electrode;
                 }
                 else if (selectedText == Properties.Resources.PRUEFOBJEKT)
                 {
-                    objType = ObjektTypes.OT0022_Pruefobjekt;
+                    objType = ObjektTypes.Pruefobjekt;
                 }
 
                 return objType;
@@ -603,7 +603,7 @@ namespace QuariRo.Barcode
                         else
                         {
                             saveFileDialog.Filter = comboBox_Export.SelectedItem.ToString() + "|*" + Extensions.XLS2003;
-                            pt.ProtokollEngineInfo.OutputFormat = ExportFormat.XLS2003;
+                            pt.ProtokollEngineInfo.OutputFormat = ExportFormat.Excel;
                             result = saveFileDialog.ShowDialog();
                             if (!saveFileDialog.FileName.ToUpper().Contains(Extensions.XLS2003.ToUpper()))
                             {
@@ -1000,7 +1000,7 @@ namespace QuariRo.Barcode
                         CultureManager.SetThreadUICulture(true);
 
                         // Phase 1, Datensaetze vorbereiten
-                        InitializeGenerateExportThread(myDatabaseID, mySelectedType, ExportType.ExportListe, GetExportObjectType(selectedItemText));
+                        InitializeGenerateExportThread(myDatabaseID, mySelectedType, ExportType.Barcodeliste, GetExportObjectType(selectedItemText));
                         // This fills myPLEngine.ExportDataSet, which both following phases read.
                         myPLEngine.GenerateExport(null);
 

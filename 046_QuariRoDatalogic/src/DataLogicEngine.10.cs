@@ -580,7 +580,7 @@ namespace QuariRo.Datalogic
 
             try
             {
-                Objekt obj = GetObject(0, ObjektTypes.ROOT);
+                Objekt obj = GetObject(0, ObjektTypes.Root);
 
                 foreach (DataRow dr in importDS.Tables[MDTableImportAccess.PCdocAccess_T017_Kundendaten].Rows)
                 {

@@ -155,7 +155,7 @@ namespace QuariRo.Datalogic
                 if (progress != null) { progress.Report(new ProgressInfo(maxsteps, currentstep++, Properties.Resources.EXPORT_DATA)); }
                 // Each section is filled only for the Std file ID or its own file ID. Sections
                 // that are skipped stay unset on xMLDevice.
-                if (XMLFileID.Std == xmlFileIDExport || XMLFileID.DATABASE == xmlFileIDExport)
+                if (XMLFileID.All == xmlFileIDExport || XMLFileID.Database == xmlFileIDExport)
                 {
                     xMLDevice.Database = ExportDatabase(true, progress);
                     if (xMLDevice.Database != null)
@@ -176,19 +176,19 @@ namespace QuariRo.Datalogic
                 }                
                 log.Debug("EXPORT - P3: " + DateTime.Now.ToString());
                 if (progress != null) { progress.Report(new ProgressInfo(maxsteps, currentstep++, Properties.Resources.EXPORT_DATA)); }
-                if (XMLFileID.Std == xmlFileIDExport || XMLFileID.CONFIG == xmlFileIDExport)
+                if (XMLFileID.All == xmlFileIDExport || XMLFileID.Config == xmlFileIDExport)
                 {
                     xMLDevice.Config = ExportConfig();  
                 }
                 log.Debug("EXPORT - P4: " + DateTime.Now.ToString());
                 if (progress != null) { progress.Report(new ProgressInfo(maxsteps, currentstep++, Properties.Resources.EXPORT_DATA)); }
 
-                if (XMLFileID.Std == xmlFileIDExport || XMLFileID.METADATA == xmlFileIDExport)
+                if (XMLFileID.All == xmlFileIDExport || XMLFileID.Metadaten == xmlFileIDExport)
                 {
                     xMLDevice.Metadata = ExportMetadata();
                 }
                 if (progress != null) { progress.Report(new ProgressInfo(maxsteps, currentstep++, Properties.Resources.EXPORT_DATA)); }
-                if (XMLFileID.Std == xmlFileIDExport || XMLFileID.TEST == xmlFileIDExport)
+                if (XMLFileID.All == xmlFileIDExport || XMLFileID.Prüfsequenzen == xmlFileIDExport)
                 {
                     // Test sequences are exported only when the deviceID argument is default_dev.
                     // For every other device this part is left unset, even for Std and TEST
@@ -200,7 +200,7 @@ namespace QuariRo.Datalogic
                 }
                 log.Debug("EXPORT - P5: " + DateTime.Now.ToString());
                 if (progress != null) { progress.Report(new ProgressInfo(maxsteps, currentstep++, Properties.Resources.EXPORT_DATA)); }
-                if (XMLFileID.Std == xmlFileIDExport || XMLFileID.SETUP == xmlFileIDExport)
+                if (XMLFileID.All == xmlFileIDExport || XMLFileID.Auswahllisten == xmlFileIDExport)
                 {
                     xMLDevice.Auswahllisten = ExportAuswahllisten(XMLDeviceID); //alle Auswahllisten übergeben
                 }

@@ -33,16 +33,16 @@ namespace QuariRo.Datalogic
             // back.
             Objekt obj = null;
 
-            if (type.Equals(ObjektTypes.Kunde))
+            if (type.Equals(ObjektTypes.Customer))
             {
                 obj = GetObjectKunde(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Gebäude))
+            else if (type.Equals(ObjektTypes.Building))
             {
                 obj = GetObjectGebäude(databaseID);
 
             }
-            else if (type.Equals(ObjektTypes.Verteiler))
+            else if (type.Equals(ObjektTypes.Distributor))
             {
                 obj = GetObjectVerteiler(databaseID);
             }
@@ -50,65 +50,65 @@ namespace QuariRo.Datalogic
             {
                 obj = GetObjectRCD(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Stromkreis))
+            else if (type.Equals(ObjektTypes.Electrical_Circuit))
             {
                 obj = GetObjectStromkreis(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Messung))
+            else if (type.Equals(ObjektTypes.Measurement))
             {
                 obj = GetObjectMessung(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Betriebsmittel))
+            else if (type.Equals(ObjektTypes.Electrical_Equipment))
             {
                 obj = GetObjectBetriebsmittel(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Erder))
+            else if (type.Equals(ObjektTypes.Earth_Electrode))
             {
                 obj = GetObjectErder(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Maschine))
+            else if (type.Equals(ObjektTypes.Machine))
             {
                 obj = GetObjectMaschine(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Anlage))
+            else if (type.Equals(ObjektTypes.System))
             {
                 obj = GetObjectAnlage(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Gerät))
+            else if (type.Equals(ObjektTypes.Device))
             {
                 obj = GetObjectGerät(databaseID);
             }
             // This starts a second, separate if-chain. The types it tests never occur in the first
             // chain, so at most one branch across both chains assigns obj.
-            if (type.Equals(ObjektTypes.Liegenschaft))
+            if (type.Equals(ObjektTypes.Property))
             {
                 obj = GetObjectLiegenschaft(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Ebene))
+            else if (type.Equals(ObjektTypes.Level))
             {
                 obj = GetObjectEbene(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Raum))
+            else if (type.Equals(ObjektTypes.Room))
             {
                 obj = GetObjectRaum(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Definierbar))
+            else if (type.Equals(ObjektTypes.Definable))
             {
                 obj = GetObjectDefinable(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Fläche))
+            else if (type.Equals(ObjektTypes.Area))
             {
                 obj = GetObjectFläche(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Standort))
+            else if (type.Equals(ObjektTypes.Location))
             {
                 obj = GetObjectStandort(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Potenzialausgleich))
+            else if (type.Equals(ObjektTypes.Potential_Equalisation))
             {
                 obj = GetObjectPotenzialausgleich(databaseID);
             }
-            else if (type.Equals(ObjektTypes.Messpunkt))
+            else if (type.Equals(ObjektTypes.Point_Of_Measure))
             {
                 obj = GetObjectMesspunkt(databaseID);
             }
@@ -139,7 +139,7 @@ namespace QuariRo.Datalogic
             {
                 obj = GetObjectSightCheck(databaseID);
             }
-            else if (type.Equals(ObjektTypes.SeqVarMess))
+            else if (type.Equals(ObjektTypes.SeqVarStep))
             {
                 obj = GetObjectSeqVarMess(databaseID);
             }
@@ -292,33 +292,33 @@ namespace QuariRo.Datalogic
             //Vorhandene Fehler löschen
             ResetError(false);
             Objekt newObj = null;
-            if (childType.Equals(ObjektTypes.Kunde))
+            if (childType.Equals(ObjektTypes.Customer))
             {
                 Kunde k = new Kunde(childIdent.Trim(), childText.Trim());
                 newObj = k;
             }
-            else if (childType.Equals(ObjektTypes.Liegenschaft))
+            else if (childType.Equals(ObjektTypes.Property))
             {
                 Liegenschaft lf = new Liegenschaft(childIdent.Trim(), childText.Trim());
                 newObj = lf;
 
             }
-            else if (childType.Equals(ObjektTypes.Gebäude))
+            else if (childType.Equals(ObjektTypes.Building))
             {
                 Gebäude g = new Gebäude(childIdent.Trim(), childText.Trim());
                 newObj = g;
             }
-            else if (childType.Equals(ObjektTypes.Ebene))
+            else if (childType.Equals(ObjektTypes.Level))
             {
                 Ebene e = new Ebene(childIdent.Trim(), childText.Trim());
                 newObj = e;
             }
-            else if (childType.Equals(ObjektTypes.Raum))
+            else if (childType.Equals(ObjektTypes.Room))
             {
                 Raum r = new Raum(childIdent.Trim(), childText.Trim());
                 newObj = r;
             }
-            else if (childType.Equals(ObjektTypes.Verteiler))
+            else if (childType.Equals(ObjektTypes.Distributor))
             {
                 Verteiler v = new Verteiler(childIdent.Trim(), childText.Trim());
                 newObj = v;
@@ -347,7 +347,7 @@ namespace QuariRo.Datalogic
                 r.RCDTyp = values[childType.ToString().ToUpper() + "_RCDTyp"];
                 newObj = r;
             }
-            else if (childType.Equals(ObjektTypes.Stromkreis))
+            else if (childType.Equals(ObjektTypes.Electrical_Circuit))
             {
                 Stromkreis s = new Stromkreis(childIdent.Trim(), childText.Trim());
                 // Keys start with STROMKREIS_, so they do not clash with the Maschine or
@@ -376,12 +376,12 @@ namespace QuariRo.Datalogic
                 s.Aderanzahl = values[childType.ToString().ToUpper() + "_Aderanzahl"];
                 newObj = s;
             }
-            else if (childType.Equals(ObjektTypes.Messung))
+            else if (childType.Equals(ObjektTypes.Measurement))
             {
                 Messung m = new Messung(childIdent.Trim(), childText.Trim());
                 newObj = m;
             }
-            else if (childType.Equals(ObjektTypes.Betriebsmittel))
+            else if (childType.Equals(ObjektTypes.Electrical_Equipment))
             {
                 Betriebsmittel b = new Betriebsmittel(childIdent.Trim(), childText.Trim());
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Art"))
@@ -396,7 +396,7 @@ namespace QuariRo.Datalogic
                 // Under a Stromkreis the wiring data is copied from the parent and not taken from
                 // the pick lists. It is stored under the separate _SK... keys so it never mixes
                 // with the pick-list defaults used in the else branch.
-                if (parentObj.Type == ObjektTypes.Stromkreis)
+                if (parentObj.Type == ObjektTypes.Electrical_Circuit)
                 {
                     // Because of the ContainsKey guard, the first Stromkreis parent seen with this
                     // dictionary supplies the values for every later device inserted with it, even
@@ -430,12 +430,12 @@ namespace QuariRo.Datalogic
                 }
                 newObj = b;
             }
-            else if (childType.Equals(ObjektTypes.Anlage))
+            else if (childType.Equals(ObjektTypes.System))
             {
                 Anlage a = new Anlage(childIdent.Trim(), childText.Trim());
                 newObj = a;
             }
-            else if (childType.Equals(ObjektTypes.Maschine))
+            else if (childType.Equals(ObjektTypes.Machine))
             {
                 Maschine m = new Maschine(childIdent.Trim(), childText.Trim());
                 // Maschine uses the Stromkreis pick lists but its own MASCHINE_ keys, so its
@@ -463,12 +463,12 @@ namespace QuariRo.Datalogic
                 m.Aderanzahl = values[childType.ToString().ToUpper() + "_Aderanzahl"];
                 newObj = m;
             }
-            else if (childType.Equals(ObjektTypes.Gerät))
+            else if (childType.Equals(ObjektTypes.Device))
             {
                 Gerät g = new Gerät(childIdent.Trim(), childText.Trim());
                 newObj = g;
             }
-            else if (childType.Equals(ObjektTypes.Erder))
+            else if (childType.Equals(ObjektTypes.Earth_Electrode))
             {
                 Erder e = new Erder(childIdent.Trim(), childText.Trim());
                 newObj = e;
@@ -483,27 +483,27 @@ namespace QuariRo.Datalogic
                 r.Text = Properties.Resources.ROOT;
                 newObj = r;
             }
-            else if (childType.Equals(ObjektTypes.Definierbar))
+            else if (childType.Equals(ObjektTypes.Definable))
             {
                 Definierbar d = new Definierbar(childIdent.Trim(), childText.Trim());
                 newObj = d;
             }
-            else if (childType.Equals(ObjektTypes.Fläche))
+            else if (childType.Equals(ObjektTypes.Area))
             {
                 Fläche f = new Fläche(childIdent.Trim(), childText.Trim());
                 newObj =f;
             }
-            else if (childType.Equals(ObjektTypes.Standort))
+            else if (childType.Equals(ObjektTypes.Location))
             {
                 Standort s = new Standort(childIdent.Trim(), childText.Trim());
                 newObj = s;
             }
-            else if (childType.Equals(ObjektTypes.Potenzialausgleich))
+            else if (childType.Equals(ObjektTypes.Potential_Equalisation))
             {
                 Potenzial p = new Potenzial(childIdent.Trim(), childText.Trim());
                 newObj = p;
             }
-            else if (childType.Equals(ObjektTypes.Messpunkt))
+            else if (childType.Equals(ObjektTypes.Point_Of_Measure))
             {
                 Messpunkt m = new Messpunkt(childIdent.Trim(), childText.Trim());
                 newObj = m;
@@ -554,7 +554,7 @@ namespace QuariRo.Datalogic
                 SightCheck sc = new SightCheck(childIdent.Trim(), childText.Trim());
                 newObj = sc;
             }
-            else if (childType.Equals(ObjektTypes.SeqVarMess))
+            else if (childType.Equals(ObjektTypes.SeqVarStep))
             {
                 SeqVarMess sm = new SeqVarMess(childIdent.Trim(), childText.Trim());
                 newObj = sm;

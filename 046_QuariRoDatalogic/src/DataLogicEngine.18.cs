@@ -178,27 +178,27 @@ namespace QuariRo.Datalogic
         {
             string tablename = "";
 
-            if (type.Equals(Contracts.Enums.ObjektTypes.Kunde))
+            if (type.Equals(Contracts.Enums.ObjektTypes.Customer))
             {
                 tablename = MDTable.T001_Kunde;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Liegenschaft))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Property))
             {
                 tablename = MDTable.T002_Liegenschaft;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Gebäude))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Building))
             {
                 tablename = MDTable.T003_Gebäude;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Ebene))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Level))
             {
                 tablename = MDTable.T004_Ebene;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Raum))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Room))
             {
                 tablename = MDTable.T005_Raum;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Verteiler))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Distributor))
             {
                 tablename = MDTable.T006_Verteiler;
             }
@@ -206,35 +206,35 @@ namespace QuariRo.Datalogic
             {
                 tablename = MDTable.T007_RCD;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Stromkreis))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Electrical_Circuit))
             {
                 tablename = MDTable.T008_Stromkreis;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Betriebsmittel))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Electrical_Equipment))
             {
                 tablename = MDTable.T009_Betriebsmittel;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Anlage))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.System))
             {
                 tablename = MDTable.T010_Anlage;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Maschine))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Machine))
             {
                 tablename = MDTable.T011_Maschine;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Gerät))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Device))
             {
                 tablename = MDTable.T012_Gerät;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Erder))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Earth_Electrode))
             {
                 tablename = MDTable.T013_Erder;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Messung))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Measurement))
             {
                 tablename = MDTable.T014_Messung;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Fläche))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Area))
             {
                 tablename = MDTable.T030_Fläche;
             }
@@ -242,11 +242,11 @@ namespace QuariRo.Datalogic
             {
                 tablename = MDTable.T029_Definable;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Messpunkt))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Point_Of_Measure))
             {
                 tablename = MDTable.T033_Messpunkt;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Potenzialausgleich))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Potential_Equalisation))
             {
                 tablename = MDTable.T032_Potenzialausgleich;
             }
@@ -254,7 +254,7 @@ namespace QuariRo.Datalogic
             {
                 tablename = MDTable.T034_ReportDevice;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Standort))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Location))
             {
                 tablename = MDTable.T031_Standort;
             }
@@ -302,7 +302,7 @@ namespace QuariRo.Datalogic
             {
                 tablename = MDTable.T052_Gruppe;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.SeqVarMess))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.SeqVarStep))
             {
                 tablename = MDTable.T053_SeqVarMess;
             }
@@ -344,7 +344,7 @@ namespace QuariRo.Datalogic
                 int id_prüfschritt = Convert.ToInt32(row[MDColumn.T037_LT_Prüfschritte_C001_ID_Prüfschritt].ToString());
                 ObjektTypes type = (ObjektTypes)Convert.ToInt32(row[MDColumn.T037_LT_Prüfschritte_C002_ID_PrüfschrittTyp].ToString());
 
-                if (type == ObjektTypes.Messung)
+                if (type == ObjektTypes.Measurement)
                 {
                     log.Info("Lösche Prüfsequenz-Messung in DB: " + id_prüfschritt);
 
@@ -441,7 +441,7 @@ namespace QuariRo.Datalogic
             success = myIDB.Delete(tableName, hashWhere, DatabaseAlgebraID.AND);
 
             // bei entsprechendem Typ entferne auch LT tabellen
-            if (type == ObjektTypes.Messung)
+            if (type == ObjektTypes.Measurement)
             {
                 // The linked tables for a measurement are cleaned up even if the main delete
                 // failed; success reflects only the object row.

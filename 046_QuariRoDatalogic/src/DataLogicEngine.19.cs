@@ -432,7 +432,7 @@ namespace QuariRo.Datalogic
             // When one object is chosen, the device root wraps that object's subtree, so its first
             // child is returned. Otherwise, or when the tree is empty, the root itself is
             // returned.
-            if(databaseID != 0 && selectedType != ObjektTypes.UnDefined && NodeSMU.Nodes.Count > 0)
+            if(databaseID != 0 && selectedType != ObjektTypes.Root && NodeSMU.Nodes.Count > 0)
             {
                 ret = NodeSMU.Nodes[0];
             }

@@ -390,7 +390,7 @@ namespace QuariRo.Datalogic
 
                 foreach (Objekt obj in databaseDevice.DatabaseAL)
                 {
-                    Objekt newParent = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.SYSTEM, 0);
+                    Objekt newParent = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.Root, 0);
                     InsertObjekt(obj, newParent, device, progress, iXMLDevice);
                     System.Windows.Forms.Application.DoEvents();
                 }
@@ -522,9 +522,9 @@ namespace QuariRo.Datalogic
 
                 int kdidb = this.ImportSecutestKunde(kunde, überschreiben, device);
 
-                int gebdidb = this.ImportProfitestObjekt(gebäude, kdidb, ObjektTypes.KUNDE, überschreiben, device);
+                int gebdidb = this.ImportProfitestObjekt(gebäude, kdidb, ObjektTypes.Customer, überschreiben, device);
 
-                int vertdidb = this.ImportProfitestObjekt(verteiler, gebdidb, ObjektTypes.GEBAEUDE, überschreiben, device);
+                int vertdidb = this.ImportProfitestObjekt(verteiler, gebdidb, ObjektTypes.Building, überschreiben, device);
 
                 int stkrdidb = 0;
 
@@ -532,18 +532,18 @@ namespace QuariRo.Datalogic
                 // RCD is attached directly to the building.
                 if (vertdidb == 0)
                 {
-                    int rcddidb = this.ImportProfitestObjekt(rcd, gebdidb, ObjektTypes.GEBAEUDE, überschreiben, device);
+                    int rcddidb = this.ImportProfitestObjekt(rcd, gebdidb, ObjektTypes.Building, überschreiben, device);
                     stkrdidb = this.ImportProfitestObjekt(stkr, rcddidb, ObjektTypes.RCD, überschreiben, device);
                 }
                 else
                 {
-                    int rcddidb = this.ImportProfitestObjekt(rcd, vertdidb, ObjektTypes.VERTEILER, überschreiben, device);
+                    int rcddidb = this.ImportProfitestObjekt(rcd, vertdidb, ObjektTypes.Distributor, überschreiben, device);
                     stkrdidb = this.ImportProfitestObjekt(stkr, rcddidb, ObjektTypes.RCD, überschreiben, device);
                 }
 
                 if (stkrdidb != 0)
                 {
-                    Objekt stkrParent = this.GetObject(stkrdidb, ObjektTypes.STROMKREIS);
+                    Objekt stkrParent = this.GetObject(stkrdidb, ObjektTypes.Electrical_Circuit);
                     foreach (Messung m in messungen)
                     {
                         InsertObjekt(m, stkrParent, device);
@@ -557,7 +557,7 @@ namespace QuariRo.Datalogic
                     // attached to it.
                     if (messungen.Count > 0 || reports.Count > 0)
                     {
-                        this.ChangeChildStatus(stkrdidb, ObjektTypes.STROMKREIS);
+                        this.ChangeChildStatus(stkrdidb, ObjektTypes.Electrical_Circuit);
                     }
                 }
 
@@ -589,7 +589,7 @@ namespace QuariRo.Datalogic
                 // A parent ID of 0 always stands for the SYSTEM root, whatever parent type was
                 // passed.
                 if (ParentID == 0)
-                    ParentType = ObjektTypes.SYSTEM;
+                    ParentType = ObjektTypes.Root;
 
                 if (childObj.Identnummer == string.Empty && childObj.Text == string.Empty)
                     return returnval;
@@ -612,7 +612,7 @@ namespace QuariRo.Datalogic
                 {//platzhalter und einfügen
                     if (ParentID == 0)
                     {
-                        Objekt newParent = this.GetObject(0, ObjektTypes.SYSTEM);
+                        Objekt newParent = this.GetObject(0, ObjektTypes.Root);
                         this.InsertObjekt(childObj, newParent, device);
                         returnval = childObj.DatabaseID;
                     }
@@ -651,7 +651,7 @@ namespace QuariRo.Datalogic
                         // root.
                         if (newParent == null)
                         {
-                            newParent = this.GetObject(0, ObjektTypes.SYSTEM);
+                            newParent = this.GetObject(0, ObjektTypes.Root);
                         }
                         this.InsertObjekt(childObj, newParent, device);
                         returnval = childObj.DatabaseID;
@@ -661,7 +661,7 @@ namespace QuariRo.Datalogic
                     {
                         Hashtable where2 = new Hashtable();
 
-                        if (childObj.Type == ObjektTypes.GERAET)
+                        if (childObj.Type == ObjektTypes.Device)
                         {
                             where2.Add(MDColumn.T012_Gerät_C002_Text, ((Gerät)childObj).Text);
                             where2.Add(MDColumn.T012_Gerät_C003_Hersteller, ((Gerät)childObj).Hersteller);
@@ -689,7 +689,7 @@ namespace QuariRo.Datalogic
                                 //Werte wurden nicht aktualisiert
                             }
                         }
-                        else if (childObj.Type == ObjektTypes.STROMKREIS)
+                        else if (childObj.Type == ObjektTypes.Electrical_Circuit)
                         {
                             where2.Add(MDColumn.T008_Stromkreis_C003_IN, ((Stromkreis)childObj).IN);
                             where2.Add(MDColumn.T008_Stromkreis_C004_Charakter, ((Stromkreis)childObj).Charakteristik);
@@ -702,7 +702,7 @@ namespace QuariRo.Datalogic
                                 //Werte wurden nicht aktualisiert
                             }
                         }
-                        else if (childObj.Type == ObjektTypes.MASCHINE)
+                        else if (childObj.Type == ObjektTypes.Machine)
                         {
                             where2.Add(MDColumn.T011_Maschine_C003_IN, ((Maschine)childObj).IN);
                             where2.Add(MDColumn.T011_Maschine_C004_Charakter, ((Maschine)childObj).Charakteristik);

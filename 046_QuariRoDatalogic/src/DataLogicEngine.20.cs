@@ -259,7 +259,7 @@ namespace QuariRo.Datalogic
                 ObjektTypes Prüfschrittart = (ObjektTypes)Convert.ToInt32(PschrittDR[MDColumn.T037_LT_Prüfschritte_C002_ID_PrüfschrittTyp]);
                 Objekt prüfschritt = null;
                 /* Messung */
-                if (Prüfschrittart == ObjektTypes.Messung)
+                if (Prüfschrittart == ObjektTypes.Measurement)
                 {
                     myFilter = new System.Collections.Hashtable();
                     // The T038 filter uses the T014 ID column, keyed with the step ID from T037.

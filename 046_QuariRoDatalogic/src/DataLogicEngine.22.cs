@@ -312,7 +312,7 @@ namespace QuariRo.Datalogic {
         }
 
         public Contracts.Enums.ReportTypes GetReportTypesID(string reportType, Contracts.Enums.AWLListe awl, DeviceID device) {
-            QuariRo.Contracts.Enums.ReportTypes result = QuariRo.Contracts.Enums.ReportTypes.UNSET;
+            QuariRo.Contracts.Enums.ReportTypes result = QuariRo.Contracts.Enums.ReportTypes.NoReportTypeID;
             AWLEintrag ae = GetAWLItemByTXT(awl, reportType, device);
             if (ae != null) {
                 int lID = 0;
@@ -321,7 +321,7 @@ namespace QuariRo.Datalogic {
                     result = (Contracts.Enums.ReportTypes)lID;
             }
             else
-                result = Contracts.Enums.ReportTypes.UNSET;
+                result = Contracts.Enums.ReportTypes.NoReportTypeID;
             return result;
         }
 
@@ -389,14 +389,14 @@ namespace QuariRo.Datalogic {
         public QuariRo.Dataobjects.Kunde GetKunde(int databaseID, ObjektTypes type) {
             Kunde result = new Kunde();
             Objekt parentObjekt = GetObject(databaseID, type);
-            if (type == ObjektTypes.KUNDE)
+            if (type == ObjektTypes.Customer)
                 result = (Kunde)parentObjekt;
             else {
                 do {
                     parentObjekt = GetParentObject(parentObjekt.DatabaseID, parentObjekt.Type);
 
-                } while (parentObjekt.Type != ObjektTypes.KUNDE && parentObjekt != null && parentObjekt.Type != ObjektTypes.INVALID);
-                if (parentObjekt.Type == ObjektTypes.KUNDE)
+                } while (parentObjekt.Type != ObjektTypes.Customer && parentObjekt != null && parentObjekt.Type != ObjektTypes.Root);
+                if (parentObjekt.Type == ObjektTypes.Customer)
                     result = (Kunde)parentObjekt;
             }
             return result;
@@ -410,14 +410,14 @@ namespace QuariRo.Datalogic {
         public QuariRo.Dataobjects.Objekt[] GetKunden() {
             Objekt[] result = null;
             if (myIDB != null) {
-                DataTable dt = myIDB.GetTable(GetTableNameFromType(ObjektTypes.KUNDE), true);
+                DataTable dt = myIDB.GetTable(GetTableNameFromType(ObjektTypes.Customer), true);
                 int customersCount = dt.Rows.Count;
                 if (dt.Rows.Count > 0) {
                     result = new Objekt[customersCount];
                     for (int i = 0; i < customersCount; i++) {
                         int dbId = 0;
                         if (int.TryParse(dt.Rows[i][0].ToString(), out dbId))
-                            result[i] = GetObject(dbId, ObjektTypes.KUNDE);
+                            result[i] = GetObject(dbId, ObjektTypes.Customer);
                     }
                 }
             }
@@ -432,14 +432,14 @@ namespace QuariRo.Datalogic {
             Gebäude result = null;
 
             Objekt parentObjekt = GetObject(databaseID, type);
-            if (type == ObjektTypes.GEBÄUDE)
+            if (type == ObjektTypes.Building)
                 result = (Gebäude)parentObjekt;
             else {
                 do {
                     parentObjekt = GetParentObject(parentObjekt.DatabaseID, parentObjekt.Type);
 
-                } while (parentObjekt.Type != ObjektTypes.GEBÄUDE && parentObjekt != null && parentObjekt.Type != ObjektTypes.INVALID);
-                if (parentObjekt.Type == ObjektTypes.GEBÄUDE)
+                } while (parentObjekt.Type != ObjektTypes.Building && parentObjekt != null && parentObjekt.Type != ObjektTypes.Root);
+                if (parentObjekt.Type == ObjektTypes.Building)
                     result = (Gebäude)parentObjekt;
             }
             return result;

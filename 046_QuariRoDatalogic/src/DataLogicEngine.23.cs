@@ -28,7 +28,7 @@ namespace QuariRo.Datalogic
             Objekt myObj = GetObject(databaseID, type);
             // For a Verteiler the object itself is returned without a cast check on the walk;
             // myObj is assumed non-null here.
-            if (type == ObjektTypes.Verteiler)
+            if (type == ObjektTypes.Distributor)
             {
                 obj = (Verteiler)myObj;
             }
@@ -42,8 +42,8 @@ namespace QuariRo.Datalogic
                     // parent or the noType root; if the start object has no Verteiler above it,
                     // the result is null. A cycle in the parent links would never end this loop.
                     myObj = GetParentObject(myObj.DatabaseID, myObj.Type);
-                } while (myObj != null && myObj.Type != ObjektTypes.Verteiler && myObj.Type != ObjektTypes.noType);
-                if (myObj != null && myObj.Type == ObjektTypes.Verteiler)
+                } while (myObj != null && myObj.Type != ObjektTypes.Distributor && myObj.Type != ObjektTypes.Root);
+                if (myObj != null && myObj.Type == ObjektTypes.Distributor)
                 {
                     obj = (Verteiler)myObj;
                 }
@@ -56,7 +56,7 @@ namespace QuariRo.Datalogic
         {
             string ret = string.Empty;
             Objekt myObj = GetObject(databaseID, type);
-            while (myObj != null && myObj.Type != ObjektTypes.noType)
+            while (myObj != null && myObj.Type != ObjektTypes.Root)
             {
                 // Each text is put in front, so the finished string reads from the root down to
                 // the object, e.g. "Kunde - Gebäude - Verteiler".
@@ -87,7 +87,7 @@ namespace QuariRo.Datalogic
             {
                 // The loop starts with the child itself, so a child equal to the searched parent
                 // also counts as a match. It ends at a null object or the noType root.
-                while (myObj != null && !ret && myObj.Type != ObjektTypes.noType)
+                while (myObj != null && !ret && myObj.Type != ObjektTypes.Root)
                 {
                     if (myObj.DatabaseID == parentID && myObj.Type == parentType)
                     {
@@ -156,11 +156,11 @@ namespace QuariRo.Datalogic
             bool retValue = false;
             try
             {
-                if (objToChange.Type == ObjektTypes.Stromkreis)
+                if (objToChange.Type == ObjektTypes.Electrical_Circuit)
                 {
                     retValue = ModifyStromkreis(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Maschine)
+                else if (objToChange.Type == ObjektTypes.Machine)
                 {
                     retValue = ModifyMaschine(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
@@ -170,11 +170,11 @@ namespace QuariRo.Datalogic
                     // reach this method.
                     throw new Exception("Object RCD should be handled in ETC Main");
                 }
-                else if (objToChange.Type == ObjektTypes.Betriebsmittel)
+                else if (objToChange.Type == ObjektTypes.Electrical_Equipment)
                 {
                     retValue = ModifyBetriebsmittel(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Gerät)
+                else if (objToChange.Type == ObjektTypes.Device)
                 {
                     retValue = ModifyGerät(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
@@ -182,27 +182,27 @@ namespace QuariRo.Datalogic
                 {
                     retValue = ModifyReportDevice(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Raum)
+                else if (objToChange.Type == ObjektTypes.Room)
                 {
                     retValue = ModifyRaum(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Gebäude)
+                else if (objToChange.Type == ObjektTypes.Building)
                 {
                     retValue = ModifyGebäude(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Verteiler)
+                else if (objToChange.Type == ObjektTypes.Distributor)
                 {
                     retValue = ModifyVerteiler(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Liegenschaft)
+                else if (objToChange.Type == ObjektTypes.Property)
                 {
                     retValue = ModifyLiegenschaft(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Kunde)
+                else if (objToChange.Type == ObjektTypes.Customer)
                 {
                     retValue = ModifyKunde(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Messung)
+                else if (objToChange.Type == ObjektTypes.Measurement)
                 {
                     retValue = ModifyMessung(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
@@ -234,11 +234,11 @@ namespace QuariRo.Datalogic
                 {
                     retValue = ModifyMeasurementStep(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.eSecutestS5Param)
+                else if (objToChange.Type == ObjektTypes.SecutestS5Param)
                 {
                     retValue = ModifySecutestS5Param(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.SeqVarMess)
+                else if (objToChange.Type == ObjektTypes.SeqVarStep)
                 {
                     retValue = ModifySeqVarMess(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
@@ -254,15 +254,15 @@ namespace QuariRo.Datalogic
                 {
                     retValue = ModifyMValue(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.eSecutestS5Measurement)
+                else if (objToChange.Type == ObjektTypes.SecutestS5Measurement)
                 {
                     retValue = ModifySecutestS5Measurement(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Ebene)
+                else if (objToChange.Type == ObjektTypes.Level)
                 {
                     retValue = ModifyEbene(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.Erder)
+                else if (objToChange.Type == ObjektTypes.Earth_Electrode)
                 {
                     retValue = ModifyEarthElectrode(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }

@@ -353,7 +353,7 @@ namespace QuariRo.Datalogic
             // throws, the flag stays true for all later callers.
             bool backupsendePröfsequenzen = Prüfsequenzen.SendePrüfsequenzen;
             Prüfsequenzen.SendePrüfsequenzen = true;
-            xDevice.GenerateXMLFile(XMLFileID.ExportPrüfsequenzen, progress, suppressMessageBox);
+            xDevice.GenerateXMLFile(XMLFileID.Prüfsequenzen, progress, suppressMessageBox);
             Prüfsequenzen.SendePrüfsequenzen = backupsendePröfsequenzen;
             // XMLdoc is read only after GenerateXMLFile has returned, so the document must already
             // be complete at that point; DelegateThreadFinished is passed to the device as its

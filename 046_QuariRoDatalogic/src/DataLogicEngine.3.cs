@@ -29,7 +29,7 @@ namespace QuariRo.Datalogic
                 // skipped rather than attached to nothing.
                 if (geräteID != 0)
                 {
-                    Objekt geräteObj = this.GetObject(geräteID, ObjektTypes.Gerät);
+                    Objekt geräteObj = this.GetObject(geräteID, ObjektTypes.Device);
 
                     foreach( Messung messung in messungen )
 	                {
@@ -44,7 +44,7 @@ namespace QuariRo.Datalogic
                     // the device.
                     if (messungen.Count > 0 || reports.Count > 0)
                     {
-                        ChangeChildStatus(geräteID, ObjektTypes.Gerät);
+                        ChangeChildStatus(geräteID, ObjektTypes.Device);
                     }
                 }
             }
@@ -73,14 +73,14 @@ namespace QuariRo.Datalogic
                     Hashtable rows = new Hashtable();
                     rows.Add(MDColumn.T001_Kunde_C001_IdentNummer, kunde.Text);
                     rows.Add(MDColumn.T001_Kunde_C002_Text, kunde.Text);
-                    DataTable dbtable = this.myIDB.GetDataFromTable(GetTableNameFromType(ObjektTypes.Kunde), rows, DatabaseAlgebraID.OR);
+                    DataTable dbtable = this.myIDB.GetDataFromTable(GetTableNameFromType(ObjektTypes.Customer), rows, DatabaseAlgebraID.OR);
 
                     if (dbtable.Rows.Count == 0)
                     {
                         // A fresh ident number is generated here because the text alone is used
                         // for matching; the new customer goes under Site node 0.
-                        kunde.Identnummer = Dataobjects.Objekt.GetIdentnummer(ObjektTypes.Kunde);
-                        Objekt parentObj = GetObject(0, ObjektTypes.Site);
+                        kunde.Identnummer = Dataobjects.Objekt.GetIdentnummer(ObjektTypes.Customer);
+                        Objekt parentObj = GetObject(0, ObjektTypes.Root);
                         this.InsertObjekt(kunde, parentObj, device, null, null);
                         kundenID = kunde.DatabaseID;
                     }
@@ -96,7 +96,7 @@ namespace QuariRo.Datalogic
                             rows2.Add(MDColumn.T001_Kunde_C010_Ort, kunde.Ort);
                             rows2.Add(MDColumn.T001_Kunde_C008_Anschrift, kunde.Anschrift);
 
-                            UpdateObjekt(kundenID, rows2, ObjektTypes.Kunde, null);
+                            UpdateObjekt(kundenID, rows2, ObjektTypes.Customer, null);
                         }
                     }
                     else if (dbtable.Rows.Count > 1)
@@ -122,7 +122,7 @@ namespace QuariRo.Datalogic
                             rows3.Add(MDColumn.T001_Kunde_C010_Ort, kunde.Ort);
                             rows3.Add(MDColumn.T001_Kunde_C008_Anschrift, kunde.Anschrift);
 
-                            UpdateObjekt(kundenID, rows3, ObjektTypes.Kunde, null);
+                            UpdateObjekt(kundenID, rows3, ObjektTypes.Customer, null);
                         }
                     }
                 }
@@ -131,7 +131,7 @@ namespace QuariRo.Datalogic
                     // A stored ID that no longer resolves to a customer is reset to 0, and the
                     // method recurses once into the lookup-by-text branch. The recursion ends
                     // because DatabaseID is now 0.
-                    Kunde kunde1 = (Kunde)GetObject(kunde.DatabaseID, ObjektTypes.Kunde);
+                    Kunde kunde1 = (Kunde)GetObject(kunde.DatabaseID, ObjektTypes.Customer);
                     if (kunde1 == null)
                     {
                         kunde.DatabaseID = 0;
@@ -161,12 +161,12 @@ namespace QuariRo.Datalogic
                 // It will then normally match no row and be inserted.
                 if (gerät.Identnummer == string.Empty)
                 {
-                    gerät.Identnummer = Dataobjects.Objekt.GetIdentnummer(ObjektTypes.Gerät);
+                    gerät.Identnummer = Dataobjects.Objekt.GetIdentnummer(ObjektTypes.Device);
                 }
 
                 Hashtable rows = new Hashtable();
                 rows.Add(MDColumn.T012_Gerät_C001_IdentNummer, gerät.Identnummer);
-                DataTable dataTab = this.myIDB.GetDataFromTable(GetTableNameFromType(ObjektTypes.Gerät), rows, DatabaseAlgebraID.AND);
+                DataTable dataTab = this.myIDB.GetDataFromTable(GetTableNameFromType(ObjektTypes.Device), rows, DatabaseAlgebraID.AND);
 
                 if (dataTab.Rows.Count == 0)
                 {
@@ -182,18 +182,18 @@ namespace QuariRo.Datalogic
 			        if (kundenID == 0)
 			        {
                         // Geaet unter Startknoten einfuegen
-                        Objekt parentObj = this.GetObject(0, ObjektTypes.Site);
+                        Objekt parentObj = this.GetObject(0, ObjektTypes.Root);
                         this.InsertObjekt(gerät, parentObj, device, null, null);
                         geraeteID = gerät.DatabaseID;
 			        }
 			        else
 			        {
-                        Objekt parentObj = this.GetObject(kundenID, ObjektTypes.Kunde);
+                        Objekt parentObj = this.GetObject(kundenID, ObjektTypes.Customer);
                         this.InsertObjekt(gerät, parentObj, device, null, null);
                         geraeteID = gerät.DatabaseID;
 
                         // Status des Kunden aendern
-                        this.ChangeChildStatus(kundenID, ObjektTypes.Kunde);
+                        this.ChangeChildStatus(kundenID, ObjektTypes.Customer);
 			        }
 
                     #endregion Geraet ist noch nicht vorhanden
@@ -205,7 +205,7 @@ namespace QuariRo.Datalogic
                     geraeteID = Convert.ToInt32(dataTab.Rows[0][MDColumn.T012_Gerät_C000_ID_Device].ToString());
 
                     // Geraet ist schon unter einem Kunden angelegt
-                    if (kundenID != 0 && !this.HasObjektSpecialParent(geraeteID, ObjektTypes.Gerät, kundenID, ObjektTypes.Kunde))
+                    if (kundenID != 0 && !this.HasObjektSpecialParent(geraeteID, ObjektTypes.Device, kundenID, ObjektTypes.Customer))
                     {
                         #region Kunden das Geraet neu anlegen
 
@@ -224,13 +224,13 @@ namespace QuariRo.Datalogic
                         gerät1.AnwendungsTeil = gerät.AnwendungsTeil;
                         gerät1.Bemerkung = gerät.Bemerkung;
 
-                        Objekt parentObj = this.GetObject(kundenID, ObjektTypes.Kunde);
+                        Objekt parentObj = this.GetObject(kundenID, ObjektTypes.Customer);
 
                         this.InsertObjekt(gerät1, parentObj, device, null, null);
                         geraeteID = gerät1.DatabaseID;
 
                         // Status des Kunden aendern
-                        this.ChangeChildStatus(kundenID, ObjektTypes.Kunde);
+                        this.ChangeChildStatus(kundenID, ObjektTypes.Customer);
 
                         #endregion Kunden das Geraet neu anlegen
                     }
@@ -251,7 +251,7 @@ namespace QuariRo.Datalogic
                         device11.Add(MDColumn.T012_Gerät_C013_TypeAnwendungsTeile, gerät.AnwendungsTeil);
                         device11.Add(MDColumn.T012_Gerät_C019_Bemerkung, gerät.Bemerkung);
 
-                        UpdateObjekt(geraeteID, device11, ObjektTypes.Gerät, null);
+                        UpdateObjekt(geraeteID, device11, ObjektTypes.Device, null);
                     }
 		        }
 		
@@ -261,12 +261,12 @@ namespace QuariRo.Datalogic
 		        if (dataTab.Rows.Count > 1)
 		        {
                     int parentID = kundenID;
-                    ObjektTypes parentType = ObjektTypes.Kunde;
+                    ObjektTypes parentType = ObjektTypes.Customer;
 
                     if (kundenID == 0)
                     {
                         parentID = 0;
-                        parentType = ObjektTypes.Site;
+                        parentType = ObjektTypes.Root;
                     }
 
                     bool objektIsParent = false;
@@ -278,7 +278,7 @@ namespace QuariRo.Datalogic
                         // up holding the last row's ID until the insert below replaces it.
                         geraeteID = Convert.ToInt32(dataTab.Rows[i][MDColumn.T012_Gerät_C000_ID_Device].ToString());
 
-                        if (this.HasObjektSpecialParent(geraeteID, ObjektTypes.Gerät, parentID, parentType))
+                        if (this.HasObjektSpecialParent(geraeteID, ObjektTypes.Device, parentID, parentType))
                         {
                             objektIsParent = true;
                             break;
@@ -327,7 +327,7 @@ namespace QuariRo.Datalogic
                         device11.Add(MDColumn.T012_Gerät_C013_TypeAnwendungsTeile, gerät.AnwendungsTeil);
                         device11.Add(MDColumn.T012_Gerät_C019_Bemerkung, gerät.Bemerkung);
 
-                        UpdateObjekt(geraeteID, device11, ObjektTypes.Gerät, null);
+                        UpdateObjekt(geraeteID, device11, ObjektTypes.Device, null);
 
                      }
 

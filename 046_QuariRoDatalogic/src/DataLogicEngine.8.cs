@@ -53,7 +53,7 @@ namespace QuariRo.Datalogic
                     // For these devices an object with an identnummer but no text gets a generated
                     // text made of the localized type name and a counter value. Unknown types and
                     // objects without an identnummer are left untouched.
-                    if (childObjekt.Type != ObjektTypes.Unknown)
+                    if (childObjekt.Type != ObjektTypes.Root)
                         if (!string.IsNullOrWhiteSpace(childObjekt.Identnummer))
                             if (string.IsNullOrWhiteSpace(childObjekt.Text))
                             {
@@ -65,51 +65,51 @@ namespace QuariRo.Datalogic
                     break;
             }
 
-            if (childObjekt.Type.Equals(ObjektTypes.Kunde))
+            if (childObjekt.Type.Equals(ObjektTypes.Customer))
                 databaseID = InsertObjektKunde(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Gebäude))
+            else if (childObjekt.Type.Equals(ObjektTypes.Building))
                 databaseID = InsertObjektGebäude(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Verteiler))
+            else if (childObjekt.Type.Equals(ObjektTypes.Distributor))
                 databaseID = InsertObjektVerteiler(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
             else if (childObjekt.Type.Equals(ObjektTypes.RCD))
                 databaseID = InsertObjektRCD(childObjekt, parentObjekt.DatabaseID, iXMLDevice, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Stromkreis))
+            else if (childObjekt.Type.Equals(ObjektTypes.Electrical_Circuit))
                 databaseID = InsertObjektStromkreis(childObjekt, parentObjekt.DatabaseID, iXMLDevice, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Messung) && device != DeviceID.SecutestHandPRO)
+            else if (childObjekt.Type.Equals(ObjektTypes.Measurement) && device != DeviceID.SecutestHandPRO)
                 databaseID = InsertObjektMessung(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type, device);
-            else if (childObjekt.Type.Equals(ObjektTypes.Messung) && device == DeviceID.SecutestHandPRO)
+            else if (childObjekt.Type.Equals(ObjektTypes.Measurement) && device == DeviceID.SecutestHandPRO)
                 databaseID = InsertObjektSecutestS5Measurement(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Betriebsmittel))
+            else if (childObjekt.Type.Equals(ObjektTypes.Electrical_Equipment))
                 databaseID = InsertObjektBetriebsmittel(childObjekt, parentObjekt.DatabaseID, iXMLDevice, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Erder))
+            else if (childObjekt.Type.Equals(ObjektTypes.Earth_Electrode))
                 databaseID = InsertObjektErder(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Maschine))
+            else if (childObjekt.Type.Equals(ObjektTypes.Machine))
                 databaseID = InsertObjektMaschine(childObjekt, parentObjekt.DatabaseID, iXMLDevice, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Anlage))
+            else if (childObjekt.Type.Equals(ObjektTypes.System))
                 databaseID = InsertObjektAnlage(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Gerät))
+            else if (childObjekt.Type.Equals(ObjektTypes.Device))
                 databaseID = InsertObjektGerät(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Liegenschaft))
+            else if (childObjekt.Type.Equals(ObjektTypes.Property))
                 databaseID = InsertObjektLiegenschaft(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Ebene))
+            else if (childObjekt.Type.Equals(ObjektTypes.Level))
                 databaseID = InsertObjektEbene(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Raum))
+            else if (childObjekt.Type.Equals(ObjektTypes.Room))
                 databaseID = InsertObjektRaum(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Undefinable))
+            else if (childObjekt.Type.Equals(ObjektTypes.Definable))
                 databaseID = InsertObjektDefinable(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Fläche))
+            else if (childObjekt.Type.Equals(ObjektTypes.Area))
                 databaseID = InsertObjektFläche(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Standort))
+            else if (childObjekt.Type.Equals(ObjektTypes.Location))
                 databaseID = InsertObjektStandort(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Potenzialausgleich))
+            else if (childObjekt.Type.Equals(ObjektTypes.Potential_Equalisation))
                 databaseID = InsertObjektPotenzialausgleich(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Messpunkt))
+            else if (childObjekt.Type.Equals(ObjektTypes.Point_Of_Measure))
                 databaseID = InsertObjektMesspunkt(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Report))
+            else if (childObjekt.Type.Equals(ObjektTypes.ReportDevice))
                 databaseID = InsertObjektReportDevice(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type, device);
             else if (childObjekt.Type.Equals(ObjektTypes.ESD))
                 databaseID = InsertObjektESD(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.Prüfobjekt))
+            else if (childObjekt.Type.Equals(ObjektTypes.Pruefobjekt))
                 databaseID = InsertObjektPruefobjekt(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
             else if (childObjekt.Type.Equals(ObjektTypes.SeqVar))
                 databaseID = InsertObjektSeqVar(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
@@ -119,7 +119,7 @@ namespace QuariRo.Datalogic
                 databaseID = InsertObjektMeasurementStep(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
             else if (childObjekt.Type.Equals(ObjektTypes.SightCheck))
                 databaseID = InsertObjektSightCheck(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
-            else if (childObjekt.Type.Equals(ObjektTypes.SeqVarMess))
+            else if (childObjekt.Type.Equals(ObjektTypes.SeqVarStep))
                 databaseID = InsertObjektSeqVarMess(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
             else if (childObjekt.Type.Equals(ObjektTypes.Limit))
                 databaseID = InsertObjektLimit(childObjekt, parentObjekt.DatabaseID, parentObjekt.Type);
@@ -219,7 +219,7 @@ namespace QuariRo.Datalogic
                 {
                     idPrüfschritt = 0;
                     idPrüfschrittTyp = 0;
-                    if (prüfschritt.Type == ObjektTypes.Messung)
+                    if (prüfschritt.Type == ObjektTypes.Measurement)
                     {
                         idPrüfschritt = InsertObjektPrüfschrittMessung(prüfschritt, device);
                         // The step type written to the link table is 6 for measurement steps and
@@ -227,7 +227,7 @@ namespace QuariRo.Datalogic
                         // and type 0.
                         idPrüfschrittTyp = 6;
                     }
-                    else if (prüfschritt.Type == ObjektTypes.Report)
+                    else if (prüfschritt.Type == ObjektTypes.ReportDevice)
                     {
                         idPrüfschritt = InsertObjektPrüfschrittReport(prüfschritt, device);
                         idPrüfschrittTyp = 20;
@@ -338,7 +338,7 @@ namespace QuariRo.Datalogic
             // looked-up value is written back onto the object before it is stored.
             if ((int)reportdevice.ReportTypeID == 999)//Eintrag kommt NICHT von outfile
             {
-                ReportTypes reporttypesID = ReportTypes.None;
+                ReportTypes reporttypesID = ReportTypes.NoReportTypeID;
                 reporttypesID = GetReportTypesID(reportdevice.ReportType, AWLListe.Reporttype, device);
                 reportdevice.ReportTypeID = reporttypesID;
             }

@@ -17,7 +17,7 @@ public partial class DataLogicEngine : DataLogicEngineBase, QuariRo.Contracts.Da
       { int iColumnCount = this.ImportDataSetGetColumnAnzahl(this.ImportDS.Tables[0].TableName);
        // Extra columns are tolerated; only fewer columns than the table type needs are rejected.
        if (this.ImportDS.Tables[0].Columns.Count >= iColumnCount)
-       { int iRowCount = this.ImportDS.Tables[0].Rows.Count;var dbDev = new QuariRo.Dataobjects.DatabaseDevice(this.GetObject(0, QuariRo.Contracts.Enums.ObjektTypes.OT_Device));
+       { int iRowCount = this.ImportDS.Tables[0].Rows.Count;var dbDev = new QuariRo.Dataobjects.DatabaseDevice(this.GetObject(0, QuariRo.Contracts.Enums.ObjektTypes.Root));
             for (int r = 0; r < iRowCount; r++)
            {if (progress != null) progress.Report(new CYTETIA.Core.ProgressInfo(iRowCount, r, QuariRo.Datalogic.Properties.Resources.IMPORT_DATA));
             // A fresh root is built for every row and only holds that row's objects until

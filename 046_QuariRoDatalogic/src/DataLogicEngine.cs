@@ -123,7 +123,7 @@ namespace QuariRo.Datalogic
                                                                                         ObjektTypes.LT_Block,
                                                                                         ObjektTypes.LT_Page,
                                                                                         ObjektTypes.MenuPoint,
-                                                                                        ObjektTypes.Message,
+                                                                                        ObjektTypes.Measurement,
                                                                                         ObjektTypes.MW_Displayblocks,
                                                                                         ObjektTypes.MW_Displaypages};
 
@@ -194,8 +194,8 @@ namespace QuariRo.Datalogic
                 XMLDeviceID = DeviceID.none;
                 myImportTestDeviceList = null;
                 XMLHeader = new Header();
-                ExportStartObjekt = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.notDefined);
-                ImportStartObjekt = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.notDefined);
+                ExportStartObjekt = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.Root);
+                ImportStartObjekt = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.Root);
             }
             catch (Exception ex)
             {

@@ -378,7 +378,7 @@ namespace QuariRo.Datalogic
             // wöhre kein Änderung
             // übersetzung von Messart und ESD für den Export -> Ende
 
-            if (selectedType == ObjektTypes.Unknown)
+            if (selectedType == ObjektTypes.Root)
             {
                 DataRow drUnkown = dtObj.NewRow();
                 drUnkown[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
@@ -401,7 +401,7 @@ namespace QuariRo.Datalogic
 
                 bool isCalculated = false;
                 Objekt objESD = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
-                if ((objESD != null) && (objESD.Type != ObjektTypes.Messung) && (objESD.Type != ObjektTypes.MessungNullsetzung))
+                if ((objESD != null) && (objESD.Type != ObjektTypes.Measurement) && (objESD.Type != ObjektTypes.MessungNullsetzung))
                 {
                     foreach (string[] i in alCalculated)
                     {
@@ -587,7 +587,7 @@ namespace QuariRo.Datalogic
 
             // For Unknown, the loop runs over the measurement table itself. The parent and the
             // measurement come from its own columns instead of the LT links.
-            if (selectedType == ObjektTypes.Unknown)
+            if (selectedType == ObjektTypes.Root)
             {
                 dt = GetTable(MDTable.T014_Messung);
             }
@@ -610,7 +610,7 @@ namespace QuariRo.Datalogic
                 if (ThreadStop)
                     throw new Exception(QuariRo.Datalogic.Properties.Resources.CANCELED_BY_USER);
 
-                if (selectedType != ObjektTypes.Unknown)
+                if (selectedType != ObjektTypes.Root)
                 {
                     obj1 = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C000_ID_ObjParent]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C001_ID_ObjParentType]));
                     obj2 = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
@@ -619,12 +619,12 @@ namespace QuariRo.Datalogic
                 else
                 {
                     obj1 = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C012_ID_ParentObj]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T014_Messung_C013_ID_ParentObjType]));
-                    obj2 = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Messung);
+                    obj2 = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Measurement);
                 }
 
                 // Only LT rows whose child is a measurement give output. obj2 must not be null
                 // here, or this line throws.
-                if (obj2.Type == ObjektTypes.Messung)
+                if (obj2.Type == ObjektTypes.Measurement)
                 {
                     string objektString = GetObjektString(obj1.DatabaseID, obj1.Type);
                     // Cuts off the text after the last " - ". Example: "A - B - C" becomes "A -
@@ -717,7 +717,7 @@ namespace QuariRo.Datalogic
             }
             else
             {
-                if (selectedType == ObjektTypes.Unknown)
+                if (selectedType == ObjektTypes.Root)
                 {
                     dtObj = this.GetTable(MDTable.T019_LT_Objects);
                     // returns all esd in the table
@@ -758,13 +758,13 @@ namespace QuariRo.Datalogic
                     ObjektTypes typeParent = esdObj.ParentType;
 
                     //find all parent buildings of ESD
-                    while (typeParent != ObjektTypes.Unknown)
+                    while (typeParent != ObjektTypes.Root)
                     {
                         Objekt parent = GetObject(idParent, typeParent);
-                        if (typeParent == ObjektTypes.Gebäude)
+                        if (typeParent == ObjektTypes.Building)
                         {
                             Gebäude geb = (Gebäude)parent;
-                            List<Messung> gebMessungenAlle = GetMessungenByObjekt(geb.DatabaseID, ObjektTypes.Gebäude).ToList();
+                            List<Messung> gebMessungenAlle = GetMessungenByObjekt(geb.DatabaseID, ObjektTypes.Building).ToList();
                             gebäudeList.Add(new Tuple<Gebäude, List<Messung>>(geb, gebMessungenAlle));
                         }
                         idParent = parent.ParentDatabaseID;
@@ -1301,8 +1301,8 @@ namespace QuariRo.Datalogic
             ArrayList akt = GetKundeAL(false);
             ArrayList alg = GetGebaeudeAL(false);
             ArrayList abm = GetEsdAL();
-            metaData.Add(QuariRo.Contracts.Enums.ObjektTypes.Kunde, akt.ToArray(ProtLogicEngine.STRING_TYPE));
-            metaData.Add(QuariRo.Contracts.Enums.ObjektTypes.Gebäude, alg.ToArray(ProtLogicEngine.STRING_TYPE));
+            metaData.Add(QuariRo.Contracts.Enums.ObjektTypes.Customer, akt.ToArray(ProtLogicEngine.STRING_TYPE));
+            metaData.Add(QuariRo.Contracts.Enums.ObjektTypes.Building, alg.ToArray(ProtLogicEngine.STRING_TYPE));
             metaData.Add(QuariRo.Contracts.Enums.ObjektTypes.ESD, abm.ToArray(ProtLogicEngine.STRING_TYPE));
 
             return metaData;
@@ -1320,7 +1320,7 @@ namespace QuariRo.Datalogic
             DataTable dt = null;
             // For Unknown, every ESD is returned. Otherwise only the ESDs under the selected
             // object are returned.
-            if (selectedType == ObjektTypes.Unknown)
+            if (selectedType == ObjektTypes.Root)
             {
                 dt = this.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.ESD));
             }

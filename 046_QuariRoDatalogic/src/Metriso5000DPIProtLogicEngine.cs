@@ -1188,7 +1188,7 @@ namespace QuariRo.Datalogic
                 }
                 bool alreadyExported = false;
                 Objekt parentObj = GetObject(Convert.ToInt32(row[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(row[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
-                if (parentObj != null && parentObj.Type != ObjektTypes.Messung && parentObj.Type != ObjektTypes.ReportDevice)
+                if (parentObj != null && parentObj.Type != ObjektTypes.Measurement && parentObj.Type != ObjektTypes.ReportDevice)
                 {
                     // An object is exported once even when it occurs under several parents.
                     foreach (string[] exported in exportedObjects)

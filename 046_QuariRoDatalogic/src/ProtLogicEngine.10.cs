@@ -41,7 +41,7 @@ namespace QuariRo.Datalogic
 
             log.Debug("Protokoll - 1: " + DateTime.Now.ToString());
             // liefert die Objekte mit der ID 5 (Stromkreise) aus der übergebenen Tabelle (für Verteilersortierung muss in der Rangfolge0, 1, 5 übergeben werden)        
-            DataTable dtHB = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, dtLT, null);
+            DataTable dtHB = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, dtLT, null);
             log.Debug("Protokoll - 2: " + DateTime.Now.ToString());
 
             DataTable DTResultTable = DataLogicEngineBase.CreateNewTable(MDTable.TT11_Prot_Messwerte_PT_SII_STKR, DeviceID.MT5xx1);
@@ -86,9 +86,9 @@ namespace QuariRo.Datalogic
                 String dataTableName = MDTable.TT11_Prot_Messwerte_PT_SII_STKR;
                 Int32 DBID_SK = Convert.ToInt32(drHB[0]);
 
-                Stromkreis SK = (Stromkreis)GetObject(DBID_SK, ObjektTypes.Stromkreis);
+                Stromkreis SK = (Stromkreis)GetObject(DBID_SK, ObjektTypes.Electrical_Circuit);
                 // Der Verteiler des aktuellen Stromkreises
-                Verteiler VT = (Verteiler)GetParentObject(DBID_SK, ObjektTypes.Stromkreis, ObjektTypes.Verteiler, dtLT);
+                Verteiler VT = (Verteiler)GetParentObject(DBID_SK, ObjektTypes.Electrical_Circuit, ObjektTypes.Distributor, dtLT);
                 if (VT != null)
                 {
                     dataTableName += " " + VT.DatabaseID;
@@ -102,9 +102,9 @@ namespace QuariRo.Datalogic
                         DSResultSet.Tables.Add(dtResultTable);
                         DTResultSet.Tables.Add(dtResultTable.Copy());
 
-                        Messung[] vtMessungen = GetMessungenByObjekt(VT.DatabaseID, ObjektTypes.Verteiler);
+                        Messung[] vtMessungen = GetMessungenByObjekt(VT.DatabaseID, ObjektTypes.Distributor);
                         Gebäude Geb = (Gebäude)GetParentObject(VT.DatabaseID,
-                            ObjektTypes.Verteiler, ObjektTypes.Gebäude, dtLT);
+                            ObjektTypes.Distributor, ObjektTypes.Building, dtLT);
 
                         Stromkreis SKDummy = new Stromkreis(string.Empty, (Geb != null ? Geb.Identnummer + " " + Geb.Text + " - " : string.Empty) + VT.Identnummer + " " + VT.Text);
                         SKDummy.Aderanzahl = string.Empty;
@@ -123,11 +123,11 @@ namespace QuariRo.Datalogic
                 }
 
                 // Die Messungen des RCD-Objekts (RCD-Objekt) und des Stromkreises (VSA-Objekt) werden ermittelt
-                RCD FI = (RCD)GetParentObject(DBID_SK, ObjektTypes.Stromkreis, ObjektTypes.RCD, dtLT);
+                RCD FI = (RCD)GetParentObject(DBID_SK, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, dtLT);
                 Messung[] MessungenArray = GetMessungen(SK, FI, null);
 
                 // Die Messungen der Geraete (Betriebsmittel) der Stromkreise (STSA-Objekt) werden ermittelt
-                Objekt[] BMArray = GetChildObjects(DBID_SK, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+                Objekt[] BMArray = GetChildObjects(DBID_SK, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 
                 // When equipment is shown, the circuit and each piece of equipment get separate
                 // entries. Otherwise the equipment measurements are first collected into the

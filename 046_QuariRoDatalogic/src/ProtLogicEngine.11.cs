@@ -29,16 +29,16 @@ namespace QuariRo.Datalogic
 			// NONE exports every circuit in the database with the full object link table. Any
 			// other type limits both the link table and the circuits to the selection under
 			// databaseID.
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				// tblObjectLT is still null when passed in here.
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			// The result table is created with DeviceID.NONE. The chosen device only reaches
@@ -69,11 +69,11 @@ namespace QuariRo.Datalogic
 				// The first column of the circuit row is taken as its ID. A DBNull there makes
 				// Convert.ToInt32 throw.
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
 				// The RCD is looked up through tblObjectLT, so with a selection only links inside
 				// that selection are found. A circuit with no RCD passes whatever GetParentObject
 				// returns straight on.
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
 				// Circuit and RCD measurements are collected together, with no equipment, and
 				// written as one row set.
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
@@ -100,15 +100,15 @@ namespace QuariRo.Datalogic
 		{
 			DataTable tblObjectLT = null;
 			DataTable tblSTKR = null;
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			DataTable tblMesswerte = CreateNewTable(MDTable.TT13_Prot_Messwerte_PT_Master_BM, DeviceID.NONE);
@@ -123,11 +123,11 @@ namespace QuariRo.Datalogic
 					throw new Exception(Resources.CANCELED_BY_USER);
 				}
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
 				// Equipments are read from all children of the circuit, not filtered through
 				// tblObjectLT.
-				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
 
 				// The circuit row is written before its equipment rows, so each circuit's
@@ -165,15 +165,15 @@ namespace QuariRo.Datalogic
 		{
 			DataTable tblObjectLT = null;
 			DataTable tblSTKR = null;
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			DataTable tblMesswerte = CreateNewTable(MDTable.TT62_Export_Messwerte_MetrisoG1000PLUS_BM, DeviceID.NONE);
@@ -188,9 +188,9 @@ namespace QuariRo.Datalogic
 					throw new Exception(Resources.CANCELED_BY_USER);
 				}
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
-				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
+				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
 
 				AddMesswerteToProtocol(tblMesswerte, objSTKR, objRCD, null, messungen, true, device);
@@ -224,15 +224,15 @@ namespace QuariRo.Datalogic
 		{
 			DataTable tblObjectLT = null;
 			DataTable tblSTKR = null;
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			DataTable tblMesswerte = CreateNewTable(MDTable.TT61_Export_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.NONE);
@@ -247,10 +247,10 @@ namespace QuariRo.Datalogic
 					throw new Exception(Resources.CANCELED_BY_USER);
 				}
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
 				// objBMs is fetched here but not used, so only circuit rows are written.
-				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
 
 				// false is passed here, unlike the other single table exports.
@@ -275,15 +275,15 @@ namespace QuariRo.Datalogic
 			DataSet dataSet = new DataSet();
 			DataTable tblObjectLT = null;
 			DataTable tblSTKR = null;
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			DataTable tblMesswerte = CreateNewTable(MDTable.TT59_Prot_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.NONE);
@@ -301,12 +301,12 @@ namespace QuariRo.Datalogic
 					throw new Exception(Resources.CANCELED_BY_USER);
 				}
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
 				// objVTEL is fetched for each circuit but not passed on in this method.
-				Verteiler objVTEL = (Verteiler)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Verteiler, tblObjectLT);
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
+				Verteiler objVTEL = (Verteiler)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Distributor, tblObjectLT);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
-				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 				if(mitBetriebsmitteln)
 				{
 					// Both tables get the same rows. They differ only in the flag passed to
@@ -387,15 +387,15 @@ namespace QuariRo.Datalogic
 		{
 			DataTable tblObjectLT = null;
 			DataTable tblSTKR = null;
-			if (selectedType == ObjektTypes.NONE)
+			if (selectedType == ObjektTypes.Root)
 			{
 				tblObjectLT = GetTable(MDTable.T019_LT_Objects);
-				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Stromkreis));
+				tblSTKR = GetTable(GetTableNameFromType(ObjektTypes.Electrical_Circuit));
 			}
 			else
 			{
 				tblObjectLT = GetObjectLT(databaseID, selectedType, tblObjectLT);
-				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Stromkreis, tblObjectLT);
+				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
 			DataTable tblMesswerte = CreateNewTable(MDTable.TT60_Prot_Messwerte_MetrisoG1000PLUS_BM, DeviceID.NONE);
@@ -410,9 +410,9 @@ namespace QuariRo.Datalogic
 					throw new Exception(Resources.CANCELED_BY_USER);
 				}
 				int iSTKRID = Convert.ToInt32(rowSTKR[0]);
-				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Stromkreis);
-				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.RCD, tblObjectLT);
-				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Stromkreis, ObjektTypes.Betriebsmittel);
+				Stromkreis objSTKR = (Stromkreis)GetObject(iSTKRID, ObjektTypes.Electrical_Circuit);
+				RCD objRCD = (RCD)GetParentObject(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.RCD, tblObjectLT);
+				Objekt[] objBMs = GetChildObjects(iSTKRID, ObjektTypes.Electrical_Circuit, ObjektTypes.Electrical_Equipment);
 				Messung[] messungen = GetMessungen(objSTKR, objRCD, null);
 
 				AddMesswerteToProtocol(tblMesswerte, objSTKR, objRCD, null, messungen, true, device);

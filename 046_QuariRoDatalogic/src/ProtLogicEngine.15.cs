@@ -35,7 +35,7 @@ namespace QuariRo.Datalogic
 
 			if (bmObj != null)
 			{
-				bmMessungen = GetMessungenByObjekt(bmObj.DatabaseID, ObjektTypes.BETRIEBSMITTEL);
+				bmMessungen = GetMessungenByObjekt(bmObj.DatabaseID, ObjektTypes.Electrical_Equipment);
 			}
 			
 			//Die drei Arrays werden kombiniert

@@ -533,12 +533,12 @@ namespace QuariRo.Datalogic
             // Hashtable.Add throws ArgumentException on a duplicate key, so each object type may
             // be added only once. ArrayList.ToArray with a type throws InvalidCastException if an
             // element is not of that type.
-            helper.Add(ObjektTypes.Geraet, sl_Table_Geraet.ToArray(STRING_TYPE));
-            helper.Add(ObjektTypes.Raum, sl_Table_Raum.ToArray(STRING_TYPE));
-            helper.Add(ObjektTypes.Ebene, sl_Table_Ebene.ToArray(STRING_TYPE));
-            helper.Add(ObjektTypes.Kunde, sl_Table_Kunde.ToArray(STRING_TYPE));
-            helper.Add(ObjektTypes.Gebaeude, sl_Table_Gebaeude.ToArray(STRING_TYPE));
-            helper.Add(ObjektTypes.Liegenschaft, sl_Table_Liegenschaft.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Device, sl_Table_Geraet.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Room, sl_Table_Raum.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Level, sl_Table_Ebene.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Customer, sl_Table_Kunde.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Building, sl_Table_Gebaeude.ToArray(STRING_TYPE));
+            helper.Add(ObjektTypes.Property, sl_Table_Liegenschaft.ToArray(STRING_TYPE));
 
             return helper;
         }

@@ -52,12 +52,12 @@ namespace QuariRo.Datalogic
             // Error and note texts are de-duplicated by text alone and passed to
             // BuildExportDataSet as strings. The other four kinds are passed as ReportDevice
             // objects and de-duplicated through ReportDeviceEqualityComparer.
-            var errorDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.ManualInput).Select(r => r.Text).Distinct();
-            var noteDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Note).Select(r => r.Text).Distinct();
-            var pruefungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Testreport).Distinct(new ReportDeviceEqualityComparer());
-            var besichtigungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.VisualInspection).Distinct(new ReportDeviceEqualityComparer());
-            var erprobungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.TestRun).Distinct(new ReportDeviceEqualityComparer());
-            var protokollDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Documentation).Distinct(new ReportDeviceEqualityComparer());
+            var errorDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Fehler).Select(r => r.Text).Distinct();
+            var noteDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Hinweis).Select(r => r.Text).Distinct();
+            var pruefungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Pruefung).Distinct(new ReportDeviceEqualityComparer());
+            var besichtigungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Besichtigung).Distinct(new ReportDeviceEqualityComparer());
+            var erprobungDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Erprobung).Distinct(new ReportDeviceEqualityComparer());
+            var protokollDistinctList = reportDevicesList.Where(r => r.ReportTypeID == ReportTypes.Protokollierung).Distinct(new ReportDeviceEqualityComparer());
 
             // Only the sum of distinct entries per kind is computed here, and no progress is
             // reported during the build loops below. Each Count() enumerates its deferred query
@@ -98,27 +98,27 @@ namespace QuariRo.Datalogic
             DataRow row;
             switch (reportDevice.ReportTypeID)
             {
-                case ReportTypes.Testreport:
+                case ReportTypes.Pruefung:
                     table = ds.Tables[MDTable.TT44_Export_Prüfungsstexte];
                     row = table.NewRow();
                     row[MDColumn.TT44_Export_Prüfungsstexte_CC000_Erfüllt] = reportDevice.Erfolgreich;
                     row[MDColumn.TT44_Export_Prüfungsstexte_CC001_Text] = reportDevice.Text;
                     break;
-                case ReportTypes.VisualInspection:
+                case ReportTypes.Besichtigung:
                     table = ds.Tables[MDTable.TT45_Export_Besichtigungstexte];
                     row = table.NewRow();
                     row[MDColumn.TT45_Export_Besichtigungstexte_CC000_OK] = reportDevice.Erfolgreich;
                     row[MDColumn.TT45_Export_Besichtigungstexte_CC001_Nicht_OK] = reportDevice.NichtErfolgreich;
                     row[MDColumn.TT45_Export_Besichtigungstexte_CC002_Text] = reportDevice.Text;
                     break;
-                case ReportTypes.TestRun:
+                case ReportTypes.Erprobung:
                     table = ds.Tables[MDTable.TT46_Export_Erprobungstexte];
                     row = table.NewRow();
                     row[MDColumn.TT46_Export_Erprobungstexte_CC000_OK] = reportDevice.Erfolgreich;
                     row[MDColumn.TT46_Export_Erprobungstexte_CC001_Nicht_OK] = reportDevice.NichtErfolgreich;
                     row[MDColumn.TT46_Export_Erprobungstexte_CC002_Text] = reportDevice.Text;
                     break;
-                case ReportTypes.Documentation:
+                case ReportTypes.Protokollierung:
                     table = ds.Tables[MDTable.TT47_Export_Protokollierungstexte];
                     row = table.NewRow();
                     row[MDColumn.TT47_Export_Protokollierungstexte_CC000_Ja] = reportDevice.Erfolgreich;
@@ -192,7 +192,7 @@ namespace QuariRo.Datalogic
 
                 switch (tp)
                 {
-                    case ReportTypes.ManualInput:
+                    case ReportTypes.Fehler:
                         row = ds.Tables[MDTable.TT16_ReportDevice_01_Fehler].NewRow();
                         row[MDColumn.TT16_ReportDevice_01_Fehler_CC000_Ident] = mom.Identnummer;
                         row[MDColumn.TT16_ReportDevice_01_Fehler_CC001_Text] = mom.Text;
@@ -202,7 +202,7 @@ namespace QuariRo.Datalogic
                         row[MDColumn.TT16_ReportDevice_01_Fehler_CC005_Prüfer] = r[MDColumn.T034_ReportDevice_C006_Tester].ToString();
                         ds.Tables[MDTable.TT16_ReportDevice_01_Fehler].Rows.Add(row);
                         break;
-                    case ReportTypes.Testreport:
+                    case ReportTypes.Pruefung:
                         row = ds.Tables[MDTable.TT18_ReportDevice_03_Pruefung].NewRow();
                         row[MDColumn.TT18_ReportDevice_03_Pruefung_CC000_Ident] = mom.Identnummer;
                         row[MDColumn.TT18_ReportDevice_03_Pruefung_CC001_Text] = mom.Text;
@@ -212,7 +212,7 @@ namespace QuariRo.Datalogic
                         row[MDColumn.TT18_ReportDevice_03_Pruefung_CC005_Prüfer] = r[MDColumn.T034_ReportDevice_C006_Tester].ToString();
                         ds.Tables[MDTable.TT18_ReportDevice_03_Pruefung].Rows.Add(row);
                         break;
-                    case ReportTypes.VisualInspection:
+                    case ReportTypes.Besichtigung:
                         row = ds.Tables[MDTable.TT19_ReportDevice_04_Besichtigung].NewRow();
                         row[MDColumn.TT19_ReportDevice_04_Besichtigung_CC000_Ident] = mom.Identnummer;
                         row[MDColumn.TT19_ReportDevice_04_Besichtigung_CC001_Text] = mom.Text;
@@ -233,7 +233,7 @@ namespace QuariRo.Datalogic
                         }
                         ds.Tables[MDTable.TT19_ReportDevice_04_Besichtigung].Rows.Add(row);
                         break;
-                    case ReportTypes.TestRun:
+                    case ReportTypes.Erprobung:
                         row = ds.Tables[MDTable.TT20_ReportDevice_05_Erprobung].NewRow();
                         row[MDColumn.TT20_ReportDevice_05_Erprobung_CC000_Ident] = mom.Identnummer;
                         row[MDColumn.TT20_ReportDevice_05_Erprobung_CC001_Text] = mom.Text;
@@ -252,7 +252,7 @@ namespace QuariRo.Datalogic
                         }
                         ds.Tables[MDTable.TT20_ReportDevice_05_Erprobung].Rows.Add(row);
                         break;
-                    case ReportTypes.Documentation:
+                    case ReportTypes.Protokollierung:
                         row = ds.Tables[MDTable.TT21_ReportDevice_06_Protokollierung].NewRow();
                         row[MDColumn.TT21_ReportDevice_06_Protokollierung_CC000_Ident] = mom.Identnummer;
                         row[MDColumn.TT21_ReportDevice_06_Protokollierung_CC001_Text] = mom.Text;
@@ -301,7 +301,7 @@ namespace QuariRo.Datalogic
 
 
             // 1) Messungen herausfinden ->> Tabelle t
-            if (selectedType == ObjektTypes.Any)
+            if (selectedType == ObjektTypes.Root)
             {
                 t = GetTable(MDTable.T014_Messung, true);
             }
@@ -331,7 +331,7 @@ namespace QuariRo.Datalogic
                 // The columns read depend on where t came from. With Any, t holds rows of
                 // T014_Messung; otherwise it holds link-table rows from GetObjectLT. The two sets
                 // of column names are not interchangeable.
-                if (selectedType != ObjektTypes.Any)
+                if (selectedType != ObjektTypes.Root)
                 {
                     mom = GetObject(Convert.ToInt32(r[MDColumn.T019_LT_Objects_C000_ID_ObjParent]), (ObjektTypes)(Convert.ToInt32(r[MDColumn.T019_LT_Objects_C001_ID_ObjParentType])));
                     z = GetObject(Convert.ToInt32(r[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)(Convert.ToInt32(r[MDColumn.T019_LT_Objects_C005_ID_ObjChildType])));                
@@ -340,11 +340,11 @@ namespace QuariRo.Datalogic
                 {
                     // bei ganzer DB retour
                     mom = GetObject(Convert.ToInt32(r[MDColumn.T014_Messung_C012_ID_ParentObj]), (ObjektTypes)(Convert.ToInt32(r[MDColumn.T014_Messung_C013_ID_ParentObjType])));
-                    z = GetObject(Convert.ToInt32(r[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Message);
+                    z = GetObject(Convert.ToInt32(r[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Measurement);
                 }
 
                 // nur für Messung
-                if(z.Type == ObjektTypes.Message) {
+                if(z.Type == ObjektTypes.Measurement) {
 
                     // bei Messung - Daten abholen
                     string[] row = new string[messwerteTable.Columns.Count];
@@ -356,7 +356,7 @@ namespace QuariRo.Datalogic
                         // without " - " pass through unchanged.
                         row[0] = row[0].ToString().Substring(0, row[0].ToString().LastIndexOf(" - "));
                     }
-                    // This cast relies on GetObject returning a Messung for ObjektTypes.Message.
+                    // This cast relies on GetObject returning a Messung for ObjektTypes.Measurement.
                     // If it returns any other type, an InvalidCastException is thrown here.
                     Messung mes = (Messung)z;
                     row[1] = mom.Identnummer;
@@ -411,7 +411,7 @@ namespace QuariRo.Datalogic
                         }
                         messwerteTable.Rows.Add(newRow);
                     }                
-                } // if( .. ObjektTypes.Message)
+                } // if( .. ObjektTypes.Measurement)
 
 
 

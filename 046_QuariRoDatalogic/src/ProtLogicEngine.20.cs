@@ -33,12 +33,12 @@ namespace QuariRo.Datalogic {
 
 			// ToArray with STRING_TYPE fails if a list holds an entry that is not of that type.
 			// Hashtable.Add throws on a duplicate key, so each object type may appear only once.
-			htResult.Add(ObjektTypes.Kunde, alKunden.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Gebaeude, alGebaeude.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Verteiler, alVerteiler.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Customer, alKunden.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Building, alGebaeude.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Distributor, alVerteiler.ToArray(STRING_TYPE));
 			htResult.Add(ObjektTypes.RCD, alRCD.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Stromkreis, alStromkreis.ToArray(STRING_TYPE));
-            htResult.Add(ObjektTypes.Betriebsmittel, alBetriebsmittel.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Electrical_Circuit, alStromkreis.ToArray(STRING_TYPE));
+            htResult.Add(ObjektTypes.Electrical_Equipment, alBetriebsmittel.ToArray(STRING_TYPE));
 
 			return htResult;
 		}
@@ -63,14 +63,14 @@ namespace QuariRo.Datalogic {
             ArrayList alMaschine = GetMaschineAL();
             ArrayList alRaum = GetEbeneAL();
 
-			htResult.Add(ObjektTypes.Kunde, alKunden.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Gebaeude, alGebaeude.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Verteiler, alVerteiler.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Customer, alKunden.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Building, alGebaeude.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Distributor, alVerteiler.ToArray(STRING_TYPE));
 			htResult.Add(ObjektTypes.RCD, alRCD.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Stromkreis, alStromkreis.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Betriebsmittel, alBetriebsmittel.ToArray(STRING_TYPE));
-            htResult.Add(ObjektTypes.Maschine, alMaschine.ToArray(STRING_TYPE));
-            htResult.Add(ObjektTypes.Ebene, alRaum.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Electrical_Circuit, alStromkreis.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Electrical_Equipment, alBetriebsmittel.ToArray(STRING_TYPE));
+            htResult.Add(ObjektTypes.Machine, alMaschine.ToArray(STRING_TYPE));
+            htResult.Add(ObjektTypes.Level, alRaum.ToArray(STRING_TYPE));
 
 			return htResult;
 		}
@@ -82,14 +82,14 @@ namespace QuariRo.Datalogic {
 	    protected Dictionary<ObjektTypes, List<string>> GetMetadataForStammdatenProfitestM2() {
 	        var result = new Dictionary<ObjektTypes, List<string>>();
 
-            result.Add(ObjektTypes.Kunde, GetKundeAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Gebaeude, GetGebaeudeAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Verteiler, GetVerteilerAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Customer, GetKundeAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Building, GetGebaeudeAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Distributor, GetVerteilerAL().Cast<string>().ToList());
             result.Add(ObjektTypes.RCD, GetRcdAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Stromkreis, GetStromkreisAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Betriebsmittel, GetBetriebsmittelAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Maschine, GetMaschineAL().Cast<string>().ToList());
-            result.Add(ObjektTypes.Ebene, GetEbeneAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Electrical_Circuit, GetStromkreisAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Electrical_Equipment, GetBetriebsmittelAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Machine, GetMaschineAL().Cast<string>().ToList());
+            result.Add(ObjektTypes.Level, GetEbeneAL().Cast<string>().ToList());
 
 	        return result;
 	    }
@@ -106,10 +106,10 @@ namespace QuariRo.Datalogic {
 			ArrayList alVerteiler = GetVerteilerAL();
 			ArrayList alMaschine = GetMaschineAL();
 
-			htResult.Add(ObjektTypes.Kunde, alKunden.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Gebaeude, alGebaeude.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Verteiler, alVerteiler.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Maschine, alMaschine.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Customer, alKunden.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Building, alGebaeude.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Distributor, alVerteiler.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Machine, alMaschine.ToArray(STRING_TYPE));
 
 			return htResult;
         }
@@ -126,11 +126,11 @@ namespace QuariRo.Datalogic {
 			ArrayList alRCD = GetRcdAL();
 			ArrayList alStromkreis = GetStromkreisAL();
 
-			htResult.Add(ObjektTypes.Kunde, alKunden.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Gebaeude, alGebaeude.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Verteiler, alVerteiler.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Customer, alKunden.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Building, alGebaeude.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Distributor, alVerteiler.ToArray(STRING_TYPE));
 			htResult.Add(ObjektTypes.RCD, alRCD.ToArray(STRING_TYPE));
-			htResult.Add(ObjektTypes.Stromkreis, alStromkreis.ToArray(STRING_TYPE));
+			htResult.Add(ObjektTypes.Electrical_Circuit, alStromkreis.ToArray(STRING_TYPE));
 
 			return htResult;
 		}

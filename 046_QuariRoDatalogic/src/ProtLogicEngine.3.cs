@@ -107,7 +107,7 @@ namespace QuariRo.Datalogic
 
             DataTable objekteTable = null;
             objekteTable = GetObjectLT(databaseID, selectedType, objekteTable);
-            if (selectedType == ObjektTypes.Auftrag)
+            if (selectedType == ObjektTypes.Root)
             {
                 DataRow taRow;
                 taRow = objekteTable.NewRow();
@@ -135,7 +135,7 @@ namespace QuariRo.Datalogic
                 var objekt = GetObject(Convert.ToInt32(row[MDColumn.T019_LT_Objects_C004_ID_ObjChild]),
                                         (ObjektTypes)Convert.ToInt32(row[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
                 if (objekt == null) continue;
-                if (objekt.Type == ObjektTypes.Kunde || objekt.Type == ObjektTypes.Auftrag) continue;
+                if (objekt.Type == ObjektTypes.Customer || objekt.Type == ObjektTypes.Root) continue;
                 foreach (string[] x in foundObjects)
                 {
                     if (x[0] == objekt.DatabaseID.ToString() && x[1] == objekt.Type.ToString())

@@ -32,7 +32,7 @@ namespace QuariRo.Datalogic
             DataRow ltRow;
             // A Kunde selection adds a row with child id 0 and child type 0 at the front, so
             // GetObject is asked for that pair before any real child.
-            if (selectedType == ObjektTypes.Kunde)
+            if (selectedType == ObjektTypes.Customer)
             {
                 ltRow = objectLTTable.NewRow();
                 ltRow[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
@@ -56,7 +56,7 @@ namespace QuariRo.Datalogic
                 QuariRo.Dataobjects.Objekt o = GetObject(Convert.ToInt32(dr[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(dr[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
                 // Objects of type Ort and TypePN get no row, yet the progress report below still
                 // counts their lookup-table lines.
-                if (o != null && o.Type != ObjektTypes.Ort && o.Type != ObjektTypes.TypePN)
+                if (o != null && o.Type != ObjektTypes.Location && o.Type != ObjektTypes.TypePN)
                 {
                     // The same object can appear on several lookup-table lines; exportObjekte
                     // holds each written object as an id and type string pair, so it produces only
@@ -190,7 +190,7 @@ namespace QuariRo.Datalogic
 
             // insert first line with IDObjChild = 0 and IDObjChildType = 0 ...
             DataRow ltRow;
-            if (selectedType == ObjektTypes.Kunde)
+            if (selectedType == ObjektTypes.Customer)
             {
                 ltRow = objectLTTable.NewRow();
                 ltRow[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
@@ -210,7 +210,7 @@ namespace QuariRo.Datalogic
 
                 bool isAdded = false;
                 Objekt o = GetObject(Convert.ToInt32(dr[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(dr[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
-                if (o != null && o.Type != ObjektTypes.Ort && o.Type != ObjektTypes.TypePN)
+                if (o != null && o.Type != ObjektTypes.Location && o.Type != ObjektTypes.TypePN)
                 {
                     foreach (string[] addedArray in exportObjekte)
                     {

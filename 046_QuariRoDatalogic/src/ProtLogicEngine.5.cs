@@ -26,10 +26,10 @@ namespace QuariRo.Datalogic
             DataTable ObjektTableLT = null;
             ObjektTableLT = GetObjectLT(databaseID, selectedType, ObjektTableLT);
 
-            // For ObjektTypes.Ungueltig, a row with child ID 0 and type 0 is put at index 0.
+            // For ObjektTypes.Root, a row with child ID 0 and type 0 is put at index 0.
             // GetObject then runs for (0, 0), and its row is exported first, before the objects
             // from the link table.
-            if (selectedType == ObjektTypes.Ungueltig)
+            if (selectedType == ObjektTypes.Root)
             {
                 DataRow newrow = ObjektTableLT.NewRow();
                 newrow[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
@@ -197,9 +197,9 @@ namespace QuariRo.Datalogic
             DataTable ObjektTableLT = null;
             ObjektTableLT = GetObjectLT(databaseID, selectedType, ObjektTableLT);
 
-            // For ObjektTypes.Ungueltig, the object for (0, 0) is looked up first and, if it is
+            // For ObjektTypes.Root, the object for (0, 0) is looked up first and, if it is
             // found, exported as row 1.
-            if (selectedType == ObjektTypes.Ungueltig)
+            if (selectedType == ObjektTypes.Root)
             {
                 DataRow newrow = ObjektTableLT.NewRow();
                 newrow[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;

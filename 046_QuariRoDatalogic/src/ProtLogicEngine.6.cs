@@ -41,7 +41,7 @@ namespace QuariRo.Datalogic
             // position 0, so that the lookup at the top of the loop also runs once for that pair
             // before any linked child. Whether this yields an object depends on how GetObject
             // treats ID 0 and type 0; a null result is skipped like any other.
-            if (selectedType == ObjektTypes.Report)
+            if (selectedType == ObjektTypes.ReportDevice)
             {
                 DataRow reportObject = objectLT.NewRow();
                 reportObject[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
@@ -74,7 +74,7 @@ namespace QuariRo.Datalogic
                 Objekt _actAsset = GetObject(Convert.ToInt32(Row[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(Row[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
 
                 //wenn ein assetobjekt angelegt ist
-                if (_actAsset != null && _actAsset.Type != ObjektTypes.Messung && _actAsset.Type != ObjektTypes.Messpunkt)
+                if (_actAsset != null && _actAsset.Type != ObjektTypes.Measurement && _actAsset.Type != ObjektTypes.Point_Of_Measure)
                 {
                     // Compares as strings, so both ID and type must be formatted the same way here
                     // as where the pair is stored further down.

@@ -29,7 +29,7 @@ namespace QuariRo.Datalogic
             dtObjLtTable = GetObjectLT(databaseID, selectedType, dtObjLtTable);
 
             // Wenn Gruppe wird Gruppe auf der ersten Zeile mitgeholt
-            if(selectedType == ObjektTypes.T000_Gruppe)
+            if(selectedType == ObjektTypes.Gruppe)
             {
                 DataRow gruppenZeile = dtObjLtTable.NewRow();
                 // For a group, a placeholder row with child ID 0 and type 0 goes first, so the
@@ -56,7 +56,7 @@ namespace QuariRo.Datalogic
                 Objekt obj = GetObject(Convert.ToInt32(row[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(row[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
                 // Measurements and report devices appear in the tree as children but get no row of
                 // their own. Their values reach the export through their parent object.
-                if (obj != null && obj.Type != ObjektTypes.T006_Messung && obj.Type != ObjektTypes.T020_ReportDevice)
+                if (obj != null && obj.Type != ObjektTypes.Measurement && obj.Type != ObjektTypes.ReportDevice)
                 {
                     // The search through progressList is linear, so checking N objects costs O(N²)
                     // comparisons. This is fine for typical trees, but grows quickly for very
@@ -607,12 +607,12 @@ namespace QuariRo.Datalogic
         {
             // All measurements in the flattened tree, in tree order. Each one is loaded again
             // through GetObject and cast, so a null result stays null in the array.
-            DataTable dtMessung = GetAllObjectsFromObjectLT(ObjektTypes.T006_Messung, dtObjectLT);
+            DataTable dtMessung = GetAllObjectsFromObjectLT(ObjektTypes.Measurement, dtObjectLT);
             Messung[] result = new Messung[dtMessung.Rows.Count];
             for (int i = 0; i < dtMessung.Rows.Count; i++)
             {
                 int messung_ID = Convert.ToInt32(dtMessung.Rows[i][MDColumn.T014_Messung_C000_ID_Messung]);
-                result[i] = (Messung)GetObject(messung_ID, ObjektTypes.T006_Messung);
+                result[i] = (Messung)GetObject(messung_ID, ObjektTypes.Measurement);
             }
 
             return result;
@@ -622,12 +622,12 @@ namespace QuariRo.Datalogic
         {
             // Same as GetAlleMessungen, but for report devices, keyed by the report-device ID
             // column.
-            DataTable dtReportDevice = GetAllObjectsFromObjectLT(ObjektTypes.T020_ReportDevice, dtObjectLT);
+            DataTable dtReportDevice = GetAllObjectsFromObjectLT(ObjektTypes.ReportDevice, dtObjectLT);
             ReportDevice[] result = new ReportDevice[dtReportDevice.Rows.Count];
             for (int i = 0; i < dtReportDevice.Rows.Count; i++)
             {
                 int reportDevice_ID = Convert.ToInt32(dtReportDevice.Rows[i][MDColumn.T034_ReportDevice_C000_ID_DeviceReports]);
-                result[i] = (ReportDevice)GetObject(reportDevice_ID, ObjektTypes.T020_ReportDevice);
+                result[i] = (ReportDevice)GetObject(reportDevice_ID, ObjektTypes.ReportDevice);
             }
 
             return result;

@@ -36,7 +36,7 @@ namespace QuariRo.Datalogic
             foreach (DataRow Row in messungenTable.Rows)
             {
                 int iMessungID = Convert.ToInt32(Row[MDColumn.T014_Messung_C000_ID_Messung]);
-                alMessungen.Add((Messung)GetObject(iMessungID, ObjektTypes.Messung));
+                alMessungen.Add((Messung)GetObject(iMessungID, ObjektTypes.Measurement));
             }
 
             // The result keeps query order and is empty, not null, when nothing matches.
@@ -66,7 +66,7 @@ namespace QuariRo.Datalogic
             foreach (DataRow Row in drsTable.Rows)
             {
                 int iDRs = Convert.ToInt32(Row[MDColumn.T034_ReportDevice_C000_ID_DeviceReports]);
-                alDRs.Add((ReportDevice)GetObject(iDRs, ObjektTypes.DeviceReports));
+                alDRs.Add((ReportDevice)GetObject(iDRs, ObjektTypes.ReportDevice));
             }
 
             ReportDevice[] _drs = new ReportDevice[alDRs.Count];
@@ -101,10 +101,10 @@ namespace QuariRo.Datalogic
 
             // With the network chosen together with sub-objects, every device report is read from
             // the table, so no object list is built.
-            if (selectedType == ObjektTypes.Netzwerk && mitUnterobjekten)
+            if (selectedType == ObjektTypes.Root && mitUnterobjekten)
             {
                 //DeviceReports
-                tableObjekt = this.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.DeviceReports), true);
+                tableObjekt = this.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.ReportDevice), true);
             }
             else if (mitUnterobjekten)
             {
@@ -113,24 +113,24 @@ namespace QuariRo.Datalogic
                 ltTable = GetObjectLT(databaseID, selectedType, ltTable);
 
                 //DeviceReports
-                tableObjekt = GetAllObjectsFromObjectLT(ObjektTypes.DeviceReports, ltTable);
+                tableObjekt = GetAllObjectsFromObjectLT(ObjektTypes.ReportDevice, ltTable);
             }
             else
             {
                 // A single report that is selected without sub-objects is fetched by its own ID.
                 // Any other object type returns the reports whose parent ID and parent type both
                 // match.
-                if (selectedType == ObjektTypes.DeviceReports)
+                if (selectedType == ObjektTypes.ReportDevice)
                 {
                     //tableObjectsTotal
-                    tableObjekt = myIDB.GetDataByID(DataLogicEngine.GetTableNameFromType(ObjektTypes.DeviceReports), databaseID);
+                    tableObjekt = myIDB.GetDataByID(DataLogicEngine.GetTableNameFromType(ObjektTypes.ReportDevice), databaseID);
                 }
                 else
                 {
                     Hashtable searchHashTable = new Hashtable();
                     searchHashTable.Add(MDColumn.T034_ReportDevice_C016_ID_ParentObj, databaseID);
                     searchHashTable.Add(MDColumn.T034_ReportDevice_C017_ID_ParentObjType, (int)selectedType);
-                    tableObjekt = myIDB.GetDataFromTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.DeviceReports), searchHashTable, DatabaseAlgebraID.UND);
+                    tableObjekt = myIDB.GetDataFromTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.ReportDevice), searchHashTable, DatabaseAlgebraID.UND);
                 }
             }
 
@@ -211,13 +211,13 @@ namespace QuariRo.Datalogic
             DataTable tableObjekt = null;
 
             // As with device reports, the whole network takes every measurement.
-            if (selectedType == ObjektTypes.Netzwerk && mitUnterobjekten)
+            if (selectedType == ObjektTypes.Root && mitUnterobjekten)
             {
                 //Messungen
-                tableObjekt = this.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.Messung), true);
+                tableObjekt = this.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.Measurement), true);
 
                 //ungewollter LT Aufruf
-                ltTable = GetObjectLT(0, ObjektTypes.Netzwerk, ltTable);
+                ltTable = GetObjectLT(0, ObjektTypes.Root, ltTable);
             }
             else if (mitUnterobjekten)
             {
@@ -226,21 +226,21 @@ namespace QuariRo.Datalogic
                 ltTable = GetObjectLT(databaseID, selectedType, ltTable);
 
                 //Messungen
-                tableObjekt = GetAllObjectsFromObjectLT(ObjektTypes.Messung, ltTable);
+                tableObjekt = GetAllObjectsFromObjectLT(ObjektTypes.Measurement, ltTable);
             }
             else
             {
-                if (selectedType == ObjektTypes.Messung)
+                if (selectedType == ObjektTypes.Measurement)
                 {
                     //tableObjectsTotal
-                    tableObjekt = myIDB.GetDataByID(DataLogicEngine.GetTableNameFromType(ObjektTypes.Messung), databaseID);
+                    tableObjekt = myIDB.GetDataByID(DataLogicEngine.GetTableNameFromType(ObjektTypes.Measurement), databaseID);
                 }
                 else
                 {
                     Hashtable searchHashTable = new Hashtable();
                     searchHashTable.Add(MDColumn.T014_Messung_C012_ID_ParentObj, databaseID);
                     searchHashTable.Add(MDColumn.T014_Messung_C013_ID_ParentObjType, (int)selectedType);
-                    tableObjekt = myIDB.GetDataFromTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.Messung), searchHashTable, DatabaseAlgebraID.UND);
+                    tableObjekt = myIDB.GetDataFromTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.Measurement), searchHashTable, DatabaseAlgebraID.UND);
                 }
             }
 
@@ -372,7 +372,7 @@ namespace QuariRo.Datalogic
             ltTable = GetObjectLT(databaseID, selectedType, ltTable);
 
             if (progress != null) { progress.Report(new ProgressInfo(100, 2, Resources.EXPORT_DATA)); }
-            DataTable objektTableTotal = GetAllObjectsFromObjectLT(ObjektTypes.Betriebsmittel, ltTable);
+            DataTable objektTableTotal = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Equipment, ltTable);
             Dictionary<String, DataColumn> cleanupColumns = new Dictionary<string, DataColumn>();
 
             // Spalte für Typbezeichung

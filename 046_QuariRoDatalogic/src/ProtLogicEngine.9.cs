@@ -43,7 +43,7 @@ namespace QuariRo.Datalogic
 			#region Übergabebericht
 			// The handover report is checked before MANUELL. For MANUELL itself no branch runs,
 			// and the caller gets the empty DS001_Export set created above.
-			if (protokollTyp == ProtokollTyp.ÜBERGABEBERICHT)
+			if (protokollTyp == ProtokollTyp.Übergabebericht)
 			{
 				dsProtokoll.Tables.Add(GetÜbergabeberichtTable(databaseID, type, device));
 			}
@@ -197,7 +197,7 @@ namespace QuariRo.Datalogic
 				#endregion
 
 				#region Protokoll PRÜFTEST SII /STKR
-				else if (protokollTyp == ProtokollTyp.PROTOKOLL_PT_SII_STKR)
+				else if (protokollTyp == ProtokollTyp.Profitest_SII_STKR)
 				{
 					if (progress != null)
 					{
@@ -297,7 +297,7 @@ namespace QuariRo.Datalogic
 				#endregion
 
 				#region Master STKR
-				else if (protokollTyp == ProtokollTyp.PROTOKOLL_MASTER_STKR)
+				else if (protokollTyp == ProtokollTyp.Profitest_M_STKR)
 				{
 					// The Master branches add their table to the initial DS001_Export set and
 					// report no steps of their own.
@@ -306,7 +306,7 @@ namespace QuariRo.Datalogic
 				#endregion
 
 				#region Master BM
-				else if (protokollTyp == ProtokollTyp.PROTOKOLL_MASTER_BM)
+				else if (protokollTyp == ProtokollTyp.Profitest_M_BM)
 				{
 					dsProtokoll.Tables.Add(GetMesswerteTable_PT_Master_BM(databaseID, type, device));
 				}
@@ -329,7 +329,7 @@ namespace QuariRo.Datalogic
 				#endregion
 
 				#region Protokoll Metriso G1000 Plus /STKR
-				else if (protokollTyp == ProtokollTyp.PROTOKOLL_METRISO_G1000_PLUS_STKR)
+				else if (protokollTyp == ProtokollTyp.Metriso_G1000PLUS_STKR)
 				{
 					if (progress != null)
 					{

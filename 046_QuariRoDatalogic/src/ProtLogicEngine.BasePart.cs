@@ -46,7 +46,7 @@ namespace QuariRo.Datalogic
 
             log.Debug("Protokoll - 1: " + DateTime.Now.ToString());
 
-            DataTable dtObjektLT = GetAllObjectsFromObjectLT(ObjektTypes.Maschine, dtSelectedObjektLTAlpha);
+            DataTable dtObjektLT = GetAllObjectsFromObjectLT(ObjektTypes.Machine, dtSelectedObjektLTAlpha);
 
             int iDataTableRowCount = dtObjektLT.Rows.Count;
             long progress_item_index = 0;
@@ -74,7 +74,7 @@ namespace QuariRo.Datalogic
 
                 #region AzVorgangID ermitteln
                 //versuche hier alle Messungen im Objekt zu holen
-                Messung[] MessList = GetMessungenByObjekt(int.Parse(drObjektLT[MDColumn.T011_Maschine_C000_ID_Maschine].ToString()), ObjektTypes.Maschine);
+                Messung[] MessList = GetMessungenByObjekt(int.Parse(drObjektLT[MDColumn.T011_Maschine_C000_ID_Maschine].ToString()), ObjektTypes.Machine);
                 #endregion
 
                 // Each machine gets exactly one row in the plain table. Every measurement of one

@@ -131,7 +131,7 @@ namespace QuariRo.Datalogic
                     case ExportType.Devicereports:
                         this.ExportDataSet = GetDeviceReports(this.DatabaseID, this.ObjektType, progress);
                         break;
-                    case ExportType.MesswerteDaten:
+                    case ExportType.Messwerte:
                         this.ExportDataSet = GetMesswerteExport(this.DatabaseID, this.ObjektType, progress);
                         break;
 					case ExportType.NachweisSicht:
@@ -142,7 +142,7 @@ namespace QuariRo.Datalogic
 						else
 							this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT004_PAP_DIN_A4_ZEILE_PRUEFPLAN, deviceID, progress);
 						break;
-					case ExportType.MesswerteObjekte:
+					case ExportType.Messwerte_Objekte:
                         this.ExportDataSet = GetMesswerteObjekteExport(this.DatabaseID, this.ObjektType, this.MyDevice, progress);
                         break;
                     case ExportType.ObjektData:
@@ -153,7 +153,7 @@ namespace QuariRo.Datalogic
                         else
                             this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT003_CSV, deviceID, progress);
                         break;
-                    case ExportType.ExportDatabase:
+                    case ExportType.Stammdaten:
                         this.ExportDataSet = GetStammdaten(this.DatabaseID, this.ObjektType, this.MyDevice, progress);
                         break;
                     case ExportType.BarcodeData:
@@ -162,10 +162,10 @@ namespace QuariRo.Datalogic
                     case ExportType.AnzahlObjekte:
                         this.ExportDataSet = GetAnzahlObjekte(progress);
                         break;
-                    case ExportType.BarcodeList:
+                    case ExportType.Barcodeliste:
                         this.ExportDataSet = GetBarcodeListe(this.DatabaseID, this.ObjektType, this.ObjektBarcode, progress);
                         break;
-                    case ExportType.None:
+                    case ExportType.No_Export_Type:
                         // The finally block still runs on this return, so the finished callback
                         // fires even when no export was chosen.
                         return;

@@ -405,13 +405,13 @@ namespace QuariRo.Datalogic
             // Any other parent type adds no extra info.
             switch (parentType)
             {
-                case (int)ObjektTypes.T095_CUSTOMER:
+                case (int)ObjektTypes.Customer:
                     Utilities.Statics.ML.T094.FillInfo(dataSet, parentType, sequenceId);
                     break;
-                case (int)ObjektTypes.T100_BUILDING:
+                case (int)ObjektTypes.Building:
                     Utilities.Statics.ML.T094.FillInfo(dataSet, parentType, sequenceId);
                     break;
-                case (int)ObjektTypes.T110_PROPERTY:
+                case (int)ObjektTypes.Property:
                     Utilities.Statics.ML.T094.FillInfoProperty(dataSet, parentType, sequenceId);
                     break;
                 case (int)ObjektTypes.T120_PLANNING:

@@ -3225,7 +3225,7 @@ namespace QuariRo.Device
                 ReportDevice.SendeReports = false;
                 Prüfsequenzen.SendePrüfsequenzen = false;
                 ((TransferBase)dataLogicEngine).Filename = filedir + filename;
-                dataLogicEngine.XMLFileIDExport = XMLFileID.SLL;
+                dataLogicEngine.XMLFileIDExport = XMLFileID.Auswahllisten;
                 dataLogicEngine.XMLDeviceID = DeviceID;
                 dataLogicEngine.XMLHeader = new Header();
                 dataLogicEngine.XMLHeader.Date = DateTime.Now.ToString();
@@ -3714,7 +3714,7 @@ namespace QuariRo.Device
                     ReportDevice.SendeReports = false;
                     Prüfsequenzen.SendePrüfsequenzen = false;
                     ((TransferBase)dataLogicEngine).Filename = speicherOrt + datei;
-                    dataLogicEngine.XMLFileIDExport = XMLFileID.SLL;
+                    dataLogicEngine.XMLFileIDExport = XMLFileID.Auswahllisten;
                     dataLogicEngine.XMLDeviceID = DeviceID;
                     dataLogicEngine.XMLHeader = new Header();
                     dataLogicEngine.XMLHeader.Date = DateTime.Now.ToString();

@@ -638,13 +638,13 @@ namespace QuariRo.Device.Profitest
 		public override List<ObjektTypes> GetAvailableObjektTypes()
 		{
 			List<ObjektTypes> AvailableObjektTypes = new List<ObjektTypes>();
-			AvailableObjektTypes.Add(ObjektTypes.Stromkreisverteiler);
+			AvailableObjektTypes.Add(ObjektTypes.STROMKREISVERTEILER);
 			AvailableObjektTypes.Add(ObjektTypes.AC_AC_Wandler);
 			AvailableObjektTypes.Add(ObjektTypes.AC_DC_Wandler);
 			AvailableObjektTypes.Add(ObjektTypes.DC_AC_Wandler);
 			AvailableObjektTypes.Add(ObjektTypes.DC_DC_Wandler);
 			AvailableObjektTypes.Add(ObjektTypes.USV);
-			AvailableObjektTypes.Add(ObjektTypes.Maschine);
+			AvailableObjektTypes.Add(ObjektTypes.Machine);
 			AvailableObjektTypes.Add(ObjektTypes.Durchgangsprüfung);
 			return AvailableObjektTypes;
 		}

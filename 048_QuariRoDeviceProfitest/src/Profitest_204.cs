@@ -1494,10 +1494,10 @@ namespace QuariRo.Device.Profitest
         public override List<ObjektTypes> GetAvailableObjektTypes()
         {
             List<ObjektTypes> objektTypes = new List<ObjektTypes>();
-            objektTypes.Add(ObjektTypes.Kunde);
-            objektTypes.Add(ObjektTypes.Standort);
-            objektTypes.Add(ObjektTypes.Gebaeude);
-            objektTypes.Add(ObjektTypes.Geraet);
+            objektTypes.Add(ObjektTypes.Customer);
+            objektTypes.Add(ObjektTypes.Location);
+            objektTypes.Add(ObjektTypes.Building);
+            objektTypes.Add(ObjektTypes.Device);
             return objektTypes;
         }
 

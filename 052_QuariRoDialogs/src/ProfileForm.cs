@@ -155,12 +155,12 @@ namespace QuariRo.Dialogs
         private void SaveSettings()
         {
             Profile profile = (Profile)myProfiles.ProfilesAL[myProfiles.SelectedIndex];
-            profile.Root = GetData(ObjektTypes.WURZELELEMENT);
-            profile.Kunde = GetData(ObjektTypes.KUNDE);
-            profile.Gebäude = GetData(ObjektTypes.GEBÄUDE);
-            profile.Verteiler = GetData(ObjektTypes.VERTEILER);
+            profile.Root = GetData(ObjektTypes.Root);
+            profile.Kunde = GetData(ObjektTypes.Customer);
+            profile.Gebäude = GetData(ObjektTypes.Building);
+            profile.Verteiler = GetData(ObjektTypes.Distributor);
             profile.RCD = GetData(ObjektTypes.RCD);
-            profile.Stromkreis = GetData(ObjektTypes.STROMKREIS);
+            profile.Stromkreis = GetData(ObjektTypes.Electrical_Circuit);
         }
 
         /// <summary>
@@ -578,22 +578,22 @@ namespace QuariRo.Dialogs
         {
             switch (objType)
             {
-                case ObjektTypes.WURZELELEMENT:
+                case ObjektTypes.Root:
                     return GetWEData();
 
-                case ObjektTypes.KUNDE:
+                case ObjektTypes.Customer:
                     return GetKDData();
 
-                case ObjektTypes.GEBÄUDE:
+                case ObjektTypes.Building:
                     return GetGBData();
 
-                case ObjektTypes.VERTEILER:
+                case ObjektTypes.Distributor:
                     return GetVTData();
 
                 case ObjektTypes.RCD:
                     return GetRCDData();
 
-                case ObjektTypes.STROMKREIS:
+                case ObjektTypes.Electrical_Circuit:
                     return GetSTKRData();
             }
             // Reached only for an ObjektTypes value outside the six cases. All seven characters

@@ -74,7 +74,7 @@ namespace QuariRo.Export
 		{
 			StartWithProgram = "";
 			DataDS = new DataSet("Export");
-            ExportFormat = Contracts.Enums.ExportFormat.Invalid;
+            ExportFormat = Contracts.Enums.ExportFormat.None;
         }
 	}
 
@@ -139,11 +139,11 @@ namespace QuariRo.Export
                 {
                     StartXMLExport();
                 }
-                else if (ExportFormat == Contracts.Enums.ExportFormat.EXCEL)
+                else if (ExportFormat == Contracts.Enums.ExportFormat.Excel)
                 {
                     StartXLSExport(progress);
                 }
-                else if (ExportFormat == Contracts.Enums.ExportFormat.Invalid)
+                else if (ExportFormat == Contracts.Enums.ExportFormat.None)
                 {
                     Error = true;
                     ErrorMessage = Resources.NO_FORMAT_HAS_BEEN_SELECTED;

@@ -672,7 +672,7 @@ namespace QuariRo.Export
                 if (datenXls.SaveFileDialog())
                 {
                     this.myExport.Filename = datenXls.Filename;
-                    this.myExport.ExportFormat = QuariRo.Contracts.Enums.ExportFormat.EXCEL;
+                    this.myExport.ExportFormat = QuariRo.Contracts.Enums.ExportFormat.Excel;
                     _log.DebugFormat("this.mySettings.ExportAllgemein.ExportAllTables:{0}", this.mySettings.ExportAllgemein.ExportAllTables);
                     this.myExport.DataDS = this.GetExportDataSet(this.mySettings.ExportAllgemein.ExportAllTables);
                     if (this.mySettings.ExportAllgemein.ShowExportFile)

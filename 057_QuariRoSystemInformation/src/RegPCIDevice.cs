@@ -206,7 +206,7 @@ namespace QuariRo.SystemInformation
 			string returnValue = string.Empty;
 			// The formatter settings are static and shared, so they are set again here before the
 			// listing is built.
-			StringFormater.Alignment = Alignment.RIGHT;
+			StringFormater.Alignment = Alignment.Right;
 			StringFormater.AnzahlGesamtZeichen = 40;
 			StringFormater.Füllzeichen = " ";
 

@@ -417,7 +417,7 @@ namespace QuariRo.SystemInformation
 
 			// These formatter settings are static and shared with the other listings, so they are
 			// set again before each use.
-			StringFormater.Alignment = Alignment.RIGHT;
+			StringFormater.Alignment = Alignment.Right;
 			StringFormater.AnzahlGesamtZeichen = 40;
 			StringFormater.Füllzeichen = " ";
 

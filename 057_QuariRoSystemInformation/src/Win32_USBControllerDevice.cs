@@ -63,7 +63,7 @@ namespace QuariRo.SystemInformation
 		public override string ToString()
 		{
 			string returnValue = string.Empty;
-			StringFormater.Alignment = Alignment.RIGHT;
+			StringFormater.Alignment = Alignment.Right;
 			StringFormater.AnzahlGesamtZeichen = 40;
 			StringFormater.Füllzeichen = " ";
 			returnValue += string.Format(

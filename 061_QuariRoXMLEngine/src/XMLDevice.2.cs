@@ -46,27 +46,27 @@ namespace QuariRo.XMLEngine
                 // Each object type is written under its own attribute. A new ObjektTypes member
                 // needs its own line here, or it is not exported.
                 AddAttribut(ref nodeCfgProfile, ATTRIBUTES.root, cfgProfile.GetSettings(ObjektTypes.Root, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.customer, cfgProfile.GetSettings(ObjektTypes.Kunde, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.building, cfgProfile.GetSettings(ObjektTypes.Gebäude, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.distributioncabinet, cfgProfile.GetSettings(ObjektTypes.Verteiler, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.customer, cfgProfile.GetSettings(ObjektTypes.Customer, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.building, cfgProfile.GetSettings(ObjektTypes.Building, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.distributioncabinet, cfgProfile.GetSettings(ObjektTypes.Distributor, Profile.AnzahlStellenExport));
                 AddAttribut(ref nodeCfgProfile, ATTRIBUTES.rcd, cfgProfile.GetSettings(ObjektTypes.RCD, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.circuit, cfgProfile.GetSettings(ObjektTypes.Stromkreis, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.measurement, cfgProfile.GetSettings(ObjektTypes.Messung, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.betriebsmittel, cfgProfile.GetSettings(ObjektTypes.Betriebsmittel, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.erder, cfgProfile.GetSettings(ObjektTypes.Erder, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.maschine, cfgProfile.GetSettings(ObjektTypes.Maschine, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.anlage, cfgProfile.GetSettings(ObjektTypes.Anlage, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.gerät, cfgProfile.GetSettings(ObjektTypes.Gerät, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.liegenschaft, cfgProfile.GetSettings(ObjektTypes.Liegenschaft, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.ebene, cfgProfile.GetSettings(ObjektTypes.Ebene, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.raum, cfgProfile.GetSettings(ObjektTypes.Raum, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.definable, cfgProfile.GetSettings(ObjektTypes.Definierbar, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.area, cfgProfile.GetSettings(ObjektTypes.Bereich, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.location, cfgProfile.GetSettings(ObjektTypes.Standort, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.electricalpotential, cfgProfile.GetSettings(ObjektTypes.Potenzial, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.measuringpoint, cfgProfile.GetSettings(ObjektTypes.Messpunkt, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.circuit, cfgProfile.GetSettings(ObjektTypes.Electrical_Circuit, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.measurement, cfgProfile.GetSettings(ObjektTypes.Measurement, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.betriebsmittel, cfgProfile.GetSettings(ObjektTypes.Electrical_Equipment, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.erder, cfgProfile.GetSettings(ObjektTypes.Earth_Electrode, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.maschine, cfgProfile.GetSettings(ObjektTypes.Machine, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.anlage, cfgProfile.GetSettings(ObjektTypes.System, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.gerät, cfgProfile.GetSettings(ObjektTypes.Device, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.liegenschaft, cfgProfile.GetSettings(ObjektTypes.Property, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.ebene, cfgProfile.GetSettings(ObjektTypes.Level, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.raum, cfgProfile.GetSettings(ObjektTypes.Room, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.definable, cfgProfile.GetSettings(ObjektTypes.Definable, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.area, cfgProfile.GetSettings(ObjektTypes.Area, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.location, cfgProfile.GetSettings(ObjektTypes.Location, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.electricalpotential, cfgProfile.GetSettings(ObjektTypes.Potential_Equalisation, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.measuringpoint, cfgProfile.GetSettings(ObjektTypes.Point_Of_Measure, Profile.AnzahlStellenExport));
                 AddAttribut(ref nodeCfgProfile, ATTRIBUTES.reportdevice, cfgProfile.GetSettings(ObjektTypes.ReportDevice, Profile.AnzahlStellenExport));
-                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.esd, cfgProfile.GetSettings(ObjektTypes.EsD, Profile.AnzahlStellenExport));
+                AddAttribut(ref nodeCfgProfile, ATTRIBUTES.esd, cfgProfile.GetSettings(ObjektTypes.ESD, Profile.AnzahlStellenExport));
                 nodeCfgProfiles.AppendChild(nodeCfgProfile);
             }
 

@@ -94,7 +94,7 @@ namespace QuariRo.XMLEngine
 
             // Measurement steps carry parameters, measured values and verifications as child
             // elements. These are appended here, not through AddNode.
-            if (obj.Type == Contracts.Enums.ObjektTypes.Messung)
+            if (obj.Type == Contracts.Enums.ObjektTypes.Measurement)
             {
                 Messung mess = (Messung)obj;
                 tempNode = XMLdoc.CreateElement(TAGS.SeqStepMeasurement);
@@ -229,15 +229,15 @@ namespace QuariRo.XMLEngine
 			{
 				Debugger.Break();
 			}
-            if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Kunde))
+            if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Customer))
             {
                 tempNode = GetObjectNodeKunde(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Gebäude))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Building))
             {
                 tempNode = GetObjectNodeGebäude(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Verteiler))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Distributor))
             {
                 tempNode = GetObjectNodeVerteiler(obj);
             }
@@ -245,63 +245,63 @@ namespace QuariRo.XMLEngine
             {
                 tempNode = GetObjectNodeRCD(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Stkr))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Electrical_Circuit))
             {
                 tempNode = GetObjectNodeSTKR(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Messung) && Messung.SendeMessungen)
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Measurement) && Messung.SendeMessungen)
             {
                 tempNode = GetObjectNodeMessung(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Betriebsmittel))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Electrical_Equipment))
             {
                 tempNode = GetObjectNodeBetriebsmittel(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Erder))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Earth_Electrode))
             {
                 tempNode = GetObjectNodeErder(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Maschine))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Machine))
             {
                 tempNode = GetObjectNodeMaschine(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Anlage))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.System))
             {
                 tempNode = GetObjectNodeAnlage(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Gerät))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Device))
             {
                 tempNode = GetObjectNodeGerät(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Liegenschaft))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Property))
             {
                 tempNode = GetObjectNodeLiegenschaft(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Ebene))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Level))
             {
                 tempNode = GetObjectNodeEbene(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Raum))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Room))
             {
                 tempNode = GetObjectNodeRaum(obj);
             }
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Definition))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Definable))
             {
                 tempNode = GetObjectNodeDefinable(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Fläche))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Area))
             {
                 tempNode = GetObjectNodeFläche(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Standort))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Location))
             {
                 tempNode = GetObjectNodeStandort(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Potenzialausgleich))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Potential_Equalisation))
             {
                 tempNode = GetObjectNodePotenzialausgleich(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Messpunkt))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Point_Of_Measure))
             {
                 tempNode = GetObjectNodeMesspunkt(obj);
             }
@@ -313,7 +313,7 @@ namespace QuariRo.XMLEngine
             {
                 tempNode = GetObjectNodeESD(obj);
             }
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Prüfobjekt))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Pruefobjekt))
 			{
 				tempNode = GetObjectNodePruefobjekt(obj);
 			}
@@ -321,39 +321,39 @@ namespace QuariRo.XMLEngine
 			{
 				tempNode = GetObjectNodeSeqVar(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqResultSet))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Classification))
 			{
 				tempNode = GetObjectNodeClassification(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqStep))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.MeasurementStep))
 			{
 				tempNode = GetObjectNodeMeasurementStep(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqSightCheck))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SightCheck))
 			{
 				tempNode = GetObjectNodeSightCheck(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqStepVarEx))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqVarStep))
             {
                 tempNode = GetObjectNodeSeqVarMess(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqLimit))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Limit))
             {
 				tempNode = GetObjectNodeLimit(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqParam))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Param))
 			{
 				tempNode = GetObjectNodeParam(obj);
 			}
-			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqResult))
+			else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Tuple))
             {
                 tempNode = GetObjectNodeTuple(obj);
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqResultValue))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.MValue))
             {
                 tempNode = GetObjectNodeMValue( obj );
             }
-            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.SeqGroup))
+            else if (obj.Type.Equals(Contracts.Enums.ObjektTypes.Gruppe))
 			{
 				tempNode = GetObjectNodeGruppe(obj);
 			}

@@ -829,7 +829,7 @@ namespace QuariRo.XMLEngine
                     o.ReportTypeID = (ReportTypes)GetIntFromString(value);
                     // Only the Invalid member is reported. An unknown number that is not Invalid
                     // is stored silently.
-                    if (o.ReportTypeID == ReportTypes.Invalid)
+                    if (o.ReportTypeID == ReportTypes.NoReportTypeID)
                     {
                         // Logs the raw attribute text rather than the parsed number, so a
                         // non-numeric entry is still visible in the log.

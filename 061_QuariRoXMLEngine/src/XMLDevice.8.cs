@@ -114,7 +114,7 @@ namespace QuariRo.XMLEngine
                       Contracts.Enums.ObjektTypes type = GetObjektTypFromDBNO(strValue);
                       // A STKR node whose databaseid carries the Maschine type prefix is read as a
                       // machine, so machines exported under the STKR tag keep their type.
-                      if (type == Contracts.Enums.ObjektTypes.Maschine)
+                      if (type == Contracts.Enums.ObjektTypes.Machine)
                           tempObj = this.GetObjektMaschine(tempNode);
                       else
                           tempObj = this.GetObjektSTKR(tempNode);
@@ -353,7 +353,7 @@ namespace QuariRo.XMLEngine
         {
             // NotSupported serves as both the default and the failure marker for unknown report
             // types.
-            Contracts.Enums.ReportTypes tempReportDeviceID = Contracts.Enums.ReportTypes.NotSupported;
+            Contracts.Enums.ReportTypes tempReportDeviceID = Contracts.Enums.ReportTypes.NoReportTypeID;
             try
             {
                 tempReportDeviceID = (Contracts.Enums.ReportTypes)Enum.Parse(typeof(Contracts.Enums.ReportTypes), reportDeviceID, false);
@@ -363,7 +363,7 @@ namespace QuariRo.XMLEngine
                 string msg = Ex.Message.ToString();
             }
 
-            if (tempReportDeviceID == Contracts.Enums.ReportTypes.NotSupported)
+            if (tempReportDeviceID == Contracts.Enums.ReportTypes.NoReportTypeID)
                 log.Error("Reporttype konnte nicht gefunden werden: " + reportDeviceID);
 
             return tempReportDeviceID;

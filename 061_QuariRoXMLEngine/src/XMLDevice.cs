@@ -153,10 +153,10 @@ namespace QuariRo.XMLEngine
                 {
                     case Contracts.Enums.XMLFileID.Database: GenerateXMLDatabase(); break;
                     case Contracts.Enums.XMLFileID.Metadaten: GenerateXMLMetadaten(); break;
-                    case Contracts.Enums.XMLFileID.Konfiguration: GenerateXMLConfig(); break;
+                    case Contracts.Enums.XMLFileID.Config: GenerateXMLConfig(); break;
                     case Contracts.Enums.XMLFileID.Auswahllisten: GenerateXMLAuswahllisten(); break;
                     case Contracts.Enums.XMLFileID.Prüfsequenzen: GenerateXMLPrüfsequenzen(suppressMessageBox); break;
-                    case Contracts.Enums.XMLFileID.ALL: GenerateXMLAll(progress); break;
+                    case Contracts.Enums.XMLFileID.All: GenerateXMLAll(progress); break;
                 }
                 // Saves only after the chosen part is fully built. Any exception, including one
                 // from Save, leaves Error set and ErrorMessage filled, and shows a box even when

@@ -393,7 +393,7 @@ namespace QuariRo.XMLEngine
                         // aborts the import.
                         if (ByIdent == ByDescription) { throw new Exception("ByIdent=" + ByIdent + ", ByDescription=" + ByDescription); }
                         else if (ByIdent && !ByDescription) { id = string.IsNullOrWhiteSpace(key) ? Resources.MACHINE + Objekt.GetIdentnummer() : key; txt = Resources.MACHINE + Objekt.GetIdentnummer(); }
-                        else if (!ByIdent && ByDescription) { id = Objekt.GetIdentnummer(ObjektTypes.Maschine); txt = string.IsNullOrWhiteSpace(key) ? Resources.MACHINE + Objekt.GetIdentnummer() : key; }
+                        else if (!ByIdent && ByDescription) { id = Objekt.GetIdentnummer(ObjektTypes.Machine); txt = string.IsNullOrWhiteSpace(key) ? Resources.MACHINE + Objekt.GetIdentnummer() : key; }
                         Maschine = XMLdoc.CreateElement(TAGS.Maschine);
                         AddAttribut(ref Maschine, ATTRIBUTES.databaseid, (datebaseId).ToString());
                         AddAttribut(ref Maschine, ATTRIBUTES.id, id);
@@ -1144,7 +1144,7 @@ namespace QuariRo.XMLEngine
                     case Contracts.Enums.XMLFileID.Database:
                         GenerateXMLDatabase();
                         break;
-                    case Contracts.Enums.XMLFileID.Selectionsfile:
+                    case Contracts.Enums.XMLFileID.Auswahllisten:
                         GenerateXMLAuswahllisten();
                         break;
                     case Contracts.Enums.XMLFileID.All:
@@ -1267,35 +1267,35 @@ namespace QuariRo.XMLEngine
             AddAttribut(ref Node, ATTRIBUTES.building, "0111000001000000000010");
             AddAttribut(ref Node, ATTRIBUTES.distributioncabinet, "0111000001000000000010");
             AddAttribut(ref Node, ATTRIBUTES.rcd, profil.GetSettings(ObjektTypes.RCD, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.circuit, profil.GetSettings(ObjektTypes.Circuit, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.circuit, profil.GetSettings(ObjektTypes.Electrical_Circuit, Profile.AnzahlStellenExport));
             AddAttribut(ref Node, ATTRIBUTES.measurement, profil.GetSettings(ObjektTypes.Measurement, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.betriebsmittel, profil.GetSettings(ObjektTypes.Betriebsmittel, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.erder, profil.GetSettings(ObjektTypes.Erder, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.betriebsmittel, profil.GetSettings(ObjektTypes.Electrical_Equipment, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.erder, profil.GetSettings(ObjektTypes.Earth_Electrode, Profile.AnzahlStellenExport));
             AddAttribut(ref Node, ATTRIBUTES.maschine, "0000001000000000000010");
-            AddAttribut(ref Node, ATTRIBUTES.anlage, profil.GetSettings(ObjektTypes.Anlage, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.gerät, profil.GetSettings(ObjektTypes.Gerät, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.liegenschaft, profil.GetSettings(ObjektTypes.Liegenschaft, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.ebene, profil.GetSettings(ObjektTypes.Ebene, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.raum, profil.GetSettings(ObjektTypes.Raum, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.definable, profil.GetSettings(ObjektTypes.Frei_def, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.area, profil.GetSettings(ObjektTypes.Areal, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.location, profil.GetSettings(ObjektTypes.Ort, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.electricalpotential, profil.GetSettings(ObjektTypes.Potentialausgleich, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.measuringpoint, profil.GetSettings(ObjektTypes.Messpunkt, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.reportdevice, profil.GetSettings(ObjektTypes.Prüfmittel, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.anlage, profil.GetSettings(ObjektTypes.System, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.gerät, profil.GetSettings(ObjektTypes.Device, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.liegenschaft, profil.GetSettings(ObjektTypes.Property, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.ebene, profil.GetSettings(ObjektTypes.Level, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.raum, profil.GetSettings(ObjektTypes.Room, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.definable, profil.GetSettings(ObjektTypes.Definable, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.area, profil.GetSettings(ObjektTypes.Area, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.location, profil.GetSettings(ObjektTypes.Location, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.electricalpotential, profil.GetSettings(ObjektTypes.Potential_Equalisation, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.measuringpoint, profil.GetSettings(ObjektTypes.Point_Of_Measure, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.reportdevice, profil.GetSettings(ObjektTypes.ReportDevice, Profile.AnzahlStellenExport));
             AddAttribut(ref Node, ATTRIBUTES.esd, profil.GetSettings(ObjektTypes.ESD, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.pruefobjekt, profil.GetSettings(ObjektTypes.Prüfobjekt, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.seqvar, profil.GetSettings(ObjektTypes.Sequenzvariable, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.classification, profil.GetSettings(ObjektTypes.Pruefklasse, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.measurementstep, profil.GetSettings(ObjektTypes.Pruefschritt, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.sightcheck, profil.GetSettings(ObjektTypes.Sichtpruefmerkmal, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.seqvarmess, profil.GetSettings(ObjektTypes.Sequenzvariablenmessung, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.limit, profil.GetSettings(ObjektTypes.Grenzwert, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.param, profil.GetSettings(ObjektTypes.Parameter, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.tuple, profil.GetSettings(ObjektTypes.Tupel, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.mvalue, profil.GetSettings(ObjektTypes.Messgröße, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.pruefobjekt, profil.GetSettings(ObjektTypes.Pruefobjekt, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.seqvar, profil.GetSettings(ObjektTypes.SeqVar, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.classification, profil.GetSettings(ObjektTypes.Classification, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.measurementstep, profil.GetSettings(ObjektTypes.MeasurementStep, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.sightcheck, profil.GetSettings(ObjektTypes.SightCheck, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.seqvarmess, profil.GetSettings(ObjektTypes.SeqVarStep, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.limit, profil.GetSettings(ObjektTypes.Limit, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.param, profil.GetSettings(ObjektTypes.Param, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.tuple, profil.GetSettings(ObjektTypes.Tuple, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.mvalue, profil.GetSettings(ObjektTypes.MValue, Profile.AnzahlStellenExport));
             AddAttribut(ref Node, ATTRIBUTES.gruppe, profil.GetSettings(ObjektTypes.Gruppe, Profile.AnzahlStellenExport));
-            AddAttribut(ref Node, ATTRIBUTES.secutestS5Measurement, profil.GetSettings(ObjektTypes.Prüfpunkt, Profile.AnzahlStellenExport));
+            AddAttribut(ref Node, ATTRIBUTES.secutestS5Measurement, profil.GetSettings(ObjektTypes.SecutestS5Measurement, Profile.AnzahlStellenExport));
             ConfigProfiles.AppendChild(Node);
             return ConfigProfiles;
         }

@@ -115,7 +115,7 @@ namespace QuariRo.XMLEngine
 				if (XMLFile.Contains(Extensions.XML))
 				{
 					node = XMLdoc.CreateElement(TAGS.STKR);
-					AddAttribut(ref node, ATTRIBUTES.databaseid, GetDBNO((ObjektTypes.Betriebsmittel), s.DatabaseID));
+					AddAttribut(ref node, ATTRIBUTES.databaseid, GetDBNO((ObjektTypes.Electrical_Equipment), s.DatabaseID));
 				}
 				else
 				{

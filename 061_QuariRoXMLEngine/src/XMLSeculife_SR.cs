@@ -140,7 +140,7 @@ namespace QuariRo.XMLEngine
                     {
                         // A combined AC/DC insulation measurement is stored as two records, one AC
                         // and one DC, each a copy of the original with its own value list.
-                        if (tempObjekt1.Type == ObjektTypes.Messung && ((MessartID)((com.Messung)tempObjekt1).MessartID) == MessartID.Isolation_I_P_Wechsel)
+                        if (tempObjekt1.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt1).MessartID) == MessartID.Isolation_I_P_Wechsel)
                         {
 
                             com.Messung tempM1 = ((com.Messung)tempObjekt1).Copy();
@@ -215,7 +215,7 @@ namespace QuariRo.XMLEngine
 
 
             //Datenbank zum Datenaustausch anlegen
-            Objekt emptyObject = new QuariRo.Dataobjects.Objekt("0", "Ausgangspunkt", ObjektTypes.Database);
+            Objekt emptyObject = new QuariRo.Dataobjects.Objekt("0", "Ausgangspunkt", ObjektTypes.Root);
 
             // Replaces any previously loaded database; the root object with ID "0" is the anchor
             // for all top-level objects.
@@ -231,7 +231,7 @@ namespace QuariRo.XMLEngine
                     // Same AC/DC split as in GetObjekt, repeated here because a combined
                     // measurement can sit directly at the top level, where GetObjekt has no parent
                     // to attach it to.
-                    if (tempObjekt.Type == ObjektTypes.Messung && ((MessartID)((com.Messung)tempObjekt).MessartID) == MessartID.Isolation_I_P_Wechsel)
+                    if (tempObjekt.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt).MessartID) == MessartID.Isolation_I_P_Wechsel)
                     {
 
                         com.Messung tempM1 = ((com.Messung)tempObjekt).Copy();

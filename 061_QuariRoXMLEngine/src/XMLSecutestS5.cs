@@ -1459,7 +1459,7 @@ namespace QuariRo.XMLEngine
             ReportDevice.AnzahlObjekte = 0;
 
             // Wurzelobjekt erstellen
-            Objekt wurzel = new Objekt("0", "Ausgangspunkt", ObjektTypes.Wurzel);
+            Objekt wurzel = new Objekt("0", "Ausgangspunkt", ObjektTypes.Root);
             // Replaces any previous database, so parsing twice does not merge the contents.
             Database = new DatabaseDevice(wurzel);
 
@@ -1495,22 +1495,22 @@ namespace QuariRo.XMLEngine
                 {
                     switch (xmlFileID)
                     {
-                        case QuariRo.Contracts.Enums.XMLFileID.DATABASE:
+                        case QuariRo.Contracts.Enums.XMLFileID.Database:
                             GenerateXMLDatabase();
                             break;
-                        case QuariRo.Contracts.Enums.XMLFileID.METADATA:
+                        case QuariRo.Contracts.Enums.XMLFileID.Metadaten:
                             GenerateXMLMetadaten();
                             break;
-                        case QuariRo.Contracts.Enums.XMLFileID.CONFIG:
+                        case QuariRo.Contracts.Enums.XMLFileID.Config:
                             GenerateXMLConfig();
                             break;
-                        case QuariRo.Contracts.Enums.XMLFileID.SELECTIONS:
+                        case QuariRo.Contracts.Enums.XMLFileID.Auswahllisten:
                             GenerateXMLAuswahllisten();
                             break;
-                        case QuariRo.Contracts.Enums.XMLFileID.SEQUENZES:
+                        case QuariRo.Contracts.Enums.XMLFileID.Prüfsequenzen:
                             GenerateXMLPrüfsequenzen(false);
                             break;
-                        case QuariRo.Contracts.Enums.XMLFileID.ALL:
+                        case QuariRo.Contracts.Enums.XMLFileID.All:
                             GenerateXMLAll(progress);
                             break;
                     }

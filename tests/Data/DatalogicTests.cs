@@ -29,11 +29,11 @@ namespace QuariRo.Tests.Data
             var added = new Dictionary<string, Objekt>();
             Objekt Add(string ident, ObjektTypes type, Objekt parent) =>
                 added[ident] = engine.InsertNewObjekt(ident, ident + " text", type, parent, DeviceID.default_dev, ref values);
-            Objekt kunde = Add("K-1", ObjektTypes.Kunde, engine.ExportStartObjekt);
-            Objekt gebäude = Add("G-1", ObjektTypes.Gebäude, kunde);
-            Add("M-1", ObjektTypes.Messung, Add("S-1", ObjektTypes.Stromkreis, Add("V-1", ObjektTypes.Verteiler, gebäude)));
-            Add("V-2", ObjektTypes.Verteiler, gebäude);
-            Add("E-1", ObjektTypes.Erder, kunde);
+            Objekt kunde = Add("K-1", ObjektTypes.Customer, engine.ExportStartObjekt);
+            Objekt gebäude = Add("G-1", ObjektTypes.Building, kunde);
+            Add("M-1", ObjektTypes.Measurement, Add("S-1", ObjektTypes.Electrical_Circuit, Add("V-1", ObjektTypes.Distributor, gebäude)));
+            Add("V-2", ObjektTypes.Distributor, gebäude);
+            Add("E-1", ObjektTypes.Earth_Electrode, kunde);
             Assert.False(engine.Error, engine.ErrorMessage);
             return added;
         }
@@ -74,7 +74,7 @@ namespace QuariRo.Tests.Data
                 Messung.SendeMessungen = true;
                 engine.XMLDeviceID = device;
                 engine.ExportStartObjekt = new Objekt();
-                engine.ExportDataToFile(file, XMLFileID.ALL, device, new Ident(), true);
+                engine.ExportDataToFile(file, XMLFileID.All, device, new Ident(), true);
             }
             finally { Messung.SendeMessungen = messungen; }
             Assert.False(engine.Error, engine.ErrorMessage);
@@ -98,7 +98,7 @@ namespace QuariRo.Tests.Data
             DataLogicEngine engine = NewEngine();
             engine.ImportDataFromFile(file);
             Assert.False(engine.Error, engine.ErrorMessage);
-            Messung messung = Assert.IsType<Messung>(engine.GetObject(Assert.Single(engine.GetObject("M-1", ObjektTypes.Messung)).DatabaseID, ObjektTypes.Messung));
+            Messung messung = Assert.IsType<Messung>(engine.GetObject(Assert.Single(engine.GetObject("M-1", ObjektTypes.Measurement)).DatabaseID, ObjektTypes.Measurement));
             Messwert wert = Assert.Single(messung.MesswerteList);
             Assert.Equal(new[] { "ZLN", "0.42", "Ohm" }, new[] { wert.Variable, wert.Value, wert.Unit });
             Assert.True(messung.Erfolgreich);
@@ -117,7 +117,7 @@ namespace QuariRo.Tests.Data
             DataLogicEngine engine = NewEngine();
             Dictionary<string, Objekt> o = BuildTree(engine);
 
-            Assert.True(engine.CopyObjekt(o["S-1"].DatabaseID, ObjektTypes.Stromkreis, o["V-2"].DatabaseID, ObjektTypes.Verteiler, withMeasurements, false, DeviceID.default_dev), engine.ErrorMessage);
+            Assert.True(engine.CopyObjekt(o["S-1"].DatabaseID, ObjektTypes.Electrical_Circuit, o["V-2"].DatabaseID, ObjektTypes.Distributor, withMeasurements, false, DeviceID.default_dev), engine.ErrorMessage);
 
             Tree(engine);
             List<Objekt> boards = engine.ExportStartObjekt.ObjektAL[0].ObjektAL[0].ObjektAL;
@@ -135,12 +135,12 @@ namespace QuariRo.Tests.Data
             DataLogicEngine engine = NewEngine();
             Dictionary<string, Objekt> o = BuildTree(engine);
 
-            Assert.True(engine.MoveObjekt(o["S-1"].DatabaseID, ObjektTypes.Stromkreis, o["V-2"].DatabaseID, ObjektTypes.Verteiler));
+            Assert.True(engine.MoveObjekt(o["S-1"].DatabaseID, ObjektTypes.Electrical_Circuit, o["V-2"].DatabaseID, ObjektTypes.Distributor));
             Assert.Equal(new[] { "Kunde K-1", "  Gebäude G-1", "    Verteiler V-1", "    Verteiler V-2", "      Stromkreis S-1", "        Messung M-1", "  Erder E-1" },
                 Tree(engine).Select(l => l.Split('|')[0]));
             Assert.False(engine.ExportStartObjekt.ObjektAL[0].ObjektAL[0].ObjektAL[0].HasChildren);
 
-            Assert.True(engine.DeleteStruktur(o["V-2"].DatabaseID, ObjektTypes.Verteiler, null));
+            Assert.True(engine.DeleteStruktur(o["V-2"].DatabaseID, ObjektTypes.Distributor, null));
             Assert.Equal(new[] { "Kunde K-1", "  Gebäude G-1", "    Verteiler V-1", "  Erder E-1" }, Tree(engine).Select(l => l.Split('|')[0]));
         }
 

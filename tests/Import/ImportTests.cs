@@ -48,7 +48,7 @@ namespace QuariRo.Tests.Import
             string file = WriteFile("data.csv", "Kunde;Text;Kunde;", "K1;Muster GmbH;G1;x", "", "K2;Beispiel AG;G2;y;extra;more");
             var finished = new List<ThreadID>();
 
-            FileImport import = Convert(file, ImportFormat.Csv, finished);
+            FileImport import = Convert(file, ImportFormat.CSV, finished);
 
             Assert.False(import.Error, import.ErrorMessage);
             Assert.Equal(ThreadID.ConvertToDataSet, Assert.Single(finished));
@@ -66,7 +66,7 @@ namespace QuariRo.Tests.Import
             Directory.CreateDirectory(Path.Combine(dir, "other"));
             string second = WriteFile(Path.Combine("other", "a.csv"), "A;B", "3;4");
 
-            var import = new FileImport(new[] { first, second }, ImportFormat.Csv);
+            var import = new FileImport(new[] { first, second }, ImportFormat.CSV);
             import.ConvertToDataSet();
 
             Assert.False(import.Error, import.ErrorMessage);
@@ -79,8 +79,8 @@ namespace QuariRo.Tests.Import
         // Excel by COM; here the Excel path only reports an error (under Mono already at the
         // table prefix, as a path without a backslash gives an empty file name).
         [Theory]
-        [InlineData("missing.csv", ImportFormat.Csv, true, "File not found")]
-        [InlineData("data.txt", ImportFormat.ImportUndefined, true, "No format has been selected")]
+        [InlineData("missing.csv", ImportFormat.CSV, true, "File not found")]
+        [InlineData("data.txt", ImportFormat.None, true, "No format has been selected")]
         [InlineData("data.xml", ImportFormat.XML, false, "")]
         [InlineData("data.xlsx", ImportFormat.Excel, true, null)]
         public void Each_format_reports_through_error_and_the_finish_delegate(string name, ImportFormat format, bool error, string message)
@@ -101,7 +101,7 @@ namespace QuariRo.Tests.Import
         [Fact]
         public void Without_a_header_the_first_line_is_one_data_row()
         {
-            var import = new FileImport(WriteFile("plain.csv", "1;2", "3;4"), ImportFormat.Csv) { FirstLineIsHeader = false };
+            var import = new FileImport(WriteFile("plain.csv", "1;2", "3;4"), ImportFormat.CSV) { FirstLineIsHeader = false };
             import.ConvertToDataSet();
             Assert.Equal(new[] { "01", "02" }, import.DataDS.Tables[0].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "1|2", "3|4" }, Rows(import.DataDS.Tables[0]));
@@ -118,7 +118,7 @@ namespace QuariRo.Tests.Import
                 "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S1;Licht;NYM;3;1,5;B;16A",
                 "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S2;Steckdosen;NYM;3;2,5;B;16",
                 "K1;Muster GmbH;G1;Halle 1;V2;UV Keller;;;;;;;S3;Pumpe;NYM;5;2,5;C;20A");
-            FileImport import = Convert(file, ImportFormat.Csv, new List<ThreadID>());
+            FileImport import = Convert(file, ImportFormat.CSV, new List<ThreadID>());
             Assert.False(import.Error, import.ErrorMessage);
 
             DataSet ds = import.DataDS;
@@ -161,10 +161,10 @@ namespace QuariRo.Tests.Import
         {
             DataLogicEngine engine = NewEngine(out DBXML db);
             var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Kunde, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
-            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Gebäude, kunde, DeviceID.default_dev, ref values);
-            engine.InsertNewObjekt("R-0815", "Büro", ObjektTypes.Raum, gebäude, DeviceID.default_dev, ref values);
-            var pl = new ProtLogicEngine(db) { DatabaseID = kunde.DatabaseID, ObjektType = ObjektTypes.Kunde, ExportType = ExportType.ExportListe, ObjektBarcode = ObjektTypes.Raum };
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("R-0815", "Büro", ObjektTypes.Room, gebäude, DeviceID.default_dev, ref values);
+            var pl = new ProtLogicEngine(db) { DatabaseID = kunde.DatabaseID, ObjektType = ObjektTypes.Customer, ExportType = ExportType.Barcodeliste, ObjektBarcode = ObjektTypes.Room };
             pl.GenerateExport(null);
             Assert.False(pl.Error, pl.ErrorMessage);
             DataRow row = Assert.Single(pl.ExportDataSet.Tables[MDTable.TT33_Liste_Barcode].Rows.Cast<DataRow>());

@@ -12,19 +12,19 @@ namespace QuariRo.Tests.Localization
     {
         // Ids match without case and surrounding spaces; an unknown id is shown as itself.
         [Theory]
-        [InlineData(TextType.ERROR)]
-        [InlineData(TextType.MESSAGE)]
-        [InlineData(TextType.QUESTION)]
-        [InlineData(TextType.WORD)]
-        [InlineData(TextType.TABLE)]
+        [InlineData(TextType.Error)]
+        [InlineData(TextType.Message)]
+        [InlineData(TextType.Question)]
+        [InlineData(TextType.Word)]
+        [InlineData(TextType.Table)]
         public void GetText_finds_the_first_text_added_under_an_id(TextType type)
         {
             var localize = new Localize();
             Func<string, string, bool> add =
-                type == TextType.ERROR ? localize.AddError :
-                type == TextType.MESSAGE ? localize.AddMessage :
-                type == TextType.QUESTION ? localize.AddQuestion :
-                type == TextType.WORD ? (Func<string, string, bool>)localize.AddWord : localize.AddTable;
+                type == TextType.Error ? localize.AddError :
+                type == TextType.Message ? localize.AddMessage :
+                type == TextType.Question ? localize.AddQuestion :
+                type == TextType.Word ? (Func<string, string, bool>)localize.AddWord : localize.AddTable;
             add("W0083_Okay", "Okay");
             add("W0083_Okay", "later");
 
@@ -39,7 +39,7 @@ namespace QuariRo.Tests.Localization
             localize.InitializeWords();
 
             Assert.Equal(CYTETIAWords.GetWords().Count, localize.WordAL.Count);
-            Assert.Equal(CYTETIAWords.W0010_Seriennummer, localize.GetText(CYTETIAWords.W0010_Seriennummer, TextType.WORD));
+            Assert.Equal(CYTETIAWords.W0010_Seriennummer, localize.GetText(CYTETIAWords.W0010_Seriennummer, TextType.Word));
         }
 
         [Fact]

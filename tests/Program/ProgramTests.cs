@@ -98,13 +98,13 @@ namespace QuariRo.Tests.Program
         // and the settings; paste follows the profile of the database for the copied or cut node.
         // The profile is the one SendeEmpfang writes for the ETC, as a new database of the main window gets it.
         [Theory]
-        [InlineData(ObjektTypes.Kunde, ObjektTypes.Gebäude, false, "copy cut paste duplicate")]
-        [InlineData(ObjektTypes.Verteiler, ObjektTypes.Gebäude, true, "copy cut duplicate")]
-        [InlineData(ObjektTypes.Verteiler, ObjektTypes.Messung, true, "copy cut paste duplicate")]
-        [InlineData(ObjektTypes.Messung, null, false, "cut")]
-        [InlineData(ObjektTypes.Messung, null, true, "copy cut duplicate")]
-        [InlineData(ObjektTypes.ReportDevice, ObjektTypes.Messung, false, "cut paste")]
-        [InlineData(ObjektTypes.TEST_SEQUENCE, ObjektTypes.Messung, true, "")]
+        [InlineData(ObjektTypes.Customer, ObjektTypes.Building, false, "copy cut paste duplicate")]
+        [InlineData(ObjektTypes.Distributor, ObjektTypes.Building, true, "copy cut duplicate")]
+        [InlineData(ObjektTypes.Distributor, ObjektTypes.Measurement, true, "copy cut paste duplicate")]
+        [InlineData(ObjektTypes.Measurement, null, false, "cut")]
+        [InlineData(ObjektTypes.Measurement, null, true, "copy cut duplicate")]
+        [InlineData(ObjektTypes.ReportDevice, ObjektTypes.Measurement, false, "cut paste")]
+        [InlineData(ObjektTypes.TEST_SEQUENCE, ObjektTypes.Measurement, true, "")]
         public void Copy_cut_paste_and_duplicate_follow_the_type_the_settings_and_the_profile(ObjektTypes selected, ObjektTypes? copied, bool copyValues, string expected)
         {
             var db = new DBXML();

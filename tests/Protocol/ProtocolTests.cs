@@ -84,7 +84,7 @@ namespace QuariRo.Tests.Protocol
             ProtokollTemplate saved = Load(pt.ProtokollInfo.UsedTemplate);
             Assert.Equal(pdf, saved.ProtokollInfo.LastOutput);
             Assert.Equal(ExportFormat.PDF, saved.ProtokollInfo.LastOutputFormat);
-            Assert.Equal(StatusID.STATUS_PROTOKOLL, saved.ProtokollInfo.StatusID);
+            Assert.Equal(StatusID.Gedruckt, saved.ProtokollInfo.StatusID);
             Assert.Equal(1, saved.ProtokollEngineInfo.AnzahlAusfertigungen);
             Assert.Equal(pdf, ((ProtokollOutput)Assert.Single(saved.ProtokollInfo.OutputsAL)).OutputFile);
         }
@@ -130,14 +130,14 @@ namespace QuariRo.Tests.Protocol
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
             var logic = new ProtLogicEngine(db);
             var values = new Dictionary<string, string>();
-            var kunde = logic.InsertNewObjekt("K-1", "Kunde eins", ObjektTypes.Kunde, logic.ExportStartObjekt, DeviceID.default_dev, ref values);
-            var gebäude = logic.InsertNewObjekt("G-1", "Halle", ObjektTypes.Gebäude, kunde, DeviceID.default_dev, ref values);
-            logic.InsertNewObjekt("V-1", "Verteiler Nord", ObjektTypes.Verteiler, gebäude, DeviceID.default_dev, ref values);
-            logic.InsertNewObjekt("V-2", "Verteiler Süd", ObjektTypes.Verteiler, gebäude, DeviceID.default_dev, ref values);
+            var kunde = logic.InsertNewObjekt("K-1", "Kunde eins", ObjektTypes.Customer, logic.ExportStartObjekt, DeviceID.default_dev, ref values);
+            var gebäude = logic.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values);
+            logic.InsertNewObjekt("V-1", "Verteiler Nord", ObjektTypes.Distributor, gebäude, DeviceID.default_dev, ref values);
+            logic.InsertNewObjekt("V-2", "Verteiler Süd", ObjektTypes.Distributor, gebäude, DeviceID.default_dev, ref values);
             logic.DatabaseID = kunde.DatabaseID;
-            logic.ObjektType = ObjektTypes.Kunde;
-            logic.ObjektBarcode = ObjektTypes.Verteiler;
-            logic.ExportType = ExportType.BarcodeList;
+            logic.ObjektType = ObjektTypes.Customer;
+            logic.ObjektBarcode = ObjektTypes.Distributor;
+            logic.ExportType = ExportType.Barcodeliste;
             logic.GenerateExport();
             Assert.False(logic.Error, logic.ErrorMessage);
 

@@ -65,7 +65,7 @@ namespace QuariRo.Tests.Screens
         [Fact]
         public void An_export_without_format_or_without_tables_is_an_error()
         {
-            var export = new QuariRo.Export.Export(Measurements(), Path.Combine(dir, "x.csv"), ExportFormat.Invalid);
+            var export = new QuariRo.Export.Export(Measurements(), Path.Combine(dir, "x.csv"), ExportFormat.None);
             export.StartExport(null);
             Assert.Equal(new object[] { true, "No format has been selected" }, new object[] { export.Error, export.ErrorMessage });
 

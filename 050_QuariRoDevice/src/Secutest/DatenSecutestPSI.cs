@@ -793,7 +793,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung1.ZuTesten = true;
 				geraetpruefung1.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF0_Schutzleiter;
 				geraetpruefung1.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF0_Schutzleiter;
-				geraetpruefung1.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung1.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung1.ReportType = Resources.INSPECTION;
 				geraetpruefung1.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung1);
@@ -809,7 +809,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung2.ZuTesten = true;
 				geraetpruefung2.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF1_Isolierteile;
 				geraetpruefung2.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF1_Isolierteile;
-				geraetpruefung2.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung2.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung2.ReportType = Resources.INSPECTION;
 				geraetpruefung2.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung2);
@@ -823,7 +823,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung3.ZuTesten = true;
 				geraetpruefung3.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF2_Gehäuse;
 				geraetpruefung3.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF2_Gehäuse;
-				geraetpruefung3.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung3.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung3.ReportType = Resources.INSPECTION;
 				geraetpruefung3.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung3);
@@ -832,7 +832,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung4.ZuTesten = true;
 				geraetpruefung4.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF3_Anschlußleitung;
 				geraetpruefung4.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF3_Anschlußleitung;
-				geraetpruefung4.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung4.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung4.ReportType = Resources.INSPECTION;
 				geraetpruefung4.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung4);
@@ -846,7 +846,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung5.ZuTesten = true;
 				geraetpruefung5.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF4_Typschild;
 				geraetpruefung5.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF4_Typschild;
-				geraetpruefung5.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung5.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung5.ReportType = Resources.INSPECTION;
 				geraetpruefung5.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung5);
@@ -855,7 +855,7 @@ namespace QuariRo.Device.Secutest
 				geraetpruefung6.ZuTesten = true;
 				geraetpruefung6.Erfolgreich = !this.Allgemein.Auswertungsprotokoll.FF5_unsachgemäßen_Gebrauch;
 				geraetpruefung6.NichtErfolgreich = this.Allgemein.Auswertungsprotokoll.FF5_unsachgemäßen_Gebrauch;
-				geraetpruefung6.ReportTypeID = Contracts.Enums.ReportTypes.VisualInspection;
+				geraetpruefung6.ReportTypeID = Contracts.Enums.ReportTypes.Besichtigung;
 				geraetpruefung6.ReportType = Resources.INSPECTION;
 				geraetpruefung6.Datum = this.myAllgemein.Date;
 				reportdevicelist.Add(geraetpruefung6);

@@ -660,12 +660,12 @@ namespace QuariRo.Dialogs.BaseForms
                         ToolStripManager.Renderer = new ToolStripProfessionalRenderer(new ClassicProfessionalColors());
                         break;
                     }
-                    case LayoutType.Custom:
+                    case LayoutType.Benutzerdef:
                     {
                         ToolStripManager.Renderer = new ToolStripProfessionalRenderer(new CustomProfessionalColors());
                         break;
                     }
-                    case LayoutType.Classic:
+                    case LayoutType.ETC_Classic:
                     {
                         ToolStripManager.Renderer = new ToolStripProfessionalRenderer(new CustomProfessionalColors());
                         break;

@@ -25,7 +25,7 @@ namespace QuariRo.Dialogs.Layout
         /// ButtonFlatStyle is Flat rather than Popup, ColorMenuStripGradientEnd is LightGray rather
         /// than DimGray, and ColorSpecialStatusStripQuickInfo is Black rather than White.
         /// </summary>
-        public static LayoutType LayoutType = LayoutType.Silver;
+        public static LayoutType LayoutType = LayoutType.ETC_Silver;
 
         // Silbern
         public static Color ColorFormBackgroundBegin = Color.DimGray;
@@ -82,22 +82,22 @@ namespace QuariRo.Dialogs.Layout
             // colour exactly as it was before the call.
             switch (LayoutType)
             {
-                case LayoutType.Silver:
+                case LayoutType.ETC_Silver:
                     {
                         SetColorsForSilverLayoutType();
                         break;
                     }
-                case LayoutType.Green:
+                case LayoutType.ETC_Green:
                     {
                         SetColorsForGreenLayoutType();
                         break;
                     }
-                case LayoutType.Classic:
+                case LayoutType.ETC_Classic:
                     {
                         SetColorsForClassicLayoutType();
                         break;
                     }
-                case LayoutType.Custom:
+                case LayoutType.Benutzerdef:
                     {
                         SetColorsForCustomLayoutType();
                         break;

@@ -41,7 +41,7 @@ namespace QuariRo.XMLEngine.Protocol
             myReport = "";
             myLastOutput = "";
             myLastOutputFormat = ExportFormat.None;
-            myStatus = StatusID.New;
+            myStatus = StatusID.Offen;
             // Starts as an empty list rather than null, so callers can add outputs without
             // checking first.
             myOutputsAL = new ArrayList();
@@ -145,10 +145,10 @@ namespace QuariRo.XMLEngine.Protocol
         {
             // Uses Undefined rather than None, which the owning protocol uses for its last output
             // format.
-            myExportFormat = ExportFormat.Undefined;
+            myExportFormat = ExportFormat.None;
             myOutputFile = "";
             myUsedTemplateFile = "";
-            myStatus = StatusID.New;
+            myStatus = StatusID.Offen;
             // The timestamp is the moment the object is created. When deserializing, it is
             // replaced by the DATE element if one is present.
             Datum = DateTime.Now;
