@@ -53,7 +53,7 @@ namespace QuariRo.ETC
 
         public bool IsHelpVisible()
         {
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 
@@ -284,7 +284,7 @@ namespace QuariRo.ETC
 
         public bool HilfeInhaltVisible()
         {
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             // An empty or whitespace path skips the file check and hides the help content. The
             // check runs again on every call.
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
@@ -292,7 +292,7 @@ namespace QuariRo.ETC
 
         public bool StripSeparator5Visible()
         {
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             // This must match HilfeInhaltVisible so the separator never shows without the help
             // entry beside it.
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
@@ -617,7 +617,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool CanOpenHelpContent()
         {
-            string file = Files.GetBAString(InstallationRegID.ETC);
+            string file = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 

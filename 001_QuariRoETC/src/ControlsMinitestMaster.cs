@@ -45,7 +45,7 @@ namespace QuariRo.ETC
             // An empty or whitespace path counts as "no help installed" and never reaches
             // File.Exists. The file is looked up again on every call, so installing or removing it
             // while the program runs changes the result.
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 
@@ -268,7 +268,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool HilfeInhaltVisible()
         {
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 
@@ -278,7 +278,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool StripSeparator5Visible()
         {
-            String file = Files.GetKBAString(InstallationRegID.ETC);
+            String file = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 
@@ -608,7 +608,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool CanOpenHelpContent()
         {
-            string file = Files.GetBAString(InstallationRegID.ETC);
+            string file = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
             return !String.IsNullOrWhiteSpace(file) && File.Exists(file);
         }
 

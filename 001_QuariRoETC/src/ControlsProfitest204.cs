@@ -79,7 +79,7 @@ namespace QuariRo.ETC
         {
             // The KBA path is looked up again on every call, so the result follows the current
             // installation state and is never cached.
-            string aussendungsBereit = Files.GetKBAString(InstallationRegID.ETC);
+            string aussendungsBereit = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             // A null, empty or whitespace-only path is rejected before File.Exists is called.
             // File.Exists itself returns false, rather than throwing, for paths that are missing,
@@ -456,7 +456,7 @@ namespace QuariRo.ETC
 
             // This runs the same KBA existence check as IsHelpVisible, so both always give the
             // same answer at the same moment. Any change to the check has to be made in each copy.
-            string kab = Files.GetKBAString(InstallationRegID.ETC);
+            string kab = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {
@@ -473,7 +473,7 @@ namespace QuariRo.ETC
         {
             // The separator uses the same KBA check as the help entry, so it appears exactly when
             // the help content item can appear.
-            string kab = Files.GetKBAString(InstallationRegID.ETC);
+            string kab = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {
@@ -1093,7 +1093,7 @@ namespace QuariRo.ETC
         {
             // This checks the operating instructions (BA) path, not the KBA path used by the help
             // entries. The two can therefore differ when only one of the files is installed.
-            string kab = Files.GetBAString(InstallationRegID.ETC);
+            string kab = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
 
             // The same rules as the KBA check apply: a blank path or a missing or unreachable file
             // gives false.

@@ -109,7 +109,7 @@ namespace QuariRo.ETC
 
             // The KBA path is looked up on every call. A blank path or a missing or unreachable
             // file gives false.
-            string kab = Files.GetKBAString(InstallationRegID.ETC);
+            string kab = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {
@@ -480,7 +480,7 @@ namespace QuariRo.ETC
             // This is the same KBA check as IsHelpVisible and StripSeparator5Visible. All three
             // give the same result at the same moment, and each copy has to be kept in step with
             // the others.
-            string kab = Files.GetKBAString(InstallationRegID.ETC);
+            string kab = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {
@@ -495,7 +495,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool StripSeparator5Visible()
         {
-            string kab = Files.GetKBAString(InstallationRegID.ETC);
+            string kab = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {
@@ -1124,7 +1124,7 @@ namespace QuariRo.ETC
         {
             // This checks the operating instructions (BA) path, not the KBA help path, so it can
             // be true while the help entries are hidden, or the other way round.
-            string kab = Files.GetBAString(InstallationRegID.ETC);
+            string kab = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
 
             if (!string.IsNullOrWhiteSpace(kab) && File.Exists(kab))
             {

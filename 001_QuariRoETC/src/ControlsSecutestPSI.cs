@@ -57,7 +57,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool IsHelpVisible()
         {
-            string filePath = Files.GetKBAString(InstallationRegID.ETC);
+            string filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             // The blank check comes first so File.Exists is never asked about an empty or
             // whitespace path.
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
@@ -274,7 +274,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool HilfeInhaltVisible()
         {
-            String filePath = Files.GetKBAString(InstallationRegID.ETC);
+            String filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 
@@ -284,7 +284,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool StripSeparator5Visible()
         {
-            string filePath = Files.GetKBAString(InstallationRegID.ETC);
+            string filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 
@@ -328,7 +328,7 @@ namespace QuariRo.ETC
         {
             get
             {
-                return SystemRegistry != null? SystemRegistry.IsInstalled(InstallationRegID.PRO_SECU): false;
+                return SystemRegistry != null? SystemRegistry.IsInstalled(InstallationRegID.CYTETIA_ProSecuBild): false;
             }
         }
 
@@ -356,7 +356,7 @@ namespace QuariRo.ETC
         {
             get
             {
-                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.PRO_SECU) : false;
+                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.CYTETIA_ProSecuBild) : false;
             }
         }
 
@@ -364,7 +364,7 @@ namespace QuariRo.ETC
         {
             get
             {
-                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.PRO_SECU) : false;
+                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.CYTETIA_ProSecuBild) : false;
             }
         }
 
@@ -372,7 +372,7 @@ namespace QuariRo.ETC
         {
             get
             {
-                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.PRO_SECU) : false;
+                return SystemRegistry != null ? SystemRegistry.IsInstalled(InstallationRegID.CYTETIA_ProSecuBild) : false;
             }
         }
 
@@ -632,7 +632,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool CanOpenHelpContent()
         {
-            String filePath = Files.GetBAString(InstallationRegID.ETC);
+            String filePath = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 

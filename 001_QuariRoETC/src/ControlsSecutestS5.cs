@@ -56,7 +56,7 @@ namespace QuariRo.ETC
 
         public bool IsHelpVisible()
         {
-            string filePath = Files.GetKBAString(InstallationRegID.ETC);
+            string filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 
@@ -288,13 +288,13 @@ namespace QuariRo.ETC
 
         public bool HilfeInhaltVisible()
         {
-            String filePath = Files.GetKBAString(InstallationRegID.ETC);
+            String filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 
         public bool StripSeparator5Visible()
         {
-            string filePath = Files.GetKBAString(InstallationRegID.ETC);
+            string filePath = Files.GetKBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 
@@ -639,7 +639,7 @@ namespace QuariRo.ETC
         /// </summary>
         public bool CanOpenHelpContent()
         {
-            String filePath = Files.GetBAString(InstallationRegID.ETC);
+            String filePath = Files.GetBAString(InstallationRegID.CYTETIA_ETC);
             return (string.IsNullOrWhiteSpace(filePath) == false) && System.IO.File.Exists(filePath);
         }
 

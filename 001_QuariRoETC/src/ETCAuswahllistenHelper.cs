@@ -102,7 +102,7 @@ namespace QuariRo.ETC
                                 // && binds tighter than ||, so CEECONNEC is always made editable,
                                 // while PRUEFER is made editable only when optimised for
                                 // METRISO_2000 or METRISO_3000.
-                                if (x.ID == ((int)AWLListe.CEECONNEC).ToString() || x.ID == ((int)AWLListe.PRUEFER).ToString() && this.myETCsettings != null && this.myETCsettings.Generell != null && (this.myETCsettings.Generell.OptimizedForDevice == DeviceID.METRISO_2000 || this.myETCsettings.Generell.OptimizedForDevice == DeviceID.METRISO_3000)) { x.Editable = true; }
+                                if (x.ID == ((int)AWLListe.CEECONNEC).ToString() || x.ID == ((int)AWLListe.PRUEFER).ToString() && this.myETCsettings != null && this.myETCsettings.Generell != null && (this.myETCsettings.Generell.OptimizedForDevice == DeviceID.METRISO_2000 || this.myETCsettings.Generell.OptimizedForDevice == DeviceID.Metriso_3000)) { x.Editable = true; }
 
                                 // A non-editable list still opens the dialog; the user only gets
                                 // an error message first.
@@ -136,7 +136,7 @@ namespace QuariRo.ETC
         /// </summary>
         public void AuswahllistenEmpfangen(DeviceID deviceId)
         {
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.PROFITEST_M && deviceId == DeviceID.PROFITEST_M)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Profitest_M && deviceId == DeviceID.Profitest_M)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_PROFITEST_M, Resources.ERROR);
                 return;
@@ -148,13 +148,13 @@ namespace QuariRo.ETC
                 return;
             }
 
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.METRISO_3000 && deviceId == DeviceID.METRISO_3000)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Metriso_3000 && deviceId == DeviceID.Metriso_3000)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_METRISO_3000, Resources.ERROR);
                 return;
             }
 
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.METRISO_G1000PLUS && deviceId == DeviceID.METRISO_G1000PLUS)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Metriso_G1000PLUS && deviceId == DeviceID.Metriso_G1000PLUS)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_METRISO_G1000PLUS, Resources.ERROR);
                 return;
@@ -194,7 +194,7 @@ namespace QuariRo.ETC
         /// </summary>
         public void AuswahllistenÜbertragen(DeviceID deviceId)
         {
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.PROFITEST_M && deviceId == DeviceID.PROFITEST_M)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Profitest_M && deviceId == DeviceID.Profitest_M)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_PROFITEST_M, Resources.ERROR);
                 return;
@@ -206,13 +206,13 @@ namespace QuariRo.ETC
                 return;
             }
 
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.METRISO_3000 && deviceId == DeviceID.METRISO_3000)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Metriso_3000 && deviceId == DeviceID.Metriso_3000)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_METRISO_3000, Resources.ERROR);
                 return;
             }
 
-            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.METRISO_G1000PLUS && deviceId == DeviceID.METRISO_G1000PLUS)
+            if (this.myETCsettings.Generell.OptimizedForDevice != DeviceID.Metriso_G1000PLUS && deviceId == DeviceID.Metriso_G1000PLUS)
             {
                 MessageBox.Show(Resources.PLEASE_SET_OPTIMIZED_FOR_TO_METRISO_G1000PLUS, Resources.ERROR);
                 return;
@@ -264,7 +264,7 @@ namespace QuariRo.ETC
                         // Version.Parse throws on firmware strings it cannot read. The exception
                         // is only logged and the index transfer is skipped.
                         var version = Version.Parse(myIDevice.Ident.Firmware);
-                        shouldTransmitSLL = myIDevice.DeviceID == DeviceID.PROFITEST_M && Testdevice.ShouldSLLBeSent(myIDevice.Ident.OrderNummer, version);
+                        shouldTransmitSLL = myIDevice.DeviceID == DeviceID.Profitest_M && Testdevice.ShouldSLLBeSent(myIDevice.Ident.OrderNummer, version);
                     }
                     catch (Exception ex)
                     {

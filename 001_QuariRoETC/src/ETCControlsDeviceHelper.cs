@@ -23,17 +23,17 @@ namespace QuariRo.ETC
             IControlsDevice cd = null;
             
             // Profitest-S / Seculife-S
-            if (idevice.DeviceID == DeviceID.SECULIFE_SR)
+            if (idevice.DeviceID == DeviceID.Seculife_SR)
             {
                 cd = new ControlsSeculifeSR(true);
             }
              // Secutest S5
-            else if (idevice.DeviceID == DeviceID.Secutest_S5)
+            else if (idevice.DeviceID == DeviceID.SecutestS5)
                 {
                     cd = new ControlsSecutestS5(true);
                 }
             // Profitest Master
-            else if (idevice.DeviceID == DeviceID.PROFITEST_M)
+            else if (idevice.DeviceID == DeviceID.Profitest_M)
             {
                 // Both Profitest Master variants are given the device's order number. Only this
                 // branch tolerates a missing Ident.
@@ -46,33 +46,33 @@ namespace QuariRo.ETC
                 cd = new ControlsProfitestM(true, idevice.Ident.OrderNummer);
             }
             // Minitest Standard
-            else if (idevice.DeviceID == DeviceID.MiniTestPro)
+            else if (idevice.DeviceID == DeviceID.Minitest_Pro)
             {
                 cd = new ControlsMiniTestPro(true);
             }
-            else if (idevice.DeviceID == DeviceID.MINITEST_Master_MHD)
+            else if (idevice.DeviceID == DeviceID.Minitest_Master)
             {
                 cd = new ControlsMinitestMaster(true);
             }
             // Minitest Master
-            else if (idevice.DeviceID == DeviceID.MINITEST_Master_Slave)
+            else if (idevice.DeviceID == DeviceID.Minitest_3P_Master)
             {
                 cd = new ControlsMinitestMaster(true);
             }
-            else if (idevice.DeviceID == DeviceID.Secustore)
+            else if (idevice.DeviceID == DeviceID.SecuStore)
             {
                 cd = new ControlsSecuStore(true);
             }
             // Secutest PSI / Secutest204
-            else if (idevice.DeviceID == DeviceID.SECUTEST_PSI || idevice.DeviceID == DeviceID.SECUTEST_204578)
+            else if (idevice.DeviceID == DeviceID.Secutest_PSI || idevice.DeviceID == DeviceID.SECUTEST_204578)
             {
                 cd = new ControlsSecutestPSI(true);
             }
-            else if (idevice.DeviceID == DeviceID.METRISO_G1000PLUS)
+            else if (idevice.DeviceID == DeviceID.Metriso_G1000PLUS)
             {
                 cd = new ControlsMetrisoG1000PLUS(true);
             }
-            else if (idevice.DeviceID == DeviceID.METRISO_5000DPI)
+            else if (idevice.DeviceID == DeviceID.Metriso_5000DPI)
             {
                 cd = new ControlsMetriso5000DPI(true);
             }
@@ -80,7 +80,7 @@ namespace QuariRo.ETC
             {
                 cd = new ControlsMetriso2000(true);
             }
-            else if (idevice.DeviceID == DeviceID.METRISO_3000)
+            else if (idevice.DeviceID == DeviceID.Metriso_3000)
             {
                 cd = new ControlsMetriso3000(true);
             }
@@ -103,12 +103,12 @@ namespace QuariRo.ETC
             IControlsDevice cd = null;
 
             // Profitest-S / Seculife-S
-            if (deviceId == DeviceID.SECULIFE_SR)
+            if (deviceId == DeviceID.Seculife_SR)
             {
                 cd = new ControlsSeculifeSR(false);
             }
             // Secutest S5
-            else if (deviceId == DeviceID.Secutest_S5)
+            else if (deviceId == DeviceID.SecutestS5)
             {
                 cd = new ControlsSecutestS5(false);
             }
@@ -120,7 +120,7 @@ namespace QuariRo.ETC
             }
 
             // Profitest204
-            else if (deviceId == DeviceID.PROFITEST_204578)
+            else if (deviceId == DeviceID.Profitest_204)
             {
                 cd = new ControlsProfitest204(false);
             }
@@ -131,7 +131,7 @@ namespace QuariRo.ETC
                 cd = new ControlsSecutestPSI(false);
             }
             // Profitest Master
-            else if (deviceId == DeviceID.PROFITEST_M)
+            else if (deviceId == DeviceID.Profitest_M)
             {
                 throw new Exception("Use GetControlsDevice(Enums.DeviceID deviceId, string orderNo) instead");
             }
@@ -141,33 +141,33 @@ namespace QuariRo.ETC
                 throw new Exception("Use GetControlsDevice(Enums.DeviceID deviceId, string orderNo) instead");
             }
             // Minitest Standard
-            else if (deviceId == DeviceID.MiniTestPro)
+            else if (deviceId == DeviceID.Minitest_Pro)
             {
                 cd = new ControlsMiniTestPro(false);
             }
             // Minitest Master
-            else if (deviceId == DeviceID.MINITEST_Master_MHD)
+            else if (deviceId == DeviceID.Minitest_Master)
             {
                 cd = new ControlsMinitestMaster(false);
             }
-            else if (deviceId == DeviceID.MINITEST_Master_Slave)
+            else if (deviceId == DeviceID.Minitest_3P_Master)
             {
                 cd = new ControlsMinitestMaster(false);
             }
-            else if (deviceId == DeviceID.Secustore)
+            else if (deviceId == DeviceID.SecuStore)
             {
                 cd = new ControlsSecuStore(false);
             }
             // Secutest PSI
-            else if (deviceId == DeviceID.SECUTEST_PSI)
+            else if (deviceId == DeviceID.Secutest_PSI)
             {
                 cd = new ControlsSecutestPSI(false);
             }
-            else if (deviceId == DeviceID.METRISO_G1000PLUS)
+            else if (deviceId == DeviceID.Metriso_G1000PLUS)
             {
                 cd = new ControlsMetrisoG1000PLUS(false);
             }
-            else if (deviceId == DeviceID.METRISO_5000DPI)
+            else if (deviceId == DeviceID.Metriso_5000DPI)
             {
                 cd = new ControlsMetriso5000DPI(false);
             }
@@ -175,7 +175,7 @@ namespace QuariRo.ETC
             {
                 cd = new ControlsMetriso2000(false);
             }
-            else if (deviceId == DeviceID.METRISO_3000)
+            else if (deviceId == DeviceID.Metriso_3000)
             {
                 cd = new ControlsMetriso3000(false);
             }
@@ -203,7 +203,7 @@ namespace QuariRo.ETC
             IControlsDevice cd = null;
 
             // Profitest Master
-            if (deviceId == DeviceID.PROFITEST_M)
+            if (deviceId == DeviceID.Profitest_M)
             {
                 cd = new ControlsProfitestM(false, orderNo);
             }

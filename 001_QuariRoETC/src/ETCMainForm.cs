@@ -610,9 +610,9 @@ namespace QuariRo.ETC
                 return;
             }
             DeviceID device = myETCSettings.Generell.OptimizedForDevice;
-            IDeviceForm deviceForm = IDevice.DeviceID == DeviceID.SECULIFE_SR ? new DeviceFormSeculifeSR(IDevice)
-                : IDevice.DeviceID == DeviceID.MiniTestPro ? new DeviceFormMinitest(IDevice)
-                : IDevice.DeviceID == DeviceID.MINITEST_Master_MHD || IDevice.DeviceID == DeviceID.MINITEST_Master_Slave ? (IDeviceForm)new DeviceFormMinitestMaster(IDevice)
+            IDeviceForm deviceForm = IDevice.DeviceID == DeviceID.Seculife_SR ? new DeviceFormSeculifeSR(IDevice)
+                : IDevice.DeviceID == DeviceID.Minitest_Pro ? new DeviceFormMinitest(IDevice)
+                : IDevice.DeviceID == DeviceID.Minitest_Master || IDevice.DeviceID == DeviceID.Minitest_3P_Master ? (IDeviceForm)new DeviceFormMinitestMaster(IDevice)
                 : null;
             if (deviceForm != null)
             {
@@ -628,7 +628,7 @@ namespace QuariRo.ETC
                     ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage);
                 }
             }
-            else if (device == DeviceID.SecutestPSI || device == DeviceID.ProfitestPSI)
+            else if (device == DeviceID.Secutest_PSI || device == DeviceID.Profitest_PSI)
             {
                 DeviceFormPSI psi = new DeviceFormPSI(device) { IDevice = IDevice, DLEngine = myDLEngine, SelectedObjekt = mySelectedObjekt };
                 psi.ShowDialog();

@@ -547,7 +547,7 @@ namespace QuariRo.ETC {
             }
             else
             {
-                if (EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST700 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST5 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST5_HIPOT)
+                if (EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST700 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SecutestS5 || EtcSettings.Generell.OptimizedForDevice == DeviceID.SECUTEST5_HIPOT)
                 {
                     if (progress != null)
                         progress.Report(new ProgressInfo(4, 4, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));

@@ -366,7 +366,7 @@ namespace QuariRo.ETC {
       if (messartByName.Count == 1) {
         messart = messartByName[0];
       }
-      else if (messartByName.Count > 1 && this.SelectedDevice == DeviceID.Profitest) {
+      else if (messartByName.Count > 1 && this.SelectedDevice == DeviceID.Profitest_M) {
         foreach (MessartID id2 in messartByName) {
           if (id2.ToString().StartsWith("PTM_")) {
             messart = id2;

@@ -385,7 +385,7 @@ namespace QuariRo.ETC
                     Device.GetDeviceIdentData(null);
                     if (Device.DeviceID == DeviceID.Metriso2kPC
                         || Device.DeviceID == DeviceID.Metriso2kCLU
-                        || Device.DeviceID == DeviceID.Metriso3000)
+                        || Device.DeviceID == DeviceID.Metriso_3000)
                     {
                         try
                         {

@@ -116,7 +116,7 @@ namespace QuariRo.ETC {
                 this.DokuTexteChanged = false;
                 this.Speichern = false;
                 this.Prüfsequenzen = null;
-                this.SelectedDevice = DeviceID.UNKNOWN;
+                this.SelectedDevice = DeviceID.No_Device_ID;
                 this.SelectSpecialPrüfseq = false;
                 this.SpecialSEQID = 0;
                 this.mySelectedPrüfsequenz = null;
@@ -158,7 +158,7 @@ namespace QuariRo.ETC {
             // If no sequence exists, NONE is offered, so the device combo always has an entry and
             // index 0 below is always valid.
             if (this.comboBox_Gerät.Items.Count == 0) {
-                this.comboBox_Gerät.Items.Add(((DeviceID)DeviceID.NONE).ToString().Replace("_", " "));
+                this.comboBox_Gerät.Items.Add(((DeviceID)DeviceID.No_Device_ID).ToString().Replace("_", " "));
             }
             // Only the sequence flag is set again before the selection. Setting SelectedIndex then
             // lets the device change fill the sequence list, while the step and parameter flags
@@ -177,7 +177,7 @@ namespace QuariRo.ETC {
             this.myAllowUpdatingPrüfschrittArt = false;
             this.comboBox_Prüfschritt_Art.Items.Clear();
             switch (deviceID) {
-                case DeviceID.NONE:
+                case DeviceID.No_Device_ID:
                 case DeviceID.MC_MT300:
                 case DeviceID.MC_MT420:
                 case DeviceID.GT_MC61:
@@ -216,7 +216,7 @@ namespace QuariRo.ETC {
         private List<string> GetMessartenForComboBox(DeviceID deviceID) {
             List<string> retValue = new List<string>();
             string MEAS = QuariRo.ETC.Properties.Resources.MEASUREMENT;
-            if (deviceID == DeviceID.NONE) {
+            if (deviceID == DeviceID.No_Device_ID) {
                 foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_12_VARIETÄTEN).AWLEinträgeAL) {
                     int ID = Convert.ToInt32(item.ID);
                     switch (ID) {

@@ -113,7 +113,7 @@ namespace QuariRo.ETC
                 log.Debug("Tag        =" + usbDev.Tag);
                 log.Debug("VendorID   =" + usbDev.VendorID);
 
-                if (new List<DeviceID>() { DeviceID.Profitest_M, DeviceID.Profitest204 /* also Profitest 200 und 100 */ }.Any(x => x == usbDev.DeviceID)) // Profitest    
+                if (new List<DeviceID>() { DeviceID.Profitest_M, DeviceID.Profitest_204 /* also Profitest 200 und 100 */ }.Any(x => x == usbDev.DeviceID)) // Profitest    
                 {
                     log.Debug("ProfitestM connected");
 
@@ -278,7 +278,7 @@ namespace QuariRo.ETC
                     ETCMainForm.IDevice.ComPort = usbDev.ComPort;
                     anyconnected = true;
                 }
-                else if (usbDev.DeviceID == DeviceID.SecutestPSI)
+                else if (usbDev.DeviceID == DeviceID.Secutest_PSI)
                 {
                     log.Debug("Secutest_PSI connected");
 
@@ -299,7 +299,7 @@ namespace QuariRo.ETC
                     this.ETCMainForm.IDevice.IsUsbConnection = true;
                     anyconnected = true;
                 }
-                else if (usbDev.DeviceID == DeviceID.Metriso_2000)
+                else if (usbDev.DeviceID == DeviceID.METRISO_2000)
                 {
                     log.Debug("Metriso_2000 connected");
 
@@ -405,7 +405,7 @@ namespace QuariRo.ETC
                     ETCMainForm.IDevice.IsUsbConnection = true;
                     anyconnected = true;
                 }
-                else if (usbDev.DeviceID == DeviceID.Metriso_5000D_PI || usbDev.DeviceID == DeviceID.Profitest_204_typ_BG342502 || usbDev.DeviceID == DeviceID.RS323_USB_Converter || usbDev.DeviceID == DeviceID.PCD3SerialCommunication || usbDev.DeviceID == DeviceID.PCD7SerialCommunication || usbDev.DeviceID == DeviceID.PCD6SerialCommunication || usbDev.DeviceID == DeviceID.SimulatorPCD3 || usbDev.DeviceID == DeviceID.SimulatorPCD7 || usbDev.DeviceID == DeviceID.SimulatorPCD6)
+                else if (usbDev.DeviceID == DeviceID.Metriso_5000DPI || usbDev.DeviceID == DeviceID.Profitest_204_typ_BG342502 || usbDev.DeviceID == DeviceID.RS323_USB_Converter || usbDev.DeviceID == DeviceID.PCD3SerialCommunication || usbDev.DeviceID == DeviceID.PCD7SerialCommunication || usbDev.DeviceID == DeviceID.PCD6SerialCommunication || usbDev.DeviceID == DeviceID.SimulatorPCD3 || usbDev.DeviceID == DeviceID.SimulatorPCD7 || usbDev.DeviceID == DeviceID.SimulatorPCD6)
                 {
                     log.Debug("Irgendwas connected");
 

@@ -83,7 +83,7 @@ namespace QuariRo.ETC
             this.CopyDeviceReport = true;
             this.CopyMesswerte = true;
             this.FirstLoad = true;
-            this.SelectedLanguage = LanguageID.de;
+            this.SelectedLanguage = LanguageID.German;
             this.AllowMeasurementObject = false;
             this.AllowReportDeviceObject = false;
             this.AllowSameIdentnumber = true;

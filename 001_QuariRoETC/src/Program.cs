@@ -123,7 +123,7 @@ namespace QuariRo.ETC
                 log.DebugFormat("Remoteaufruf: {0}", string.Join(" ", args));
 
                 ActionID actionID = ActionID.None;
-                DeviceID deviceID = DeviceID.None;
+                DeviceID deviceID = DeviceID.No_Device_ID;
                 string file = string.Empty;
                 string port = string.Empty;
 
@@ -210,7 +210,7 @@ namespace QuariRo.ETC
                     log.DebugFormat("ErrorCode:{0} -> EXIT", 201);
                     return 201;
                 }
-                if (deviceID == DeviceID.None || actionID == ActionID.None)
+                if (deviceID == DeviceID.No_Device_ID || actionID == ActionID.None)
                 {
                     log.DebugFormat("ErrorCode:{0} -> EXIT", 201);
                     return 201;
@@ -234,8 +234,8 @@ namespace QuariRo.ETC
                         // beim MXTRA die 2 möglichen Kennungen testen
                         if(deviceID==DeviceID.MXTRA && port==string.Empty)
                         {
-                            vid = Testdevice.GetVID(DeviceID.Profitest);
-                            pid = Testdevice.GetPID(DeviceID.Profitest);
+                            vid = Testdevice.GetVID(DeviceID.Profitest_M);
+                            pid = Testdevice.GetPID(DeviceID.Profitest_M);
                             port = Testdevice.SearchUSBDevice(vid, pid);
                         }
                         if (port == string.Empty)
@@ -272,17 +272,17 @@ namespace QuariRo.ETC
                         // only while the port is still empty.
                         if (deviceID == DeviceID.MXTRA && port == string.Empty)
                         {
-                            searchDevice = DeviceID.Profitest;
-                            vid = Testdevice.GetVID(DeviceID.Profitest_neu);
-                            pid = Testdevice.GetPID(DeviceID.Profitest_neu);
+                            searchDevice = DeviceID.Profitest_M;
+                            vid = Testdevice.GetVID(DeviceID.Profitest_M_NEW_VID);
+                            pid = Testdevice.GetPID(DeviceID.Profitest_M_NEW_VID);
                             port = Testdevice.SearchUSBDevice(vid, pid);
                             log.DebugFormat("comPort von MXTRA gefunden:{0}", port);
                         }
                         if (deviceID == DeviceID.MXTRA && port == string.Empty)
                         {
-                            searchDevice = DeviceID.Profitest;
-                            vid = Testdevice.GetVID(DeviceID.Profitest);
-                            pid = Testdevice.GetPID(DeviceID.Profitest);
+                            searchDevice = DeviceID.Profitest_M;
+                            vid = Testdevice.GetVID(DeviceID.Profitest_M);
+                            pid = Testdevice.GetPID(DeviceID.Profitest_M);
                             port = Testdevice.SearchUSBDevice(vid, pid);
                             log.DebugFormat("comPort von Profitest M (alt) gefunden:{0}", port);
                         }

@@ -92,7 +92,7 @@ namespace QuariRo.ETC
                         return;
                     }
 
-                    if (myIDevice.DeviceID == DeviceID.Secustar522)
+                    if (myIDevice.DeviceID == DeviceID.SecutestS5)
                     {
                         log.Debug("Device ist Secutest Vier");
                         // Indexing an empty device list throws here. The outer catch turns that
@@ -125,7 +125,7 @@ namespace QuariRo.ETC
                             log.DebugFormat("Verzeichnis {0} fehlt und wird angelegt", Application.StartupPath + Utilities.Statics.RelativeDirectories.Transfer + deviceID.ToString() + Utilities.Statics.RelativeDirectories.TransferTesterSendDB);
                             Directory.CreateDirectory(Application.StartupPath + Utilities.Statics.RelativeDirectories.Transfer + deviceID.ToString() + Utilities.Statics.RelativeDirectories.TransferTesterSendDB);
                         }
-                        if (deviceID == DeviceID.Secustar522)
+                        if (deviceID == DeviceID.SecutestS5)
                         {
                             // The file is parsed and regenerated in the XMLFileID.Profitest format
                             // instead of copied, so pathTemp holds the format that is sent.
@@ -463,7 +463,7 @@ namespace QuariRo.ETC
         #region StartSequencesSenden
         /// <summary>
         /// Sends a sequence file directly, without a progress dialog and without switching to
-        /// command mode. Returns 200 for no device or DeviceID.Secustar522, 205 on a device error,
+        /// command mode. Returns 200 for no device or DeviceID.SecutestS5, 205 on a device error,
         /// and 0 otherwise.
         /// </summary>
         public int StartSequencesSenden(DeviceID deviceID, String file, String comPort)
@@ -475,7 +475,7 @@ namespace QuariRo.ETC
                 log.DebugFormat("ErrorCode:{0} -> EXIT (Device ist null)", 200);
                 return 200;
             }
-            if (myIDevice.DeviceID == DeviceID.Secustar522)
+            if (myIDevice.DeviceID == DeviceID.SecutestS5)
             {
                 log.DebugFormat("ErrorCode:{0} -> EXIT (Device ist Secutest 4)", 200);
                 return 200;
@@ -561,7 +561,7 @@ namespace QuariRo.ETC
                         }
                         // Loading the document only checks that the received file is well-formed
                         // XML for these devices. The document itself is discarded.
-                        if (myIDevice.DeviceID == DeviceID.Promaster5I || myIDevice.DeviceID == DeviceID.Xplorer || myIDevice.DeviceID == DeviceID.ProfiTest600 || myIDevice.DeviceID == DeviceID.Secustar522)
+                        if (myIDevice.DeviceID == DeviceID.Promaster5I || myIDevice.DeviceID == DeviceID.Xplorer || myIDevice.DeviceID == DeviceID.ProfiTest600 || myIDevice.DeviceID == DeviceID.SecutestS5)
                         {
                             try
                             {
@@ -577,13 +577,13 @@ namespace QuariRo.ETC
                             }
                         }
 
-                        if (myIDevice.DeviceID == DeviceID.Secutest || myIDevice.DeviceID == DeviceID.SecutestPSI)
+                        if (myIDevice.DeviceID == DeviceID.Secutest || myIDevice.DeviceID == DeviceID.Secutest_PSI)
                         {
                             log.Debug("Device ist Secutest (alt)");
                             RecieveDataFromSecutest();
                         }
 
-                        if (myIDevice.DeviceID == DeviceID.Secustar522)
+                        if (myIDevice.DeviceID == DeviceID.SecutestS5)
                         {
                             log.Debug("Device ist Secutest 4");
                             log.Debug("Mo Files werden empfangen");
@@ -769,7 +769,7 @@ namespace QuariRo.ETC
                     iDev.ComPortSettings = comPortSettings;
                 }
             }
-            else if (deviceID == DeviceID.SecutestPSI || deviceID == DeviceID.Secutest)
+            else if (deviceID == DeviceID.Secutest_PSI || deviceID == DeviceID.Secutest)
             {
                 // Both ids map to this class. RecieveDataFromSecutest casts myIDevice to it and
                 // relies on that.
@@ -792,7 +792,7 @@ namespace QuariRo.ETC
                     iDev.ComPortSettings = comPortSettings;
                 }
             }
-            else if (deviceID == DeviceID.Secustar522)
+            else if (deviceID == DeviceID.SecutestS5)
             {
                 iDev = new QuariRo.Device.Secutest.SecutestS5(DelegateThreadFinished);
                 QuariRo.Device.ComPortSettings comPortSettings =
@@ -1098,7 +1098,7 @@ namespace QuariRo.ETC
                 // The Secutest identity wins over the PSI identity when both exist.
                 if (identSecutest != null)
                 {
-                    database.InsertMessgerät(identSecutest, DeviceID.SecutestPSI);
+                    database.InsertMessgerät(identSecutest, DeviceID.Secutest_PSI);
                     identID = database.GetMessgeräteID(identSecutest.Hersteller, identSecutest.Gerätetyp,
                         identSecutest.Seriennummer, identSecutest.Firmware);
                 }

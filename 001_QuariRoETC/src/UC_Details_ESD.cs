@@ -284,7 +284,7 @@ namespace QuariRo.ETC
                         // The classification list is always stored under METRISO_3000, not the
                         // current DeviceId. This matches the key that FillComboboxen reads it
                         // from, so the two must change together.
-                        myDLEngine.SetSelectedIndex(AWLListe.AWL_METRISO_3000_ESD_CLASS, this.comboBox_ESD_Klassifizierung.SelectedItem.ToString(), DeviceID.METRISO_3000);
+                        myDLEngine.SetSelectedIndex(AWLListe.AWL_METRISO_3000_ESD_CLASS, this.comboBox_ESD_Klassifizierung.SelectedItem.ToString(), DeviceID.Metriso_3000);
                     }
                     if (this.comboBox_Metriso3000_ESD_Testobjekt.SelectedItem != null && !this.ShowTable)
                     {
@@ -378,7 +378,7 @@ namespace QuariRo.ETC
 
                     // The classification list is always read for METRISO_3000, whatever device is
                     // active.
-                    awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_METRISO_3000_ESD_CLASS, DeviceID.METRISO_3000);
+                    awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_METRISO_3000_ESD_CLASS, DeviceID.Metriso_3000);
 
                     foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                     {

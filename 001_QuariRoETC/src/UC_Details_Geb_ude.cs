@@ -268,7 +268,7 @@ namespace QuariRo.ETC
 
         // The list is always read for the undefined device. The last argument only reports whether
         // a specific device is currently set.
-        IAuswahlliste auswahlListeNetzart = myDLEngine.GetAuswahlliste(AWLListe.AWL_GBD_NETZART, DeviceID.DEVICE_ID_UNDEFINED, (DeviceId != DeviceID.DEVICE_ID_UNDEFINED));
+        IAuswahlliste auswahlListeNetzart = myDLEngine.GetAuswahlliste(AWLListe.AWL_GBD_NETZART, DeviceID.No_Device_ID, (DeviceId != DeviceID.No_Device_ID));
         foreach (AWLEintrag eintrag in auswahlListeNetzart.AWLEinträgeAL)
         {
           this.comboBox_Gebäude_Netzart.Items.Add(eintrag.TXT);

@@ -21,7 +21,7 @@ namespace QuariRo.Device.SysKon
 
         private void InitializeComponents()
         {
-            this.DeviceID = Contracts.Enums.DeviceID.SysKonP1500;
+            this.DeviceID = Contracts.Enums.DeviceID.SYSKON_P1500;
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
 

@@ -27,7 +27,7 @@ namespace QuariRo.Device.SysKon
         /// </summary>
         private void InitializeComponents()
         {
-            this.DeviceID = Contracts.Enums.DeviceID.SysKonP3000;
+            this.DeviceID = Contracts.Enums.DeviceID.SYSKON_P3000;
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
     }

@@ -24,7 +24,7 @@ namespace QuariRo.Device.SysKon
         /// </summary>
         private void InitializeComponents()
         {
-            this.DeviceID = Contracts.Enums.DeviceID.SysKonP4500;
+            this.DeviceID = Contracts.Enums.DeviceID.SYSKON_P4500;
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
     }

@@ -57,9 +57,9 @@ namespace QuariRo.Device.Metriso
 
         private void Initialize()
         {
-            DeviceID = DeviceID.Metriso2000;
+            DeviceID = DeviceID.METRISO_2000;
             ComPortSettings = new ComPortSettings(DeviceID, false);
-            // Closing tag built from the device ID, such as "</METRISO2000>".
+            // Closing tag built from the device ID, such as "</METRISO_2000>".
             XmlTag = "</" + DeviceID.ToString().ToUpper() + ">";
 			myParams = null;            
         }

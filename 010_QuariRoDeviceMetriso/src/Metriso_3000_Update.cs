@@ -34,11 +34,11 @@ namespace QuariRo.Device.Metriso
         private void InitializeComponents()
         {
             UpdateFilesCount = 7;
-            DeviceID = Contracts.Enums.DeviceID.METRISO_3000;
+            DeviceID = Contracts.Enums.DeviceID.Metriso_3000;
             ComPortSettings = new ComPortSettings(DeviceID, false);
-            myUpdateChipKT = Contracts.Enums.UpdateChips.KT_SIZE;
-            myUpdateChipBL = Contracts.Enums.UpdateChips.BL_SIZE;
-            myUpdateChipBILD = Contracts.Enums.UpdateChips.BILD_SIZE;
+            myUpdateChipKT = Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN;
+            myUpdateChipBL = Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN;
+            myUpdateChipBILD = Contracts.Enums.UpdateChips.UC_07_BILDER_DAT;
             XmlTag = "</METRISO_3000>";
         }
 
@@ -90,8 +90,8 @@ namespace QuariRo.Device.Metriso
                 log.Info("DeviceID vergleichen erfolgreich");
 
                 // Prüfe ob VIDNormal und VIDUpdate der Updatedatei zum Sicherheitstester passen
-                string vidNormal = Testdevice.GetVID(Contracts.Enums.DeviceID.METRISO_3000);
-                string vidUpdate = Testdevice.GetVID(Contracts.Enums.DeviceID.METRISO_3000);
+                string vidNormal = Testdevice.GetVID(Contracts.Enums.DeviceID.Metriso_3000);
+                string vidUpdate = Testdevice.GetVID(Contracts.Enums.DeviceID.Metriso_3000);
                 bool vidNormal_OK = false;
 
                 if (UpdateFile.Header.VIDNormal == vidNormal) vidNormal_OK = true;
@@ -108,8 +108,8 @@ namespace QuariRo.Device.Metriso
                 log.Info("VendorID vergleichen erfolgreich");
 
                 // PIDNormal und PIDUpdate der Updatedatei zum Sicherheitstester passen
-                string pidNormal = Testdevice.GetPID(Contracts.Enums.DeviceID.METRISO_3000);
-                string pidUpdate = Testdevice.GetPID(Contracts.Enums.DeviceID.METRISO_3000);
+                string pidNormal = Testdevice.GetPID(Contracts.Enums.DeviceID.Metriso_3000);
+                string pidUpdate = Testdevice.GetPID(Contracts.Enums.DeviceID.Metriso_3000);
 
                 log.Info("ProductID vergleichen gestartet");
                 log.Info("ProductID Normalmodus Firmwaredatei: " + UpdateFile.Header.PIDNormal.ToString());
@@ -256,7 +256,7 @@ namespace QuariRo.Device.Metriso
 
                 // Reset Metriso
                 log.Info("Gerät resetten gestartet");
-                this.SendReset(Contracts.Enums.PlatineID.KOPFTEIL);
+                this.SendReset(Contracts.Enums.PlatineID.SLSR_Kopfteil);
                 log.Info("Gerät resetten erfolgreich");
 
                 // Statusbar aktualisieren

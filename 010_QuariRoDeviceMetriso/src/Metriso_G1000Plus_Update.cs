@@ -40,11 +40,11 @@ namespace QuariRo.Device.Metriso
         private void InitializeComponents()
         {
             UpdateFilesCount = 7; // Anzahl der zu brennenden Bildschirmseiten
-            DeviceID = DeviceID.MetrisoMMDevice;
+            DeviceID = DeviceID.Metriso_G1000PLUS_Update;
             ComPortSettings = new ComPortSettings(DeviceID, false);
-            myUpdateChipKT = UpdateChips.Update_G1000PlusKT;
-            myUpdateChipBL = UpdateChips.Update_G1000PlusBL;
-            myUpdateChipBILD = UpdateChips.Update_G1000PlusBild;
+            myUpdateChipKT = UpdateChips.UC_06_PTM_KT_BIN;
+            myUpdateChipBL = UpdateChips.UC_05_RLBTLDR_BIN;
+            myUpdateChipBILD = UpdateChips.UC_07_BILDER_DAT;
         }
 
         #region private Methoden
@@ -110,8 +110,8 @@ namespace QuariRo.Device.Metriso
 
                 log.Info("DeviceID vergleichen erfolgreich");
 
-                string idJungVid = Testdevice.GetVID(DeviceID.MetrisoMMDevice);
-                string idJungVidUpdate = Testdevice.GetVID(DeviceID.MetrisoMMDevice);
+                string idJungVid = Testdevice.GetVID(DeviceID.Metriso_G1000PLUS_Update);
+                string idJungVidUpdate = Testdevice.GetVID(DeviceID.Metriso_G1000PLUS_Update);
 
                 bool vidEqual = false;
                 if (UpdateFile.Header.VIDNormal == idJungVid)
@@ -131,8 +131,8 @@ namespace QuariRo.Device.Metriso
 
                 log.Info("VendorID vergleichen erfolgreich");
 
-                string pidJung = Testdevice.GetPID(DeviceID.MetrisoMMDevice);
-                string pidJungUpdate = Testdevice.GetPID(DeviceID.MetrisoMMDevice);
+                string pidJung = Testdevice.GetPID(DeviceID.Metriso_G1000PLUS_Update);
+                string pidJungUpdate = Testdevice.GetPID(DeviceID.Metriso_G1000PLUS_Update);
 
                 log.Info("ProductID vergleichen gestartet");
 
@@ -386,7 +386,7 @@ namespace QuariRo.Device.Metriso
                         Thread.Sleep(10000);
                         log.Info("10 Sekunden warten beendet");
                     }
-                    if (DeviceID == DeviceID.MetrisoMMDevice)
+                    if (DeviceID == DeviceID.Metriso_G1000PLUS_Update)
                     {
                         if (UtilitiesUpdateFile == string.Empty)
                         {
@@ -394,8 +394,8 @@ namespace QuariRo.Device.Metriso
                         }
                     }
                 }
-                string idJungVid = Testdevice.GetVID(DeviceID.MetrisoMMDevice);
-                string idJungPid = Testdevice.GetPID(DeviceID.MetrisoMMDevice);
+                string idJungVid = Testdevice.GetVID(DeviceID.Metriso_G1000PLUS_Update);
+                string idJungPid = Testdevice.GetPID(DeviceID.Metriso_G1000PLUS_Update);
 
                 string sp = Testdevice.SearchUSBDevice(idJungVid, idJungPid);
 

@@ -25,7 +25,7 @@ namespace QuariRo.Device.GeOHM
         // called by constructor
         private void Initialize()
         {
-            DeviceID = DeviceID.GeOHM5;
+            DeviceID = DeviceID.GeOHM_5;
             ComPortSettings = new ComPortSettings(DeviceID, false);
         }
 

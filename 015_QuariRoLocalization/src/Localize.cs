@@ -1715,29 +1715,29 @@ namespace QuariRo.Localization
                 case LanguageID.None:
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.None, CountryID.None);
                     break;
-                case LanguageID.DE:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.DE, CountryID.DE);
+                case LanguageID.German:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.German, CountryID.Germany);
                     break;
-                case LanguageID.IT:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.IT, CountryID.IT);
+                case LanguageID.Italien:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Italien, CountryID.Italy);
                     break;
-                case LanguageID.CS:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.CS, CountryID.CS);
+                case LanguageID.Czech:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Czech, CountryID.CzechRepublic);
                     break;
-                case LanguageID.EN:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.EN, CountryID.EN);
+                case LanguageID.English:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.English, CountryID.UnitedKingdom);
                     break;
-                case LanguageID.SV:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.SV, CountryID.SV);
+                case LanguageID.Swedish:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Swedish, CountryID.Sweden);
                     break;
-                case LanguageID.ES:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.ES, CountryID.ES);
+                case LanguageID.Spanish:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Spanish, CountryID.Spain);
                     break;
-                case LanguageID.FI:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.FI, CountryID.FI);
+                case LanguageID.Finnish:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Finnish, CountryID.Finland);
                     break;
-                case LanguageID.FR:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.FR, CountryID.FR);
+                case LanguageID.French:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.French, CountryID.France);
                     break;
                 case LanguageID.FR_CA:
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.FR_CA, CountryID.FR_CA);
@@ -1745,8 +1745,8 @@ namespace QuariRo.Localization
                 case LanguageID.PT_BR:
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.PT_BR, CountryID.PT_BR);
                     break;
-                case LanguageID.PL:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.PL, CountryID.PL);
+                case LanguageID.Polish:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Polish, CountryID.Poland);
                     break;
                 case LanguageID.ZH_SG:
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.ZH_SG, CountryID.ZH_SG);
@@ -1763,11 +1763,11 @@ namespace QuariRo.Localization
                 case LanguageID.TR:
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.TR, CountryID.TR);
                     break;
-                case LanguageID.RU:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.RU, CountryID.RU);
+                case LanguageID.Russian:
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.Russian, CountryID.Russia);
                     break;
                 default:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.DE, CountryID.DE);
+                    helpLocalizeInfo = new LocalizeInfo(LanguageID.German, CountryID.Germany);
                     break;
             }
             return helpLocalizeInfo;

@@ -129,7 +129,7 @@ namespace QuariRo.Localization
         /// </summary>
         public static LocalizeInfo GetLocalizeInfo(string filename)
         {
-            LocalizeInfo info = new LocalizeInfo(LanguageID.English, CountryID.GreatBritain);
+            LocalizeInfo info = new LocalizeInfo(LanguageID.English, CountryID.UnitedKingdom);
 
             // Only existence is checked. The file is not opened, and the language comes from the
             // name alone.
@@ -142,22 +142,22 @@ namespace QuariRo.Localization
                     info = new LocalizeInfo(LanguageID.German, CountryID.Germany);
                 else
                     if (filename.Contains("nl-NL"))
-                        info = new LocalizeInfo(LanguageID.Dutch, CountryID.Nederlands);
+                        info = new LocalizeInfo(LanguageID.Dutch, CountryID.Netherlands);
                     else
                         if (filename.Contains("en-GB"))
-                            info = new LocalizeInfo(LanguageID.English, CountryID.GreatBritain);
+                            info = new LocalizeInfo(LanguageID.English, CountryID.UnitedKingdom);
                         else
                             if (filename.Contains("fr-FR"))
                                 info = new LocalizeInfo(LanguageID.French, CountryID.France);
                             else
                                 if (filename.Contains("it-IT"))
-                                    info = new LocalizeInfo(LanguageID.Italian, CountryID.Italy);
+                                    info = new LocalizeInfo(LanguageID.Italien, CountryID.Italy);
                                 else
                                     if (filename.Contains("es-ES"))
                                         info = new LocalizeInfo(LanguageID.Spanish, CountryID.Spain);
                                     else
                                         if (filename.Contains("cs-CZ"))
-                                            info = new LocalizeInfo(LanguageID.Czech, CountryID.Czech);
+                                            info = new LocalizeInfo(LanguageID.Czech, CountryID.CzechRepublic);
                                         else
                                             if (filename.Contains("sv-SE"))
                                                 info = new LocalizeInfo(LanguageID.Swedish, CountryID.Sweden);
@@ -178,10 +178,10 @@ namespace QuariRo.Localization
                                                                     info = new LocalizeInfo(LanguageID.Polish, CountryID.Poland);
                                                                 else
                                                                     if (filename.Contains("nn-NO"))
-                                                                        info = new LocalizeInfo(LanguageID.Norwegian, CountryID.Norway);
+                                                                        info = new LocalizeInfo(LanguageID.Norwegain, CountryID.Norway);
                                                                     else
                                                                         if (filename.Contains("fi-FI"))
-                                                                            info = new LocalizeInfo(LanguageID.Finnish, CountryID.Fineland);
+                                                                            info = new LocalizeInfo(LanguageID.Finnish, CountryID.Finland);
                                                                         else
                                                                             if (filename.Contains("ru-RU"))
                                                                                 info = new LocalizeInfo(LanguageID.Russian, CountryID.Russia);
@@ -190,7 +190,7 @@ namespace QuariRo.Localization
                                                                                     info = new LocalizeInfo(LanguageID.Croatian, CountryID.Croatia);
                                                                                 else
                                                                                     if (filename.Contains("sl-SI"))
-                                                                                        info = new LocalizeInfo(LanguageID.Slowenian, CountryID.Slowenia);
+                                                                                        info = new LocalizeInfo(LanguageID.Slovenian, CountryID.Slovenia);
             }
             
             return info;
@@ -247,7 +247,7 @@ namespace QuariRo.Localization
                         if (lang == LanguageID.French)
                             name = "fr-FR";
                         else
-                            if (lang == LanguageID.Italian)
+                            if (lang == LanguageID.Italien)
                                 name = "it-IT";
                             else
                                 if (lang == LanguageID.Spanish)
@@ -274,7 +274,7 @@ namespace QuariRo.Localization
                                                             if (lang == LanguageID.Polish)
                                                                 name = "pl-PL";
                                                             else
-                                                                if (lang == LanguageID.Norwegian)
+                                                                if (lang == LanguageID.Norwegain)
                                                                     name = "nn-NO";
                                                                 else
                                                                     if (lang == LanguageID.Finnish)
@@ -286,7 +286,7 @@ namespace QuariRo.Localization
                                                                             if (lang == LanguageID.Croatian)
                                                                                 name = "hr-HR";
                                                                             else
-                                                                                if (lang == LanguageID.Slowenian)
+                                                                                if (lang == LanguageID.Slovenian)
                                                                                     name = "sl-SI";
             return name;
         }
@@ -301,22 +301,22 @@ namespace QuariRo.Localization
             if (lang == LanguageID.German && country == CountryID.Germany)
                 name = "de-DE";
             else
-                if (lang == LanguageID.Dutch && country == CountryID.Nederlands)
+                if (lang == LanguageID.Dutch && country == CountryID.Netherlands)
                     name = "nl-NL";
                 else
-                    if (lang == LanguageID.English && country == CountryID.GreatBritain)
+                    if (lang == LanguageID.English && country == CountryID.UnitedKingdom)
                         name = "en-GB";
                     else
                         if (lang == LanguageID.French && country == CountryID.France)
                             name = "fr-FR";
                         else
-                            if (lang == LanguageID.Italian && country == CountryID.Italy)
+                            if (lang == LanguageID.Italien && country == CountryID.Italy)
                                 name = "it-IT";
                             else
                                 if (lang == LanguageID.Spanish && country == CountryID.Spain)
                                     name = "es-ES";
                                 else
-                                    if (lang == LanguageID.Czech && country == CountryID.Czech)
+                                    if (lang == LanguageID.Czech && country == CountryID.CzechRepublic)
                                         name = "cs-CZ";
                                     else
                                         if (lang == LanguageID.Swedish && country == CountryID.Sweden)
@@ -337,10 +337,10 @@ namespace QuariRo.Localization
                                                             if (lang == LanguageID.Polish && country == CountryID.Poland)
                                                                 name = "pl-PL";
                                                             else
-                                                                if (lang == LanguageID.Norwegian && country == CountryID.Norway)
+                                                                if (lang == LanguageID.Norwegain && country == CountryID.Norway)
                                                                     name = "nn-NO";
                                                                 else
-                                                                    if (lang == LanguageID.Finnish && country == CountryID.Fineland)
+                                                                    if (lang == LanguageID.Finnish && country == CountryID.Finland)
                                                                         name = "fi-FI";
                                                                     else
                                                                         if (lang == LanguageID.Russian && country == CountryID.Russia)
@@ -349,7 +349,7 @@ namespace QuariRo.Localization
                                                                             if (lang == LanguageID.Croatian && country == CountryID.Croatia)
                                                                                 name = "hr-HR";
                                                                             else
-                                                                                if (lang == LanguageID.Slowenian && country == CountryID.Slowenia)
+                                                                                if (lang == LanguageID.Slovenian && country == CountryID.Slovenia)
                                                                                     name = "sl-SI";
             return name;
         }
@@ -376,14 +376,14 @@ namespace QuariRo.Localization
                 this.CodepageID = 1252; 
             }
             else
-                if (this.LanguageID == LanguageID.Dutch && this.CountryID == CountryID.Nederlands)
+                if (this.LanguageID == LanguageID.Dutch && this.CountryID == CountryID.Netherlands)
                 {
                     this.Ländercode = 1043; 
                     this.Name = "nl-NL"; 
                     this.CodepageID = 1252; 
                 }
                 else
-                    if (this.LanguageID == LanguageID.English && this.CountryID == CountryID.GreatBritain)
+                    if (this.LanguageID == LanguageID.English && this.CountryID == CountryID.UnitedKingdom)
                     {
                         // English uses the United Kingdom locale 2057, not the United States
                         // locale 1033, in line with "en-GB".
@@ -399,7 +399,7 @@ namespace QuariRo.Localization
                             this.CodepageID = 1252; 
                         }
                         else
-                            if (this.LanguageID == LanguageID.Italian && this.CountryID == CountryID.Italy)
+                            if (this.LanguageID == LanguageID.Italien && this.CountryID == CountryID.Italy)
                             {
                                 this.Ländercode = 1040;
                                 this.Name = "it-IT";
@@ -414,7 +414,7 @@ namespace QuariRo.Localization
                                     this.CodepageID = 1252; 
                                 }
                                 else
-                                    if (this.LanguageID == LanguageID.Czech && this.CountryID == CountryID.Czech)
+                                    if (this.LanguageID == LanguageID.Czech && this.CountryID == CountryID.CzechRepublic)
                                     {
                                         this.Ländercode = 1029;
                                         this.Name = "cs-CZ";
@@ -467,7 +467,7 @@ namespace QuariRo.Localization
                                                                 this.CodepageID = 1250;
                                                             }
                                                             else
-                                                                if (this.LanguageID == LanguageID.Norwegian && this.CountryID == CountryID.Norway)
+                                                                if (this.LanguageID == LanguageID.Norwegain && this.CountryID == CountryID.Norway)
                                                                 {
                                                                     // 2068 is the locale for Norwegian Nynorsk, matching
                                                                     // "nn-NO", not Bokmål.
@@ -476,7 +476,7 @@ namespace QuariRo.Localization
                                                                     this.CodepageID = 1252;
                                                                 }
                                                                 else
-                                                                    if (this.LanguageID == LanguageID.Finnish && this.CountryID == CountryID.Fineland)
+                                                                    if (this.LanguageID == LanguageID.Finnish && this.CountryID == CountryID.Finland)
                                                                     {
                                                                         this.Ländercode = 1035;
                                                                         this.Name = "fi-FI";
@@ -497,7 +497,7 @@ namespace QuariRo.Localization
                                                                                 this.CodepageID = 1250;
                                                                             }
                                                                             else
-                                                                                if (this.LanguageID == LanguageID.Slowenian && this.CountryID == CountryID.Slowenia)
+                                                                                if (this.LanguageID == LanguageID.Slovenian && this.CountryID == CountryID.Slovenia)
                                                                                 {
                                                                                     this.Ländercode = 1060;
                                                                                     this.Name = "sl-SI";
@@ -523,7 +523,7 @@ namespace QuariRo.Localization
                 case "nl": return LanguageID.Dutch; 
                 case "en": return LanguageID.English; 
                 case "fr": return LanguageID.French; 
-                case "it": return LanguageID.Italian; 
+                case "it": return LanguageID.Italien; 
                 case "es": return LanguageID.Spanish; 
                 case "cs": return LanguageID.Czech; 
                 case "sv": return LanguageID.Swedish; 
@@ -532,11 +532,11 @@ namespace QuariRo.Localization
                 case "bg": return LanguageID.Bulgarian; 
                 case "da": return LanguageID.Danish; 
                 case "pl": return LanguageID.Polish; 
-                case "nn": return LanguageID.Norwegian; 
+                case "nn": return LanguageID.Norwegain; 
                 case "fi": return LanguageID.Finnish;
                 case "ru": return LanguageID.Russian; 
                 case "hr": return LanguageID.Croatian; 
-                case "sl": return LanguageID.Slowenian;  
+                case "sl": return LanguageID.Slovenian;  
                 default: return LanguageID.English;
             }
         }
@@ -563,12 +563,12 @@ namespace QuariRo.Localization
             switch (countryString.ToUpper())
             {
                 case "DE": return CountryID.Germany; 
-                case "NL": return CountryID.Nederlands; 
-                case "GB": return CountryID.GreatBritain; 
+                case "NL": return CountryID.Netherlands; 
+                case "GB": return CountryID.UnitedKingdom; 
                 case "FR": return CountryID.France; 
                 case "IT": return CountryID.Italy; 
                 case "ES": return CountryID.Spain; 
-                case "CZ": return CountryID.Czech; 
+                case "CZ": return CountryID.CzechRepublic; 
                 case "SE": return CountryID.Sweden; 
                 case "RO": return CountryID.Romania; 
                 case "PT": return CountryID.Portugal; 
@@ -576,13 +576,13 @@ namespace QuariRo.Localization
                 case "DK": return CountryID.Denmark; 
                 case "PL": return CountryID.Poland; 
                 case "NO": return CountryID.Norway; 
-                case "FI": return CountryID.Fineland; 
+                case "FI": return CountryID.Finland; 
                 case "RU": return CountryID.Russia;
                 case "HR": return CountryID.Croatia; 
-                case "SI": return CountryID.Slowenia; 
+                case "SI": return CountryID.Slovenia; 
                 // The default is GreatBritain, while GetLanguageID falls back to German for a bad
                 // length. An invalid string therefore gives German / GreatBritain.
-                default: return CountryID.GreatBritain;
+                default: return CountryID.UnitedKingdom;
             }
         }
 		

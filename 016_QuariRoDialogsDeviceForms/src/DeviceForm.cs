@@ -150,7 +150,7 @@ namespace QuariRo.Dialogs.DeviceForms
             myLimitAssistent = new LimitAssistent();
             myAktuellerGrenzwert = null;
             DataSet messwerteData = new DataSet(Properties.Resources.MEASURED_VALUES);
-            DataTable tabelleMessung = QuariRo.Datalogic.DataLogicEngineBase.CreateNewTable(MDTable.TT25_MessungenMinitest, QuariRo.Contracts.Enums.DeviceID.ID_MINITEST);
+            DataTable tabelleMessung = QuariRo.Datalogic.DataLogicEngineBase.CreateNewTable(MDTable.TT25_MessungenMinitest, QuariRo.Contracts.Enums.DeviceID.Minitest_Pro);
             // This extra Boolean column is always last and stays hidden; it carries the pass flag
             // for each row.
             DataColumn passedDataColumn = new DataColumn(Properties.Resources.PASSED, Type.GetType("System.Boolean"));

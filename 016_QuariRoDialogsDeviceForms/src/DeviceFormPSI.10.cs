@@ -312,19 +312,19 @@ namespace QuariRo.Dialogs.DeviceForms
         private void MessungenExportieren()
         {
             log.Debug(null);
-            if (myOptimizedDevice == DeviceID.Devices_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 MessungenExportierenSecutestPSI();
             }
-            else if (myOptimizedDevice == DeviceID.Devices_Profitest_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 MessungenExportierenProfitestPSI();
             }
-            else if (myOptimizedDevice == DeviceID.Devices_Profitest_204)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 MessungenExportierenProfitest204();
             }
-            else if (myOptimizedDevice == DeviceID.Devices_Metriso5000_DPI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 MessungenExportierenMetriso5000DPI();
             }
@@ -340,7 +340,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             // The table layout comes from the long PSI table definition, so every column written
             // below must exist in that layout or the assignment fails.
-            DataTable myData = DataLogicEngineBase.CreateNewTable(MDTable.TT28_MessungenSecutestPSI_Long, DeviceID.Devices_Secutest);
+            DataTable myData = DataLogicEngineBase.CreateNewTable(MDTable.TT28_MessungenSecutestPSI_Long, DeviceID.Secutest);
             // With no record collection at all, an error is shown and nothing is exported. An
             // empty collection still opens the export dialog with an empty table.
             if (myDatenSecutestPSI == null)

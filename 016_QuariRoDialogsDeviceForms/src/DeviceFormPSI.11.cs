@@ -33,7 +33,7 @@ namespace QuariRo.Dialogs.DeviceForms
             System.Data.DataSet dataSet = new DataSet(Resources.MEASURED_VALUES);
             // The row columns filled below must exist in the table that CreateNewTable builds for
             // this layout. Indexing a DataRow by a column name the table lacks throws.
-            System.Data.DataTable dataTable = DataLogicEngineBase.CreateNewTable(QuariRo.Utilities.Statics.MDTable.TT34_MessungenProfitestPSI_Long, DeviceID.Profitest);
+            System.Data.DataTable dataTable = DataLogicEngineBase.CreateNewTable(QuariRo.Utilities.Statics.MDTable.TT34_MessungenProfitestPSI_Long, DeviceID.Profitest_M);
 
             // check if data is available
             if (myDatenProfitestPSI == null)
@@ -336,7 +336,7 @@ namespace QuariRo.Dialogs.DeviceForms
             DataSet dataSet = new DataSet(Resources.MEASURED_VALUES);
             // As in the PSI export, the columns assigned below must exist in the table created for
             // this layout, or the DataRow indexer throws.
-            System.Data.DataTable dataTable = DataLogicEngineBase.CreateNewTable(QuariRo.Utilities.Statics.MDTable.TT56_MessungenProfitest204_Long, DeviceID.Profitest);
+            System.Data.DataTable dataTable = DataLogicEngineBase.CreateNewTable(QuariRo.Utilities.Statics.MDTable.TT56_MessungenProfitest204_Long, DeviceID.Profitest_M);
 
             // check if data is available
             if (myDatenProfitest204 == null)

@@ -43,7 +43,7 @@ namespace QuariRo.Dialogs.DeviceForms
             myIsUpdating = true;
 
             DataSet dataSet = new DataSet(Properties.Resources.MEASURED_VALUES);
-            DataTable dataTable = DataLogicEngineBase.CreateNewTable(MDTable.TT57_MessungenMetriso5000DPI_Long, DeviceID.Metriso5000DPI);
+            DataTable dataTable = DataLogicEngineBase.CreateNewTable(MDTable.TT57_MessungenMetriso5000DPI_Long, DeviceID.Metriso_5000DPI);
 
             // The table is created before this check, so with no data the error is shown and
             // nothing is exported.
@@ -190,19 +190,19 @@ namespace QuariRo.Dialogs.DeviceForms
             // settings change made while the dialog is open takes effect.
             myDatenÜberschreiben = this.mySettings.Datenimport.ImportÜberschreiben;
 
-            if (this.myOptimizedDevice == DeviceID.SecutestPSI) //Secutest-PSI
+            if (this.myOptimizedDevice == DeviceID.Secutest_PSI) //Secutest-PSI
             {
                 MakeDataReadyForImportSecutestPSI();
             }
-            else if (this.myOptimizedDevice == DeviceID.ProfitestPSI) //Profitest-PSI
+            else if (this.myOptimizedDevice == DeviceID.Profitest_PSI) //Profitest-PSI
             {
                 MakeDataReadyForImportProfitestPSI();
             }
-            else if (this.myOptimizedDevice == DeviceID.Profitest204) //Profitest-204
+            else if (this.myOptimizedDevice == DeviceID.Profitest_204) //Profitest-204
             {
                 MakeDataReadyForImportProfitest204();
             }
-            else if (this.myOptimizedDevice == DeviceID.Metriso5000DPI) //5000D-PI
+            else if (this.myOptimizedDevice == DeviceID.Metriso_5000DPI) //5000D-PI
             {
                 MakeDataReadyForImportMetriso5000DPI();
             }
@@ -484,7 +484,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     // Only Profitest-PSI supports re-evaluation. Every other device gets an error
                     // message after confirming.
-                    if (myOptimizedDevice == DeviceID.ProfitestPSI) //Profitest
+                    if (myOptimizedDevice == DeviceID.Profitest_PSI) //Profitest
                     {
                         #region AddGrenzwerte
 

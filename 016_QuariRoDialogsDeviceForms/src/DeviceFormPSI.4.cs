@@ -31,7 +31,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     mySettings.DateiSecutestPSI = label_Datei.Tag.ToString();
                 }
-                else if (myOptimizedDevice == DeviceID.Profitest)
+                else if (myOptimizedDevice == DeviceID.Profitest_M)
                 {
                     mySettings.DateiProfitestPSI = label_Datei.Tag.ToString();
                 }
@@ -39,7 +39,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     mySettings.DateiProfitest204 = label_Datei.Tag.ToString();
                 }
-                else if (myOptimizedDevice == DeviceID.Metriso_5000_DPI)
+                else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
                 {
                     mySettings.DateiMetriso5000DPI = label_Datei.Tag.ToString();
                 }
@@ -93,7 +93,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiSecutestPSI);
                 myDatei = mySettings.DateiSecutestPSI;
             }
-            else if (myOptimizedDevice == DeviceID.Profitest)
+            else if (myOptimizedDevice == DeviceID.Profitest_M)
             {
                 label_Datei.Tag = mySettings.DateiProfitestPSI;
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiProfitestPSI);
@@ -105,7 +105,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiProfitest204);
                 myDatei = mySettings.DateiProfitest204;
             }
-            else if (myOptimizedDevice == DeviceID.Metriso_5000_DPI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 label_Datei.Tag = mySettings.DateiMetriso5000DPI;
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiMetriso5000DPI);
@@ -138,7 +138,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 LoadTabelleLayoutSecutestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest)
+			else if (myOptimizedDevice == DeviceID.Profitest_M)
 			{
 				mySettings.TabelleLayoutProfitest = new Utilities.TabelleLayout();
 				mySettings.TabelleLayoutProfitest.Name = Utilities.Statics.MDTable.TT34_MessungenProfitestPSI_Short;
@@ -166,7 +166,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
 				LoadTabelleLayoutProfitest204();
 			}
-			else if (myOptimizedDevice == DeviceID.Metriso_5000_DPI)
+			else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
 			{
 				mySettings.TabelleLayoutMetriso5000DPI = new Utilities.TabelleLayout();
 				mySettings.TabelleLayoutMetriso5000DPI.Name = Utilities.Statics.MDTable.TT55_MessungenProfitest204_Short;
@@ -260,7 +260,7 @@ namespace QuariRo.Dialogs.DeviceForms
 			{
 				SaveTabelleLayoutSecutestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest)
+			else if (myOptimizedDevice == DeviceID.Profitest_M)
 			{
 				SaveTabelleLayoutProfitestPSI();
 			}
@@ -268,7 +268,7 @@ namespace QuariRo.Dialogs.DeviceForms
 			{
 				SaveTabelleLayoutProfitest204();
 			}
-			else if (myOptimizedDevice == DeviceID.Metriso_5000_DPI)
+			else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
 			{
 				SaveTabelleLayoutMetriso5000DPI();
 			}
@@ -371,7 +371,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 myThreadParseData.IsBackground = true;
                 myThreadParseData.Start();
             }
-            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Profitest)
+            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Profitest_M)
             {
                 myThreadParseData = new System.Threading.Thread(((Device.Profitest.ProfitestPSI)myIDevice).Parse);
                 myThreadParseData.IsBackground = true;
@@ -383,7 +383,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 myThreadParseData.IsBackground = true;
                 myThreadParseData.Start();
             }
-            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Metriso_5000_DPI)
+            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Metriso_5000DPI)
             {
                 myThreadParseData = new System.Threading.Thread(((Device.Metriso.Metriso5000DPI)myIDevice).Parse);
                 myThreadParseData.IsBackground = true;
@@ -568,7 +568,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         
                         AddMeasurementsSecutestPSI();
                     }
-                    else if (myIDevice.DeviceID == DeviceID.Profitest)
+                    else if (myIDevice.DeviceID == DeviceID.Profitest_M)
                     {
                         myIdentPSIModul = ((Device.Profitest.ProfitestPSI)myIDevice).IdentPSI;
                         myIdentPrüfgerät = ((Device.Profitest.ProfitestPSI)myIDevice).IdentProfitest;
@@ -601,7 +601,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         AddStammdatenProfitest204();
                         AddMeasurementsProfitest204();
                     }
-                    else if (myIDevice.DeviceID == DeviceID.Metriso_5000_DPI)
+                    else if (myIDevice.DeviceID == DeviceID.Metriso_5000DPI)
                     {
                         myIdentPSIModul = myIDevice.Ident;
                         myIdentPrüfgerät = myIDevice.Ident;

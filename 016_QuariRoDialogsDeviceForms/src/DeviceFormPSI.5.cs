@@ -345,7 +345,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             DataSet ds = new DataSet(Resources.MEASURED_VALUES);
 
-            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT28_MessungenSecutestPSI_Short, DeviceID.Nofound);
+            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT28_MessungenSecutestPSI_Short, DeviceID.No_Device_ID);
 
             foreach (DatenSecutestPSI m in myDatenSecutestPSI)
             {
@@ -444,7 +444,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             DataSet ds = new DataSet(Resources.MEASURED_VALUES);
 
-            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT34_MessungenProfitestPSI_Short, DeviceID.Nofound);
+            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT34_MessungenProfitestPSI_Short, DeviceID.No_Device_ID);
 
             foreach (DatenProfitestPSI m in myDatenProfitestPSI)
             {
@@ -533,7 +533,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             DataSet ds = new DataSet(Resources.MEASURED_VALUES);
 
-            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT55_MessungenProfitest204_Short, DeviceID.Nofound);
+            DataTable dt = DataLogicEngineBase.CreateNewTable(MDTable.TT55_MessungenProfitest204_Short, DeviceID.No_Device_ID);
 
             foreach (DatenProfitest204 m in myDatenProfitest204)
             {

@@ -216,10 +216,10 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 if (filename != string.Empty)
                 {
-                    if (myOptimizedDevice == DeviceID.SECUTEST_PSI) DatenAusDateiSecutestPSI(filename);
-                    else if (myOptimizedDevice == DeviceID.PROFITEST_PSI) DatenAusDateiProfitestPSI(filename);
+                    if (myOptimizedDevice == DeviceID.Secutest_PSI) DatenAusDateiSecutestPSI(filename);
+                    else if (myOptimizedDevice == DeviceID.Profitest_PSI) DatenAusDateiProfitestPSI(filename);
                     else if (myOptimizedDevice == DeviceID.PROFITEST_204_PSI) DatenAusDateiProfitest204(filename);
-                    else if (myOptimizedDevice == DeviceID.METRISO5000D_2_PSI) DatenAusDateiMetriso5000DPI(filename);
+                    else if (myOptimizedDevice == DeviceID.Metriso_5000DPI) DatenAusDateiMetriso5000DPI(filename);
                 }
             }
         }
@@ -612,8 +612,8 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 listBox_Daten_History.SelectedItem = selectedName;
                 
-                if (myOptimizedDevice == DeviceID.SECUTEST_PSI) DatenAusDateiSecutestPSI(filenameComplete);
-                else if (myOptimizedDevice == DeviceID.PROFITEST_PSI) DatenAusDateiProfitestPSI(filenameComplete);
+                if (myOptimizedDevice == DeviceID.Secutest_PSI) DatenAusDateiSecutestPSI(filenameComplete);
+                else if (myOptimizedDevice == DeviceID.Profitest_PSI) DatenAusDateiProfitestPSI(filenameComplete);
             }
 
         }
@@ -674,8 +674,8 @@ namespace QuariRo.Dialogs.DeviceForms
                         {
                             listBox_Daten_History.SelectedItem = selectedName;
 
-                            if (myOptimizedDevice == DeviceID.SECUTEST_PSI) DatenAusDateiSecutestPSI(destination);
-                            else if (myOptimizedDevice == DeviceID.PROFITEST_PSI) DatenAusDateiProfitestPSI(destination);
+                            if (myOptimizedDevice == DeviceID.Secutest_PSI) DatenAusDateiSecutestPSI(destination);
+                            else if (myOptimizedDevice == DeviceID.Profitest_PSI) DatenAusDateiProfitestPSI(destination);
                         }
 
                     }
@@ -732,14 +732,14 @@ namespace QuariRo.Dialogs.DeviceForms
         /// <summary>
         /// Refreshes the selection lists in the settings before the dialog opens. Every list is
         /// replaced with a new one, so repeated opening does not collect duplicate entries. All
-        /// lists are read for DeviceID.SECUTEST_PSI whatever device is active. When myDLEngine is
+        /// lists are read for DeviceID.Secutest_PSI whatever device is active. When myDLEngine is
         /// null, the lists keep their earlier content.
         /// </summary>
         private void linkLabel_Einstellungen_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {log.Debug(null);
             SettingsPSIForm formSettings = new SettingsPSIForm(mySettings, myOptimizedDevice);
 
-            if (myOptimizedDevice == DeviceID.PROFITEST_PSI)
+            if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 if (myDLEngine != null)
                 {
@@ -751,13 +751,13 @@ namespace QuariRo.Dialogs.DeviceForms
                     mySettings.STKR.ListLeiterArt = new List<string>();
                     mySettings.STKR.ListLeiterQuer = new List<string>();
 
-                    IAuswahlliste i = myDLEngine.GetAuswahlliste(AWLListe.RCD_Nennfehlerstrom_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste j = myDLEngine.GetAuswahlliste(AWLListe.RCD_Typ_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.SECUTEST_PSI);
+                    IAuswahlliste i = myDLEngine.GetAuswahlliste(AWLListe.RCD_Nennfehlerstrom_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste j = myDLEngine.GetAuswahlliste(AWLListe.RCD_Typ_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.Secutest_PSI);
 
 
                     foreach (AWLEintrag entry in i.AWLEinträgeAL)
@@ -797,7 +797,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
             else if (myOptimizedDevice == DeviceID.PROFITEST_204_PSI ||
-                    myOptimizedDevice == DeviceID.METRISO5000D_2_PSI)
+                    myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 if (myDLEngine != null)
                 {
@@ -807,11 +807,11 @@ namespace QuariRo.Dialogs.DeviceForms
                     mySettings.Maschine.ListLeiterArt = new List<string>();
                     mySettings.Maschine.ListLeiterQuer = new List<string>();
 
-                    IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.SECUTEST_PSI);
-                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.SECUTEST_PSI);
+                    IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.Secutest_PSI);
 
                     foreach (AWLEintrag entry in k.AWLEinträgeAL)
                     {

@@ -34,11 +34,11 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                 // Only these device types take a branch. For any other value of myOptimizedDevice
                 // the button does nothing and shows no message.
-                if ( myOptimizedDevice == DeviceID.SECUTEST_PSI )
+                if ( myOptimizedDevice == DeviceID.Secutest_PSI )
                     GerätedatenÄndern( null );
-                else if ( myOptimizedDevice == DeviceID.PROFITEST_PSI )
+                else if ( myOptimizedDevice == DeviceID.Profitest_PSI )
                     StromkreisdatenÄndern( null );
-                else if ( myOptimizedDevice == DeviceID.PROFITEST_204 || myOptimizedDevice == DeviceID.PROFITEST_205 )
+                else if ( myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.PROFITEST_205 )
                     MaschinendatenÄndern( null );
                 }
             catch ( Exception ex )
@@ -79,12 +79,12 @@ namespace QuariRo.Dialogs.DeviceForms
             if ( myDLEngine != null ) _dlAuswahlliste.Tables.Add( myDLEngine.GetTable( MDTable.T001_Kunde, true ) );
             else log.Error( "DLEngine ist gleich null" );
             // Daten des Dialogs vorbereiten
-            if ( dataGridView_Daten.SelectedRows.Count == 1 && ( myOptimizedDevice == DeviceID.SECUTEST_PSI ) )
+            if ( dataGridView_Daten.SelectedRows.Count == 1 && ( myOptimizedDevice == DeviceID.Secutest_PSI ) )
                 {
                 DatenSecutestPSI _data = GetDataSecutestPSI( );
                 _objToEdit = _data.Kunde;
                 }
-            else if ( dataGridView_Daten.SelectedRows.Count == 1 && ( myOptimizedDevice == DeviceID.PROFITEST_PSI ) )
+            else if ( dataGridView_Daten.SelectedRows.Count == 1 && ( myOptimizedDevice == DeviceID.Profitest_PSI ) )
                 {
                 DatenProfitestPSI _data = GetDataProfitestPSI( );
                 _objToEdit = _data.Kunde;
@@ -107,12 +107,12 @@ namespace QuariRo.Dialogs.DeviceForms
                     // Cell 0 holds the id of the reading. Every lookup of the reading data in this
                     // form keys on it.
                     string _id = dataGridView_Daten.SelectedRows[ i ].Cells[ 0 ].Value.ToString( );
-                    if ( myOptimizedDevice == DeviceID.SECUTEST_PSI )
+                    if ( myOptimizedDevice == DeviceID.Secutest_PSI )
                         {
                         DatenSecutestPSI _data = GetDataSecutestPSI( _id );
                         _firstKunde = _data.Kunde;
                         }
-                    else if ( myOptimizedDevice == DeviceID.PROFITEST_PSI )
+                    else if ( myOptimizedDevice == DeviceID.Profitest_PSI )
                         {
                         DatenProfitestPSI _data = GetDataProfitestPSI( _id );
                         _firstKunde = _data.Kunde;
@@ -155,7 +155,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     // straight from the dialog.
                     if ( _dlgKunde.SelectedObjekt.DatabaseID != 0 ) _changedKunde = ( Kunde )myDLEngine.GetObject( _dlgKunde.SelectedObjekt.DatabaseID, ObjektTypes.Customer );
                     else _changedKunde = ( Kunde )_dlgKunde.SelectedObjekt;
-                    if ( _changedKunde != null && myOptimizedDevice == DeviceID.SECUTEST_PSI )
+                    if ( _changedKunde != null && myOptimizedDevice == DeviceID.Secutest_PSI )
                         {
                         // For Secutest PSI the customer fills the fixed cells 9 to 12. For
                         // Profitest PSI only the customer text column is written.
@@ -166,7 +166,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         DatenSecutestPSI _data = GetDataSecutestPSI( _id );
                         _data.Kunde = _changedKunde;
                         }
-                    else if ( _changedKunde != null && myOptimizedDevice == DeviceID.PROFITEST_PSI )
+                    else if ( _changedKunde != null && myOptimizedDevice == DeviceID.Profitest_PSI )
                         {
                         dataGridView_Daten.SelectedRows[ i ].Cells[ GetColumnIndex( MDColumn.TT34_Profitest_PSI_CC003_Kunde ) ].Value = _changedKunde.Text;
                         DatenProfitestPSI _data = GetDataProfitestPSI( _id );
@@ -602,7 +602,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                 // The lists are requested for SECUTEST_PSI even though the circuit dialog serves
                 // Profitest PSI. Each list entry becomes one row holding its TXT.
-                IAuswahlliste _awl = myDLEngine.GetAuswahlliste( AWLListe.cf_fi_PRÜFLING_TYP, DeviceID.SECUTEST_PSI, false );
+                IAuswahlliste _awl = myDLEngine.GetAuswahlliste( AWLListe.cf_fi_PRÜFLING_TYP, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _rcdTypes = (AWLEintrag)_eintrag;
@@ -610,7 +610,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _rcdTypes.TXT;
                     _RCDTypes.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_CHARAKTERISTIK, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_CHARAKTERISTIK, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _rcdcharacs = (AWLEintrag)_eintrag;
@@ -618,7 +618,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _rcdcharacs.TXT;
                     _RCDCharacs.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.i_FEHLERSTROM, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.i_FEHLERSTROM, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _rcdidn = (AWLEintrag)_eintrag;
@@ -626,7 +626,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _rcdidn.TXT;
                     _RCDIDN.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.I_FEHLERSTROM_ABSCHALTUNG, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.I_FEHLERSTROM_ABSCHALTUNG, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _rcddin = (AWLEintrag)_eintrag;
@@ -634,7 +634,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _rcddin.TXT;
                     _RCDIN.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.ALLE_CHARAKTERISTIK, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.ALLE_CHARAKTERISTIK, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _stkrcharac = (AWLEintrag)_eintrag;
@@ -642,7 +642,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _stkrcharac.TXT;
                     _STKRCharacs.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_NENNSTRÖME, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_NENNSTRÖME, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _stkrIN = (AWLEintrag)_eintrag;
@@ -650,7 +650,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _stkrIN.TXT;
                     _STKRIN.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_ADER, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_ADER, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _stkrwires = (AWLEintrag)_eintrag;
@@ -658,7 +658,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _stkrwires.TXT;
                     _STKRLeiteranzahl.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_ART, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_ART, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _stkrart = (AWLEintrag)_eintrag;
@@ -666,7 +666,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     _row[ 0 ] = _stkrart.TXT;
                     _STKRLeiterart.Rows.Add( _row );
                     }
-                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_QUERSCHNITT, DeviceID.SECUTEST_PSI, false );
+                _awl = myDLEngine.GetAuswahlliste( AWLListe.fi_QUERSCHNITT, DeviceID.Secutest_PSI, false );
                 foreach ( IAWLEintrag _eintrag in _awl.AWLEinträgeAL )
                     {
                     AWLEintrag _stkrcross = (AWLEintrag)_eintrag;
@@ -695,7 +695,7 @@ namespace QuariRo.Dialogs.DeviceForms
             {
             log.Debug( null );
             // Grenzwertassistent erstellen
-            GrenzwertAssistent _dlg = new GrenzwertAssistent( DeviceID.PROFITEST_PSI );
+            GrenzwertAssistent _dlg = new GrenzwertAssistent( DeviceID.Profitest_PSI );
             _dlg.ShowDialog( );
             }
 
@@ -727,11 +727,11 @@ namespace QuariRo.Dialogs.DeviceForms
             log.Debug( null );
             // PROFITEST_205 is routed to the Metriso 5000 DPI delete routine. Other device values
             // delete nothing.
-            if ( myOptimizedDevice == DeviceID.SECUTEST_PSI )
+            if ( myOptimizedDevice == DeviceID.Secutest_PSI )
                 MessungenLöschenSecutestPSI( );
-            else if ( myOptimizedDevice == DeviceID.PROFITEST_PSI )
+            else if ( myOptimizedDevice == DeviceID.Profitest_PSI )
                 MessungenLöschenProfitestPSI( );
-            else if ( myOptimizedDevice == DeviceID.PROFITEST_204 )
+            else if ( myOptimizedDevice == DeviceID.Profitest_204 )
                 MessungenLöschenProfitest204( );
             else if ( myOptimizedDevice == DeviceID.PROFITEST_205 )
                 MessungenLöschenMetriso5000DPI( );

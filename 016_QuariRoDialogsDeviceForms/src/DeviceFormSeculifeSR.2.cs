@@ -477,7 +477,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 // measurement variation list. The ID stored there is what selects the enum value,
                 // not the combo box index.
                 AWLEintrag einTXT = myDLEngine.GetAWLItemByTXT(AWLListe.MEASUREMENTVARIATION, comboBox_IE_Variation.SelectedItem.ToString().Trim(),
-                                                               DeviceID.SECULIFE);
+                                                               DeviceID.Seculife_SR);
                 SeculifeVariationen variation = new SeculifeVariationen();
                 Int32 varval = 0;
 
@@ -506,7 +506,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 // IT uses its own variation list, so the same text can map to a different ID than
                 // it does for IE.
                 AWLEintrag einTXT = myDLEngine.GetAWLItemByTXT(AWLListe.MEASUREMENTVARIATIONIT, comboBox_IT_Variation.SelectedItem.ToString().Trim(), 
-                                                               DeviceID.SECULIFE);
+                                                               DeviceID.Seculife_SR);
                 SeculifeVariationen variation = new SeculifeVariationen();
                 Int32 varval = 0;
 

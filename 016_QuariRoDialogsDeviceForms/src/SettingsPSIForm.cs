@@ -102,7 +102,7 @@ namespace QuariRo.Dialogs.DeviceForms
         public void Initialize()
         {
             PSISettings = new Settings_DevicePSI();
-            myDeviceID = DeviceID.DEFAULT;
+            myDeviceID = DeviceID.No_Device_ID;
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace QuariRo.Dataobjects
             myETCVersion = string.Empty;
             // Unknown is the starting device value, so callers can check for it to see that no
             // device was set.
-            myDeviceID = DeviceID.Unknown;
+            myDeviceID = DeviceID.No_Device_ID;
         }
     }
 }

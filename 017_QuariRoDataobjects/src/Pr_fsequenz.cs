@@ -23,7 +23,7 @@ namespace QuariRo.Dataobjects
             DatabaseID = 0;
             Identnummer = string.Empty;
             Text = string.Empty;
-            DeviceID = DeviceID.Unknown;
+            DeviceID = DeviceID.No_Device_ID;
             VID = string.Empty;
             PID = string.Empty;
             OrderNumber = string.Empty;

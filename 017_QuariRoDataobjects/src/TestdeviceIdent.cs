@@ -51,7 +51,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         public TestdeviceIdent()
         {
-            myDeviceID = DeviceID.Unknown;
+            myDeviceID = DeviceID.No_Device_ID;
             myEditable = false;
             myID = 0;
             myPicture = string.Empty;
@@ -85,7 +85,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         private void Initialize()
         {
-            this.myDeviceID = DeviceID.Unknown;
+            this.myDeviceID = DeviceID.No_Device_ID;
             this.myEditable = false;
             this.myID = 0;
             this.myPicture = string.Empty;

@@ -28,7 +28,7 @@ namespace QuariRo.Device.Minitest
         /// </summary>
         private void InitializeComponents()
         {
-            this.DeviceID = DeviceID.ID_MINITEST_MASTER_3P;
+            this.DeviceID = DeviceID.Minitest_3P_Master;
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
 

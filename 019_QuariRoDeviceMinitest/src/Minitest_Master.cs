@@ -41,7 +41,7 @@ namespace QuariRo.Device.Minitest
         /// </summary>
         private void InitializeComponents()
         {
-            this.DeviceID = DeviceID.ID_MINITEST_MASTER;
+            this.DeviceID = DeviceID.Minitest_Master;
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
 

@@ -37,7 +37,7 @@ namespace QuariRo.Device.Minitest
 
         private void InitializeComponents()
         {
-            this.DeviceID = DeviceID.MINITESTPRO;
+            this.DeviceID = DeviceID.Minitest_Pro;
             // Port settings are keyed by the device ID, so DeviceID must be set before this line.
             this.ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }

@@ -104,7 +104,7 @@ namespace QuariRo.Protocol
             {
                 if (log.IsDebugEnabled) log.Debug(null);
 
-                if (langID == LanguageID.DE)
+                if (langID == LanguageID.German)
                 {
                     this.dateTimePicker_Prüfung_Beginn.CustomFormat = "dd.MM.yyyy HH:mm:ss";
                     this.dateTimePicker_Prüfung_Ende.CustomFormat = "dd.MM.yyyy HH:mm:ss";

@@ -41,7 +41,7 @@ namespace QuariRo.Device.Secustore
         {
             // The device ID is set before the port settings are built, because ComPortSettings is
             // created from it.
-            this.DeviceID = DeviceID.Z745;
+            this.DeviceID = DeviceID.SecuStore;
             ComPortSettings = new ComPortSettings(this.DeviceID, false);
         }
 

@@ -43,7 +43,7 @@ namespace QuariRo.Datalogic
                 // argument. Any device ID not listed below keeps this XMLProfitest_M default.
                 IXMLDevice xMLDevice = new XMLProfitest_M();
                 
-                if (XMLDeviceID == DeviceID.CombitestMPRO)
+                if (XMLDeviceID == DeviceID.Profitest_C)
                 {
                     xMLDevice = new XMLProfitest_C();
                 }           
@@ -55,11 +55,11 @@ namespace QuariRo.Datalogic
                 {
                     xMLDevice = new XMLProfitest_204();
                 }
-                else if (XMLDeviceID == DeviceID.PROFITEST_PSI)
+                else if (XMLDeviceID == DeviceID.Profitest_PSI)
                 {
                     xMLDevice = new XMLProfitest_PSI();
                 }
-                else if (XMLDeviceID == DeviceID.Profitest_0100_SII)
+                else if (XMLDeviceID == DeviceID.Profitest_0100SII)
                 {
                     xMLDevice = new XMLProfitest_0100SII();
                 }
@@ -79,7 +79,7 @@ namespace QuariRo.Datalogic
                 {
                     xMLDevice = new XMLSeculife_IT();
                 }
-                else if (XMLDeviceID == DeviceID.Secustore)
+                else if (XMLDeviceID == DeviceID.SecuStore)
                 {
                     xMLDevice = new XMLSecustore();
                 }
@@ -99,11 +99,11 @@ namespace QuariRo.Datalogic
                 {
                     xMLDevice = new XMLMinitest();
                 }
-                else if (XMLDeviceID == DeviceID.MIC)
+                else if (XMLDeviceID == DeviceID.Metriso_C)
                 {
                     xMLDevice = new XMLMetriso_C();
                 }
-                else if (XMLDeviceID == DeviceID.Metriso_2000)
+                else if (XMLDeviceID == DeviceID.METRISO_2000)
                 {
                     xMLDevice = new XMLMetriso_2000();
                 }
@@ -111,19 +111,19 @@ namespace QuariRo.Datalogic
                 {
                     xMLDevice = new XMLMetriso_3000();
                 }
-                else if (XMLDeviceID == DeviceID.Metriso_G1000)
+                else if (XMLDeviceID == DeviceID.Metriso_G1000PLUS)
                 {
                     xMLDevice = new XMLMetriso_G1000PLUS();
                 }          
-                else if (XMLDeviceID == DeviceID.Metriso5000DPI)
+                else if (XMLDeviceID == DeviceID.Metriso_5000DPI)
                 {
                     xMLDevice = new XMLMetriso_5000DPI();
                 }
-                else if (XMLDeviceID == DeviceID.GEOHM_C1)
+                else if (XMLDeviceID == DeviceID.GeOHM_C)
                 {
                     xMLDevice = new XMLGeOHM_C();
                 }
-                else if (XMLDeviceID == DeviceID.Geo_Ohm)
+                else if (XMLDeviceID == DeviceID.GeOHM_5)
                 {
                     xMLDevice = new XMLGeOHM_5();
                 }
@@ -331,7 +331,7 @@ namespace QuariRo.Datalogic
                     {
                         // An unparseable device ID becomes UNKNOW. A modal message box then shows
                         // the raw value and blocks this thread until the user closes it.
-                        testDev.DeviceID = DeviceID.UNKNOW;
+                        testDev.DeviceID = DeviceID.No_Device_ID;
                         MessageBox.Show("720 + " + row[MDColumn.T023_Prüfgerät_C013_DeviceID].ToString());
                     }
                 }

@@ -161,14 +161,14 @@ namespace QuariRo.Datalogic
                         if (vorherLöschen)
                         {
                             // Read-only lists are always eligible for clearing. Editable lists are
-                            // eligible only when deleteEditable is set. DeviceID.NONE overrides
+                            // eligible only when deleteEditable is set. DeviceID.No_Device_ID overrides
                             // both rules.
-                            if ((!c_al.Editable) || (c_al.Editable && deleteEditable == true) || device == DeviceID.NONE)
+                            if ((!c_al.Editable) || (c_al.Editable && deleteEditable == true) || device == DeviceID.No_Device_ID)
                             {
                                 // Lists 25, 26 and 57 keep their entries for a real device. Under
-                                // DeviceID.NONE, 25 and 26 go to the add-only branch below instead
+                                // DeviceID.No_Device_ID, 25 and 26 go to the add-only branch below instead
                                 // of being cleared.
-                                if (((auswahlliste.ID != "25") && auswahlliste.ID != "26" && (auswahlliste.ID != "57")) || device == DeviceID.NONE)
+                                if (((auswahlliste.ID != "25") && auswahlliste.ID != "26" && (auswahlliste.ID != "57")) || device == DeviceID.No_Device_ID)
                                 {
                                     Hashtable where = new Hashtable();
                                     if (auswahlliste.ID == "25" || auswahlliste.ID == "26")

@@ -191,7 +191,7 @@ namespace QuariRo.Datalogic
                 // after calling Initialize.
                 myIDB = null;
                 MessGeräteID = 0;
-                XMLDeviceID = DeviceID.none;
+                XMLDeviceID = DeviceID.No_Device_ID;
                 myImportTestDeviceList = null;
                 XMLHeader = new Header();
                 ExportStartObjekt = new Objekt(Resources.ROOT, Resources.ROOT, ObjektTypes.Root);

@@ -27,7 +27,7 @@ namespace QuariRo.Datalogic
     /// branch still returns a table with that name but no columns. No rows are ever added here;
     /// callers fill the table.
     /// </summary>
-    public static DataTable CreateNewTable(String tablename, DeviceID device = DeviceID.NOT_SET)
+    public static DataTable CreateNewTable(String tablename, DeviceID device = DeviceID.No_Device_ID)
     {
       try
       {
@@ -886,7 +886,7 @@ namespace QuariRo.Datalogic
         dt.Columns.Add(MDColumn.TT36_Export_Messungen_CC012_DatabaseID);
         // The extra columns come last, so the ordinals of the 12 common columns are the same for
         // every device.
-        if (device == DeviceID.METRISO_3000)
+        if (device == DeviceID.Metriso_3000)
         {
           dt.Columns.Add(MDColumn.TT64_Prot_Messwerte_METRISO_3000_CC001_Esd_Kontrollelement);
           dt.Columns.Add(MDColumn.TT64_Prot_Messwerte_METRISO_3000_CC003_MP);

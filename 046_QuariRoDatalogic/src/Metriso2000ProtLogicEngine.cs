@@ -1407,7 +1407,7 @@ namespace QuariRo.Datalogic
 		protected override DataTable GetMesswerteObjekteExportMetrisoESD(int databaseID, ObjektTypes selectedType, IProgress<IProgressInfo> progress = null)
 		{
 			int counter = 1;
-			DataTable dt = CreateNewTable(MDTable.TT71_Export_Messwerte_Objekte_Metriso_2000, DeviceID.Metriso2000);
+			DataTable dt = CreateNewTable(MDTable.TT71_Export_Messwerte_Objekte_Metriso_2000, DeviceID.METRISO_2000);
 
 			System.ComponentModel.DateTimeConverter dateTimeConverter = new System.ComponentModel.DateTimeConverter();
 			System.ComponentModel.DateTimeConverter dateTimeConverter2 = new System.ComponentModel.DateTimeConverter();

@@ -1157,7 +1157,7 @@ namespace QuariRo.Datalogic
         protected override DataTable GetMesswerteObjekteExportMetriso5000DPI(int databaseID, ObjektTypes selectedType, IProgress<IProgressInfo> progress = null)
         {
             int nr = 1;
-            DataTable exportTable = DataLogicEngineBase.CreateNewTable(MDTable.TT69_Export_Messwerte_Objekte_Metriso5000DPI, DeviceID.Metriso5000DPI);
+            DataTable exportTable = DataLogicEngineBase.CreateNewTable(MDTable.TT69_Export_Messwerte_Objekte_Metriso5000DPI, DeviceID.Metriso_5000DPI);
             DataTable objectTable = null;
             objectTable = GetObjectLT(databaseID, selectedType, objectTable);
             // Root has no row in the object table, so a synthetic (0, 0) row is put first and the

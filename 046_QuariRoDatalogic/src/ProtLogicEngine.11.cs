@@ -41,9 +41,9 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			// The result table is created with DeviceID.NONE. The chosen device only reaches
+			// The result table is created with DeviceID.No_Device_ID. The chosen device only reaches
 			// AddMesswerteToProtocol for each row.
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT12_Prot_Messwerte_PT_Master_STKR, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT12_Prot_Messwerte_PT_Master_STKR, DeviceID.No_Device_ID);
 
 			// The step count is the number of circuits, so progress stays at the circuit level
 			// however many equipments a circuit has.
@@ -111,7 +111,7 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT13_Prot_Messwerte_PT_Master_BM, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT13_Prot_Messwerte_PT_Master_BM, DeviceID.No_Device_ID);
 
 			int countSteps = tblSTKR.Rows.Count;
 			int indexSteps = 1;
@@ -176,7 +176,7 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT62_Export_Messwerte_MetrisoG1000PLUS_BM, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT62_Export_Messwerte_MetrisoG1000PLUS_BM, DeviceID.No_Device_ID);
 
 			int countSteps = tblSTKR.Rows.Count;
 			int indexSteps = 1;
@@ -235,7 +235,7 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT61_Export_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT61_Export_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.No_Device_ID);
 
 			int countSteps = tblSTKR.Rows.Count;
 			int indexSteps = 1;
@@ -286,10 +286,10 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT59_Prot_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT59_Prot_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.No_Device_ID);
 			// A second table with the same layout as the first. It receives the same rows, built
 			// with the other value of the flag.
-			DataTable tblMesswerte2 = CreateNewTable(MDTable.TT59_Prot_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.NONE);
+			DataTable tblMesswerte2 = CreateNewTable(MDTable.TT59_Prot_Messwerte_MetrisoG1000PLUS_STKR, DeviceID.No_Device_ID);
 
 			int countSteps = tblSTKR.Rows.Count;
 			int indexSteps = 1;
@@ -398,7 +398,7 @@ namespace QuariRo.Datalogic
 				tblSTKR = GetAllObjectsFromObjectLT(ObjektTypes.Electrical_Circuit, tblObjectLT);
 			}
 
-			DataTable tblMesswerte = CreateNewTable(MDTable.TT60_Prot_Messwerte_MetrisoG1000PLUS_BM, DeviceID.NONE);
+			DataTable tblMesswerte = CreateNewTable(MDTable.TT60_Prot_Messwerte_MetrisoG1000PLUS_BM, DeviceID.No_Device_ID);
 
 			int countSteps = tblSTKR.Rows.Count; 
 			int indexSteps = 1;

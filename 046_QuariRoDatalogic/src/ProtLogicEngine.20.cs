@@ -153,7 +153,7 @@ namespace QuariRo.Datalogic {
 					htResult = GetMetadataForStammdatenProfitestM();
 					break;
                 // Undefined receives the broadest layout, the same as the Profitest M group.
-                case DeviceID.Undefined:
+                case DeviceID.No_Device_ID:
                     htResult = GetMetadataForStammdatenProfitestM();
                     break;
                 case DeviceID.PROFITEST_TOPPSET_Modular:
@@ -165,7 +165,7 @@ namespace QuariRo.Datalogic {
                 case DeviceID.PROFITEST_204_Compact:
                     htResult = GetMetadataForStammdatenProfitestM();
                     break;
-                case DeviceID.SECULIFE_SR:
+                case DeviceID.Seculife_SR:
                     htResult = GetMetadataForStammdatenSeculifeSR();
                     break;
                 case DeviceID.PROFITEST_PLUS2:
@@ -174,7 +174,7 @@ namespace QuariRo.Datalogic {
                 case DeviceID.PROFITEST_241:
 					htResult = GetMetadataForStammdatenSeculifeSR();
 					break;
-                case DeviceID.SECULIFE_IT:
+                case DeviceID.Seculife_IT:
                     htResult = GetMetadataForStammdatenSeculifeIT();
                     break;
                 case DeviceID.SECULIFE_ST_COMPACT:
@@ -204,7 +204,7 @@ namespace QuariRo.Datalogic {
                 case DeviceID.METRISO_ESD_2155:
 					htResult = GetMetadataForStammdatenMetrisoESD();
 					break;
-                case DeviceID.METRISO_1000_PLUS:
+                case DeviceID.Metriso_G1000PLUS:
 					htResult = GetMetadataForStammdatenMetrisoG1000PLUS();
 					break;
                 case DeviceID.PROFITEST_STARTLINE:
@@ -296,7 +296,7 @@ namespace QuariRo.Datalogic {
                         // ps.DeviceID is set once from devID before the loop, so this logs once
                         // per measurement whenever devID is Unknown; the measurement is still
                         // added.
-                        if (ps.DeviceID == DeviceID.Unknown) {
+                        if (ps.DeviceID == DeviceID.No_Device_ID) {
                             log.Error($"Keine DeviceID für folgende Messung: {m.Identnummer} - {m.Text} - {m.Messart} - {m.MessartID} - {m.Identnummer}");
                         }
                     }

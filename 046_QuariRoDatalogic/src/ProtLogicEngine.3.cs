@@ -45,7 +45,7 @@ namespace QuariRo.Datalogic
                 case QuariRo.Contracts.Enums.DeviceID.SECUSTAR_FI:
                     result.Tables.Add(GetMesswerteObjekteExportSecustarFM(databaseID, selectedType, progress));
                     break;
-                case QuariRo.Contracts.Enums.DeviceID.SECUSTAR_FM:
+                case QuariRo.Contracts.Enums.DeviceID.Secustar_FM:
                     result.Tables.Add(GetMesswerteObjekteExportSecustarFM(databaseID, selectedType, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.ISO700XA:
@@ -75,13 +75,13 @@ namespace QuariRo.Datalogic
                 case QuariRo.Contracts.Enums.DeviceID.METRISO_ESD2:
                     result.Tables.Add(GetMesswerteObjekteExportMetrisoESD(databaseID, selectedType, progress));
                     break;
-                case QuariRo.Contracts.Enums.DeviceID.METRISO_G1000PLUS:
+                case QuariRo.Contracts.Enums.DeviceID.Metriso_G1000PLUS:
                     result.Tables.Add(GetMesswerteObjekteExportMetrisoG1000PLUS(databaseID, selectedType, progress));
                     break;
-                case QuariRo.Contracts.Enums.DeviceID.METRISO_5000DPI:
+                case QuariRo.Contracts.Enums.DeviceID.Metriso_5000DPI:
                     result.Tables.Add(GetMesswerteObjekteExportMetriso5000DPI(databaseID, selectedType, progress));
                     break;
-                case QuariRo.Contracts.Enums.DeviceID.SECUTEST_PSI:
+                case QuariRo.Contracts.Enums.DeviceID.Secutest_PSI:
                     result.Tables.Add(GetMesswerteObjekteExportSecutestPSI(databaseID, selectedType, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.Minitest_Memco3:

@@ -22,7 +22,7 @@ namespace QuariRo.Datalogic
         {
 
             int cc000_Nr = 1;
-            DataTable MesswerteOBjekt = CreateNewTable(MDTable.TT23_Export_Messwerte_Objekte_SeculifeSR, DeviceID.SeculifeSR);
+            DataTable MesswerteOBjekt = CreateNewTable(MDTable.TT23_Export_Messwerte_Objekte_SeculifeSR, DeviceID.Seculife_SR);
             DataTable ObjektTableLT = null;
             ObjektTableLT = GetObjectLT(databaseID, selectedType, ObjektTableLT);
 
@@ -186,13 +186,13 @@ namespace QuariRo.Datalogic
 
         /// <summary>
         /// Same flow as the SeculifeSR export, with the Minitest columns and measurement types. The
-        /// table is still created with DeviceID.SeculifeSR.
+        /// table is still created with DeviceID.Seculife_SR.
         /// </summary>
         protected DataTable GetMesswerteObjekteExportMinitest(int databaseID, ObjektTypes selectedType, IProgress<IProgressInfo> progress = null)
         {
 
             int cc000_Nr = 1;
-            DataTable MesswerteOBjekt = CreateNewTable(MDTable.TT26_Export_Messwerte_Objekte_Minitest, DeviceID.SeculifeSR);
+            DataTable MesswerteOBjekt = CreateNewTable(MDTable.TT26_Export_Messwerte_Objekte_Minitest, DeviceID.Seculife_SR);
 
             DataTable ObjektTableLT = null;
             ObjektTableLT = GetObjectLT(databaseID, selectedType, ObjektTableLT);

@@ -86,10 +86,10 @@ namespace QuariRo.Datalogic
 					// the table that dsDevice still owns would throw an ArgumentException.
 					foreach (DataTable table in dsDevice.Tables)
 						dsProtokoll.Tables.Add(table.Copy());
-					// Empty remarks table with DeviceID.NotSet. It is added so the report finds
+					// Empty remarks table with DeviceID.No_Device_ID. It is added so the report finds
 					// the table even when there are no remarks.
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 				}
 				#endregion
 
@@ -120,7 +120,7 @@ namespace QuariRo.Datalogic
 						dsProtokoll.Tables.Add(table.Copy());
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 				}
 				#endregion
 
@@ -150,7 +150,7 @@ namespace QuariRo.Datalogic
 						dsProtokoll.Tables.Add(table.Copy());
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -187,7 +187,7 @@ namespace QuariRo.Datalogic
 					foreach (DataTable table in dsDevice.Tables)
 						dsProtokoll.Tables.Add(table.Copy());
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -235,9 +235,9 @@ namespace QuariRo.Datalogic
 						progress.Report(progressInfo);
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT45_Export_Besichtigungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -285,9 +285,9 @@ namespace QuariRo.Datalogic
 						progress.Report(progressInfo);
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT45_Export_Besichtigungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -368,9 +368,9 @@ namespace QuariRo.Datalogic
 						progress.Report(progressInfo);
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT45_Export_Besichtigungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -442,9 +442,9 @@ namespace QuariRo.Datalogic
 						progress.Report(progressInfo);
 					}
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT45_Export_Besichtigungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT32_Export_Bemerkungstexte,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 					if (progress != null)
 					{
 						progressInfo.Value = step++;
@@ -459,7 +459,7 @@ namespace QuariRo.Datalogic
 					// Unlisted report types get only an empty measured-values table, so the caller
 					// still receives a set containing one table.
 					dsProtokoll.Tables.Add(DataLogicEngine.CreateNewTable(Statics.MDTable.TT11_Prot_Messwerte_PT_SII_STKR,
-							DeviceID.NotSet));
+							DeviceID.No_Device_ID));
 				}
 				#endregion
 			}
@@ -541,8 +541,8 @@ namespace QuariRo.Datalogic
 			int i2;
 			// dtAlle gets one row per measurement. dtSchl gets the worst measurement per kind.
 			// Both start from the same TT36 schema.
-			DataTable dtAlle = DataLogicEngine.CreateNewTable(Statics.MDTable.TT36_Export_Messungen, DeviceID.NotSet);
-			DataTable dtSchl = DataLogicEngine.CreateNewTable(Statics.MDTable.TT36_Export_Messungen, DeviceID.NotSet);
+			DataTable dtAlle = DataLogicEngine.CreateNewTable(Statics.MDTable.TT36_Export_Messungen, DeviceID.No_Device_ID);
+			DataTable dtSchl = DataLogicEngine.CreateNewTable(Statics.MDTable.TT36_Export_Messungen, DeviceID.No_Device_ID);
 
 			List<DataColumn> lColumnsToDelete = new List<DataColumn>();
 			// Columns are collected first and removed after the loop. Removing them inside the

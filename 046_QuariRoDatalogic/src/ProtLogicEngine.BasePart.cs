@@ -27,10 +27,10 @@ namespace QuariRo.Datalogic
 	{
             DataSet dsResult = new DataSet();
 
-            DataTable dtResultPer01 = CreateNewTable(MDTable.TT66_Prot_Messwerte_Profitest_204, DeviceID.PROFITEST_204);
+            DataTable dtResultPer01 = CreateNewTable(MDTable.TT66_Prot_Messwerte_Profitest_204, DeviceID.Profitest_204);
             // The second table receives the flattened protocol view: per machine and measurement
             // kind, one bold header row followed by one row per measurement line.
-            DataTable dtResultDUMMMY = CreateNewTable(MDTable.TT67_Prot_Messwerte_Profitest_204_PROTOCOL_VIEW, DeviceID.PROFITEST_204);
+            DataTable dtResultDUMMMY = CreateNewTable(MDTable.TT67_Prot_Messwerte_Profitest_204_PROTOCOL_VIEW, DeviceID.Profitest_204);
 
             #region Objekte der Loaktion bestimmen
             DataTable dtSelectedObjektLTAlpha = null;

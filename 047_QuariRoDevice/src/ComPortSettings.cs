@@ -94,13 +94,13 @@ namespace QuariRo.Device
                 case DeviceID.SECUTEST_SII:
                     InitializeSecutest();
                     break;
-                case DeviceID.SECUTEST_PSI:
+                case DeviceID.Secutest_PSI:
                     InitializeSecutestPSI();
                     break;
-                case DeviceID.SECUTEST_S5:
+                case DeviceID.SecutestS5:
                     InitializeSecutestS5();
                     break;
-                case DeviceID.SECUSTORE:
+                case DeviceID.SecuStore:
                     InitializeSecuStore();
                     break;
                 case DeviceID.MINITEST_620:
@@ -120,16 +120,16 @@ namespace QuariRo.Device
                 case DeviceID.METRISO_2000:
                     InitializeMetriso2000();
                     break;
-                case DeviceID.METRISO_3000:
+                case DeviceID.Metriso_3000:
                     InitializeMetriso3000();
                     break;
                 case DeviceID.BC_1601_1602:
                     InitializeDefault();
                     break;
-                case DeviceID.METRISO_5000_DPI:
+                case DeviceID.Metriso_5000DPI:
                     InitializeMetriso5000DPI();
                     break;
-                case DeviceID.METRISO_C:
+                case DeviceID.Metriso_C:
                     InitializeMetrisoC();
                     break;
                 case DeviceID.LUMIS_II_SC:
@@ -138,10 +138,10 @@ namespace QuariRo.Device
                 case DeviceID.DRANELOR_MAIE:
                     InitializeDefault();
                     break;
-                case DeviceID.METRAhit_XTRA:
+                case DeviceID.MetrahHit_Xtra:
                     InitializeMetrahitXTRA();
                     break;
-                case DeviceID.GeOhm_5:
+                case DeviceID.GeOHM_5:
                     InitializeGeOhm5();
                     break;
                 // Models without a case fall back to the defaults, so a new model works without a

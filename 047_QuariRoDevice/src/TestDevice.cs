@@ -213,7 +213,7 @@ namespace QuariRo.Device
 		{
 			{ DeviceID.Profitest_SYDANIX, new Tuple<string, string>("PID_0108", "VID_1CD7") },
 			{ DeviceID.Profitest_SYDANIX_Update, new Tuple<string, string>("PID_0109", "VID_1CD7") },
-			{ DeviceID.Profitest_XTRA, new Tuple<string, string>("PID_0100", "VID_1C7D") },
+			{ DeviceID.PROFITEST_XTRA, new Tuple<string, string>("PID_0100", "VID_1C7D") },
 			{ DeviceID.Profitest_XTRA_Var, new Tuple<string, string>("PID_0100", "VID_1CD7") },
 			{ DeviceID.TTT102, new Tuple<string, string>("PID_0102", "VID_1CD7") },
 			{ DeviceID.BT65, new Tuple<string, string>("PID_0105", "VID_1CD7") },
@@ -2244,18 +2244,18 @@ namespace QuariRo.Device
 
 		public static DeviceID GetDeviceID(string bestellnummer)
 		{
-			var retValue = DeviceID.UNKNOWN_DEVICE;
+			var retValue = DeviceID.No_Device_ID;
 
 			// The order numbers of SYDANIX, SYDANIX_US and XTRA_Var all map to Profitest_XTRA. Only
 			// ETCS and BEHA65 get their own IDs. Any other number gives UNKNOWN_DEVICE.
 			if (bestellnummer.Equals(Bestellnummern.Profitest_SYDANIX.ToString()))
-				retValue = DeviceID.Profitest_XTRA;
+				retValue = DeviceID.PROFITEST_XTRA;
 			else if (bestellnummer.Equals(Bestellnummern.Profitest_XTRA.ToString()))
-				retValue = DeviceID.Profitest_XTRA;
+				retValue = DeviceID.PROFITEST_XTRA;
 			else if (bestellnummer.Equals(Bestellnummern.Profitest_SYDANIX_US.ToString()))
-				retValue = DeviceID.Profitest_XTRA;
+				retValue = DeviceID.PROFITEST_XTRA;
 			else if (bestellnummer.Equals(Bestellnummern.Profitest_XTRA_Var.ToString()))
-				retValue = DeviceID.Profitest_XTRA;
+				retValue = DeviceID.PROFITEST_XTRA;
 			else if (bestellnummer.Equals(Bestellnummern.ETCS.ToString()))
 				retValue = DeviceID.TTT102;
 			else if (bestellnummer.Equals(Bestellnummern.BEHA65.ToString()))
@@ -2266,7 +2266,7 @@ namespace QuariRo.Device
 
 		public static DeviceID GetUpdateDeviceID(string bestellnummer)
 		{
-			var retValue = DeviceID.UNKNOWN_DEVICE;
+			var retValue = DeviceID.No_Device_ID;
 
 			if (bestellnummer.Equals(Bestellnummern.Profitest_SYDANIX.ToString()))
 				retValue = DeviceID.Profitest_SYDANIX_Update_BT_12;
@@ -3057,7 +3057,7 @@ namespace QuariRo.Device
                 // These device types need a minimum firmware. An older version shows a message and
                 // stops before anything is sent. A firmware string that is not a valid version
                 // also stops without a message.
-                if (DeviceID == DeviceID.Profitest_XTRA || DeviceID == DeviceID.Profitest_XTRA_Var || DeviceID == DeviceID.Profitest_SYDANIX)
+                if (DeviceID == DeviceID.PROFITEST_XTRA || DeviceID == DeviceID.Profitest_XTRA_Var || DeviceID == DeviceID.Profitest_SYDANIX)
                 {
                     try
                     {
@@ -3580,7 +3580,7 @@ namespace QuariRo.Device
                 var vi = Version.Parse(Ident.Firmware);
                 // Indices are sent one by one only to Profitest_XTRA with older firmware. A
                 // firmware string that cannot be parsed skips this step.
-                sllMustBeSend = (DeviceID == DeviceID.Profitest_XTRA && (ShouldSLLBeSent(Ident.OrderNummer, vi)));
+                sllMustBeSend = (DeviceID == DeviceID.PROFITEST_XTRA && (ShouldSLLBeSent(Ident.OrderNummer, vi)));
             }
             catch (Exception e)
             {

@@ -392,7 +392,7 @@ namespace QuariRo.Device
                         {
                             return RelativeDirectories.FirmwareSeculifeSR;
                         }
-                        else if (deviceName.ToLower().StartsWith(DeviceID.Metriso_G_1000_PLUS.ToString().ToLower()))
+                        else if (deviceName.ToLower().StartsWith(DeviceID.Metriso_G1000PLUS.ToString().ToLower()))
                         {
                             return RelativeDirectories.FirmwareMetrisoG1000Plus;
                         }

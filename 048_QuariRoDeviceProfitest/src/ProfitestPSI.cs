@@ -102,7 +102,7 @@ namespace QuariRo.Device.Profitest
 
 		private void Initialize()
 		{
-			base.DeviceID = DeviceID.Profitest204;
+			base.DeviceID = DeviceID.Profitest_204;
 			base.ComPortSettings = new ComPortSettings(base.DeviceID, false);
 			myIdentPSI = null;
 			myIdentProfitest = null;

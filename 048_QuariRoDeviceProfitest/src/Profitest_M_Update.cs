@@ -22,11 +22,11 @@ namespace QuariRo.Device.Profitest
 {
 	public class Profitest_M_Update : Profitest_Master_Update, QuariRo.Device.Update.IUpdateDevice, QuariRo.Contracts.TestDevice.IDevice
 	{
-		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipKT = QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100;
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipKT = QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN;
 
-		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBL = QuariRo.Contracts.Enums.UpdateChips.BL_Xtra;
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBL = QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN;
 
-		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBILD = QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100;
+		protected QuariRo.Contracts.Enums.UpdateChips myUpdateChipBILD = QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT;
 
 		public Profitest_M_Update()
 		{
@@ -100,7 +100,7 @@ namespace QuariRo.Device.Profitest
 				StatusBarViewModel.Instance.Set(3, 4, Resources.RESTARTING_DEVICE);
 				Profitest_M_Update.log.Info("Gerät resetten gestartet");
 				// After this reset the device restarts with the settings written above.
-				base.SendReset(QuariRo.Contracts.Enums.PlatineID.KopfTeil);
+				base.SendReset(QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Kopfteil);
 				Profitest_M_Update.log.Info("Gerät resetten erfolgreich");
 				StatusBarViewModel.Instance.Set(4, 4, Resources.CONFIGURATION_OF_THE_DEVICE_SUCCESSFUL);
 			}
@@ -385,7 +385,7 @@ namespace QuariRo.Device.Profitest
 				{
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
 				}
-				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100));
+				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN));
 				this.ClearChip(this.myUpdateChipBL);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen erfolgreich", this.DeviceID));
 
@@ -479,7 +479,7 @@ namespace QuariRo.Device.Profitest
 				{
 					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.DELETING_PROGRAM_MEMORY));
 				}
-				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100));
+				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN));
 				this.ClearChip(this.myUpdateChipKT);
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen erfolgreich", this.DeviceID));
 
@@ -600,8 +600,8 @@ namespace QuariRo.Device.Profitest
 				{
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
 				}
-				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen gestartet " + QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100.ToString());
-				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen gestartet " + QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT.ToString());
+				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen erfolgreich");
 
 				if (progress != null)
@@ -627,7 +627,7 @@ namespace QuariRo.Device.Profitest
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.UNLOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen unlock gestartet");
-				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen unlock erfolgreich");
 
 				if (progress != null)
@@ -635,7 +635,7 @@ namespace QuariRo.Device.Profitest
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.TRANSMITTING_UPDATE_FILE));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Updatefile senden gestartet");
-				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100, progress);
+				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT, progress);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " senden erfolgreich");
 
 				if (progress != null)
@@ -655,7 +655,7 @@ namespace QuariRo.Device.Profitest
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen lock gestartet");
-				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100);
+				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen lock erfolgreich");
 
 				if (progress != null)
@@ -675,7 +675,7 @@ namespace QuariRo.Device.Profitest
 					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.CHECKING_DATA));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Verify gestartet");
-				this.Verify(QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100, progress);
+				this.Verify(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT, progress);
 				Profitest_M_Update.log.Info("Kopfteil " + this.DeviceID.ToString() + " Verify erfolgreich");
 
 				if (progress != null)
@@ -1231,25 +1231,25 @@ namespace QuariRo.Device.Profitest
 			// -1 marks a board without a matching chip. Callers must check for it before using the
 			// value as a command argument.
 			QuariRo.Contracts.Enums.UpdateChips result = (QuariRo.Contracts.Enums.UpdateChips)(-1);
-			if (platineID == QuariRo.Contracts.Enums.PlatineID.MessTeil_PR4100)
+			if (platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Bootloader)
 			{
-				result = QuariRo.Contracts.Enums.UpdateChips.BL_Xtra;
+				result = QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN;
 			}
-			else if (platineID == QuariRo.Contracts.Enums.PlatineID.KopfTeil)
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Kopfteil)
 			{
-				result = QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100;
+				result = QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN;
 			}
-			else if (platineID == QuariRo.Contracts.Enums.PlatineID.LauncherXtra)
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Launcher)
 			{
 				result = QuariRo.Contracts.Enums.UpdateChips.LAUNCHER;
 			}
-			else if (platineID == QuariRo.Contracts.Enums.PlatineID.SteuerTeil_STE || platineID == QuariRo.Contracts.Enums.PlatineID.TransformatorBoard)
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Messteil || platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Leistungsteil)
 			{
 				result = QuariRo.Contracts.Enums.UpdateChips.GAV_KT;
 			}
-			else if (platineID == QuariRo.Contracts.Enums.PlatineID.BildTeil_FUE_PR4100)
+			else if (platineID == QuariRo.Contracts.Enums.PlatineID.PTM_XTRA_Bilder)
 			{
-				result = QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100;
+				result = QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT;
 			}
 			return result;
 		}
@@ -1274,17 +1274,17 @@ namespace QuariRo.Device.Profitest
 				result = 0;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN:
 			{
 				result = 0;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN:
 			{
 				result = 0;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT:
 			{
 				result = 0;
 				break;
@@ -1294,12 +1294,12 @@ namespace QuariRo.Device.Profitest
 				result = 0;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_17_measure_unit_flash:
 			{
 				result = 0;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_11_GIG_KT_BIN:
 			{
 				result = 0;
 				break;
@@ -1335,17 +1335,17 @@ namespace QuariRo.Device.Profitest
 				result = 10204;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN:
 			{
 				result = 10204;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN:
 			{
 				result = 10204;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT:
 			{
 				result = 10204;
 				break;
@@ -1355,12 +1355,12 @@ namespace QuariRo.Device.Profitest
 				result = 10204;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_17_measure_unit_flash:
 			{
 				result = 10204;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_11_GIG_KT_BIN:
 			{
 				result = 10204;
 				break;
@@ -1405,19 +1405,19 @@ namespace QuariRo.Device.Profitest
 				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN:
 			{
-				result = QuariRo.Contracts.Enums.DateiID.BootloaderXtra;
+				result = QuariRo.Contracts.Enums.DateiID.Bootloader;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN:
 			{
-				result = QuariRo.Contracts.Enums.DateiID.KopfTeil_PR4100;
+				result = QuariRo.Contracts.Enums.DateiID.Kopfteil;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.BildTeil_FUE_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT:
 			{
-				result = QuariRo.Contracts.Enums.DateiID.BildTeil_FUE_PR4100;
+				result = QuariRo.Contracts.Enums.DateiID.SPI_Bilder;
 				break;
 			}
 			case QuariRo.Contracts.Enums.UpdateChips.Pim_PR4100:
@@ -1425,19 +1425,19 @@ namespace QuariRo.Device.Profitest
 				result = QuariRo.Contracts.Enums.DateiID.Pim_PR4100;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.MessTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_17_measure_unit_flash:
 			{
-				result = QuariRo.Contracts.Enums.DateiID.MessTeil_PR4100;
+				result = QuariRo.Contracts.Enums.DateiID.Messteil;
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.GIG_KT:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_11_GIG_KT_BIN:
 			{
 				result = QuariRo.Contracts.Enums.DateiID.GIG_KT;
 				break;
 			}
 			case QuariRo.Contracts.Enums.UpdateChips.GAV_KT:
 			{
-				result = QuariRo.Contracts.Enums.DateiID.KopfTeil_PR4100;
+				result = QuariRo.Contracts.Enums.DateiID.Kopfteil;
 				break;
 			}
 			}
@@ -1461,12 +1461,12 @@ namespace QuariRo.Device.Profitest
 			// command.
 			switch (updateChip)
 			{
-			case QuariRo.Contracts.Enums.UpdateChips.BL_Xtra:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_05_RLBTLDR_BIN:
 			{
 				result = MDCommandUpate.UPD_BOOTLOADER_START + "RLBTLDR.BIN";
 				break;
 			}
-			case QuariRo.Contracts.Enums.UpdateChips.KopfTeil_PR4100:
+			case QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN:
 			{
 				result = MDCommandUpate.UPD_BOOTLOADER_STOPP + "PTM_KT.BIN";
 				break;
@@ -1673,7 +1673,7 @@ namespace QuariRo.Device.Profitest
 			{
 				// Without a utilities file, the measure-board image is taken from the update
 				// package.
-				text = base.UpdateFile.Header.GetUpdateFile(QuariRo.Contracts.Enums.DateiID.MessTeil);
+				text = base.UpdateFile.Header.GetUpdateFile(QuariRo.Contracts.Enums.DateiID.Messteil);
 			}
 			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen gestartet (" + text + ")");
 			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(256, 2102272, text);

@@ -70,7 +70,7 @@ namespace QuariRo.Device.Profitest
 
         void InitializeComponents()
         {
-            DeviceID = DeviceID.Profitest_Master;
+            DeviceID = DeviceID.Profitest_M;
             ComPortSettings = new ComPortSettings(DeviceID, BluetoothActive);          
             HardwareKopfteil = String.Empty;
             HardwareLeistungsteil = String.Empty;
@@ -741,7 +741,7 @@ namespace QuariRo.Device.Profitest
                 // Firmware must parse as System.Version; if parsing fails the error is only logged
                 // and no indices are sent.
                 var version = System.Version.Parse(base.Ident.Firmware);
-                needSLLSet = DeviceID == DeviceID.Profitest_Master && ShouldSLLBeSent(base.Ident.OrderNummer, version);
+                needSLLSet = DeviceID == DeviceID.Profitest_M && ShouldSLLBeSent(base.Ident.OrderNummer, version);
             }
             catch (Exception ex)
             {
@@ -879,7 +879,7 @@ namespace QuariRo.Device.Profitest
                     }
                 }
 
-                if (DeviceID == DeviceID.Profitest_Master)
+                if (DeviceID == DeviceID.Profitest_M)
                 {
                     log.DebugFormat("{0} {1} {2} {3}", command, command.StartsWith(MDCommandProfitest.XML_SET_DATABASE), command.StartsWith(MDCommandProfitest.XML_SET_SELECTIONLISTS), command.StartsWith(MDCommandProfitest.XML_SET_SEQUENCES));
                     // After a database, selection-list or sequence upload the device is polled

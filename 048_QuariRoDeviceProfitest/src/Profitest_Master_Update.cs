@@ -63,7 +63,7 @@ namespace QuariRo.Device.Profitest
 		{
 			this.UpdateFile = null;
 			this.UtilitiesUpdateFile = string.Empty;
-			this.VerifyFirmwareVersionFile = Verifys.IsLower;
+			this.VerifyFirmwareVersionFile = Verifys.IstKleiner;
 
 			this.ComPortSettings = new ComPortSettings(DeviceID, false);
 		}// End of Initialize
@@ -154,8 +154,8 @@ namespace QuariRo.Device.Profitest
 				log.Info("DeviceID Sicherheitstester: " + DeviceID);
 				
 				if((UpdateFile.Header.DeviceID != DeviceID)
-					&& (((UpdateFile.Header.DeviceID != DeviceID.Profitest))||(DeviceID !=DeviceID.HomeDevice))
-					&& (((UpdateFile.Header.DeviceID != DeviceID.Profitest))||(DeviceID !=DeviceID.Profitest_M2)))
+					&& (((UpdateFile.Header.DeviceID != DeviceID.Profitest_M))||(DeviceID !=DeviceID.Profitest_M_NEW_VID))
+					&& (((UpdateFile.Header.DeviceID != DeviceID.Profitest_M))||(DeviceID !=DeviceID.Profitest_M_Update)))
 				{
 					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
 				}
@@ -163,9 +163,9 @@ namespace QuariRo.Device.Profitest
 				log.Info("DeviceID vergleichen erfolgreich");
 
 				//VendorID
-				String vIDNormal = GetVID(DeviceID.Profitest);
-				String vIDNormalMT100 = GetVID(DeviceID.HomeDevice);
-				String vIDUpdate = GetVID(DeviceID.Profitest_M2);
+				String vIDNormal = GetVID(DeviceID.Profitest_M);
+				String vIDNormalMT100 = GetVID(DeviceID.Profitest_M_NEW_VID);
+				String vIDUpdate = GetVID(DeviceID.Profitest_M_Update);
 		
 				bool normal = UpdateFile.Header.VIDNormal == vIDNormal || UpdateFile.Header.VIDNormal == vIDNormalMT100;
 				
@@ -183,8 +183,8 @@ namespace QuariRo.Device.Profitest
 				log.Info("VendorID vergleichen erfolgreich");
 
 				//ProductID
-				String pIDNormal = GetPID(DeviceID.Profitest);
-				String pIDUpdate = GetPID(DeviceID.Profitest_M2);
+				String pIDNormal = GetPID(DeviceID.Profitest_M);
+				String pIDUpdate = GetPID(DeviceID.Profitest_M_Update);
 				
 				log.Info("ProductID vergleichen gestartet");
 				log.Info("ProductID Normalmodus Firmwaredatei: " + UpdateFile.Header.PIDNormal);
@@ -238,11 +238,11 @@ namespace QuariRo.Device.Profitest
 				//Vergleichen
 				if (this.UpdateFile.Header.FirmwareVersion.IsGrößerAls(this.myFirmware))
 				{
-					this.VerifyFirmwareVersionFile = Verifys.IsHigher;
+					this.VerifyFirmwareVersionFile = Verifys.IstGrößer;
 				}
 				else
 				{
-					this.VerifyFirmwareVersionFile = this.UpdateFile.Header.FirmwareVersion.IsGleich(this.myFirmware) ? Verifys.IsEqual : Verifys.IsLower;
+					this.VerifyFirmwareVersionFile = this.UpdateFile.Header.FirmwareVersion.IsGleich(this.myFirmware) ? Verifys.IstGleich : Verifys.IstKleiner;
 				}
 
 				log.Info("Firmwareversion aus Updatefile \"" + VerifyFirmwareVersionFile.ToString() + "\" Firmwareversion aus Tester");
@@ -360,23 +360,23 @@ namespace QuariRo.Device.Profitest
 
 				if (this.GetDevice(GetVID(this.DeviceID), GetPID(this.DeviceID), progress))
 				{
-					if (this.DeviceID == DeviceID.Profitest_M2)
+					if (this.DeviceID == DeviceID.Profitest_M_Update)
 					{
-						this.DeviceID = DeviceID.Profitest_M2;
+						this.DeviceID = DeviceID.Profitest_M_Update;
 					}
-					else if (GetVID(this.DeviceID) == GetVID(DeviceID.Profitest))
+					else if (GetVID(this.DeviceID) == GetVID(DeviceID.Profitest_M))
 					{
-						this.DeviceID = DeviceID.Profitest;
+						this.DeviceID = DeviceID.Profitest_M;
 					}
 					else
 					{
-						this.DeviceID = DeviceID.HomeDevice;
+						this.DeviceID = DeviceID.Profitest_M_NEW_VID;
 					}
 					log.Info("Gefunden im Normalmodus");
 				}
-				else if (this.GetDevice(PlatineID.Head, ModusID.Update))
+				else if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.Update))
 				{
-					this.DeviceID = DeviceID.Profitest_M2;
+					this.DeviceID = DeviceID.Profitest_M_Update;
 					log.Info("Gefunden im Updatemodus");
 				}
 				else
@@ -391,7 +391,7 @@ namespace QuariRo.Device.Profitest
 				portsBefore = SerialPort.GetPortNames().Length;
 				log.Info("Anzahl der COMPORTS vor dem UpdateModus: " + portsBefore.ToString());
 
-				if (this.DeviceID != DeviceID.Profitest_M2)
+				if (this.DeviceID != DeviceID.Profitest_M_Update)
 				{
 					//Kommunikationsparameter für das Gerät setzen
 					InitializeComPort();
@@ -406,7 +406,7 @@ namespace QuariRo.Device.Profitest
 					}
 
 					log.Info("Kopfteil Profitest M in Update setzen gestartet");
-					StartUpdateMode(PlatineID.Head);
+					StartUpdateMode(PlatineID.PTM_Kopfteil);
 					log.Info("Kopfteil Profitest M in Update setzen gestartet");
 
 					//STATUS
@@ -416,13 +416,13 @@ namespace QuariRo.Device.Profitest
 					}
 
 					log.Info("Kopfteil Profitest M im Updatemodus suchen gestartet");
-					if (this.GetDevice(PlatineID.Head, ModusID.Update) == false)
+					if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.Update) == false)
 					{
 						throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_UPDATE_MODE);
 					}
 					log.Info("Kopfteil Profitest M im Updatemodus suchen erfolgreich");
 
-					this.DeviceID = DeviceID.Profitest_M2;
+					this.DeviceID = DeviceID.Profitest_M_Update;
 				}
 
 				#endregion ####--->Auf Updatemodus schalten <--####
@@ -472,7 +472,7 @@ namespace QuariRo.Device.Profitest
 				}
 				log.Info("Kopfteil " + DeviceID + " parametrisieren gestartet - Status: " + Error.ToString());
 				
-				SetParameter(PlatineID.Head);				
+				SetParameter(PlatineID.PTM_Kopfteil);				
 				
 				log.Info("Kopfteil " + DeviceID + " parametrisieren erfolgreich");
 
@@ -484,7 +484,7 @@ namespace QuariRo.Device.Profitest
 				}
 				
 				log.Info("Kopfteil " + DeviceID + " Regionen unlock gestartet");
-				LockRegionsInFlash(false, PlatineID.Head);				
+				LockRegionsInFlash(false, PlatineID.PTM_Kopfteil);				
 				log.Info("Kopfteil " + DeviceID + " Regionen unlock erfolgreich");
 
 
@@ -495,7 +495,7 @@ namespace QuariRo.Device.Profitest
 				}
 				
 				log.Info("Kopfteil " + DeviceID + " Monitor senden gestartet");
-				SendMonitor(PlatineID.Head, 2102784, UpdateFile.Header.GetUpdateFile(DateiID.Monitor), progress);				
+				SendMonitor(PlatineID.PTM_Kopfteil, 2102784, UpdateFile.Header.GetUpdateFile(DateiID.Monitor), progress);				
 				log.Info("Kopfteil " + DeviceID + " Monitor senden erfolgreich");
 
 
@@ -506,7 +506,7 @@ namespace QuariRo.Device.Profitest
 				}
 				
 				log.Info("Kopfteil " + DeviceID + " Updatefile senden gestartet");
-				SendUpdateFileKopfteil(PlatineID.Head, progress);
+				SendUpdateFileKopfteil(PlatineID.PTM_Kopfteil, progress);
 				log.Info("Kopfteil " + DeviceID + " senden erfolgreich");
 
 				
@@ -542,9 +542,9 @@ namespace QuariRo.Device.Profitest
 				
 				log.Info("Kopfteil " + DeviceID + " im Normalmodus suchen gestartet");
 				
-				string vID = GetVID(DeviceID.Profitest);
-				string vID2 = GetVID(DeviceID.HomeDevice);
-				string pID = GetPID(DeviceID.Profitest);
+				string vID = GetVID(DeviceID.Profitest_M);
+				string vID2 = GetVID(DeviceID.Profitest_M_NEW_VID);
+				string pID = GetPID(DeviceID.Profitest_M);
 				
 				if(this.GetDevice(vID2, pID, progress) == false)
 				{
@@ -553,11 +553,11 @@ namespace QuariRo.Device.Profitest
 						throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_NORMAL_MODE);
 					}
 									
-					this.DeviceID = DeviceID.Profitest;
+					this.DeviceID = DeviceID.Profitest_M;
 				}
 				else
 				{
-				   this.DeviceID = DeviceID.HomeDevice;
+				   this.DeviceID = DeviceID.Profitest_M_NEW_VID;
 				}
 				
 				log.Info("Kopfteil " + DeviceID + " im Normalmodus suchen erfolgreich");
@@ -615,7 +615,7 @@ namespace QuariRo.Device.Profitest
 				}
 				
 				log.Info("Messteil " + DeviceID + " flashen gestartet");
-				this.SendUpdateFileMessteil(PlatineID.Measuremodul, progress);				
+				this.SendUpdateFileMessteil(PlatineID.PTM_Messteil, progress);				
 				log.Info("Messteil " + DeviceID + " flashen erfolgreich");
 
 				
@@ -671,11 +671,11 @@ namespace QuariRo.Device.Profitest
 			
 			if (UtilitiesUpdateFile == string.Empty)
 			{
-				this.SendMonitor(PlatineID.Measuremodul, 2102784, UpdateFile.Header.GetUpdateFile(DateiID.Monitor), progress);
+				this.SendMonitor(PlatineID.PTM_Messteil, 2102784, UpdateFile.Header.GetUpdateFile(DateiID.Monitor), progress);
 			}
 			else
 			{
-				this.SendMonitor(PlatineID.Measuremodul, 2102784, System.Windows.Forms.Application.StartupPath + "\\Monitor\\SAM-BA-Flash.bin", progress);
+				this.SendMonitor(PlatineID.PTM_Messteil, 2102784, System.Windows.Forms.Application.StartupPath + "\\Monitor\\SAM-BA-Flash.bin", progress);
 			}
 			
 			log.Info("Messteil " + DeviceID + " Monitordatei senden erfolgreich");
@@ -688,7 +688,7 @@ namespace QuariRo.Device.Profitest
 			}
 			
 			log.Info("Messteil " + DeviceID + " Regionen unlock gestartet");
-			this.LockRegionsInFlash(false, PlatineID.Measuremodul);
+			this.LockRegionsInFlash(false, PlatineID.PTM_Messteil);
 			log.Info("Messteil " + DeviceID + " Regionen unlock erfolgreich");
 		}
 
@@ -700,7 +700,7 @@ namespace QuariRo.Device.Profitest
 			}
 
 			log.Info("Messteil " + DeviceID + " in Updatemode setzen gestartet - Status: " + this.Error.ToString());
-			this.StartUpdateMode(PlatineID.Measuremodul);
+			this.StartUpdateMode(PlatineID.PTM_Messteil);
 			log.Info("Messteil " + DeviceID + " in Updatemode setzen erfolgreich");
 		}
 
@@ -766,8 +766,8 @@ namespace QuariRo.Device.Profitest
 				log.Info("Bilder in SPI-FLASH " + DeviceID + " überspielen starten");
 				
 				this.InitializeComPort();
-				string spifile = UpdateFile.Header.GetUpdateFile(DateiID.Displays);
-				this.SendUpdateFileBilder(PlatineID.SpiFlash, regionAdress, 1056, spifile, progress);
+				string spifile = UpdateFile.Header.GetUpdateFile(DateiID.SPI_Bilder);
+				this.SendUpdateFileBilder(PlatineID.PTM_SPI_Flash, regionAdress, 1056, spifile, progress);
 
 				log.Info("Bilder in SPI-FLASH " + DeviceID + " überspielen erfolgreich");
 
@@ -826,7 +826,7 @@ namespace QuariRo.Device.Profitest
 				this.ConfigureKopfteil();
 				log.Info("Kopfteil " + DeviceID + " konfigurieren erfolgreich");
 
-				if (DeviceID == DeviceID.Profitest || DeviceID == DeviceID.HomeDevice)
+				if (DeviceID == DeviceID.Profitest_M || DeviceID == DeviceID.Profitest_M_NEW_VID)
 				{
 					this.SerialPort.ReadTimeout = 30000;
 					Configurate(MDCommandProfitest.SYS_GOME_SETTINGS, true);
@@ -841,7 +841,7 @@ namespace QuariRo.Device.Profitest
 				StatusBarViewModel.Instance.Set(2, 3, Resources.RESTARTING_DEVICE);
 
 				log.Info("Gerät resetten gestartet");
-				this.SendReset(PlatineID.Head);
+				this.SendReset(PlatineID.PTM_Kopfteil);
 				log.Info("Gerät resetten erfolgreich");
 
 				//STATUS
@@ -938,7 +938,7 @@ namespace QuariRo.Device.Profitest
 				}
 
 				log.Info("Kopfteil " + DeviceID + " Monitor senden gestartet - Status: " + this.Error.ToString());				
-				SendMonitor(PlatineID.Head, this.StartAdress, this.BinärFile, progress);				
+				SendMonitor(PlatineID.PTM_Kopfteil, this.StartAdress, this.BinärFile, progress);				
 				log.Info("Kopfteil " + DeviceID + " Monitor senden erfolgreich");
 				
 				//STATUS
@@ -1020,7 +1020,7 @@ namespace QuariRo.Device.Profitest
 			{
 				log.Info("Daten sichern gestartet - Status: " + this.Error.ToString());
 
-                if (DeviceID != DeviceID.Profitest_M2)
+                if (DeviceID != DeviceID.Profitest_M_Update)
                 {
                     this.InitializeComPort();
 
@@ -1092,11 +1092,11 @@ namespace QuariRo.Device.Profitest
 			{
 				log.Info("Daten aus SPI sichern gestartet - Status: " + this.Error.ToString());
 
-                if (DeviceID != DeviceID.Profitest_M2)
+                if (DeviceID != DeviceID.Profitest_M_Update)
                 {
                     this.InitializeComPort();
 
-                    string befehl = UpdateFunc.GetCommandReadFile(0, Sambadevice.AnzahlZeichen, (int)PlatineID.SpiFlash);
+                    string befehl = UpdateFunc.GetCommandReadFile(0, Sambadevice.AnzahlZeichen, (int)PlatineID.PTM_SPI_Flash);
                     SerialPort.Write(befehl);
                     log.Info("Anzahl Zeichen Sambadevice: " + Sambadevice.AnzahlZeichen);
                     while (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen) { }
@@ -1211,7 +1211,7 @@ namespace QuariRo.Device.Profitest
 			{
 				log.Info("Daten aus SPI speichern gestartet");
 
-                if (DeviceID != DeviceID.Profitest_M2)
+                if (DeviceID != DeviceID.Profitest_M_Update)
                 {
                     this.InitializeComPort();
 
@@ -1227,7 +1227,7 @@ namespace QuariRo.Device.Profitest
                         SerialPort.DiscardOutBuffer();
                         SerialPort.DiscardInBuffer();
 
-                        string befehl = UpdateFunc.GetCommandReadFile(StartAdress + i * Buffer, Buffer, (int)PlatineID.SpiFlash);
+                        string befehl = UpdateFunc.GetCommandReadFile(StartAdress + i * Buffer, Buffer, (int)PlatineID.PTM_SPI_Flash);
 
                         SerialPort.Write(befehl);
                         while (SerialPort.BytesToRead < Buffer) { }
@@ -1244,7 +1244,7 @@ namespace QuariRo.Device.Profitest
                         SerialPort.DiscardOutBuffer();
                         SerialPort.DiscardInBuffer();
 
-                        string befehl = UpdateFunc.GetCommandReadFile(StartAdress + Buffer * index, rest, (int)PlatineID.SpiFlash);
+                        string befehl = UpdateFunc.GetCommandReadFile(StartAdress + Buffer * index, rest, (int)PlatineID.PTM_SPI_Flash);
 
                         SerialPort.Write(befehl);
                         while (SerialPort.BytesToRead < rest) { }
@@ -1300,7 +1300,7 @@ namespace QuariRo.Device.Profitest
 				StatusBarViewModel.Instance.Set(2, 4, Resources.TRANSMITTING_DATA_TO_THE_TEST_INSTRUMENT);	
 
 				log.Info("Bilder in SPI-FLASH " + DeviceID + " überspielen starten");
-				this.SendUpdateFileBilder(PlatineID.SpiFlash, StartAdress, Buffer, BinärFile, null);				
+				this.SendUpdateFileBilder(PlatineID.PTM_SPI_Flash, StartAdress, Buffer, BinärFile, null);				
 				log.Info("Bilder in SPI-FLASH " + DeviceID + " überspielen erfolgreich");
 
 				//STATUS
@@ -1410,7 +1410,7 @@ namespace QuariRo.Device.Profitest
 			string readcommand = "";
 			string clearcommand = "";
 
-            if (platine == PlatineID.Measuremodul || platine == PlatineID.StromMessteil)
+            if (platine == PlatineID.PTM_Messteil || platine == PlatineID.StromMessteil)
             {
                 clearcommand = "UPD:MT:WRITE_WORD ffffff70 00340100\n";
             }
@@ -1427,7 +1427,7 @@ namespace QuariRo.Device.Profitest
 			
 			if (setLockBits)
 			{
-				if (platine == PlatineID.Measuremodul || platine == PlatineID.StromMessteil)
+				if (platine == PlatineID.PTM_Messteil || platine == PlatineID.StromMessteil)
 				{
 					docommand = "02\n";
 				}
@@ -1438,7 +1438,7 @@ namespace QuariRo.Device.Profitest
 			}
 			else
 			{
-				if (platine == PlatineID.Measuremodul || platine == PlatineID.StromMessteil)
+				if (platine == PlatineID.PTM_Messteil || platine == PlatineID.StromMessteil)
 				{
 					docommand = "04\n";
 				}
@@ -1462,7 +1462,7 @@ namespace QuariRo.Device.Profitest
 				log.Info("Empfangen:" + testresult);
 				if (i == 0)
 				{
-					if (platine == PlatineID.Measuremodul || platine == PlatineID.StromMessteil)
+					if (platine == PlatineID.PTM_Messteil || platine == PlatineID.StromMessteil)
 					{
 						readcommand = "UPD:MT:WRITE_WORD FFFFFF64 5A";
 					}
@@ -1473,7 +1473,7 @@ namespace QuariRo.Device.Profitest
 				}
 				else if(i==1)
 				{
-					if (platine == PlatineID.Measuremodul || platine == PlatineID.StromMessteil)
+					if (platine == PlatineID.PTM_Messteil || platine == PlatineID.StromMessteil)
 					{
 						readcommand = "UPD:MT:WRITE_WORD FFFFFF74 5A";
 					}
@@ -1602,7 +1602,7 @@ namespace QuariRo.Device.Profitest
 		private void SendUpdateFileKopfteil(PlatineID platine, IProgress<IProgressInfo> progress = null)
 		{
 			log.Info("Funktionsaufruf \"SendUpdateFileKopfteil()\". Platine: " + platine);
-			string file = UpdateFile.Header.GetUpdateFile(DateiID.Software);
+			string file = UpdateFile.Header.GetUpdateFile(DateiID.Kopfteil);
 
 			SendInformation flash = UpdateFunc.GetSendInformation(256, 2102272, file);
 			string ergebnis = Encoding.ASCII.GetString(SendDataBin("V" + (char)(35), '>'));
@@ -1773,7 +1773,7 @@ namespace QuariRo.Device.Profitest
 
 			if (UtilitiesUpdateFile == string.Empty)
 			{
-				file = UpdateFile.Header.GetUpdateFile(DateiID.SoftwareMessteil);
+				file = UpdateFile.Header.GetUpdateFile(DateiID.Messteil);
 			}
 
 			log.Info("Messteil Updatedatei einlesen gestartet (" + file + ")");
@@ -2088,7 +2088,7 @@ namespace QuariRo.Device.Profitest
 		/// </summary>
 		private void SetNormalModeForKopfteil()
 		{
-			PlatineID platine = PlatineID.Head;				
+			PlatineID platine = PlatineID.PTM_Kopfteil;				
 			log.Info("Funktionsaufruf \"Kopfteil in Normalmodus setzen\". Platine: " + platine);
 
 			ComPortSettings.ReadTimeOut = 1000;
@@ -2130,7 +2130,7 @@ namespace QuariRo.Device.Profitest
 		/// </summary>
 		protected virtual void SetNormalModeForMessteil()
 		{
-			PlatineID platine = PlatineID.Measuremodul;
+			PlatineID platine = PlatineID.PTM_Messteil;
 
 			ArrayList commands = UpdateFunc.GetCommandsInNormalModeSetzen(platine);
 			int cur = 0;

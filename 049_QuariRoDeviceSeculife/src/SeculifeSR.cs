@@ -113,7 +113,7 @@ namespace QuariRo.Device.Seculife {
         private void InitializeComponents() {
             Datum = string.Empty;
             Uhrzeit = string.Empty;
-            DeviceID = DeviceID.SR;
+            DeviceID = DeviceID.Seculife_SR;
             ComPortSettings = new ComPortSettings(DeviceID, false);
 
             HardwareKopfteil = string.Empty;

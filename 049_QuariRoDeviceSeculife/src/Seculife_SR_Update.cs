@@ -69,7 +69,7 @@ namespace QuariRo.Device.Seculife
         private void Initialize()
         {
             myUpdateFile = null;
-            myVerifyFirmwareVersion = Verifys.SmallerThanDevice;
+            myVerifyFirmwareVersion = Verifys.IstKleiner;
         }
 
         #region INTERFACE IUpdateDevice
@@ -145,15 +145,15 @@ namespace QuariRo.Device.Seculife
                 // DeviceID, VendorID and ProductID vergleichen
                 log.Info("DeviceID Updatedatei: " + myUpdateFile.Header.DeviceID.ToString());
                 log.Info("DeviceID Sicherheitstester: " + DeviceID);
-                if (myUpdateFile.Header.DeviceID != DeviceID.seculifeSR)  // Vergleichen der Geräte-ID's
+                if (myUpdateFile.Header.DeviceID != DeviceID.Seculife_SR)  // Vergleichen der Geräte-ID's
                 {
                     throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
                 }
 
                 log.Info("DeviceID vergleichen erfolgreich");
 
-                string vendorIdStdMode = GetVID(DeviceID.seculifeSR);
-                string vendorIdUpdateMode = GetVID(DeviceID.seculifeSRupdate);
+                string vendorIdStdMode = GetVID(DeviceID.Seculife_SR);
+                string vendorIdUpdateMode = GetVID(DeviceID.Seculife_SR_Update);
                 
                 log.Info("VendorID vergleichen gestartet");
                 log.Info("VendorID Normalmodus Firmwaredatei: " + myUpdateFile.Header.VIDNormal.ToString());
@@ -168,8 +168,8 @@ namespace QuariRo.Device.Seculife
 
                 log.Info("VendorID vergleichen erfolgreich");
 
-                string productIdStdMode = GetPID(DeviceID.seculifeSR);
-                string productIdUpdateMode = GetPID(DeviceID.seculifeSRupdate);
+                string productIdStdMode = GetPID(DeviceID.Seculife_SR);
+                string productIdUpdateMode = GetPID(DeviceID.Seculife_SR_Update);
 
                 log.Info("ProductID vergleichen gestartet");
                 log.Info("ProductID Normalmodus Firmwaredatei: " + myUpdateFile.Header.PIDNormal.ToString());
@@ -222,15 +222,15 @@ namespace QuariRo.Device.Seculife
                 // or lower may still be flashed is left to the caller.
                 if (myUpdateFile.Header.FirmwareVersion.IsGrößerAls(myFirmware))
 	            {
-		            myVerifyFirmwareVersion = Verifys.LargerThenDevice;	
+		            myVerifyFirmwareVersion = Verifys.IstGrößer;	
 	            }
                 else if (myUpdateFile.Header.FirmwareVersion.IsGleich(myFirmware))
                 {
-                    myVerifyFirmwareVersion = Verifys.EqualToDevice;
+                    myVerifyFirmwareVersion = Verifys.IstGleich;
                 }
                 else
                 {
-                    myVerifyFirmwareVersion = Verifys.SmallerThanDevice;
+                    myVerifyFirmwareVersion = Verifys.IstKleiner;
                 }
 
                 log.Info("Firmwareversion aus Updatefile \"" + myVerifyFirmwareVersion.ToString() + "\" Firmwareversion aus Tester");
@@ -318,14 +318,14 @@ namespace QuariRo.Device.Seculife
                 log.Info("Kopfteil Seculife SR Modus ermitteln gestartet - Status: " + Error.ToString());
 
                 // Im bootloader suchen
-                if (GetDevice(PlatineID.KOPFTEIL, ModusID.Normalmodus))
+                if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Normalmodus))
                 {
-                    DeviceID = DeviceID.seculifeSR;
+                    DeviceID = DeviceID.Seculife_SR;
                     log.Info("Gefunden im Normalmodus");
                 }
-                else if (GetDevice(PlatineID.KOPFTEIL, ModusID.Updatemodus))
+                else if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Updatemodus))
                 {
-                    DeviceID = DeviceID.seculifeSRupdate;
+                    DeviceID = DeviceID.Seculife_SR_Update;
                     log.Info("Gefunden im Updatemodus");
                 }
                 else
@@ -340,7 +340,7 @@ namespace QuariRo.Device.Seculife
                 log.Info("Anzahl der COMPORTS vor dem UpdateModus: " + oldNumberOfComPorts.ToString());
 
                 // Wenn device nicht im Bootloader dann in Bootloader Mode setzen und schauen
-                if (DeviceID != DeviceID.seculifeSRupdate)
+                if (DeviceID != DeviceID.Seculife_SR_Update)
                 {
                     InitializeComPort();
                     SerialPort.WriteLine(Statics.MDCommandProfitest.CFG_SET_INITCONFIG + "1");
@@ -350,14 +350,14 @@ namespace QuariRo.Device.Seculife
                         progress.Report(new ProgressInfo(progressBarTeile, progressBarWert++, Resources.DEVICE_IS_SET_INTO_UPDATE_MODE));
                     }
                     log.Info("Kopfteil Seculife SR in Update setzen gestartet");
-                    StartUpdateMode(PlatineID.KOPFTEIL);
+                    StartUpdateMode(PlatineID.SLSR_Kopfteil);
                     log.Info("Kopfteil Seculife SR in Update setzen erfolgreich");
                     if (progress != null)
                     {
                         progress.Report(new ProgressInfo(progressBarTeile, progressBarWert++, Resources.SEARCHING_FOR_DEVICE_IN_UPDATE_MODE));
                     }
                     log.Info("Kopfteil Seculife SR im Updatemodus suchen gestartet");
-                    bool suchen2 = GetDevice(PlatineID.KOPFTEIL, ModusID.Updatemodus);
+                    bool suchen2 = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Updatemodus);
                     if (!suchen2)
                     {
                         throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_UPDATE_MODE);
@@ -388,7 +388,7 @@ namespace QuariRo.Device.Seculife
 
                     log.Info("ENDE: " + SerialPort.GetPortNames().Length.ToString());
                     log.Info("Kopfteil Profitest M im Updatemodus suchen erfolgreich");
-                    DeviceID = DeviceID.seculifeSRupdate;
+                    DeviceID = DeviceID.Seculife_SR_Update;
                 }
 
                 if (progress != null)
@@ -433,22 +433,22 @@ namespace QuariRo.Device.Seculife
 
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.PARAMETRIZED_DEVICE);
                 log.Info("Kopfteil " + DeviceID.ToString() + " parametrisieren gestartet - Status: " + Error.ToString());
-                SetParameter(PlatineID.KOPFTEIL);
+                SetParameter(PlatineID.SLSR_Kopfteil);
                 log.Info("Kopfteil " + DeviceID.ToString() + " parametrisieren erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.UNLOCK_THE_LOCKBITS);
                 log.Info("Kopfteil " + DeviceID.ToString() + " Regionen unlock gestartet");
-                LockRegionsInFlash(false, PlatineID.KOPFTEIL);
+                LockRegionsInFlash(false, PlatineID.SLSR_Kopfteil);
                 log.Info("Kopfteil " + DeviceID.ToString() + " Regionen unlock erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.TRANSMITTING_MONITOR_FILE);
                 log.Info("Kopfteil " + DeviceID.ToString() + " Monitor senden gestartet");
                 int adresseFlash = 2102784;
-                string monitorfile = myUpdateFile.Header.GetUpdateFile(DateiID.MONITOR);
-                SendMonitor(PlatineID.KOPFTEIL, adresseFlash, monitorfile);
+                string monitorfile = myUpdateFile.Header.GetUpdateFile(DateiID.Monitor);
+                SendMonitor(PlatineID.SLSR_Kopfteil, adresseFlash, monitorfile);
                 log.Info("Kopfteil " + DeviceID.ToString() + " Monitor senden erfolgreich");
 
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.TRANSMITTING_UPDATE_FILE);
                 log.Info("Kopfteil " + DeviceID.ToString() + " Updatefile senden gestartet");
-                SendUpdateFileKopfteil(PlatineID.KOPFTEIL);
+                SendUpdateFileKopfteil(PlatineID.SLSR_Kopfteil);
                 log.Info("Kopfteil " + DeviceID.ToString() + " senden erfolgreich");
 
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.LOCK_THE_LOCKBITS);
@@ -461,7 +461,7 @@ namespace QuariRo.Device.Seculife
                 log.Info("Kopfteil " + DeviceID.ToString() + " im Normalmodus setzen erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.SEARCHING_FOR_DEVICE_IN_NORMAL_MODE);
                 log.Info("Kopfteil " + DeviceID.ToString() + " im Normalmodus suchen gestartet");
-                bool suchen = GetDevice(PlatineID.KOPFTEIL, ModusID.Normalmodus);
+                bool suchen = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Normalmodus);
                 if (!suchen)
                 {
                     throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_NORMAL_MODE);
@@ -507,11 +507,11 @@ namespace QuariRo.Device.Seculife
 
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.MEASURE_BOARD_WILL_BE_SET_INTO_UPDATE_MODE);
                 log.Info("Messteil " + DeviceID.ToString() + " in Updatemode setzen gestartet - Status: " + Error.ToString());       
-                StartUpdateMode(PlatineID.MESSTEIL);
+                StartUpdateMode(PlatineID.SLSR_Messteil);
                 log.Info("Messteil " + DeviceID.ToString() + " in Updatemode setzen erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.TRANSMITTING_FIRMWARE_FOR_THE_MEASURE_BOARD);
                 log.Info("Messteil " + DeviceID.ToString() + " flashen gestartet");
-                SendUpdateFileMessteil(PlatineID.MESSTEIL);
+                SendUpdateFileMessteil(PlatineID.SLSR_Messteil);
                 log.Info("Messteil " + DeviceID.ToString() + " flashen erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.MEASURE_BOARD_WILL_BE_SET_INTO_NORMAL_MODE);
                 log.Info("Messteil " + DeviceID.ToString() + " in Normalmode setzen gestartet");
@@ -575,7 +575,7 @@ namespace QuariRo.Device.Seculife
                 }
 
                 log.Info("SPI-FLASH " + DeviceID.ToString() + " Bilder-Update-Mode starten - Status: " + Error.ToString());
-                StartUpdateMode(PlatineID.SPIFLASH);
+                StartUpdateMode(PlatineID.SLSR_SPI_Flash);
 
                 // Asks for the start of SPI region 4. The answer "200" is treated as the only case
                 // that keeps the default 0x420000; any other answer is stripped of its error code
@@ -606,9 +606,9 @@ namespace QuariRo.Device.Seculife
                 log.Info("Bilder in SPI-FLASH " + DeviceID.ToString() + " überspielen starten");
                 // Called again on an open port; the second open is left to InitializeComPort.
                 InitializeComPort();
-                string updatefile = myUpdateFile.Header.GetUpdateFile(DateiID.BILDER);
+                string updatefile = myUpdateFile.Header.GetUpdateFile(DateiID.SPI_Bilder);
                 // Pictures are written in 1056-byte blocks.
-                SendUpdateFileBilder(PlatineID.SPIFLASH, adressStart, 1056, updatefile, progress);
+                SendUpdateFileBilder(PlatineID.SLSR_SPI_Flash, adressStart, 1056, updatefile, progress);
 
                 log.Info("Bilder in SPI-FLASH " + DeviceID.ToString() + " überspielen erfolgreich");
                 if (progress != null)
@@ -617,7 +617,7 @@ namespace QuariRo.Device.Seculife
                 }
                
                 log.Info("SPI-FLASH " + DeviceID.ToString() + " Bilder-Update-Mode beenden starten");
-                EndUpdateMode(PlatineID.SPIFLASH);
+                EndUpdateMode(PlatineID.SLSR_SPI_Flash);
                 log.Info("SPI-FLASH " + DeviceID.ToString() + " Bilder-Update-Mode beenden erfolgreich");
                 if (progress != null)
                 {
@@ -664,7 +664,7 @@ namespace QuariRo.Device.Seculife
                 log.Info("Kopfteil " + DeviceID.ToString() + " konfigurieren erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.RESTARTING_DEVICE);
                 log.Info("Gerät resetten gestartet");
-                SendReset(PlatineID.KOPFTEIL);
+                SendReset(PlatineID.SLSR_Kopfteil);
                 log.Info("Gerät resetten erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarTeile, progressBarTeile, Resources.CONFIGURATION_OF_THE_DEVICE_SUCCESSFUL);
             }
@@ -1006,7 +1006,7 @@ namespace QuariRo.Device.Seculife
         private void SendUpdateFileKopfteil(PlatineID platine)
         {
             log.Info("Funktionsaufruf \"SendUpdateFileKopfteil()\". Platine: " + platine.ToString());
-            string fileNameminus = myUpdateFile.Header.GetUpdateFile(DateiID.KOPFTEIL);
+            string fileNameminus = myUpdateFile.Header.GetUpdateFile(DateiID.Kopfteil);
             SendInformation sendInfoMinus = UpdateFunc.GetSendInformation(0x100, 2102272, fileNameminus);
 
                 if (sendInfoMinus.Fehlerfrei)
@@ -1174,7 +1174,7 @@ namespace QuariRo.Device.Seculife
         /// </summary>
         private void SendUpdateFileMessteil(PlatineID platine)
         {
-            string file = myUpdateFile.Header.GetUpdateFile(DateiID.MESSTEIL);
+            string file = myUpdateFile.Header.GetUpdateFile(DateiID.Messteil);
             log.Info("Messteil Updatedatei einlesen gestartet (" + file + ")");
             SendInformation sendInfo = UpdateFunc.GetSendInformation(0x2000, 0x40000200, file);
             log.Info("Messteil Updatedatei einlesen erfolgreich");
@@ -1522,7 +1522,7 @@ namespace QuariRo.Device.Seculife
         /// </summary>
         private void SetNormalModeForKopfteil()
         {
-            PlatineID platine = PlatineID.KOPFTEIL;
+            PlatineID platine = PlatineID.SLSR_Kopfteil;
             log.Info("Funktionsaufruf \"Kopfteil in Normalmodus setzen\". Platine: " + platine.ToString());
             // FlashReady
             log.Info("FlashReady prüfen gestartet");
@@ -1561,7 +1561,7 @@ namespace QuariRo.Device.Seculife
 
         private void SetNormalModeForMessteil()
         {
-            PlatineID platine = PlatineID.MESSTEIL;
+            PlatineID platine = PlatineID.SLSR_Messteil;
             ArrayList Commands = UpdateFunc.GetCommandsInNormalModeSetzen(platine);
             int zaehler = 0;
             foreach (string command in Commands)
@@ -2032,7 +2032,7 @@ namespace QuariRo.Device.Seculife
                 byte[] empfangeZeichenByte;
                 string befehlSambaDevice;
                 
-                if (DeviceID != DeviceID.seculifeSRupdate)
+                if (DeviceID != DeviceID.Seculife_SR_Update)
                 {
                     InitializeComPort();
 

@@ -272,21 +272,21 @@ namespace QuariRo.Device.Update
         // reference is caught and reported as an error.
         if (this.UpdateFile.Header.FirmwareVersion.IsGrößerAls(this.myFirmware))
         {
-          this.myVerifyFirmwareVersion = Verifys.SOLLENTFIRMWARE_NEUER;
+          this.myVerifyFirmwareVersion = Verifys.IstGrößer;
         }
         else if (this.UpdateFile.Header.FirmwareVersion.IsGleich(this.myFirmware))
         {
-          this.myVerifyFirmwareVersion = Verifys.FIRMWARE_GLEICH;
+          this.myVerifyFirmwareVersion = Verifys.IstGleich;
         }
         else
         {
-          this.myVerifyFirmwareVersion = Verifys.IST_FIRMWARE_NEUER;
+          this.myVerifyFirmwareVersion = Verifys.IstKleiner;
         }
 
 
         // This overrides the comparison result above, so the status reported is always
         // FIRMWARE_GLEICH.
-        this.myVerifyFirmwareVersion = Verifys.FIRMWARE_GLEICH;
+        this.myVerifyFirmwareVersion = Verifys.IstGleich;
 
         StatusBarViewModel.Instance.Set(1, 1, Properties.Resources.SOFTWAREVERSION_UEBERPRUEFEN_FERTIG);
       }

@@ -58,9 +58,9 @@ namespace QuariRo.Device.Update
       // String Filename ist der Pfad zur Datei
       string pathMit_Filename_NoExtension = filename;
 
-      if ((Header.DeviceID != DeviceID.METRAISO5000_INSULATION ) &&
-          (Header.DeviceID != DeviceID.METRAISO3000_INSULATION ) &&
-          (Header.DeviceID != DeviceID.METRAISO1000PLUS_INSULATION))
+      if ((Header.DeviceID != DeviceID.Metriso_5000DPI ) &&
+          (Header.DeviceID != DeviceID.Metriso_3000 ) &&
+          (Header.DeviceID != DeviceID.Metriso_G1000PLUS))
       {
         pathMit_Filename_NoExtension = filename.Substring(0, filename.LastIndexOf('.')) + "_" +
                                        Header.FirmwareVersion.ToString() + Extensions.Binär;
@@ -126,137 +126,137 @@ namespace QuariRo.Device.Update
     {
       string retVal = dateiID.ToString();
 
-      if (deviceID == DeviceID.METRAISO5000_INSULATION)
+      if (deviceID == DeviceID.Metriso_5000DPI)
       {
         switch (dateiID)
         {
-          case DateiID.AWL:
+          case DateiID.Auswahllisten:
             retVal = "PTM_XTRA_AWL";
             break;
-          case DateiID.BT:
+          case DateiID.Bluetooth:
             retVal = "PTM_XTRA_BT";
             break;
-          case DateiID.BL:
+          case DateiID.Bootloader:
             retVal = "PTM_XTRA_BL";
             break;
-          case DateiID.CF:
+          case DateiID.Config:
             retVal = "PTM_XTRA_CF";
             break;
-          case DateiID.DB:
+          case DateiID.Datenbank:
             retVal = "PTM_XTRA_DB";
             break;
-          case DateiID.HISTORY:
+          case DateiID.History:
             retVal = "PTM_XTRA_HISTORY";
             break;
-          case DateiID.KOM:
+          case DateiID.Kompatibilität:
             retVal = "PTM_XTRA_KOM";
             break;
-          case DateiID.KT:
+          case DateiID.Kopfteil:
             retVal = "PTM_XTRA_KT";
             break;
-          case DateiID.LAUNCHER:
+          case DateiID.Launcher:
             retVal = "PTM_XTRA_LAUNCHER";
             break;
-          case DateiID.LT:
+          case DateiID.Leistungsteil:
             retVal = "PTM_XTRA_LT";
             break;
-          case DateiID.MT:
+          case DateiID.Messteil:
             retVal = "PTM_XTRA_MT";
             break;
-          case DateiID.MONITOR:
+          case DateiID.Monitor:
             retVal = "PTM_XTRA_MONITOR";
             break;
-          case DateiID.BILDER:
+          case DateiID.SPI_Bilder:
             retVal = "PTM_XTRA_BILDER";
             break;
         }
       }
-      else if (deviceID == DeviceID.METRAISO3000_INSULATION)
+      else if (deviceID == DeviceID.Metriso_3000)
       {
         switch (dateiID)
         {
-          case DateiID.AWL:
+          case DateiID.Auswahllisten:
             retVal = "METRISO_3000_AWL";
             break;
-          case DateiID.BT:
+          case DateiID.Bluetooth:
             retVal = "METRISO_3000_BT";
             break;
-          case DateiID.BL:
+          case DateiID.Bootloader:
             retVal = "METRISO_3000_BL";
             break;
-          case DateiID.CF:
+          case DateiID.Config:
             retVal = "METRISO_3000_CF";
             break;
-          case DateiID.DB:
+          case DateiID.Datenbank:
             retVal = "METRISO_3000_DB";
             break;
-          case DateiID.HISTORY:
+          case DateiID.History:
             retVal = "METRISO_3000_HISTORY";
             break;
-          case DateiID.KOM:
+          case DateiID.Kompatibilität:
             retVal = "METRISO_3000_KOM";
             break;
-          case DateiID.KT:
+          case DateiID.Kopfteil:
             retVal = "METRISO_3000_KT";
             break;
-          case DateiID.LAUNCHER:
+          case DateiID.Launcher:
             retVal = "METRISO_3000_LAUNCHER";
             break;
-          case DateiID.LT:
+          case DateiID.Leistungsteil:
             retVal = "METRISO_3000_LT";
             break;
-          case DateiID.MT:
+          case DateiID.Messteil:
             retVal = "METRISO_3000_MT";
             break;
-          case DateiID.MONITOR:
+          case DateiID.Monitor:
             retVal = "METRISO_3000_MONITOR";
             break;
-          case DateiID.BILDER:
+          case DateiID.SPI_Bilder:
             retVal = "METRISO_3000_BILDER";
             break;
         }
       }
-      else if (deviceID == DeviceID.METRAISO1000PLUS_INSULATION)
+      else if (deviceID == DeviceID.Metriso_G1000PLUS)
       {
         switch (dateiID)
         {
-          case DateiID.AWL:
+          case DateiID.Auswahllisten:
             retVal = "METRISO_G1000PLUS_AWL";
             break;
-          case DateiID.BT:
+          case DateiID.Bluetooth:
             retVal = "METRISO_G1000PLUS_BT";
             break;
-          case DateiID.BL:
+          case DateiID.Bootloader:
             retVal = "METRISO_G1000PLUS_BL";
             break;
-          case DateiID.CF:
+          case DateiID.Config:
             retVal = "METRISO_G1000PLUS_CF";
             break;
-          case DateiID.DB:
+          case DateiID.Datenbank:
             retVal = "METRISO_G1000PLUS_DB";
             break;
-          case DateiID.HISTORY:
+          case DateiID.History:
             retVal = "METRISO_G1000PLUS_HISTORY";
             break;
-          case DateiID.KOM:
+          case DateiID.Kompatibilität:
             retVal = "METRISO_G1000PLUS_KOM";
             break;
-          case DateiID.KT:
+          case DateiID.Kopfteil:
             retVal = "METRISO_G1000PLUS_KT";
             break;
-          case DateiID.LAUNCHER:
+          case DateiID.Launcher:
             retVal = "METRISO_G1000PLUS_LAUNCHER";
             break;
-          case DateiID.LT:
+          case DateiID.Leistungsteil:
             retVal = "METRISO_G1000PLUS_LT";
             break;
-          case DateiID.MT:
+          case DateiID.Messteil:
             retVal = "METRISO_G1000PLUS_MT";
             break;
-          case DateiID.MONITOR:
+          case DateiID.Monitor:
             retVal = "METRISO_G1000PLUS_MONITOR";
             break;
-          case DateiID.BILDER:
+          case DateiID.SPI_Bilder:
             retVal = "METRISO_G1000PLUS_BILDER";
             break;        
         }
@@ -265,43 +265,43 @@ namespace QuariRo.Device.Update
       {
         switch (dateiID)
         {
-          case DateiID.AWL:
+          case DateiID.Auswahllisten:
             retVal = "PTM_AWL";
             break;
-          case DateiID.BT:
+          case DateiID.Bluetooth:
             retVal = "PTM_BT";
             break;
-          case DateiID.BL:
+          case DateiID.Bootloader:
             retVal = "PTM_BL";
             break;
-          case DateiID.CF:
+          case DateiID.Config:
             retVal = "PTM_CF";
             break;
-          case DateiID.DB:
+          case DateiID.Datenbank:
             retVal = "PTM_DB";
             break;
-          case DateiID.HISTORY:
+          case DateiID.History:
             retVal = "PTM_HISTORY";
             break;
-          case DateiID.KOM:
+          case DateiID.Kompatibilität:
             retVal = "PTM_KOM";
             break;
-          case DateiID.KT:
+          case DateiID.Kopfteil:
             retVal = "PTM_KT";
             break;
-          case DateiID.LAUNCHER:
+          case DateiID.Launcher:
             retVal = "PTM_LAUNCHER";
             break;
-          case DateiID.LT:
+          case DateiID.Leistungsteil:
             retVal = "PTM_LT";
             break;
-          case DateiID.MT:
+          case DateiID.Messteil:
             retVal = "PTM_MT";
             break;
-          case DateiID.MONITOR:
+          case DateiID.Monitor:
             retVal = "PTM_MONITOR";
             break;
-          case DateiID.BILDER:
+          case DateiID.SPI_Bilder:
             retVal = "PTM_BILDER";
             break;
         }

@@ -21,21 +21,21 @@ namespace QuariRo.Device.Update {
         public static ArrayList GetCommandsInUpdateModeSetzen(PlatineID platine) {
             ArrayList arraySend = new ArrayList();
             switch (platine) {
-                case PlatineID.BD2_ATMEL:
+                case PlatineID.PTM_Kopfteil:
                     arraySend.Add("UPD:KT:START\n");
                     break;
-                case PlatineID.E4900A_ATMEL:
+                case PlatineID.METRISO_G1000_Plus_Kopfteil:
                     arraySend.Add("UPD:KT:START\n");
                     break;
-                case PlatineID.E4900B_ATMEL:
+                case PlatineID.METRISO_G1000_Plus_Messteil:
                     arraySend.Add("UPD:MT:START\n");
                     break;
-                case PlatineID.KOMMUTIERUNG_ATMEL:
+                case PlatineID.METRISO_3000_Kopfteil:
                     arraySend.Add("UPD:KT:START\n");
                     break;
                 // The MT sequence is six separate commands sent in this order, and RESET appears
                 // twice. None of them carries a line feed, unlike the ATMEL cases above.
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     arraySend.Add("UPD:MT:PREP");
                     arraySend.Add("UPD:MT:RESET");
                     arraySend.Add("UPD:MT:START");
@@ -43,21 +43,21 @@ namespace QuariRo.Device.Update {
                     arraySend.Add("UPD:MT:AUTO_BAUDRATE");
                     arraySend.Add("UPD:MT:N#");
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     // LT sends only a bare line feed to enter update mode.
                     arraySend.Add("\n");   
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     arraySend.Add("UPD:KT:START");
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     arraySend.Add("UPD:STR_MT:START");
                     arraySend.Add("UPD:STR_MT:CON");
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     arraySend.Add("UPD:SPI:START");
                     break;
-                case PlatineID.SFR_MTFC:
+                case PlatineID.SLSR_SPI_Flash:
                     arraySend.Add("UPD:SPI:START");
                     break;
             }
@@ -70,21 +70,21 @@ namespace QuariRo.Device.Update {
         public static ArrayList GetCommandsInNormalModeSetzen(PlatineID platine) {
             ArrayList arraySend = new ArrayList();
             switch (platine) {
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     arraySend.Add("UPD:MT:END");
                     arraySend.Add("UPD:MT:RESET");
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     arraySend.Add("UPD:LT:END");
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     arraySend.Add("UPD:STR_MT:END");
                     arraySend.Add("UPD:STR_MT:RESET");
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     arraySend.Add("UPD:SPI:END");
                     break;
-                case PlatineID.SFR_MTFC:
+                case PlatineID.SLSR_SPI_Flash:
                     arraySend.Add("UPD:SPI:END");
                     break;
             }
@@ -98,19 +98,19 @@ namespace QuariRo.Device.Update {
         public static ArrayList GetCommandsParametrisieren(PlatineID platine) {
             ArrayList arraySend = new ArrayList();
             switch (platine) {
-                case PlatineID.BD2_ATMEL:
+                case PlatineID.PTM_Kopfteil:
                     arraySend.Add("W2013FC,0#");
                     arraySend.Add("WFFFFFF60,480200#");
                     arraySend.Add("WFFFFFF70,480200#");
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     arraySend.Add("UPD:MT:WRITE_WORD 2013FC 0\n");
                     arraySend.Add("UPD:MT:WRITE_WORD FFFFFF60 480200\n");
                     arraySend.Add("UPD:MT:WRITE_WORD FFFFFF70 480200\n");
                     break;
                 // SFR writes the same registers twice, with a G202000# go after each group. The
                 // second group sets different values.
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     arraySend.Add("W202004,0#");
                     arraySend.Add("W20200C,0#");
                     arraySend.Add("G202000#");
@@ -125,17 +125,17 @@ namespace QuariRo.Device.Update {
                     arraySend.Add("W20200C,0#");
                     arraySend.Add("G202000#");
                     break;
-                case PlatineID.SFR_MTFC:
+                case PlatineID.SLSR_SPI_Flash:
                     arraySend.Add("W202004,0#");
                     arraySend.Add("W20200C,0#");
                     arraySend.Add("G202000#");
                     break;                
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     // LT gets a list holding one empty string, not an empty list, so a caller that
                     // sends every entry still sends one empty command for LT.
                     arraySend.Add("");
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     arraySend.Add("W2013FC,0#");
                     arraySend.Add("WFFFFFF60,480200#");
                     arraySend.Add("WFFFFFF70,480200#");
@@ -151,7 +151,7 @@ namespace QuariRo.Device.Update {
         /// UP_DATE_DEVICE.
         /// </summary>
         public static ThreadID GetThreadIDUSBGerätSuchen(Object platine, Object modus) {
-            if ((PlatineID)platine == PlatineID.BD2_ATMEL && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
             }
             // A4800_ATMEL_STR has a case only for NORMAL. In UPDATE mode it falls through to the
@@ -159,31 +159,31 @@ namespace QuariRo.Device.Update {
             if ((PlatineID)platine == PlatineID.A4800_ATMEL_STR && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
             }
-            if ((PlatineID)platine == PlatineID.A4800_ATMEL && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
             }
-            if ((PlatineID)platine == PlatineID.KOMMUTIERUNG_STR_9003 && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_WM_DEVICE_STR;
             }
-            if ((PlatineID)platine == PlatineID.E4900A_ATMEL && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_A4900_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.KOMMUTIERUNG_ATMEL && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
                 return ThreadID.SEND_DO_READ_TRANS_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.BD2_ATMEL && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
                 return ThreadID.SEND_DO_READ_RN_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.A4800_ATMEL && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.UPDATE) {
                 return ThreadID.SEND_DO_READ_RN_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.KOMMUTIERUNG_STR_9003 && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
                 return ThreadID.SEND_DO_READ_WM_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.E4900A_ATMEL && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
                 return ThreadID.SEND_DO_READ_A4900_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.KOMMUTIERUNG_ATMEL && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
                 return ThreadID.SEND_DO_READ_TRANS_DEVICE;
             }
             return ThreadID.UP_DATE_DEVICE;
@@ -196,28 +196,28 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
+                case PlatineID.PTM_Kopfteil:
                     thread = ThreadID.Wait_InUpdateMode_BD2;
                     break;
-                case PlatineID.KOMMUTIERUNG_ATMEL:
+                case PlatineID.METRISO_3000_Kopfteil:
                     thread = ThreadID.Wait_InUpdateMode_BD2;
                     break;
-                case PlatineID.E4900A_ATMEL:
+                case PlatineID.METRISO_G1000_Plus_Kopfteil:
                     thread = ThreadID.Wait_InUpdateMode_BD2;
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.Wait_InUpdateMode_MT;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.Wait_InUpdateMode_LT;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.Wait_InUpdateMode_KT;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.Wait_InUpdateMode_STR_MT;
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     break;
             }
             return thread;
@@ -230,22 +230,22 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
-                case PlatineID.A4800_ATMEL:
+                case PlatineID.PTM_Kopfteil:
+                case PlatineID.PTM_Kopfteil_NEW_VID:
                     thread = ThreadID.SEND_MONITOR_BD2;
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.SEND_MONITOR_MT;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.SEND_MONITOR_LT;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.SEND_MONITOR_KT;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.SEND_MONITOR;
                     break;
             }
@@ -255,22 +255,22 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
-                case PlatineID.A4800_ATMEL:
+                case PlatineID.PTM_Kopfteil:
+                case PlatineID.PTM_Kopfteil_NEW_VID:
                     thread = ThreadID.SEND_PARAM_BD2;
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.SEND_PARAM_MT;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.SEND_PARAM_LT;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.SEND_PARAM_KT;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.SEND_PARAM;
                     break;
             }
@@ -280,19 +280,19 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
+                case PlatineID.PTM_Kopfteil:
                     thread = ThreadID.SEND_UPDATE_DATA_BD2;
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.SEND_UPDATE_DATA_MT;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.SEND_UPDATE_DATA_LT;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.SEND_UPDATE_DATA_KT;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.SEND_UPDATE_DATA_STR_MT;
                     break;
             }
@@ -303,22 +303,22 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
-                case PlatineID.A4800_ATMEL:
+                case PlatineID.PTM_Kopfteil:
+                case PlatineID.PTM_Kopfteil_NEW_VID:
                     thread = ThreadID.NORMAL_MODE_BD2;
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.NORMAL_MODE_MT;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.NORMAL_MODE_LT;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.NORMAL_MODE_KT;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.NORMAL_MODE_STR_MT;
                     break;
             }
@@ -332,25 +332,25 @@ namespace QuariRo.Device.Update {
             PlatineID platinen = (PlatineID)platine;
             ThreadID thread = ThreadID.UP_DATE_DEVICE;
             switch (platinen) {
-                case PlatineID.BD2_ATMEL:
+                case PlatineID.PTM_Kopfteil:
                     thread = ThreadID.SEND_SPI;
                     break;
-                case PlatineID.MT:
+                case PlatineID.PTM_Messteil:
                     thread = ThreadID.SEND_SPI;
                     break;
-                case PlatineID.LT:
+                case PlatineID.PTM_Leistungsteil:
                     thread = ThreadID.SEND_SPI;
                     break;
-                case PlatineID.SFR:
+                case PlatineID.PTM_SPI_Flash:
                     thread = ThreadID.SEND_SPI;
                     break;
-                case PlatineID.KOMMUTIERUNG_STR_9003:
+                case PlatineID.SLSR_Kopfteil:
                     thread = ThreadID.SEND_SPI_STR;
                     break;
-                case PlatineID.STR_MT:
+                case PlatineID.SLSR_Messteil:
                     thread = ThreadID.SEND_SPI_STR;
                     break;
-                case PlatineID.SFR_MTFC:
+                case PlatineID.SLSR_SPI_Flash:
                     thread = ThreadID.SEND_SPI_STR;
                     break;
             }
@@ -367,27 +367,27 @@ namespace QuariRo.Device.Update {
         public static String GetCommandSend(Int32 adresse, Int32 sendebuffer, Int32 platine) {
             String strcommand = "";
             switch (platine) {
-                case (Int32)PlatineID.BD2_ATMEL:
+                case (Int32)PlatineID.PTM_Kopfteil:
                     strcommand = 'S' + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + ',' + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper() + '#';
                     break;
-                case (Int32)PlatineID.MT:
+                case (Int32)PlatineID.PTM_Messteil:
                     strcommand = "UPD:MT:SEND_FILE " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.LT:
+                case (Int32)PlatineID.PTM_Leistungsteil:
                     strcommand = "UPD:LT:SEND_FILE " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.SFR:
+                case (Int32)PlatineID.PTM_SPI_Flash:
                     // The SFR and SFR_MTFC commands have no terminating line feed, unlike the MT,
                     // LT and STR_MT forms.
                     strcommand = "UPD:SPI:SEND_FILE " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper();
                     break;
-                case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                case (Int32)PlatineID.SLSR_Kopfteil:
                     strcommand = 'S' + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + ',' + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper() + '#';
                     break;
-                case (Int32)PlatineID.STR_MT:
+                case (Int32)PlatineID.SLSR_Messteil:
                     strcommand = "UPD:STR_MT:SEND_DATA " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.SFR_MTFC:
+                case (Int32)PlatineID.SLSR_SPI_Flash:
                     strcommand = "UPD:SPI:SEND_FILE " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(sendebuffer), 16).ToUpper();
                     break;
             }
@@ -400,19 +400,19 @@ namespace QuariRo.Device.Update {
         public static String GetCommandWriteAWord(Int32 adresse, Int32 value, Int32 platine) {
             String strcommand = "";
             switch (platine) {
-                case (Int32)PlatineID.BD2_ATMEL:
+                case (Int32)PlatineID.PTM_Kopfteil:
                     strcommand = 'W' + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + ',' + Convert.ToString(Convert.ToInt64(value), 16).ToUpper() + '#';
                     break;
-                case (Int32)PlatineID.MT:
+                case (Int32)PlatineID.PTM_Messteil:
                     strcommand = "UPD:MT:WRITE_WORD " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(value), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.LT:
+                case (Int32)PlatineID.PTM_Leistungsteil:
                     strcommand = "UPD:LT:WRITE_WORD " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(value), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                case (Int32)PlatineID.SLSR_Kopfteil:
                     strcommand = 'W' + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + ',' + Convert.ToString(Convert.ToInt64(value), 16).ToUpper() + '#';
                     break;
-                case (Int32)PlatineID.STR_MT:
+                case (Int32)PlatineID.SLSR_Messteil:
                     strcommand = "UPD:MT:WRITE_WORD " + Convert.ToString(Convert.ToInt64(adresse), 16).ToUpper() + " " + Convert.ToString(Convert.ToInt64(value), 16).ToUpper() + '\n';
                     break;
             }
@@ -425,19 +425,19 @@ namespace QuariRo.Device.Update {
         public static String GetCommandGo(Int32 platine) {
             String strcommand = "";
             switch (platine) {
-                case (Int32)PlatineID.BD2_ATMEL:
+                case (Int32)PlatineID.PTM_Kopfteil:
                     strcommand = "G201600#";
                     break;
-                case (Int32)PlatineID.MT:
+                case (Int32)PlatineID.PTM_Messteil:
                     strcommand = "UPD:MT:GO 201600\n";
                     break;
-                case (Int32)PlatineID.LT:
+                case (Int32)PlatineID.PTM_Leistungsteil:
                     strcommand = "UPD:LT:GO";
                     break;
-                case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                case (Int32)PlatineID.SLSR_Kopfteil:
                     strcommand = "G201600#";
                     break;
-                case (Int32)PlatineID.STR_MT:
+                case (Int32)PlatineID.SLSR_Messteil:
                     strcommand = "UPD:STR_MT:RAM_TO_FLASH 201600\n";
                     break;
             }
@@ -452,37 +452,37 @@ namespace QuariRo.Device.Update {
             String ret = "";
             if (efc == 0) {
                 switch (platine) {
-                    case (Int32)PlatineID.BD2_ATMEL:
+                    case (Int32)PlatineID.PTM_Kopfteil:
                         ret = "offffff68,#";
                         break;
-                    case (Int32)PlatineID.MT:
+                    case (Int32)PlatineID.PTM_Messteil:
                         ret = "UPD:MT:CHECK_FLASH EFC0\n";
                         break;
-                    case (Int32)PlatineID.LT:
+                    case (Int32)PlatineID.PTM_Leistungsteil:
                         ret = "UPD:LT:CHECK_FLASH\n";
                         break;
-                    case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                    case (Int32)PlatineID.SLSR_Kopfteil:
                         ret = "offffff68,#";
                         break;
-                    case (Int32)PlatineID.STR_MT:
+                    case (Int32)PlatineID.SLSR_Messteil:
                         ret = "UPD:MT:CHECK_FLASH\n";
                         break;
                 }
             } else if (efc == 1) {
                 switch (platine) {
-                    case (Int32)PlatineID.BD2_ATMEL:
+                    case (Int32)PlatineID.PTM_Kopfteil:
                         ret = "offffff78,#";
                         break;
-                    case (Int32)PlatineID.MT:
+                    case (Int32)PlatineID.PTM_Messteil:
                         ret = "UPD:MT:CHECK_FLASH EFC1\n";
                         break;
-                    case (Int32)PlatineID.LT:
+                    case (Int32)PlatineID.PTM_Leistungsteil:
                         ret = "UPD:LT:CHECK_FLASH\n";
                         break;
-                    case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                    case (Int32)PlatineID.SLSR_Kopfteil:
                         ret = "offffff78,#";
                         break;
-                    case (Int32)PlatineID.STR_MT:
+                    case (Int32)PlatineID.SLSR_Messteil:
                         ret = "UPD:MT:CHECK_FLASH\n";
                         break;
                 }
@@ -499,39 +499,39 @@ namespace QuariRo.Device.Update {
         public static String GetCommandReadFile(Int32 readadress, Int32 size, Int32 platine) {
             String strcommand = "";
             switch (platine) {
-                case (Int32)PlatineID.BD2_ATMEL:
+                case (Int32)PlatineID.PTM_Kopfteil:
                     strcommand = 'R'
                         + Convert.ToString(readadress, 16).ToUpper()
                         + ','
                         + Convert.ToString(Convert.ToInt64(size), 16).ToUpper()
                         + '#';
                     break;
-                case (Int32)PlatineID.MT:
+                case (Int32)PlatineID.PTM_Messteil:
                     strcommand = "UPD:MT:READ_FILE "
                                     + Convert.ToString(Convert.ToInt64(readadress), 16).ToUpper() + " "
                                     + Convert.ToString(Convert.ToInt64(size), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.LT:
+                case (Int32)PlatineID.PTM_Leistungsteil:
                     strcommand = "";
                     break;
-                case (Int32)PlatineID.SFR:
+                case (Int32)PlatineID.PTM_SPI_Flash:
                     strcommand = "UPD:SPI:READ_FILE "
                                  + Convert.ToString(Convert.ToInt64(readadress), 16).ToUpper() + " "
                                  + Convert.ToString(Convert.ToInt64(size), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.KOMMUTIERUNG_STR_9003:
+                case (Int32)PlatineID.SLSR_Kopfteil:
                     strcommand = 'R'
                         + Convert.ToString(readadress, 16).ToUpper()
                         + ','
                         + Convert.ToString(Convert.ToInt64(size), 16).ToUpper()
                         + '#';
                     break;
-                case (Int32)PlatineID.STR_MT:
+                case (Int32)PlatineID.SLSR_Messteil:
                     strcommand = "UPD:STR_MT:READ_DATA "
                                 + Convert.ToString(Convert.ToInt64(readadress), 16).ToUpper() + " "
                                 + Convert.ToString(Convert.ToInt64(size), 16).ToUpper() + '\n';
                     break;
-                case (Int32)PlatineID.SFR_MTFC:
+                case (Int32)PlatineID.SLSR_SPI_Flash:
                     strcommand = "UPD:SPI:READ_FILE "
                                  + Convert.ToString(Convert.ToInt64(readadress), 16).ToUpper() + " "
                                  + Convert.ToString(Convert.ToInt64(size), 16).ToUpper() + '\n';

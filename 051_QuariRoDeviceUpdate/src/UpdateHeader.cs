@@ -142,7 +142,7 @@ namespace QuariRo.Device.Update
 
       this.myAnzahlDateien = anzahlDatei;
       this.myDateiInfo = new DateiInfo[anzahlDatei];
-      myDeviceID = DeviceID.UNDEFINED;
+      myDeviceID = DeviceID.No_Device_ID;
     }
     public string GetUpdateFile(DateiID dateiID)
     {

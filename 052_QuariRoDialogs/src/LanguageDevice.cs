@@ -82,7 +82,7 @@ namespace QuariRo.Dialogs
                 {
                     log.Debug(null);
                 }
-                mySelectedDeviceID = QuariRo.Contracts.Enums.DeviceID.NONE;
+                mySelectedDeviceID = QuariRo.Contracts.Enums.DeviceID.No_Device_ID;
 
                 Dialogs.Layout.LayoutForm.ColorFormBackgroundBegin = Color.Silver;
                 Dialogs.Layout.LayoutForm.ColorFormBackgroundEnd = Color.DimGray;

@@ -81,7 +81,7 @@ namespace QuariRo.Limits
         private void Initialize()
         {
             // A new set has no device (NA), empty texts and an empty list rather than null.
-            myDeviceID = DeviceID.NA;
+            myDeviceID = DeviceID.No_Device_ID;
             myGrenzwerteAL = new ArrayList();
             myText = "";
             myInfo = "";

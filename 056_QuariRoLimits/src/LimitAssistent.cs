@@ -66,27 +66,27 @@ namespace QuariRo.Limits
         public static Grenzwerte GenerateListForDevice(DeviceID device)
         {
             Grenzwerte gwCurrentDevice = null;
-            if (device == DeviceID.Minitest3P)
+            if (device == DeviceID.Minitest_3P_Master)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForDevicesMinitest3PMaster();
             }
-            else if (device == DeviceID.MinitestPro)
+            else if (device == DeviceID.Minitest_Pro)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForDevicesMinitestPro();
             }
-            else if (device == DeviceID.MinitestMaster)
+            else if (device == DeviceID.Minitest_Master)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForDevicesMinitestMaster();
             }
-            else if (device == DeviceID.SeculifeSR)
+            else if (device == DeviceID.Seculife_SR)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForSeculifeSR();
             }
-            else if (device == DeviceID.Profitest)
+            else if (device == DeviceID.Profitest_M)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForProfitestM();
             }
-            else if (device == DeviceID.ProfitestPSI)
+            else if (device == DeviceID.Profitest_PSI)
             {
                 gwCurrentDevice = LimitAssistent.GenerateListForProfitestPSI();
             }
@@ -102,7 +102,7 @@ namespace QuariRo.Limits
         public static Grenzwerte GenerateListForDevicesMinitestPro()
         {
             Grenzwerte gwLimitDevices = new Grenzwerte();
-            gwLimitDevices.DeviceID = DeviceID.MinitestPro;
+            gwLimitDevices.DeviceID = DeviceID.Minitest_Pro;
             gwLimitDevices.Text = "Minitest Pro";
             gwLimitDevices.Info = "Grenzwerte für Minitest Pro";
 
@@ -212,7 +212,7 @@ namespace QuariRo.Limits
             // identity fields are overwritten afterwards. This call builds a fresh set each time,
             // so renaming it here never renames a Pro set held elsewhere.
             Grenzwerte gwLimitDevices = LimitAssistent.GenerateListForDevicesMinitestPro();
-            gwLimitDevices.DeviceID = DeviceID.MinitestMaster;
+            gwLimitDevices.DeviceID = DeviceID.Minitest_Master;
             gwLimitDevices.Text = "Minitest Master";
             gwLimitDevices.Info = "Grenzwerte für Minitest Master";
             return gwLimitDevices;
@@ -223,7 +223,7 @@ namespace QuariRo.Limits
             // Minitest 3P Master reuses the Minitest Pro quantities and limits in the same way. A
             // change to a Pro limit therefore also changes both Master variants.
             Grenzwerte gwLimitDevices = LimitAssistent.GenerateListForDevicesMinitestPro();
-            gwLimitDevices.DeviceID = DeviceID.Minitest3P;
+            gwLimitDevices.DeviceID = DeviceID.Minitest_3P_Master;
             gwLimitDevices.Text = "Minitest 3P Master";
             gwLimitDevices.Info = "Grenzwerte für Minitest 3P Master";
             return gwLimitDevices;
@@ -237,7 +237,7 @@ namespace QuariRo.Limits
         public static Grenzwerte GenerateListForSeculifeSR()
         {
             Grenzwerte gwLimitDevices = new Grenzwerte();
-            gwLimitDevices.DeviceID = DeviceID.SeculifeSR;
+            gwLimitDevices.DeviceID = DeviceID.Seculife_SR;
             gwLimitDevices.Text = "Seculife SR";
             gwLimitDevices.Info = "Grenzwerte für Seculife SR";
 
@@ -552,7 +552,7 @@ namespace QuariRo.Limits
         public static Grenzwerte GenerateListForProfitestM()
         {
             Grenzwerte gwLimitDevices = new Grenzwerte();
-            gwLimitDevices.DeviceID = DeviceID.Profitest;
+            gwLimitDevices.DeviceID = DeviceID.Profitest_M;
             gwLimitDevices.Text = "Profitest M";
             gwLimitDevices.Info = "Grenzwerte für Profitest M";
 
@@ -805,7 +805,7 @@ namespace QuariRo.Limits
         public static Grenzwerte GenerateListForProfitestPSI()
         {
             Grenzwerte gwLimitDevices = new Grenzwerte();
-            gwLimitDevices.DeviceID = DeviceID.ProfitestPSI;
+            gwLimitDevices.DeviceID = DeviceID.Profitest_PSI;
             gwLimitDevices.Text = "Profitest PSI";
             gwLimitDevices.Info = "Grenzwerte für Profitest PSI";
 

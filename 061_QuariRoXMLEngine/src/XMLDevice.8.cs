@@ -334,7 +334,7 @@ namespace QuariRo.XMLEngine
         public static Contracts.Enums.DeviceID GetDeviceIDFromString(string deviceID)
         {
             // SONSTIGERFEHLER is returned and logged for unknown or null input.
-            Contracts.Enums.DeviceID tempDeviceID = Contracts.Enums.DeviceID.SONSTIGERFEHLER;
+            Contracts.Enums.DeviceID tempDeviceID = Contracts.Enums.DeviceID.No_Device_ID;
             try
             {
                 tempDeviceID = (Contracts.Enums.DeviceID)Enum.Parse(typeof(Contracts.Enums.DeviceID), deviceID, false);
@@ -344,7 +344,7 @@ namespace QuariRo.XMLEngine
                 string msg = Ex.Message.ToString();
             }
 
-            if (tempDeviceID == Contracts.Enums.DeviceID.SONSTIGERFEHLER)
+            if (tempDeviceID == Contracts.Enums.DeviceID.No_Device_ID)
                 log.Error("Gerätetyp konnte nicht gefunden werden: " + deviceID);
 
             return tempDeviceID;

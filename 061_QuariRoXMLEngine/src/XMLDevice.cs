@@ -107,7 +107,7 @@ namespace QuariRo.XMLEngine
 
             Metadata = new Metadata();
 
-            DeviceID = DeviceID.None;
+            DeviceID = DeviceID.No_Device_ID;
 
             this.AllowPruefsequenzen = true;
         }

@@ -75,8 +75,8 @@ namespace QuariRo.XMLEngine
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Equals(TAGS.Profitest_M) ) {
 					IXMLDevice = new XMLProfitest_M(myDelegateThreadFinished);
-					// This branch records DeviceID.Undefined in the header, not a Profitest_M id.
-					IXMLDevice.Header.DeviceID = DeviceID.Undefined;
+					// This branch records DeviceID.No_Device_ID in the header, not a Profitest_M id.
+					IXMLDevice.Header.DeviceID = DeviceID.No_Device_ID;
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Equals(TAGS.Profitest_204) ) {
 					IXMLDevice = new XMLProfitest_204(myDelegateThreadFinished);
@@ -110,7 +110,7 @@ namespace QuariRo.XMLEngine
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Equals(TAGS.SecuStore) ) {
 					IXMLDevice = new XMLSecustore(myDelegateThreadFinished);
-					IXMLDevice.Header.DeviceID = DeviceID.Secustore;
+					IXMLDevice.Header.DeviceID = DeviceID.SecuStore;
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Equals(TAGS.Secustar_FM) ) {
 					IXMLDevice = new XMLSecustar_FM(myDelegateThreadFinished);
@@ -131,9 +131,9 @@ namespace QuariRo.XMLEngine
 						// and the catch block reports the error.
 						string s = XMLFile.Substring(XMLFile.LastIndexOf("\\SL_") + 4);
 						s = s.Substring(0, s.LastIndexOf("_"));
-						if( s.ToUpper().Equals(DeviceID.Secutest_S5.ToString().ToUpper()) ) {
+						if( s.ToUpper().Equals(DeviceID.SecutestS5.ToString().ToUpper()) ) {
 							IXMLDevice = new XMLSecutestS5(myDelegateThreadFinished);
-							IXMLDevice.Header.DeviceID = DeviceID.Secutest_S5;
+							IXMLDevice.Header.DeviceID = DeviceID.SecutestS5;
 						}
 						else if( s.ToUpper().Equals(DeviceID.Secutest_PROFI.ToString().ToUpper()) ) {
 							IXMLDevice = new XMLSecutest(myDelegateThreadFinished);
@@ -156,7 +156,7 @@ namespace QuariRo.XMLEngine
 						}
 						else {
 							IXMLDevice = new XMLSecutestS5(myDelegateThreadFinished);
-							IXMLDevice.Header.DeviceID = DeviceID.Secutest_S5;
+							IXMLDevice.Header.DeviceID = DeviceID.SecutestS5;
 						}
 					}
 				}
@@ -178,8 +178,8 @@ namespace QuariRo.XMLEngine
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Contains(TAGS.Metriso_2000) ) {
 					IXMLDevice = new XMLMetriso_3000(myDelegateThreadFinished);
-					IXMLDevice.Header.DeviceID = DeviceID.Metriso_2000;
-					IXMLDevice.DeviceID = DeviceID.Metriso_2000;
+					IXMLDevice.Header.DeviceID = DeviceID.METRISO_2000;
+					IXMLDevice.DeviceID = DeviceID.METRISO_2000;
 					IXMLDevice.XMLFile = XMLFile;
 				}
 				else if( doc.DocumentElement.Name.ToUpper().Contains(TAGS.Metriso_G1000PLUS) ) {

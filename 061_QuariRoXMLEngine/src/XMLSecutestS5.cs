@@ -45,14 +45,14 @@ namespace QuariRo.XMLEngine
         public XMLSecutestS5()
         {
             // Record ID for this kind of device
-            DeviceID = DeviceID.Secutest_S5;
+            DeviceID = DeviceID.SecutestS5;
         }
 
         public XMLSecutestS5(DelegateThreadFinished delegateThreadFinished)
         {
             DelegateThreadFinished = delegateThreadFinished;
             // Record ID for this kind of device
-            DeviceID = DeviceID.Secutest_S5;
+            DeviceID = DeviceID.SecutestS5;
         }
 
         #region Parse
@@ -119,7 +119,7 @@ namespace QuariRo.XMLEngine
                 ParseConfig(xmlNode);
             }
             //Langauges
-            else if (tagName.ToUpper().Equals(TAGS.LANGUAGES) && this.DeviceID.Equals(DeviceID.Secutest_S5))
+            else if (tagName.ToUpper().Equals(TAGS.LANGUAGES) && this.DeviceID.Equals(DeviceID.SecutestS5))
             {
                 ParseLanguages(xmlNode);
             }

@@ -61,7 +61,7 @@ namespace QuariRo.Tests.Data
         // loading imports that file into another database; the tree comes back the same.
         [Theory]
         [InlineData(DeviceID.default_dev, "PROFITEST_M")]
-        [InlineData(DeviceID.GeOHM5, "GEOHM_5")]
+        [InlineData(DeviceID.GeOHM_5, "GEOHM_5")]
         public void A_tree_saved_to_an_exchange_file_loads_back_into_a_new_database(DeviceID device, string root)
         {
             DataLogicEngine engine = NewEngine();

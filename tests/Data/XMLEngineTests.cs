@@ -69,7 +69,7 @@ namespace QuariRo.Tests.Data
         // The reader is chosen by the root element; the header, the instrument ident and the
         // object tree down to the measured value come from the file.
         [Theory]
-        [InlineData(InstrumentFiles.ProfitestM, typeof(XMLProfitest_M), DeviceID.Undefined, "1.0", "AB123", "K-1", typeof(Gebäude), "0.42")]
+        [InlineData(InstrumentFiles.ProfitestM, typeof(XMLProfitest_M), DeviceID.No_Device_ID, "1.0", "AB123", "K-1", typeof(Gebäude), "0.42")]
         [InlineData(InstrumentFiles.GeOHM5, typeof(XMLGeOHM_5), DeviceID.GeOHM_5, "2.0", "G55", "C-7", typeof(Erder), "12.5")]
         public void An_instrument_file_is_read_by_its_own_reader(string content, Type reader, DeviceID header, string version, string serial, string customer, Type child, string value)
         {

@@ -13,7 +13,7 @@ namespace QuariRo.Tests.Instruments
         public void The_search_table_gives_each_model_and_board_its_vid_and_pid()
         {
             Assert.Equal("VID_1CD7 PID_0116", Testdevice.GetVID(DeviceID.PROFITEST_AUTO) + " " + Testdevice.GetPID(DeviceID.PROFITEST_AUTO));
-            Assert.Equal(" ", Testdevice.GetVID(DeviceID.SECUTEST_S5) + " " + Testdevice.GetPID(DeviceID.SECUTEST_S5));
+            Assert.Equal(" ", Testdevice.GetVID(DeviceID.SecutestS5) + " " + Testdevice.GetPID(DeviceID.SecutestS5));
             Assert.Equal("VID_1CD7 PID_0100", Testdevice.GetVID(PlatineID.PROFITEST_XTRA, ModusID.USB) + " " + Testdevice.GetPID(PlatineID.PROFITEST_XTRA, ModusID.USB));
             Assert.Equal("VID_03EB PID_6124", Testdevice.GetVID(PlatineID.ETCS, ModusID.BT) + " " + Testdevice.GetPID(PlatineID.ETCS, ModusID.BT));
         }
@@ -59,7 +59,7 @@ namespace QuariRo.Tests.Instruments
 
         // Each model talks at its own speed, timeouts, delays and code page; Bluetooth shortens the timeouts.
         [Theory]
-        [InlineData(DeviceID.SECUTEST_S5, false, 28800, 500, 5, 1000, 65001)]
+        [InlineData(DeviceID.SecutestS5, false, 28800, 500, 5, 1000, 65001)]
         [InlineData(DeviceID.Profitest_VDE, true, 28800, 1000, 0, 0, -1)]
         [InlineData(DeviceID.Profitest_VDE, false, 28800, 60000, 0, 0, -1)]
         public void Each_model_gets_its_port_settings(DeviceID device, bool bluetooth, int baud, int timeout, int sendDelay, int receiveDelay, int codePage)

@@ -31,7 +31,7 @@ namespace QuariRo.Tests.Instruments
         // does not match. METRISO files keep their name, others get the version in theirs.
         [Theory]
         [InlineData(DeviceID.Seculife_SR, "fw_01.02.03.bin")]
-        [InlineData(DeviceID.METRAISO3000_INSULATION, "fw.upd")]
+        [InlineData(DeviceID.Metriso_3000, "fw.upd")]
         public void An_update_file_is_written_read_back_and_checked(DeviceID device, string written)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "upd_" + Guid.NewGuid().ToString("N"))).FullName;
@@ -39,13 +39,13 @@ namespace QuariRo.Tests.Instruments
             {
                 File.WriteAllText(Path.Combine(dir, "kt.bin"), "123456789");
                 var header = new UpdateHeader(1) { DeviceID = device, FirmwareVersion = new VersionInfo("1.2.3") };
-                header.DateiInfo[0] = new DateiInfo { DateiID = DateiID.KT, Pfad = Path.Combine(dir, "kt.bin"), Softwareversion = new VersionInfo("1.2.3") };
+                header.DateiInfo[0] = new DateiInfo { DateiID = DateiID.Kopfteil, Pfad = Path.Combine(dir, "kt.bin"), Softwareversion = new VersionInfo("1.2.3") };
                 Assert.True(new UpdateFile(header).EncodeUpdateFile(Path.Combine(dir, "fw.upd")));
 
                 UpdateFile read = UpdateFile.DeserializeBinaryToClass(Path.Combine(dir, written));
                 Assert.True(read.CheckChksum());
                 Assert.Equal(9, read.Header.DateiInfo[0].Length);
-                Assert.Equal("01.02.03", read.Header.GetVersionFile(DateiID.KT).ToString());
+                Assert.Equal("01.02.03", read.Header.GetVersionFile(DateiID.Kopfteil).ToString());
                 read.Header.DateiInfo[0].Checksum++;
                 Assert.False(read.CheckChksum());
                 Assert.Throws<Exception>(() => UpdateFile.DeserializeBinaryToClass(Path.Combine(dir, "none.upd")));
@@ -68,8 +68,8 @@ namespace QuariRo.Tests.Instruments
             Assert.Equal(new[] { 1, 4, 232 }, new[] { info.Fehlerfrei ? 1 : 0, info.AnzahlLoops, info.Restzeichen });
             Assert.False(UpdateFunc.GetSendInformation(256, 0x201600, file).Fehlerfrei);
 
-            Assert.Equal("S201600,100#", UpdateFunc.GetCommandSend(0x201600, 256, (int)PlatineID.BD2_ATMEL));
-            Assert.Equal("UPD:MT:SEND_FILE 201600 E8\n", UpdateFunc.GetCommandSend(0x201600, 232, (int)PlatineID.MT));
+            Assert.Equal("S201600,100#", UpdateFunc.GetCommandSend(0x201600, 256, (int)PlatineID.PTM_Kopfteil));
+            Assert.Equal("UPD:MT:SEND_FILE 201600 E8\n", UpdateFunc.GetCommandSend(0x201600, 232, (int)PlatineID.PTM_Messteil));
             Assert.Equal("", UpdateFunc.GetCommandSend(0x201600, 256, (int)PlatineID.SLIT_Kopfteil));
         }
     }

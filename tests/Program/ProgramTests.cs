@@ -123,9 +123,9 @@ namespace QuariRo.Tests.Program
         // Command line --todo=SendSequences with --comport= (SendeEmpfang): 200 for an instrument it
         // cannot send to, 205 when the instrument does not answer on the port.
         [Theory]
-        [InlineData(DeviceID.Secustore, 200)]
+        [InlineData(DeviceID.SecuStore, 200)]
         [InlineData(DeviceID.Profitest_204, 205)]
-        [InlineData(DeviceID.Secustar522, 200)]
+        [InlineData(DeviceID.SecutestS5, 200)]
         public void Sending_sequences_ends_with_its_code(DeviceID device, int code)
         {
             string file = Path.Combine(dir, "sequences.seq");

@@ -26,14 +26,14 @@ namespace QuariRo.Tests.Screens
         // fixed limits (Minitest Pro RSL below 0.3 Ohm, RISO above 2 MOhm), a setpoint with a tolerance
         // (Profitest PSI mains voltage 230 V +-10 %).
         [Theory]
-        [InlineData(DeviceID.MinitestPro, 0, "200E-03", true)]
-        [InlineData(DeviceID.MinitestPro, 0, "0.25E+00", true)]
-        [InlineData(DeviceID.MinitestPro, 0, "300E-03", false)]
-        [InlineData(DeviceID.MinitestPro, 2, "3E+06", true)]
-        [InlineData(DeviceID.MinitestPro, 2, "2E+06", false)]
-        [InlineData(DeviceID.ProfitestPSI, 7, "207E+00", true)]
-        [InlineData(DeviceID.ProfitestPSI, 7, "206E+00", false)]
-        [InlineData(DeviceID.ProfitestPSI, 7, "254E+00", false)]
+        [InlineData(DeviceID.Minitest_Pro, 0, "200E-03", true)]
+        [InlineData(DeviceID.Minitest_Pro, 0, "0.25E+00", true)]
+        [InlineData(DeviceID.Minitest_Pro, 0, "300E-03", false)]
+        [InlineData(DeviceID.Minitest_Pro, 2, "3E+06", true)]
+        [InlineData(DeviceID.Minitest_Pro, 2, "2E+06", false)]
+        [InlineData(DeviceID.Profitest_PSI, 7, "207E+00", true)]
+        [InlineData(DeviceID.Profitest_PSI, 7, "206E+00", false)]
+        [InlineData(DeviceID.Profitest_PSI, 7, "254E+00", false)]
         public void A_value_is_judged_against_the_factory_limits_of_its_instrument(DeviceID device, int index, string value, bool ok)
         {
             Assert.Equal(ok, IsValueOK(device, index, value));
@@ -53,7 +53,7 @@ namespace QuariRo.Tests.Screens
             var parameter = index == 0
                 ? new List<object> { RCDCharakteristik.RCD, RCDFaktorIdN.Halb_II }
                 : new List<object> { 30.0, RCDCharakteristik.RCD, RCDTypen.A, RCDWelle.AC };
-            Assert.Equal(ok, IsValueOK(DeviceID.ProfitestPSI, index, value, parameter, culture));
+            Assert.Equal(ok, IsValueOK(DeviceID.Profitest_PSI, index, value, parameter, culture));
         }
 
         // Trip time of a selective RCD at 5 IdN, trip current of an SRCD, minimum short-circuit current of

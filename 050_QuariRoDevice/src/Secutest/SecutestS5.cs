@@ -90,7 +90,7 @@ namespace QuariRo.Device.Secutest
             {
                 log.Debug("");
 
-                DeviceID = DeviceID.SECUTEST_S5;
+                DeviceID = DeviceID.SecutestS5;
                 ComPortSettings = new ComPortSettings(DeviceID,false);
                 XmlTag = "</SECUTEST>";
             }

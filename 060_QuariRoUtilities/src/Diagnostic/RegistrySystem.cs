@@ -60,7 +60,7 @@ namespace QuariRo.Utilities.Diagnostic
             myProductCode = "";
             // Entries whose subkey has no SoftwareID value keep this ID, so lookups by a real ID
             // never match them.
-            mySoftwareID = InstallationRegID.FENMETROInvalidRegID;
+            mySoftwareID = InstallationRegID.Unknown;
             myExecutionFile = "";
             myKeyName = "";
         }

@@ -34,7 +34,7 @@ namespace QuariRo.Utilities.Statics
         /// </summary>
         /// <param name="swID">InstallationRegID</param>
         /// <returns>Dateipfad oder ""</returns>
-        public static string GetKBAString(InstallationRegID swID = InstallationRegID.ETC)
+        public static string GetKBAString(InstallationRegID swID = InstallationRegID.CYTETIA_ETC)
         {
             return GetHelpDocument(swID, "KBA");
         }
@@ -45,7 +45,7 @@ namespace QuariRo.Utilities.Statics
         /// </summary>
         /// <param name="swID">InstallationRegID</param>
         /// <returns>Dateipfad oder ""</returns>
-        public static string GetBAString(InstallationRegID swID = InstallationRegID.ETC)
+        public static string GetBAString(InstallationRegID swID = InstallationRegID.CYTETIA_ETC)
         {
             return GetHelpDocument(swID, "BA");
         }
