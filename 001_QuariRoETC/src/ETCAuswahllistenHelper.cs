@@ -68,7 +68,7 @@ namespace QuariRo.ETC
             // explorer selection is refreshed in either case.
             if (this.myProtokollOrganisation != null)
             {
-                this.myProtokollOrganisation.InitializePrüfer(myDLEngine.GetAuswahlliste(AWLListe.PRUEFER, myETCsettings.Generell.OptimizedForDevice, false));
+                this.myProtokollOrganisation.InitializePrüfer(myDLEngine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, myETCsettings.Generell.OptimizedForDevice, false));
             }
 
             this.etcMainForm.ETCExplorerSelectionChanged();
@@ -102,7 +102,7 @@ namespace QuariRo.ETC
                                 // && binds tighter than ||, so CEECONNEC is always made editable,
                                 // while PRUEFER is made editable only when optimised for
                                 // METRISO_2000 or METRISO_3000.
-                                if (x.ID == ((int)AWLListe.CEECONNEC).ToString() || x.ID == ((int)AWLListe.PRUEFER).ToString() && this.myETCsettings != null && this.myETCsettings.Generell != null && (this.myETCsettings.Generell.OptimizedForDevice == DeviceID.METRISO_2000 || this.myETCsettings.Generell.OptimizedForDevice == DeviceID.Metriso_3000)) { x.Editable = true; }
+                                if (x.ID == ((int)AWLListe.CEECONNEC).ToString() || x.ID == ((int)AWLListe.AWL_GENERELL_PRUEFER).ToString() && this.myETCsettings != null && this.myETCsettings.Generell != null && (this.myETCsettings.Generell.OptimizedForDevice == DeviceID.METRISO_2000 || this.myETCsettings.Generell.OptimizedForDevice == DeviceID.Metriso_3000)) { x.Editable = true; }
 
                                 // A non-editable list still opens the dialog; the user only gets
                                 // an error message first.

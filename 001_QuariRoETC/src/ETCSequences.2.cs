@@ -194,8 +194,8 @@ namespace QuariRo.ETC
                 return false;
             }
 
-            // Rejects a combo entry whose measurement type resolves to MessartID.INVALID.
-            if (this.GetMessart(this.GetMessartFromComboBoxString(IndexString)) == MessartID.INVALID)
+            // Rejects a combo entry whose measurement type resolves to MessartID.NO_MEASUREMENT_ID.
+            if (this.GetMessart(this.GetMessartFromComboBoxString(IndexString)) == MessartID.NO_MEASUREMENT_ID)
             {
                 return false;
             }

@@ -104,7 +104,7 @@ namespace QuariRo.ETC {
 
         #region GW Vergleich
         // GrößerGleich = 0 | Größer = 1
-        if (uBew == MesswertBewertungsID.SMALLER) {
+        if (uBew == MesswertBewertungsID.Größer) {
           comboBox_Prüfschritt_GrößerGleich.SelectedIndex = 1; //>
         }
         else {
@@ -112,7 +112,7 @@ namespace QuariRo.ETC {
         }
 
         // KleinerGleich = 0 | Kleiner = 1
-        if (oBew == MesswertBewertungsID.BIGGER) {
+        if (oBew == MesswertBewertungsID.Kleiner) {
           comboBox_Prüfschritt_KleinerGleich.SelectedIndex = 1; //<
         }
         else {
@@ -154,13 +154,13 @@ namespace QuariRo.ETC {
 
         // Here the test is inverted compared with ShowPrüfschrittDataMessung: only BIGGEREQUAL
         // gives ">=", and any other value, including an unset one, gives the strict ">".
-        if (gw.UntererGrenzwertVergleich == MesswertBewertungsID.BIGGEREQUAL) { //>=
+        if (gw.UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich) { //>=
           this.comboBox_Prüfschritt_GrößerGleich.SelectedIndex = 0;
         }
         else { // größer
           this.comboBox_Prüfschritt_GrößerGleich.SelectedIndex = 1;
         }
-        if (gw.ObererGrenzwertVergleich == MesswertBewertungsID.SMALLEREQUAL) { // <=
+        if (gw.ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich) { // <=
           this.comboBox_Prüfschritt_KleinerGleich.SelectedIndex = 0;
         }
         else { // kleiner
@@ -345,7 +345,7 @@ namespace QuariRo.ETC {
     }
 
     private MessartID GetMessart(string selectedMessart) {
-      MessartID messart = MessartID.INVALID;
+      MessartID messart = MessartID.NO_MEASUREMENT_ID;
 
       List<MessartID> messartByName = new List<MessartID>();
       int id;
@@ -400,7 +400,7 @@ namespace QuariRo.ETC {
       int itemID;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.MESSGROESSEN) {
+        if (id == (int)AWLListe.AWL_GENERELL_MESSGROESSEN) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             itemID = Convert.ToInt32(item.ID);
             if (itemID == (int)messgrößeID) {
@@ -414,11 +414,11 @@ namespace QuariRo.ETC {
     }
 
     private MessGrößenID GetMessgröße(string selectedMessgröße) {
-      MessGrößenID messgröße = MessGrößenID.INVALID;
+      MessGrößenID messgröße = MessGrößenID.NO_VARIABLE_ID;
       int id;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.MESSGROESSEN) {
+        if (id == (int)AWLListe.AWL_GENERELL_MESSGROESSEN) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             if (item.TXT == selectedMessgröße) {
               messgröße = (MessGrößenID)Convert.ToInt32(item.ID);
@@ -436,7 +436,7 @@ namespace QuariRo.ETC {
       int itemID;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.REPORT_TYPEN) {
+        if (id == (int)AWLListe.AWL_BARCODE_REPORT_TYPEN) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             itemID = Convert.ToInt32(item.ID);
             if (itemID == (int)reportTypeID) {
@@ -455,7 +455,7 @@ namespace QuariRo.ETC {
       int id;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.REPORT_TYPEN) {
+        if (id == (int)AWLListe.AWL_BARCODE_REPORT_TYPEN) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             if (item.TXT == selectedReportType) {
               reportType = (ReportTypes)Convert.ToInt32(item.ID);
@@ -470,7 +470,7 @@ namespace QuariRo.ETC {
     private List<string> GetReportItems(ReportTypes repType) {
       List<string> items = new List<string>();
 
-      AWLListe awlId = AWLListe.INVALID;
+      AWLListe awlId = AWLListe.AWL_NO_ID;
       switch (repType) {
         case ReportTypes.REPORT_INFORMATION:
           awlId = AWLListe.REPORT_INFORMATIONEN;
@@ -496,7 +496,7 @@ namespace QuariRo.ETC {
           awlId = AWLListe.TECHNIKER_DOKU;
           break;
       }
-      if (awlId != AWLListe.INVALID) {
+      if (awlId != AWLListe.AWL_NO_ID) {
         int id;
         foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
           id = 0;
@@ -525,7 +525,7 @@ namespace QuariRo.ETC {
     /// </summary>
     private void SetReportItems(ReportTypes repType, string text) {
       if (text.Trim() != string.Empty) {
-        AWLListe awlId = AWLListe.INVALID;
+        AWLListe awlId = AWLListe.AWL_NO_ID;
         switch (repType) {
           case ReportTypes.REPORT_INFORMATION:
             awlId = AWLListe.REPORT_INFORMATIONEN;
@@ -551,7 +551,7 @@ namespace QuariRo.ETC {
             awlId = AWLListe.TECHNIKER_DOKU;
             break;
         }
-        if (awlId != AWLListe.INVALID) {
+        if (awlId != AWLListe.AWL_NO_ID) {
           int id;
           foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
             id = 0;
@@ -606,7 +606,7 @@ namespace QuariRo.ETC {
     }
 
     private AWLListe GetParameterID() {
-      AWLListe paramID = AWLListe.INVALID;
+      AWLListe paramID = AWLListe.AWL_NO_ID;
       // With a non-empty Tag, the selected index is mapped to a ";"-separated list of list IDs, so
       // Tag order must match item order. An index past the Tag entries gives INVALID.
       if (comboBox_Prüfschritt_Messparameter.Tag != null && comboBox_Prüfschritt_Messparameter.Tag.ToString() != string.Empty) {

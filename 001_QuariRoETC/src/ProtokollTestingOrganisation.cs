@@ -671,7 +671,7 @@ namespace QuariRo.ETC
                 log.Debug(null);
                 // Editing the inspector list is handed to the owner. A refreshed list is expected
                 // to come back through InitializePrüfer.
-                this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.ProtokollAWLBearbeiten, AWLListe.Prüfer);
+                this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.ProtokollAWLBearbeiten, AWLListe.AWL_GENERELL_PRUEFER);
             }
             catch (Exception ex)
             {

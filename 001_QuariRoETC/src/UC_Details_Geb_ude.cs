@@ -158,7 +158,7 @@ namespace QuariRo.ETC
 
         // Throws a NullReferenceException if no grid type is selected. Unlike UpdateObject, this
         // line has no null check.
-        myDLEngine.SetSelectedIndex(AWLListe.AWL_GBD_NETZART, this.comboBox_Gebäude_Netzart.SelectedItem.ToString(), this.DeviceId);
+        myDLEngine.SetSelectedIndex(AWLListe.AWL_Netzart, this.comboBox_Gebäude_Netzart.SelectedItem.ToString(), this.DeviceId);
 
         return true;
       }
@@ -268,7 +268,7 @@ namespace QuariRo.ETC
 
         // The list is always read for the undefined device. The last argument only reports whether
         // a specific device is currently set.
-        IAuswahlliste auswahlListeNetzart = myDLEngine.GetAuswahlliste(AWLListe.AWL_GBD_NETZART, DeviceID.No_Device_ID, (DeviceId != DeviceID.No_Device_ID));
+        IAuswahlliste auswahlListeNetzart = myDLEngine.GetAuswahlliste(AWLListe.AWL_Netzart, DeviceID.No_Device_ID, (DeviceId != DeviceID.No_Device_ID));
         foreach (AWLEintrag eintrag in auswahlListeNetzart.AWLEinträgeAL)
         {
           this.comboBox_Gebäude_Netzart.Items.Add(eintrag.TXT);

@@ -127,7 +127,7 @@ namespace QuariRo.ETC
             }
             if ((comboBox_Gebäude_EVU.SelectedItem != null))
             {
-                myDLEngine.SetSelectedIndex(AWLListe.EVU, comboBox_Gebäude_EVU.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_Energieversorger, comboBox_Gebäude_EVU.SelectedItem.ToString(), DeviceId);
             }
 
             return true;
@@ -290,7 +290,7 @@ namespace QuariRo.ETC
                 if (comboBox_Gebäude_Spannung.Items.Count > 0)
                     comboBox_Gebäude_Spannung.SelectedIndex = 0;
             }
-            awl = myDLEngine.GetAuswahlliste(AWLListe.EVU, DeviceId, false);
+            awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_Energieversorger, DeviceId, false);
             foreach (AWLEintrag item in awl.AWLEinträgeAL)
             {
                 comboBox_Gebäude_EVU.Items.Add(item.TXT);
@@ -376,7 +376,7 @@ namespace QuariRo.ETC
         /// </summary>
         private void button_Gebäude_EVU_bearbeiten_Click(object sender, EventArgs e)
         {
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.OpenAWLTableForm, AWLListe.EVU);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.OpenAWLTableForm, AWLListe.AWL_Energieversorger);
         }
 
         private void button_Gebäude_Netzart_bearbeiten_Click(object sender, EventArgs e)

@@ -183,7 +183,7 @@ namespace QuariRo.ETC
                 // selection. An empty list or a list with no selected item throws here, and the
                 // exception is logged and rethrown.
                 myDLEngine.SetSelectedIndex(AWLListe.Nennstrom, this.comboBox_Maschine_I_N.SelectedItem.ToString(), DeviceId);
-                myDLEngine.SetSelectedIndex(AWLListe.Charakteristik, this.comboBox_Maschine_Charakteristik.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_CHARAKTERISTIK, this.comboBox_Maschine_Charakteristik.SelectedItem.ToString(), DeviceId);
                 myDLEngine.SetSelectedIndex(AWLListe.Leitung, this.comboBox_Maschine_Leiterart.SelectedItem.ToString(), DeviceId);
                 myDLEngine.SetSelectedIndex(AWLListe.Querschnitt, this.comboBox_Maschine_Querschnitt.SelectedItem.ToString(), DeviceId);
                 myDLEngine.SetSelectedIndex(AWLListe.Leiterzahl, this.comboBox_Maschine_Leiteranzahl.SelectedItem.ToString(), DeviceId);
@@ -402,7 +402,7 @@ namespace QuariRo.ETC
                     });
                 }
 
-                awl = myDLEngine.GetAuswahlliste(AWLListe.Charakteristik, DeviceId, false);
+                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_CHARAKTERISTIK, DeviceId, false);
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
                     this.Invoke((MethodInvoker)delegate

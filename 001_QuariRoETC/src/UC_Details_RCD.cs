@@ -173,10 +173,10 @@ namespace QuariRo.ETC
             {
                 log.Debug(MethodBase.GetCurrentMethod());
 
-                this.myDLEngine.SetSelectedIndex(AWLListe.RCD_RCD_I_DN, comboBox_RCD_I_d_N.SelectedItem.ToString(), DeviceId);
-                this.myDLEngine.SetSelectedIndex(AWLListe.RCD_RCD_I_N, comboBox_RCD_I_N.SelectedItem.ToString(), DeviceId);
-                this.myDLEngine.SetSelectedIndex(AWLListe.RCD_RCD_CHARAKTERISTIK, comboBox_RCD_Charakteristik.SelectedItem.ToString(), DeviceId);
-                this.myDLEngine.SetSelectedIndex(AWLListe.RCD_RCD_TYP, comboBox_RCD_Type.SelectedItem.ToString(), DeviceId);
+                this.myDLEngine.SetSelectedIndex(AWLListe.AWL_RCD_I_DELTA_N, comboBox_RCD_I_d_N.SelectedItem.ToString(), DeviceId);
+                this.myDLEngine.SetSelectedIndex(AWLListe.AWL_RCD_I_N, comboBox_RCD_I_N.SelectedItem.ToString(), DeviceId);
+                this.myDLEngine.SetSelectedIndex(AWLListe.AWL_RCD_CHARAKTERISTIK, comboBox_RCD_Charakteristik.SelectedItem.ToString(), DeviceId);
+                this.myDLEngine.SetSelectedIndex(AWLListe.AWL_RCD_TYP, comboBox_RCD_Type.SelectedItem.ToString(), DeviceId);
                 
                 return true;
             }
@@ -268,7 +268,7 @@ namespace QuariRo.ETC
 
                 if (myDLEngine != null)
                 {
-                    IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.RCD_RCD_I_DN, DeviceId);
+                    IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_RCD_I_DELTA_N, DeviceId);
                     foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                     {
                         // Each item is added in its own Invoke call, so when this runs off the UI
@@ -286,7 +286,7 @@ namespace QuariRo.ETC
                     if (awl.DefaultIndex < comboBox_RCD_I_d_N.Items.Count)
                         this.Invoke(new MethodInvoker(() => comboBox_RCD_I_d_N.SelectedIndex = awl.DefaultIndex));
 
-                    awl = myDLEngine.GetAuswahlliste(AWLListe.RCD_RCD_CHARAKTERISTIK, DeviceId);
+                    awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_RCD_CHARAKTERISTIK, DeviceId);
                     foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                     {
                         MethodInvoker mi = () => comboBox_RCD_Charakteristik.Items.Add(eintrag.TXT);
@@ -295,7 +295,7 @@ namespace QuariRo.ETC
                     if (awl.DefaultIndex < comboBox_RCD_Charakteristik.Items.Count)
                         this.Invoke(new MethodInvoker(() => comboBox_RCD_Charakteristik.SelectedIndex = awl.DefaultIndex));
 
-                    awl = myDLEngine.GetAuswahlliste(AWLListe.RCD_RCD_TYP, DeviceId);
+                    awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_RCD_TYP, DeviceId);
                     foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                     {
                         MethodInvoker mi = () => comboBox_RCD_Type.Items.Add(eintrag.TXT);
@@ -304,7 +304,7 @@ namespace QuariRo.ETC
                     if (awl.DefaultIndex < comboBox_RCD_Type.Items.Count)
                         this.Invoke(new MethodInvoker(() => comboBox_RCD_Type.SelectedIndex = awl.DefaultIndex));
 
-                    awl = myDLEngine.GetAuswahlliste(AWLListe.RCD_RCD_I_N, DeviceId);
+                    awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_RCD_I_N, DeviceId);
                     foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                     {
                         MethodInvoker mi = () => comboBox_RCD_I_N.Items.Add(eintrag.TXT);
@@ -549,7 +549,7 @@ namespace QuariRo.ETC
 
                 // Opens the list editor for the rated residual current list only; the other three
                 // lists get no edit button on this panel.
-                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Edit, AWLListe.RCD_RCD_I_DN);
+                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Edit, AWLListe.AWL_RCD_I_DELTA_N);
             }
             catch (Exception exc)
             {

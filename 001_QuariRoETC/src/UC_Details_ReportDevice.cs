@@ -199,7 +199,7 @@ namespace QuariRo.ETC
 
 				// Stores the chosen inspector as the selected entry of the inspector list for this
 				// device.
-				myDLEngine.SetSelectedIndex(AWLListe.Reportpruefer, comboBox_ReportDevice_Prüfer.SelectedItem.ToString(), DeviceId);
+				myDLEngine.SetSelectedIndex(AWLListe.AWL_GENERELL_PRUEFER, comboBox_ReportDevice_Prüfer.SelectedItem.ToString(), DeviceId);
 
 				return true;
 			}
@@ -345,7 +345,7 @@ namespace QuariRo.ETC
                 Invoke((MethodInvoker)delegate { comboBox_ReportDevice_Prüfer.Items.Clear(); });
                 Invoke((MethodInvoker)delegate { comboBox_ReportDevice_Art.Items.Clear(); });
 
-                IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.Reportpruefer, DeviceId, false);
+                IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
                     Invoke((MethodInvoker)delegate { comboBox_ReportDevice_Prüfer.Items.Add(eintrag.TXT); });
@@ -465,7 +465,7 @@ namespace QuariRo.ETC
             {
                 log.Debug(null);
                 // opens window to edit AWL
-                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.Reportpruefer);
+                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_GENERELL_PRUEFER);
             }
             catch (Exception a)
             {

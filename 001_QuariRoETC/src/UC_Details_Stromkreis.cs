@@ -197,11 +197,11 @@ namespace QuariRo.ETC
                 // Passes the text shown in each box, with DeviceId, for the matching list. Every
                 // box needs a selected item here; a null SelectedItem throws, and the exception is
                 // logged and rethrown.
-                myDLEngine.SetSelectedIndex(AWLListe.AWL_L_NENNSTROM, comboBox_STKR_I_N.SelectedItem.ToString(), DeviceId);
-                myDLEngine.SetSelectedIndex(AWLListe.AWL_L_CHAR, comboBox_STKR_Charakteristik.SelectedItem.ToString(), DeviceId);
-                myDLEngine.SetSelectedIndex(AWLListe.AWL_L_LTG_ART, comboBox_STKR_Leiterart.SelectedItem.ToString(), DeviceId);
-                myDLEngine.SetSelectedIndex(AWLListe.AWL_L_QUERSCHN, comboBox_STKR_Querschnitt.SelectedItem.ToString(), DeviceId);
-                myDLEngine.SetSelectedIndex(AWLListe.AWL_L_ADER, comboBox_STKR_Leiteranzahl.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_I_N, comboBox_STKR_I_N.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_CHARAKTERISTIK, comboBox_STKR_Charakteristik.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_LEITERART, comboBox_STKR_Leiterart.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_QUERSCHNITT, comboBox_STKR_Querschnitt.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_STKR_LEITERANZAHL, comboBox_STKR_Leiteranzahl.SelectedItem.ToString(), DeviceId);
 
                 return true;
             }
@@ -327,7 +327,7 @@ namespace QuariRo.ETC
 
                 // Every box is cleared before any list is fetched. If GetAuswahlliste throws
                 // partway through, the remaining boxes stay empty.
-                IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_L_ADER, DeviceId, false);
+                IAuswahlliste awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERANZAHL, DeviceId, false);
 
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
@@ -351,7 +351,7 @@ namespace QuariRo.ETC
                     }));
                 }
 
-                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_L_CHAR, DeviceId, false);
+                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_CHARAKTERISTIK, DeviceId, false);
 
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
@@ -369,7 +369,7 @@ namespace QuariRo.ETC
                     }));
                 }
 
-                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_L_LTG_ART, DeviceId, false);
+                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceId, false);
 
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
@@ -387,7 +387,7 @@ namespace QuariRo.ETC
                     }));
                 }
 
-                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_L_NENNSTROM, DeviceId, false);
+                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceId, false);
 
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
@@ -405,7 +405,7 @@ namespace QuariRo.ETC
                     }));
                 }
 
-                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_L_QUERSCHN, DeviceId, false);
+                awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_QUERSCHNITT, DeviceId, false);
 
                 foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
                 {
@@ -710,7 +710,7 @@ namespace QuariRo.ETC
 
                 // Each edit button passes the list it belongs to, so the opened editor works on
                 // the list feeding that box.
-                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_L_LTG_ART);
+                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_STKR_LEITERART);
             }
             catch (Exception ex)
             {
@@ -725,7 +725,7 @@ namespace QuariRo.ETC
             {
                 log.Debug(Objects.MethodName);
 
-                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_L_ADER);
+                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_STKR_LEITERANZAHL);
             }
             catch (Exception ex)
             {
@@ -740,7 +740,7 @@ namespace QuariRo.ETC
             {
                 log.Debug(Objects.MethodName);
 
-                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_L_QUERSCHN);
+                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_STKR_QUERSCHNITT);
             }
             catch (Exception ex)
             {
@@ -755,7 +755,7 @@ namespace QuariRo.ETC
             {
                 log.Debug(Objects.MethodName);
 
-                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_L_NENNSTROM);
+                DoSomething(true, DoSomethingAction.OPEN_WINDOW, AWLListe.AWL_STKR_I_N);
             }
             catch (Exception ex)
             {

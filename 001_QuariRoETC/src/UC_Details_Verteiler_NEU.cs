@@ -1040,19 +1040,19 @@ namespace QuariRo.ETC
         public override bool UpdateSelectedIndex() {
 			if (comboBox_Verteiler_Art.SelectedItem != null)
 			{
-                myDLEngine.SetSelectedIndex(AWLListe.VERTEILER_ART, comboBox_Verteiler_Art.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_Verteiler_Art, comboBox_Verteiler_Art.SelectedItem.ToString(), DeviceId);
 			}
 			if (comboBox_Verteiler_Hersteller.SelectedItem != null)
 			{
-                myDLEngine.SetSelectedIndex(AWLListe.VERTEILER_HERSTELLER, comboBox_Verteiler_Hersteller.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_Hersteller, comboBox_Verteiler_Hersteller.SelectedItem.ToString(), DeviceId);
 			}
             if (comboBox_Verteiler_Schutzart.SelectedItem != null)
 			{
-                myDLEngine.SetSelectedIndex(AWLListe.VERTEILER_SCHUTZART, comboBox_Verteiler_Schutzart.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_Schutzart_IP, comboBox_Verteiler_Schutzart.SelectedItem.ToString(), DeviceId);
 			}
             if (comboBox_Verteiler_Netzart.SelectedItem != null)
             {
-                myDLEngine.SetSelectedIndex(AWLListe.VERTEILER_NETZART, comboBox_Verteiler_Netzart.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_Netzart, comboBox_Verteiler_Netzart.SelectedItem.ToString(), DeviceId);
             }
             if (comboBox_Verteiler_Frequenz.SelectedItem != null)
             {
@@ -1360,7 +1360,7 @@ namespace QuariRo.ETC
             comboBox_Verteiler_Spannung.Items.Clear();
             comboBox_Verteiler_Schutzklasse.Items.Clear();
 
-            QuariRo.Contracts.DataObjects.IAuswahlliste awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.VERTEILER_ART, DeviceId);
+            QuariRo.Contracts.DataObjects.IAuswahlliste awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Verteiler_Art, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Art.Items.Add(awlEintrag.TXT);
@@ -1380,7 +1380,7 @@ namespace QuariRo.ETC
                 }
             }
 
-            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.VERTEILER_HERSTELLER, DeviceId);
+            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Hersteller, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Hersteller.Items.Add(awlEintrag.TXT);
@@ -1416,7 +1416,7 @@ namespace QuariRo.ETC
                 }
             }
 
-            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.LLEITUNGSART, DeviceId);
+            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_STKR_LEITERART, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Leitungsart.Items.Add(awlEintrag.TXT);
@@ -1433,7 +1433,7 @@ namespace QuariRo.ETC
                 }
             }
 
-            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.LQUERSCHNITT, DeviceId);
+            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_STKR_QUERSCHNITT, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Querschnitt.Items.Add(awlEintrag.TXT);
@@ -1450,7 +1450,7 @@ namespace QuariRo.ETC
                 }
             }
 
-            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.VERTEILER_SCHUTZART, DeviceId);
+            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Schutzart_IP, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Schutzart.Items.Add(awlEintrag.TXT);
@@ -1484,7 +1484,7 @@ namespace QuariRo.ETC
                 }
             }
 
-            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.VERTEILER_NETZART, DeviceId);
+            awlListe = myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Netzart, DeviceId);
             foreach (QuariRo.Dataobjects.AWLEintrag awlEintrag in awlListe.AWLEinträgeAL)
             {
                 comboBox_Verteiler_Netzart.Items.Add(awlEintrag.TXT);
@@ -1726,12 +1726,12 @@ namespace QuariRo.ETC
 		/// </summary>
 		private void button_Verteiler_Art_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.VERTEILER_ART);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_Verteiler_Art);
 		}
 
 		private void button_Verteiler_Hersteller_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.VERTEILER_HERSTELLER);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_Hersteller);
 		}
 
 		private void button_Verteiler_Frequenz_bearbeiten_Click(object sender, EventArgs e)
@@ -1741,7 +1741,7 @@ namespace QuariRo.ETC
 
 		private void button_Verteiler_Netzart_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.VERTEILER_NETZART);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_Netzart);
 		}
 
 		private void button_Verteiler_Spannung_bearbeiten_Click(object sender, EventArgs e)
@@ -1751,7 +1751,7 @@ namespace QuariRo.ETC
 
 		private void button_Verteiler_Schutzart_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.VERTEILER_SCHUTZART);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_Schutzart_IP);
 		}
 
 		private void button_Verteiler_Schutzklasse_bearbeiten_Click(object sender, EventArgs e)
@@ -1761,7 +1761,7 @@ namespace QuariRo.ETC
 
 		private void button_Verteiler_Leitungsart_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.LLEITUNGSART);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_STKR_LEITERART);
 		}
 
 		private void button_Verteiler_Leiteranzahl_bearbeiten_Click(object sender, EventArgs e)
@@ -1771,7 +1771,7 @@ namespace QuariRo.ETC
 
 		private void button_Verteiler_Querschnitt_bearbeiten_Click(object sender, EventArgs e)
 		{
-            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.LQUERSCHNITT);
+            DoSomething(true, QuariRo.Contracts.Enums.DoSomething.LISTE_BEARBEITEN, QuariRo.Contracts.Enums.AWLListe.AWL_STKR_QUERSCHNITT);
 		}
 
 		/// <summary>

@@ -804,11 +804,11 @@ namespace QuariRo.Dialogs.DeviceForms
                                 // Untergrenzen Messwert setzen
                                 if (grenzwert.UntererGrenzwertChecked)
                                 {
-                                    if (grenzwert.UntererGrenzwertVergleich == Contracts.Enums.MesswertBewertungsID.Groesser)
+                                    if (grenzwert.UntererGrenzwertVergleich == Contracts.Enums.MesswertBewertungsID.Größer)
                                     {
                                         messwert.Lowerlimit = ">";
                                     }
-                                    else if (grenzwert.UntererGrenzwertVergleich == Contracts.Enums.MesswertBewertungsID.GroesserGleich)
+                                    else if (grenzwert.UntererGrenzwertVergleich == Contracts.Enums.MesswertBewertungsID.GrößerGleich)
                                     {
                                         messwert.Lowerlimit = ">=";
                                     }

@@ -475,14 +475,14 @@ namespace QuariRo.Dialogs.DeviceForms
       // The measurement type from the parsed string picks the limit, the label layout and the
       // display routine. Both socket and fixed earth-conductor readings share the RSL layout but
       // use different limits.
-      if( ( int ) mw.MessartID == ( int ) MessartID.RSLD )
+      if( ( int ) mw.MessartID == ( int ) MessartID.MT_RSLD )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_SL );
         InitMesswerteRSL( );
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.SOCKET;
       }
-      else if( ( int ) mw.MessartID == ( int ) MessartID.RSLF )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.MT_RSLF )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_IxL );
         InitMesswerteRSL( );
@@ -496,21 +496,21 @@ namespace QuariRo.Dialogs.DeviceForms
         result = ShowMesswerteRISO( mw );
         label_Messart.Text = Resources.INSULATION_RESISTANCE;
       }
-      else if( ( int ) mw.MessartID == ( int ) MessartID.IBER )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.MT_IBER )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IBER );
         InitMesswerteIBER( );
         result = ShowMesswerteIBER( mw );
         label_Messart.Text = Resources.CONTACT_CURRENT;
       }
-      else if( ( int ) mw.MessartID == ( int ) MessartID.IDIF )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.MT_IDIF )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IDIF );
         InitMesswerteIDIF( );
         result = ShowMesswerteIDIF( mw );
         label_Messart.Text = Resources.DIFFERENTIAL_CURRENT;
       }
-      else if( ( int ) mw.MessartID == ( int ) MessartID.UNKNOWN )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.NO_MEASUREMENT_ID )
       {
         // An undefined reading clears the last measurement and the limit, so saving afterwards
         // fails with a "no result" message instead of storing stale data.
@@ -860,11 +860,11 @@ namespace QuariRo.Dialogs.DeviceForms
             {
               if( grenzwert.UntererGrenzwertChecked == true )
               {
-                if( grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.LargerThanLowerLimit )
+                if( grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.Größer )
                 {
                   mw.Lowerlimit = ">";
                 }
-                else if( grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.MoreOrEqualThanLowerLimit )
+                else if( grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich )
                 {
                   mw.Lowerlimit = ">=";
                 }
@@ -872,11 +872,11 @@ namespace QuariRo.Dialogs.DeviceForms
               }
               if( grenzwert.ObererGrenzwertChecked == true )
               {
-                if( grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.LessThanUpperLimit )
+                if( grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.Kleiner )
                 {
                   mw.Upperlimit = "<";
                 }
-                else if( grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.LessOrEqualThanUpperLimit )
+                else if( grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich )
                 {
                   mw.Upperlimit = "<=";
                 }

@@ -598,11 +598,11 @@ namespace QuariRo.Dialogs.DeviceForms
 							{
 								if (grenzwert.UntererGrenzwertChecked)
 								{
-									if (grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.GreaterThan)
+									if (grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.Größer)
 									{
 										function.Lowerlimit = ">";
 									}
-									else if (grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.GreaterThanEqualTo)
+									else if (grenzwert.UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich)
 									{
 										function.Lowerlimit = ">=";
 									}
@@ -612,11 +612,11 @@ namespace QuariRo.Dialogs.DeviceForms
 
 								if (grenzwert.ObererGrenzwertChecked)
 								{
-									if (grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.LessThan)
+									if (grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.Kleiner)
 									{
 										function.Upperlimit = "<";
 									}
-									else if (grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.LessThanEqualTo)
+									else if (grenzwert.ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich)
 									{
 										function.Upperlimit = "<=";
 									}

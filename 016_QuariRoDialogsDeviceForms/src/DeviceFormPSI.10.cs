@@ -466,7 +466,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                         switch (myMessung.MessartID)
                         {
-                            case MessartID.PSI_DI_DirectTouch:
+                            case MessartID.PSI_ST_DI:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC025_MW_DI_STR] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC026_GW_DI_STR] = myMesswertEins.Upperlimit;
                                 break;
@@ -474,23 +474,23 @@ namespace QuariRo.Dialogs.DeviceForms
                                 myRow[MDColumn.TT28_Secutest_PSI_CC019_MW_DR_SL] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC020_GW_DR_SL] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_EA_Current:
+                            case MessartID.PSI_ST_EA:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC037_MW_EA] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC038_GW_EA] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_EA_SFC_Current:
+                            case MessartID.PSI_ST_EA_SFC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC039_MW_EA_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC040_GW_EA_SFC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_EGA_CurrentDifference:
+                            case MessartID.PSI_ST_EGA:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC031_MW_EGA] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC032_GW_EGA] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_EPA_renamedCurrent:
+                            case MessartID.PSI_ST_EPA:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC033_MW_EPA] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC034_GW_EPA] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_NAWT:
+                            case MessartID.PSI_ST_NAWT:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC035_MW_NAWT] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC036_GW_NAWT] = myMesswertEins.Upperlimit;
                                 break;
@@ -523,27 +523,27 @@ namespace QuariRo.Dialogs.DeviceForms
                                     }
                                 }
                                 break;
-                            case MessartID.PSI_GHA:
+                            case MessartID.PSI_ST_GHA:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC041_MW_GHA] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC042_GW_GHA] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_GEA:
+                            case MessartID.PSI_ST_GEA:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC045_MW_GEA] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC046_GW_GEA] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_ABI240:
+                            case MessartID.PSI_ST_ABI240:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC047_MW_ABI240] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC048_GW_ABI240] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_ABI9:
+                            case MessartID.PSI_ST_ABI9:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC049_MW_ABI9] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC050_GW_ABI9] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_BS:
+                            case MessartID.PSI_ST_BS:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC043_MW_BS] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC044_GW_BS] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_GA_SFC:
+                            case MessartID.PSI_ST_GA_SFC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC051_MW_GA_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC052_GW_GA_SFC] = myMesswertEins.Upperlimit;
                                 break;
@@ -551,43 +551,43 @@ namespace QuariRo.Dialogs.DeviceForms
                                 myRow[MDColumn.TT28_Secutest_PSI_CC069_MW_UHV] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC070_GW_UHV] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PA_AC:
+                            case MessartID.PSI_ST_PA_AC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC053_MW_PA_AC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC054_GW_PA_AC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PA_DC:
+                            case MessartID.PSI_ST_PA_DC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC055_MW_PA_DC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC056_GW_PA_DC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PA_AC_SFC:
+                            case MessartID.PSI_ST_PA_SFC_AC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC057_MW_PA_AC_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC058_GW_PA_AC_SFC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PA_DC_SFC:
+                            case MessartID.PSI_ST_PA_SFC_DC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC059_MW_PA_DC_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC060_GW_PA_DC_SFC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PH_AC:
+                            case MessartID.PSI_ST_PH_AC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC061_MW_PH_AC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC062_GW_PH_AC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PH_DC:
+                            case MessartID.PSI_ST_PH_DC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC063_MW_PH_DC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC064_GW_PH_DC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PH_SFC_AC:
+                            case MessartID.PSI_ST_PH_SFC_AC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC065_MW_PH_AC_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC066_GW_PH_AC_SFC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PH_SFC_DC:
+                            case MessartID.PSI_ST_PH_SFC_DC:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC067_MW_PH_DC_SFC] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC068_GW_PH_DC_SFC] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_PSPG:
+                            case MessartID.PSI_ST_PSPG:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC071_MW_PSPG] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC072_GW_UBEZ] = myMesswertEins.Upperlimit;
                                 break;
-                            case MessartID.PSI_R_ISO:
+                            case MessartID.PSI_ST_RISO:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC021_MW_R_ISO] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC022_GW_R_ISO] = myMesswertEins.Upperlimit;
 
@@ -600,7 +600,7 @@ namespace QuariRo.Dialogs.DeviceForms
                                     myRow[MDColumn.TT28_Secutest_PSI_CC024_GW_U_ISO] = myMessung.MesswerteList[1].Upperlimit;
                                 }
                                 break;
-                            case MessartID.PSI_R_SL:
+                            case MessartID.PSI_ST_RSL:
                                 myRow[MDColumn.TT28_Secutest_PSI_CC017_MW_R_SL] = myMesswertEins.Value;
                                 myRow[MDColumn.TT28_Secutest_PSI_CC018_GW_R_SL] = myMesswertEins.Upperlimit;
                                 break;

@@ -249,21 +249,21 @@ namespace QuariRo.Dialogs.DeviceForms
                         }
                         // Only the first value is exported. Any further values in MesswerteList
                         // are ignored for this kind and for the kinds that follow.
-                        if (messung.MessartID == MessartID.RLO)
+                        if (messung.MessartID == MessartID.PTM_RLO)
                         {
                             // measured value and reference value
                             Messwert messwert1 = datenProfitestPSI.Messungen[i].MesswerteList[0];
                             dataRow[MDColumn.TT34_Profitest_PSI_CC047_MW_RLO] = QuariRo.Dataobjects.Messwert.GetMesswert(messwert1.Value, messwert1.Unit);
                             dataRow[MDColumn.TT34_Profitest_PSI_CC048_GW_RLO] = QuariRo.Dataobjects.Messwert.GetGrenzwert(messwert1);
                         }
-                        if (messung.MessartID == MessartID.RE)
+                        if (messung.MessartID == MessartID.PTM_RE)
                         {
                             // measured value and reference value
                             Messwert messwert1 = datenProfitestPSI.Messungen[i].MesswerteList[0];
                             dataRow[MDColumn.TT34_Profitest_PSI_CC049_MW_RE] = QuariRo.Dataobjects.Messwert.GetMesswert(messwert1.Value, messwert1.Unit);
                             dataRow[MDColumn.TT34_Profitest_PSI_CC050_GW_RE] = QuariRo.Dataobjects.Messwert.GetGrenzwert(messwert1);
                         }
-                        if (messung.MessartID == MessartID.ZST)
+                        if (messung.MessartID == MessartID.PTM_ZST)
                         {
                             // measured value and reference value
                             Messwert messwert1 = datenProfitestPSI.Messungen[i].MesswerteList[0];

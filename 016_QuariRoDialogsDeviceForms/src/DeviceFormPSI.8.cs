@@ -754,10 +754,10 @@ namespace QuariRo.Dialogs.DeviceForms
                     IAuswahlliste i = myDLEngine.GetAuswahlliste(AWLListe.RCD_Nennfehlerstrom_AL, DeviceID.Secutest_PSI);
                     IAuswahlliste j = myDLEngine.GetAuswahlliste(AWLListe.RCD_Typ_AL, DeviceID.Secutest_PSI);
                     IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_QUERSCHNITT, DeviceID.Secutest_PSI);
+                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_CHARAKTERISTIK, DeviceID.Secutest_PSI);
+                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERANZAHL, DeviceID.Secutest_PSI);
+                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Secutest_PSI);
 
 
                     foreach (AWLEintrag entry in i.AWLEinträgeAL)
@@ -808,10 +808,10 @@ namespace QuariRo.Dialogs.DeviceForms
                     mySettings.Maschine.ListLeiterQuer = new List<string>();
 
                     IAuswahlliste k = myDLEngine.GetAuswahlliste(AWLListe.STKR_Eingang_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Querschnitt_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.STKR_Charakteristik_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Anzahl_AL, DeviceID.Secutest_PSI);
-                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.STKR_Leitung_Art_AL, DeviceID.Secutest_PSI);
+                    IAuswahlliste l = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_QUERSCHNITT, DeviceID.Secutest_PSI);
+                    IAuswahlliste m = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_CHARAKTERISTIK, DeviceID.Secutest_PSI);
+                    IAuswahlliste n = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERANZAHL, DeviceID.Secutest_PSI);
+                    IAuswahlliste o = myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Secutest_PSI);
 
                     foreach (AWLEintrag entry in k.AWLEinträgeAL)
                     {

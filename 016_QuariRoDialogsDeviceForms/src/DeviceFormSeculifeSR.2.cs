@@ -255,7 +255,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.RPE);
+                MessungStart(SeculifeMessungen.BUSY_RPE);
             }
         }
 
@@ -268,7 +268,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.RINS);
+                MessungStart(SeculifeMessungen.BUSY_RINS);
             }
         }
 
@@ -281,7 +281,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.IE);
+                MessungStart(SeculifeMessungen.BUSY_IE);
             }
         }
 
@@ -294,7 +294,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.IT);
+                MessungStart(SeculifeMessungen.BUSY_IT);
             }
         }
 
@@ -307,7 +307,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.IP);
+                MessungStart(SeculifeMessungen.BUSY_IAP);
             }
         }
 
@@ -320,7 +320,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.IAP);
+                MessungStart(SeculifeMessungen.BUSY_IMAP);
             }
         }
 
@@ -333,7 +333,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 button_Stopp_Click(new object(), EventArgs.Empty);
             }
             else {
-                MessungStart(SeculifeMessungen.FUNCTIONTEST);
+                MessungStart(SeculifeMessungen.BUSY_FUNCTEST);
             }
         }
 
@@ -346,7 +346,7 @@ namespace QuariRo.Dialogs.DeviceForms {
         /// to toggle.
         /// </summary>
         private void button_Linevoltage_Start_Click(object sender, EventArgs e) {
-            MessungStart(SeculifeMessungen.LINEVOLTAGE);
+            MessungStart(SeculifeMessungen.BUSY_LINEVOLTAGE);
         }
 
         #endregion Linevoltage
@@ -396,10 +396,10 @@ namespace QuariRo.Dialogs.DeviceForms {
             // Line voltage is the only measurement left running here. IE, IT, IP, IAP and the
             // function test can start on top of it, while RPE and RINS cannot.
             switch (enm) {
-                case SeculifeMessungen.Inaktiv:
+                case SeculifeMessungen.READY:
                     break;
                    
-                case SeculifeMessungen.LINEVOLTAGE:
+                case SeculifeMessungen.BUSY_LINEVOLTAGE:
                     break;
                    
                 // Any other active measurement is stopped with the same steps as
@@ -443,11 +443,11 @@ namespace QuariRo.Dialogs.DeviceForms {
                     break;
             }
 
-            if (messart == SeculifeMessungen.RPE) {
+            if (messart == SeculifeMessungen.BUSY_RPE) {
                 // The active measurement is read again after the stop above, so only an active
                 // line voltage measurement can block RPE here.
                 SeculifeMessungen aktivemessung = GetActiveMessung();
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteRPE();
                     MessungStartRPE();
                     checkBox_RPE_Nullpunkt.Enabled = true;
@@ -460,9 +460,9 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.RINS) {
+            if (messart == SeculifeMessungen.BUSY_RINS) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteRINS();
                     MessungStartRINS();
                 }
@@ -471,7 +471,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.IE) {
+            if (messart == SeculifeMessungen.BUSY_IE) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
                 // The variation is looked up by the visible combo box text, trimmed, in the
                 // measurement variation list. The ID stored there is what selects the enum value,
@@ -488,11 +488,11 @@ namespace QuariRo.Dialogs.DeviceForms {
                     variation = (SeculifeVariationen)varval;
                 }
 
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteIE(variation);
                     MessungStartIE(false);
                 }
-                else if (aktivemessung == SeculifeMessungen.LINEVOLTAGE) {
+                else if (aktivemessung == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                     InitMesswerteIE(variation);
                     MessungStartIE(true);
                 }
@@ -501,7 +501,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.IT) {
+            if (messart == SeculifeMessungen.BUSY_IT) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
                 // IT uses its own variation list, so the same text can map to a different ID than
                 // it does for IE.
@@ -514,11 +514,11 @@ namespace QuariRo.Dialogs.DeviceForms {
                     variation = (SeculifeVariationen)varval;
                 }
 
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteIT(variation);
                     MessungStartIT(false);
                 }
-                else if (aktivemessung == SeculifeMessungen.LINEVOLTAGE) {
+                else if (aktivemessung == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                     InitMesswerteIT(variation);
                     MessungStartIT(true);
                 }
@@ -527,15 +527,15 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.IP) {
+            if (messart == SeculifeMessungen.BUSY_IAP) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     // IP initialises its displayed values with InitMesswerteIAP, and IAP below
                     // uses InitMesswerteIMAP. Keep these pairings if either is changed.
                     InitMesswerteIAP();
                     MessungStartIP(false);
                 }
-                else if (aktivemessung == SeculifeMessungen.LINEVOLTAGE) {
+                else if (aktivemessung == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                     InitMesswerteIAP();
                     MessungStartIP(true);
                 }
@@ -544,13 +544,13 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.IAP) {
+            if (messart == SeculifeMessungen.BUSY_IMAP) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteIMAP();
                     MessungStartIAP(false);
                 }
-                else if (aktivemessung == SeculifeMessungen.LINEVOLTAGE) {
+                else if (aktivemessung == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                     InitMesswerteIMAP();
                     MessungStartIAP(true);
                 }
@@ -559,13 +559,13 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.FUNCTIONTEST) {
+            if (messart == SeculifeMessungen.BUSY_FUNCTEST) {
                 SeculifeMessungen aktivemessung = GetActiveMessung();
-                if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                if (aktivemessung == SeculifeMessungen.READY) {
                     InitMesswerteFunctiontest();
                     MessungStartFunctest(false);
                 }
-                else if (aktivemessung == SeculifeMessungen.LINEVOLTAGE) {
+                else if (aktivemessung == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                     InitMesswerteFunctiontest();
                     MessungStartFunctest(true);
                 }
@@ -574,7 +574,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
             }
 
-            if (messart == SeculifeMessungen.LINEVOLTAGE) {
+            if (messart == SeculifeMessungen.BUSY_LINEVOLTAGE) {
                 // The line voltage button toggles. When it shows STOP, passing false ends line
                 // voltage instead of starting anything.
                 if (button_Linevoltage_Start.Text == Resources.STOP) {
@@ -582,7 +582,7 @@ namespace QuariRo.Dialogs.DeviceForms {
                 }
                 else {
                     SeculifeMessungen aktivemessung = GetActiveMessung();
-                    if (aktivemessung == SeculifeMessungen.Inaktiv) {
+                    if (aktivemessung == SeculifeMessungen.READY) {
                         InitializeMesswertAnzeige();
                         MessungStartLineVoltage(true);
                     }

@@ -85,7 +85,7 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 if (IsRemoteModeOn())
                 {
-                    if (GetActiveMessung() == SeculifeMessungen.Linienspannung)
+                    if (GetActiveMessung() == SeculifeMessungen.BUSY_LINEVOLTAGE)
                     {
                         button_Stopp.Text = QuariRo.Dialogs.DeviceForms.Properties.Resources.PERMANENT_MEASUREMENT_STOPPED;
                         button_Stopp.BackColor = System.Drawing.Color.YellowGreen;
@@ -106,7 +106,7 @@ namespace QuariRo.Dialogs.DeviceForms
             else
             {
                 //Fehlermeldung
-                if (GetActiveMessung() == SeculifeMessungen.Linienspannung)
+                if (GetActiveMessung() == SeculifeMessungen.BUSY_LINEVOLTAGE)
                 {
                     button_Stopp.Text = QuariRo.Dialogs.DeviceForms.Properties.Resources.PERMANENT_MEASUREMENT_STOPPED;
                     button_Stopp.BackColor = System.Drawing.Color.YellowGreen;
@@ -258,9 +258,9 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 // Reading SelectedItem throws when nothing is selected. That exception, and any
                 // from the lookup, is caught below and reported as a failed start.
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.RPEVariation, comboBox_RPE_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag prüfstrom = myDLEngine.GetAWLItemByTXT(AWLListe.RPEPruefstrom, comboBox_RPE_Prüfstrom.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag prüffrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.RPEPruefFrequenz, comboBox_RPE_Prüffrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_RPE_Variation, comboBox_RPE_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag prüfstrom = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_RPE_Prüfstrom, comboBox_RPE_Prüfstrom.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag prüffrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_RPE_Prüffrequenz, comboBox_RPE_Prüffrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 // The second field is always "0" because protective-earth is measured with
                 // current, not voltage.
@@ -330,8 +330,8 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.RINSVariation, comboBox_RINS_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag prüfspannung = myDLEngine.GetAWLItemByTXT(AWLListe.RINSPruefspannung, comboBox_RINS_Prüfspannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_RINS_Variation, comboBox_RINS_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag prüfspannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_RINS_Prüfspannung, comboBox_RINS_Prüfspannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 string message = MDCommandSeculifeSR.MES_START_RINS +
                          variation.ID + " " +
@@ -404,9 +404,9 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.IEVariation, comboBox_IE_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag netzSpannung = myDLEngine.GetAWLItemByTXT(AWLListe.IENetzSpannung, comboBox_IE_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag netzFrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.IENetzFrequenz, comboBox_IE_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IE_Variation, comboBox_IE_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag netzSpannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzspannung, comboBox_IE_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag netzFrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzfrequenz, comboBox_IE_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
                 AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.Polari, comboBox_IE_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 // Befehl: Variation 0 Netzspannung [Netzfrequenz 0 | 0 Polarität]
@@ -521,9 +521,9 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.ITVariation, comboBox_IT_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag netzSpannung = myDLEngine.GetAWLItemByTXT(AWLListe.IENetzSpannung, comboBox_IT_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag netzFrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.IENetzFrequenz, comboBox_IT_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IT_Variation, comboBox_IT_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag netzSpannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzspannung, comboBox_IT_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag netzFrequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzfrequenz, comboBox_IT_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
                 AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.Polari, comboBox_IT_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 // Befehl: Variation 0 Netzspannung [Netzfrequenz 0 | 0 Polarität | 0 0]

@@ -36,10 +36,10 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_Variation, comboBox_IP_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag spannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_NetzSpannung, comboBox_IP_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag frequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_NetzFrequenz, comboBox_IP_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Polaritaet, comboBox_IP_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IP_Variation, comboBox_IP_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag spannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzspannung, comboBox_IP_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag frequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzfrequenz, comboBox_IP_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Polarität, comboBox_IP_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 // The fixed " 0 " between variation and voltage is a field the command always
                 // sends as zero.
@@ -133,10 +133,10 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IAP_Variation, comboBox_IAP_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag spannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_NetzSpannung, comboBox_IAP_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag frequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_NetzFrequenz, comboBox_IAP_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
-                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Polaritaet, comboBox_IAP_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IAP_Variation, comboBox_IAP_Variation.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag spannung = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzspannung, comboBox_IAP_NetzSpannung.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag frequenz = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Netzfrequenz, comboBox_IAP_Netzfrequenz.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Polarität, comboBox_IAP_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 string befehl = MDCommandSeculifeSR.MES_START_IAP + variation.ID.ToString() + " 0 " + spannung.ID.ToString();
            
@@ -220,7 +220,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             try
             {
-                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Polaritaet, comboBox_Functiontest_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
+                AWLEintrag polarität = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_Polarität, comboBox_Functiontest_Polarität.SelectedItem.ToString().Trim(), DeviceID.Seculife_SR);
 
                 // The function test sends only the zero field and the polarity ID.
                 string befehl = MDCommandSeculifeSR.MES_START_FUNCTEST + " 0 " + polarität.ID.ToString();
@@ -522,7 +522,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         private void comboBox_IE_Variation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IE_Variation, comboBox_IE_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
+            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IE_Variation, comboBox_IE_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
 
             // Variations 0 and 1 use polarity, variation 2 uses line frequency; the enabled box
             // decides which field the start command appends.
@@ -545,7 +545,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         private void comboBox_IT_Variation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IT_Variation, comboBox_IT_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
+            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IT_Variation, comboBox_IT_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
 
             if (variation.ID == 0.ToString())
             {   // Variation = Strom und Polarität
@@ -573,7 +573,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         private void comboBox_IP_Variation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IP_Variation, comboBox_IP_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
+            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IP_Variation, comboBox_IP_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
 
             if (variation.ID == 0.ToString())
             {   // Variation = Strom und Polarität
@@ -594,7 +594,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
         private void comboBox_IAP_Variation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_IAP_Variation, comboBox_IAP_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
+            AWLEintrag variation = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_Seculife_SR_IAP_Variation, comboBox_IAP_Variation.SelectedItem.ToString(), DeviceID.Seculife_SR);
 
             if (variation.ID == 0.ToString())
             {   // Variation = Strom und Polarität
@@ -625,7 +625,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             SeculifeMessungen messung = GetActiveMessung();
 
-            if (remoteActive && messung != SeculifeMessungen.Kein_Messung)
+            if (remoteActive && messung != SeculifeMessungen.READY)
             {
                 string response = this.SendData(MDCommandSeculifeSR.MES_GET_VALUES);
 
@@ -633,31 +633,31 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     bool msgWertGueltig = false;
 
-                    if (messung == SeculifeMessungen.Messung_RPE)
+                    if (messung == SeculifeMessungen.BUSY_RPE)
                     {
                         msgWertGueltig = ShowMesswerteRPE(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_RINS)
+                    else if (messung == SeculifeMessungen.BUSY_RINS)
                     {
                         msgWertGueltig = ShowMesswerteRINS(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_IE)
+                    else if (messung == SeculifeMessungen.BUSY_IE)
                     {
                         msgWertGueltig = ShowMesswerteIE(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_IT)
+                    else if (messung == SeculifeMessungen.BUSY_IT)
                     {
                         msgWertGueltig = ShowMesswerteIT(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_IAP)
+                    else if (messung == SeculifeMessungen.BUSY_IAP)
                     {
                         msgWertGueltig = ShowMesswerteIAP(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_IMAP)
+                    else if (messung == SeculifeMessungen.BUSY_IMAP)
                     {
                         msgWertGueltig = ShowMesswerteIMAP(response);
                     }
-                    else if (messung == SeculifeMessungen.Messung_FUNKTIONSTEST)
+                    else if (messung == SeculifeMessungen.BUSY_FUNCTEST)
                     {
                         msgWertGueltig = ShowMesswerteFunctiontest(response);
                     }
@@ -687,31 +687,31 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 bool msgWertGueltig = false;
 
-                if (messung == SeculifeMessungen.Messung_RPE)
+                if (messung == SeculifeMessungen.BUSY_RPE)
                 {
                     msgWertGueltig = ShowMesswerteRPE(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_RINS)
+                else if (messung == SeculifeMessungen.BUSY_RINS)
                 {
                     msgWertGueltig = ShowMesswerteRINS(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_IE)
+                else if (messung == SeculifeMessungen.BUSY_IE)
                 {
                     msgWertGueltig = ShowMesswerteIE(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_IT)
+                else if (messung == SeculifeMessungen.BUSY_IT)
                 {
                     msgWertGueltig = ShowMesswerteIT(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_IAP)
+                else if (messung == SeculifeMessungen.BUSY_IAP)
                 {
                     msgWertGueltig = ShowMesswerteIAP(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_IMAP)
+                else if (messung == SeculifeMessungen.BUSY_IMAP)
                 {
                     msgWertGueltig = ShowMesswerteIMAP(values);
                 }
-                else if (messung == SeculifeMessungen.Messung_FUNKTIONSTEST)
+                else if (messung == SeculifeMessungen.BUSY_FUNCTEST)
                 {
                     msgWertGueltig = ShowMesswerteFunctiontest(values);
                 }

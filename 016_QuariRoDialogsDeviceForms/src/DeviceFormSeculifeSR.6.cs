@@ -335,11 +335,11 @@ namespace QuariRo.Dialogs.DeviceForms
                             {
                                 if (myAktuellerGrenzwert[index].UntererGrenzwertChecked)
                                 {
-                                    if (myAktuellerGrenzwert[index].UntererGrenzwertVergleich == MesswertBewertungsID.KleinerAls)
+                                    if (myAktuellerGrenzwert[index].UntererGrenzwertVergleich == MesswertBewertungsID.Größer)
                                     {
                                         messwert.Lowerlimit = ">";
                                     }
-                                    else if (myAktuellerGrenzwert[index].UntererGrenzwertVergleich == MesswertBewertungsID.KleinerGleichAls)
+                                    else if (myAktuellerGrenzwert[index].UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich)
                                     {
                                         messwert.Lowerlimit = ">=";
                                     }
@@ -352,11 +352,11 @@ namespace QuariRo.Dialogs.DeviceForms
 
                                 if (myAktuellerGrenzwert[index].ObererGrenzwertChecked)
                                 {
-                                    if (myAktuellerGrenzwert[index].ObererGrenzwertVergleich == MesswertBewertungsID.GrößerAls)
+                                    if (myAktuellerGrenzwert[index].ObererGrenzwertVergleich == MesswertBewertungsID.Kleiner)
                                     {
                                         messwert.Upperlimit = "<";
                                     }
-                                    else if (myAktuellerGrenzwert[index].ObererGrenzwertVergleich == MesswertBewertungsID.GrößerGleichAls)
+                                    else if (myAktuellerGrenzwert[index].ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich)
                                     {
                                         messwert.Upperlimit = "<=";
                                     }
@@ -534,69 +534,69 @@ namespace QuariRo.Dialogs.DeviceForms
         {
             List<Grenzwert> grenzwerte = new List<Grenzwert>();
 
-            if ((messungsID == SeculifeMessungen.Schutzleiter) && (variationsID == SeculifeVariationen.Schutzleiterwiderstand))
+            if ((messungsID == SeculifeMessungen.BUSY_RPE) && (variationsID == SeculifeVariationen.Prüfdose))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Schutzleiterwiderstand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_RPE_DOSE));
             }
-            else if ((messungsID == SeculifeMessungen.Schutzleiter) && (variationsID == SeculifeVariationen.Isolationsmessung))
+            else if ((messungsID == SeculifeMessungen.BUSY_RPE) && (variationsID == SeculifeVariationen.Festanschluss))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.IsoWiderstand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_RPE_FEST));
             }
-            else if ((messungsID == SeculifeMessungen.Berührungsstrom) && (variationsID == SeculifeVariationen.Gerätestrom))
+            else if ((messungsID == SeculifeMessungen.BUSY_RINS) && (variationsID == SeculifeVariationen.Schutzklasse1))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Berührungsstrom_AC_Anteil));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_SK1));
             }
-            else if ((messungsID == SeculifeMessungen.Berührungsstrom) && (variationsID == SeculifeVariationen.Differenzstrom__diff__IP_IB_))
+            else if ((messungsID == SeculifeMessungen.BUSY_RINS) && (variationsID == SeculifeVariationen.Schutzklasse2))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Berührungsstrom_DC_Anteil));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_SK2));
             }
-            else if ((messungsID == SeculifeMessungen.Berührungsstrom) && (variationsID == SeculifeVariationen.Isolationsmessung))
+            else if ((messungsID == SeculifeMessungen.BUSY_RINS) && (variationsID == SeculifeVariationen.Festanschluss))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Berührungsstrom_Isoliderwiderstand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_FEST));
             }
-            else if ((messungsID == SeculifeMessungen.PatientenableitstromIC) && (variationsID == SeculifeVariationen.Normalbetrieb))
+            else if ((messungsID == SeculifeMessungen.BUSY_IE) && (variationsID == SeculifeVariationen.Direct))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.IC_Normal_Strom));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_DIR));
             }
-            else if ((messungsID == SeculifeMessungen.PatientenableitstromIC) && (variationsID == SeculifeVariationen.Einzelfehlerzustand))
+            else if ((messungsID == SeculifeMessungen.BUSY_IE) && (variationsID == SeculifeVariationen.Difference))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.IC_Einzelfehler_Strom));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_DIF));
             }
-            else if ((messungsID == SeculifeMessungen.PatientenableitstromIC) && (variationsID == SeculifeVariationen.Isolationswiderstand))
+            else if ((messungsID == SeculifeMessungen.BUSY_IE) && (variationsID == SeculifeVariationen.Alternativ))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Isoliderwiderstand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_ALT));
             }
-            else if ((messungsID == SeculifeMessungen.Patientenableitstrom_andere_Berg) && (variationsID == SeculifeVariationen.Normalbetrieb))
+            else if ((messungsID == SeculifeMessungen.BUSY_IT) && (variationsID == SeculifeVariationen.Direct))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Normalbetrieb));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DIR));
             }
-            else if ((messungsID == SeculifeMessungen.Patientenableitstrom_andere_Berg) && (variationsID == SeculifeVariationen.Einzelfehlerzustand))
+            else if ((messungsID == SeculifeMessungen.BUSY_IT) && (variationsID == SeculifeVariationen.Difference))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Einzelfehlerzustand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DIF));
             }
-            else if ((messungsID == SeculifeMessungen.Patientenableitstrom_andere_Berg) && (variationsID == SeculifeVariationen.Isolationswiderstand))
+            else if ((messungsID == SeculifeMessungen.BUSY_IT) && (variationsID == SeculifeVariationen.Alternativ))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Isolationswiderstand));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_ALT));
             }
-            else if ((messungsID == SeculifeMessungen.Patientenableitstrom_andere_Berg) && (variationsID == SeculifeVariationen.Versorgungsspannung))
+            else if ((messungsID == SeculifeMessungen.BUSY_IT) && (variationsID == SeculifeVariationen.DualLead))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Versorgungsspannung));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DL));
             }
-            else if ((messungsID == SeculifeMessungen.Differenzstrom_Patientenableitstrom_IC) && (variationsID == SeculifeVariationen.Normalbetrieb))
+            else if ((messungsID == SeculifeMessungen.BUSY_IAP) && (variationsID == SeculifeVariationen.Direct))
             {
                 // This is the only combination with two entries. Index 0 rates the differential
                 // reading and index 1 the DC reading, matching the index choice for IP values and
                 // DC rows.
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Differenzstrom_IC));
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Gleichstrom_IC));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IP_DIR_AC));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IP_DIR_DC));
             }
-            else if ((messungsID == SeculifeMessungen.Geräteableitstrom) && (variationsID == SeculifeVariationen.Normalbetrieb))
+            else if ((messungsID == SeculifeMessungen.BUSY_IMAP) && (variationsID == SeculifeVariationen.Direct))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Normalbetrieb_Geraeteableitstrom));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IAP_DIR));
             }
-            else if ((messungsID == SeculifeMessungen.Geräteableitstrom) && (variationsID == SeculifeVariationen.Isolationswiderstand))
+            else if ((messungsID == SeculifeMessungen.BUSY_IMAP) && (variationsID == SeculifeVariationen.Alternativ))
             {
-                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.Isolationswiderstand_Geraeteableitstrom));
+                grenzwerte.Add(this.GetAktuellenGrenzwert(MessGrößenID.SLSR_IAP_ALT));
             }
 
             // Returns null rather than an empty list when no combination matches. Callers test for

@@ -467,7 +467,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 this.comboBox_Linevoltage_Polarität.Items.Clear();
 
                 //-----------------------------RPE--------------------------------
-                IAuswahlliste awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_RPE_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                IAuswahlliste awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_RPE_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 // Each entry is cast to the concrete AWLEintrag. An entry of another IAWLEintrag
                 // type throws InvalidCastException.
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
@@ -482,7 +482,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     this.comboBox_RPE_Variation.SelectedIndex = 0;
                 }
 
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_RPE_Prüfstrom, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_RPE_Prüfstrom, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -493,7 +493,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     this.comboBox_RPE_Prüfstrom.SelectedIndex = 0;
                 }
 
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_RPE_Prüffrequenz, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_RPE_Prüffrequenz, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -505,7 +505,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------------RINS-------------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_RINS_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_RINS_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -516,7 +516,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     this.comboBox_RINS_Variation.SelectedIndex = 0;
                 }
 
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_RINS_Prüfspannung, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_RINS_Prüfspannung, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -528,7 +528,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------------IE------------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_IE_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_IE_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -540,7 +540,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------------IT------------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_IT_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_IT_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -552,7 +552,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------------IP------------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_IP_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_IP_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -564,7 +564,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------------IAP------------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_IAP_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_IAP_Variation, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {
                     QuariRo.Dataobjects.AWLEintrag awlEintrag = (QuariRo.Dataobjects.AWLEintrag)a;
@@ -576,7 +576,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //----------------------Polarität-------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_Polarität, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_Polarität, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 // One polarity list feeds six boxes, so they always offer the same choices in the
                 // same order.
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
@@ -617,7 +617,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------Netzspannung-------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_Netzspannung, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_Netzspannung, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 // The mains voltage list is shared by the four leakage tests and is not used for
                 // the function test or line voltage.
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
@@ -646,7 +646,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
 
                 //-----------------------Netzfrequenz-------------------------
-                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.SecutestSR_Netzfrequenz, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
+                awlListe = this.myDLEngine.GetAuswahlliste(QuariRo.Contracts.Enums.AWLListe.AWL_Seculife_SR_Netzfrequenz, QuariRo.Contracts.Enums.DeviceID.Seculife_SR, false);
                 // The frequency list is shared the same way as the mains voltage list.
                 foreach (QuariRo.Contracts.DataObjects.IAWLEintrag a in awlListe.AWLEinträgeAL)
                 {

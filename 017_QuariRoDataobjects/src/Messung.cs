@@ -89,7 +89,7 @@ namespace QuariRo.Dataobjects
 			this.ParameterList          = new List<Parameter>();
 			this.VerificationList       = new List<Verification>();
 			this.myType                 = ObjektTypes.Measurement;
-			this.MessartID              = MessartID.EMPTY;
+			this.MessartID              = MessartID.NO_MEASUREMENT_ID;
 			this.TestdeviceIdentID      = 0;
         }
 
@@ -478,7 +478,7 @@ namespace QuariRo.Dataobjects
                 if (messung.MessartID == messartID)
                 {
                     MesswertBewertungsID messwertBewertungsID = Messwert.GetBewertungsID(messung);
-                    if (messwertBewertungsID != MesswertBewertungsID.EMPTY)
+                    if (messwertBewertungsID != MesswertBewertungsID.No_Bewertungs_ID)
                     {
                         if (messung.MesswerteList.Count > 0)
                         {

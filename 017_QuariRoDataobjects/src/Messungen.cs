@@ -903,7 +903,7 @@ namespace QuariRo.Dataobjects
       this.Sollwert = "";
       this.Value = "";
       this.Variable = "";
-      this.VariableID = MessGrößenID.Unbekannt;
+      this.VariableID = MessGrößenID.NO_VARIABLE_ID;
     }
 
     /// <summary>
@@ -977,7 +977,7 @@ namespace QuariRo.Dataobjects
     public Parameter()
     {
       Selectionlist = string.Empty;
-      SelectionlistTypeID = AWLListe.Unbekannt;
+      SelectionlistTypeID = AWLListe.AWL_NO_ID;
       Value = string.Empty;
     }
 

@@ -55,7 +55,7 @@ namespace QuariRo.Dataobjects
             Value= string.Empty;
             Variable= string.Empty;
 
-            VariableID = MessGrößenID.KeineMessgröße;
+            VariableID = MessGrößenID.NO_VARIABLE_ID;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         public static MesswertBewertungsID GetBewertungsID(String messwert)
         {
-            MesswertBewertungsID id = MesswertBewertungsID.Undefiniert;
+            MesswertBewertungsID id = MesswertBewertungsID.No_Bewertungs_ID;
 
             if (!messwert.Equals("---") && messwert.Length >= 2)
             {
@@ -73,11 +73,11 @@ namespace QuariRo.Dataobjects
                 {
                     if (messwert[1].Equals('='))
                     {
-                        id = MesswertBewertungsID.GroeßerGleich;
+                        id = MesswertBewertungsID.GrößerGleich;
                     }
                     else
                     {
-                        id = MesswertBewertungsID.Groesser;
+                        id = MesswertBewertungsID.Größer;
                     }
                 }
                 if (messwert[0].Equals('<'))
@@ -104,7 +104,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         public static MesswertBewertungsID GetBewertungsID(Messung messung)
         {
-            MesswertBewertungsID id = MesswertBewertungsID.Undefiniert;
+            MesswertBewertungsID id = MesswertBewertungsID.No_Bewertungs_ID;
 
             if (messung.MessartID != MessartID.Tonfrequenzkreis  && messung.MessartID !=  MessartID.HG_Spannung && messung.MesswerteList.Count > 0)
             {
@@ -120,20 +120,20 @@ namespace QuariRo.Dataobjects
                 {
                     if (mWert.Lowerlimit.Equals(String.Empty) && mWert.Upperlimit != String.Empty && mWert.Sollwert.Equals(String.Empty))
                     {
-                        id = MesswertBewertungsID.Groesser;
+                        id = MesswertBewertungsID.Größer;
                     }
                     else
                     {
                         if (mWert.Lowerlimit != String.Empty && mWert.Upperlimit != String.Empty && mWert.Sollwert.Equals(String.Empty))
                         {
-                            id = MesswertBewertungsID.Groesser;
+                            id = MesswertBewertungsID.Größer;
                         }
                         else
                         {
                             // Zu einem Sollwert-Wert, der innerhalb der Toleranz liegen muß
                             if (mWert.Lowerlimit.Equals(String.Empty) && mWert.Upperlimit.Equals(String.Empty) && mWert.Sollwert != String.Empty)
                             {
-                                id = MesswertBewertungsID.Groesser;
+                                id = MesswertBewertungsID.Größer;
                             }
                         }
                     }
@@ -153,7 +153,7 @@ namespace QuariRo.Dataobjects
             switch (messgröße)
             {
                 case MessGrößenID.Widerstand:
-                case MessGrößenID.Isolationswiderstand:
+                case MessGrößenID.SLSR_IT_ALT:
                 case MessGrößenID.RISO_N:
                 case MessGrößenID.RISO_L1:
                 case MessGrößenID.RISO_L2:
@@ -200,7 +200,7 @@ namespace QuariRo.Dataobjects
                 case MessGrößenID.I_F2:
                 case MessGrößenID.IA_EK:
                 case MessGrößenID.IN:
-                case MessGrößenID.DI:
+                case MessGrößenID.PSI_ST_DI:
                 case MessGrößenID.ILA_DIAG:
                 case MessGrößenID.IA_LN_DIAG:
                 case MessGrößenID.I_PE:
@@ -955,7 +955,7 @@ namespace QuariRo.Dataobjects
                 }
                 else
                 {
-                    if (MesswertBewertungsID.Groesser == bewertung)
+                    if (MesswertBewertungsID.Größer == bewertung)
                     {
                         if (dmw > dGrenzwert)
                         {
@@ -964,7 +964,7 @@ namespace QuariRo.Dataobjects
                     }
                     else
                     {
-                        if (MesswertBewertungsID.GroeßerGleich == bewertung)
+                        if (MesswertBewertungsID.GrößerGleich == bewertung)
                         {
                             if (dmw >= dGrenzwert)
                             {

@@ -328,8 +328,8 @@ namespace QuariRo.Device.Minitest
                             Messung measLowResistance = new Messung("", Properties.Resources.PROTECTIVE_EARTH_RESISTANCE);
                             measLowResistance.Messart = "RSLD";
                             measLowResistance.Datum = DateTime.Now.ToString();
-                            measLowResistance.MessartID = MessartID.XML_RSLD;
-                            AddMesswert(measLowResistance, werte, MessartID.XML_RSLD);
+                            measLowResistance.MessartID = MessartID.MT_RSLD;
+                            AddMesswert(measLowResistance, werte, MessartID.MT_RSLD);
                             obj.Add(measLowResistance);
                         }
                         else if (messartString.Equals("RSLF"))
@@ -337,8 +337,8 @@ namespace QuariRo.Device.Minitest
                             Messung measLowResistance = new Messung("", Properties.Resources.PROTECTIVE_EARTH_RESISTANCE);
                             measLowResistance.Messart = "RSLF";
                             measLowResistance.Datum = DateTime.Now.ToString();
-                            measLowResistance.MessartID = MessartID.XML_RSLF;
-                            AddMesswert(measLowResistance, werte, MessartID.XML_RSLF);
+                            measLowResistance.MessartID = MessartID.MT_RSLF;
+                            AddMesswert(measLowResistance, werte, MessartID.MT_RSLF);
                             obj.Add(measLowResistance);
                         }
                         else if (messartString.Equals("RISO"))
@@ -346,8 +346,8 @@ namespace QuariRo.Device.Minitest
                             Messung measInsulationResistance = new Messung("", Properties.Resources.INSULATION_RESISTANCE);
                             measInsulationResistance.Messart = "RISO";
                             measInsulationResistance.Datum = DateTime.Now.ToString();
-                            measInsulationResistance.MessartID = MessartID.XML_RISO;
-                            AddMesswert(measInsulationResistance, werte, MessartID.XML_RISO);
+                            measInsulationResistance.MessartID = MessartID.MT_RISO;
+                            AddMesswert(measInsulationResistance, werte, MessartID.MT_RISO);
                             obj.Add(measInsulationResistance);
                         }
                         else if (messartString.Equals("IDIF"))
@@ -355,8 +355,8 @@ namespace QuariRo.Device.Minitest
                             Messung measIdif = new Messung("", Properties.Resources.DIFFERENTIAL_CURRENT);
                             measIdif.Messart = "IDIF";
                             measIdif.Datum = DateTime.Now.ToString();
-                            measIdif.MessartID = MessartID.XML_IDIF;
-                            AddMesswert(measIdif, werte, MessartID.XML_IDIF);
+                            measIdif.MessartID = MessartID.MT_IDIF;
+                            AddMesswert(measIdif, werte, MessartID.MT_IDIF);
                             obj.Add(measIdif);
                         }
                         else if (messartString.Equals("IBER"))
@@ -364,8 +364,8 @@ namespace QuariRo.Device.Minitest
                             Messung measIber = new Messung("", Properties.Resources.CONTACT_CURRENT);
                             measIber.Messart = "IBER";
                             measIber.Datum = DateTime.Now.ToString();
-                            measIber.MessartID = MessartID.XML_IBER;
-                            AddMesswert(measIber, werte, MessartID.XML_IBER);
+                            measIber.MessartID = MessartID.MT_IBER;
+                            AddMesswert(measIber, werte, MessartID.MT_IBER);
                             obj.Add(measIber);
                         }
                     }
@@ -380,7 +380,7 @@ namespace QuariRo.Device.Minitest
         /// </summary>
         private void AddMesswert(Messung messung, String werte, MessartID messartID)
         {
-            if (messartID == MessartID.XML_RSLD)
+            if (messartID == MessartID.MT_RSLD)
             {
                 String messwert = werte.Substring(0, 0 + 9);
                 // The second field starts at index 9 and drops the last character. If werte is
@@ -390,7 +390,7 @@ namespace QuariRo.Device.Minitest
 
                 Messwert valueRsld = new Messwert();
                 valueRsld.Variable = "RSLD";
-                valueRsld.VariableID = MessGrößenID.XML_RSLD;
+                valueRsld.VariableID = MessGrößenID.MT_RSLDOSE;
                 valueRsld.Unit = Statics.Einheiten.Ohm;
                 valueRsld.UpperToleranz = "0";
                 valueRsld.LowerToleranz = "0";
@@ -408,7 +408,7 @@ namespace QuariRo.Device.Minitest
 
                 Messwert valueIsld = new Messwert();
                 valueIsld.Variable = "ISLD";
-                valueIsld.VariableID = MessGrößenID.XML_ISLD;
+                valueIsld.VariableID = MessGrößenID.MT_ISLDOSE;
                 valueIsld.Unit = Statics.Einheiten.Ampere;
                 valueIsld.UpperToleranz = "0";
                 valueIsld.LowerToleranz = "0";
@@ -423,14 +423,14 @@ namespace QuariRo.Device.Minitest
 
                 messung.MesswerteList.Add(valueIsld);
             }
-            else if (messartID == MessartID.XML_RSLF)
+            else if (messartID == MessartID.MT_RSLF)
             {
                 String messwert = werte.Substring(0, 0 + 9);
                 String messwert2 = werte.Substring(9, werte.Length - 10);
 
                 Messwert valueRslf = new Messwert();
                 valueRslf.Variable = "RSLF";
-                valueRslf.VariableID = MessGrößenID.XML_RSLF;
+                valueRslf.VariableID = MessGrößenID.MT_RSLFEST;
                 valueRslf.Unit = Statics.Einheiten.Ohm;
                 valueRslf.UpperToleranz = "0";
                 valueRslf.LowerToleranz = "0";
@@ -446,7 +446,7 @@ namespace QuariRo.Device.Minitest
 
                 Messwert valueIslf = new Messwert();
                 valueIslf.Variable = "ISLF";
-                valueIslf.VariableID = MessGrößenID.XML_ISLF;
+                valueIslf.VariableID = MessGrößenID.MT_ISLFEST;
                 valueIslf.Unit = Statics.Einheiten.Ampere;
                 valueIslf.UpperToleranz = "0";
                 valueIslf.LowerToleranz = "0";
@@ -461,14 +461,14 @@ namespace QuariRo.Device.Minitest
 
                 messung.MesswerteList.Add(valueIslf);
             }
-            else if (messartID == MessartID.XML_RISO)
+            else if (messartID == MessartID.MT_RISO)
             {
                 String messwert = werte.Substring(0, 0 + 9);
                 String messwert2 = werte.Substring(9, werte.Length - 10);
 
                 Messwert valueRiso = new Messwert();
                 valueRiso.Variable = "RISO";
-                valueRiso.VariableID = MessGrößenID.XML_RISO;
+                valueRiso.VariableID = MessGrößenID.MT_RISO;
                 valueRiso.Unit = Statics.Einheiten.Ohm;
                 valueRiso.UpperToleranz = "0";
                 valueRiso.LowerToleranz = "0";
@@ -485,7 +485,7 @@ namespace QuariRo.Device.Minitest
 
                 Messwert valueUiso = new Messwert();
                 valueUiso.Variable = "UISO";
-                valueUiso.VariableID = MessGrößenID.XML_UISO;
+                valueUiso.VariableID = MessGrößenID.MT_UISO;
                 valueUiso.Unit = Statics.Einheiten.Volt;
                 valueUiso.UpperToleranz = "0";
                 valueUiso.LowerToleranz = "0";
@@ -501,13 +501,13 @@ namespace QuariRo.Device.Minitest
 
                 messung.MesswerteList.Add(valueUiso);
             }
-            else if (messartID == MessartID.XML_IBER)
+            else if (messartID == MessartID.MT_IBER)
             {
                 String messwert = werte;
 
                 Messwert valueIber = new Messwert();
                 valueIber.Variable = "IB";
-                valueIber.VariableID = MessGrößenID.XML_IB;
+                valueIber.VariableID = MessGrößenID.MT_IB;
                 valueIber.UpperToleranz = "0";
                 valueIber.LowerToleranz = "0";
                 valueIber.Unit = Statics.Einheiten.Ampere;
@@ -521,13 +521,13 @@ namespace QuariRo.Device.Minitest
 
                 messung.MesswerteList.Add(valueIber);
             }
-            else if (messartID == MessartID.XML_IDIF)
+            else if (messartID == MessartID.MT_IDIF)
             {
                 String messwert = werte;
 
                 Messwert valueId = new Messwert();
                 valueId.Variable = "ID";
-                valueId.VariableID = MessGrößenID.XML_ID;
+                valueId.VariableID = MessGrößenID.MT_ID;
                 valueId.Unit = Statics.Einheiten.Ampere;
                 valueId.UpperToleranz = "0";
                 valueId.LowerToleranz = "0";

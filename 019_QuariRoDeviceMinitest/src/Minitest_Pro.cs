@@ -232,14 +232,14 @@ namespace QuariRo.Device.Minitest
                             #region case "RSLD"
 
                             case "RSLD":
-                                messung.MessartID = MessartID.RSLD;
+                                messung.MessartID = MessartID.MT_RSLD;
                                 //Messungsbezeichnung aus der Messwertvariable auslesen und setzen
                                 messung.Text = Properties.Resources.PROTECTIVE_EARTH_RESISTANCE;
 
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertRSLD = new Messwert();
                                 messwertRSLD.Variable = "RSLD";
-                                messwertRSLD.VariableID = MessGrößenID.RSLD;
+                                messwertRSLD.VariableID = MessGrößenID.MT_RSLDOSE;
                                 messwertRSLD.Unit = Einheiten.Ohm;
                                 messwertRSLD.UpperToleranz = "0";
                                 messwertRSLD.LowerToleranz = "0";
@@ -262,7 +262,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertISLD = new Messwert();
                                 messwertISLD.Variable = "ISLD";
-                                messwertISLD.VariableID = MessGrößenID.ISLD;
+                                messwertISLD.VariableID = MessGrößenID.MT_ISLDOSE;
                                 messwertISLD.Unit = Einheiten.Ampere;
                                 messwertISLD.UpperToleranz = "0";
                                 messwertISLD.LowerToleranz = "0";
@@ -287,14 +287,14 @@ namespace QuariRo.Device.Minitest
                             #region case "RSLF"
 
                             case "RSLF":
-                                messung.MessartID = MessartID.RSLF;
+                                messung.MessartID = MessartID.MT_RSLF;
                                 //Messungsbezeichnung aus der Messwertvariable auslesen und setzen
                                 messung.Text = Properties.Resources.PROTECTIVE_EARTH_RESISTANCE; ;
 
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertRSLF = new Messwert();
                                 messwertRSLF.Variable = "RSLF";
-                                messwertRSLF.VariableID = MessGrößenID.RSLF;
+                                messwertRSLF.VariableID = MessGrößenID.MT_RSLFEST;
                                 messwertRSLF.Unit = Einheiten.Ohm;
                                 messwertRSLF.UpperToleranz = "0";
                                 messwertRSLF.LowerToleranz = "0";
@@ -310,7 +310,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertISLF = new Messwert();
                                 messwertISLF.Variable = "ISLF";
-                                messwertISLF.VariableID = MessGrößenID.ISLF;
+                                messwertISLF.VariableID = MessGrößenID.MT_ISLFEST;
                                 messwertISLF.Unit = Einheiten.Ampere;
                                 messwertISLF.UpperToleranz = "0";
                                 messwertISLF.LowerToleranz = "0";
@@ -378,7 +378,7 @@ namespace QuariRo.Device.Minitest
                             #region case "IDIF"
 
                             case "IDIF":
-                                messung.MessartID = MessartID.IDIF;
+                                messung.MessartID = MessartID.MT_IDIF;
                                 //Messungsbezeichnung aus der Messwertvariable auslesen und setzen
                                 messung.Text = Properties.Resources.DIFFERENTIAL_CURRENT;
 
@@ -403,7 +403,7 @@ namespace QuariRo.Device.Minitest
                             #region case "IBER"
 
                             case "IBER":
-                                messung.MessartID = MessartID.IBER;
+                                messung.MessartID = MessartID.MT_IBER;
                                 //Messungsbezeichnung aus der Messwertvariable auslesen und setzen
                                 messung.Text = Properties.Resources.CONTACT_CURRENT;
 
@@ -428,7 +428,7 @@ namespace QuariRo.Device.Minitest
                             // Unrecognised codes still return a non-null messung with an empty
                             // value list and Text left as the raw code.
                             default:
-                                messung.MessartID = MessartID.UNKNOWN;
+                                messung.MessartID = MessartID.NO_MEASUREMENT_ID;
                                 break;
                         }
                     }

@@ -81,23 +81,23 @@ namespace QuariRo.Datalogic
 
                         // A value not yet in the pick list for this device is added with an empty
                         // ID. This also happens when the value itself is empty.
-                        if (GetAWLItemByTXT(AWLListe.Leitungsart, NewDataObj.Leitungsart, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leitungsart, string.Empty, NewDataObj.Leitungsart, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERART, NewDataObj.Leitungsart, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERART, string.Empty, NewDataObj.Leitungsart, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiteranzahl, NewDataObj.Aderanzahl, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiteranzahl, string.Empty, NewDataObj.Aderanzahl, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERANZAHL, NewDataObj.Aderanzahl, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERANZAHL, string.Empty, NewDataObj.Aderanzahl, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiterquerschnitt, NewDataObj.Leiterquerschnitt, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiterquerschnitt, string.Empty, NewDataObj.Leiterquerschnitt, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_QUERSCHNITT, NewDataObj.Leiterquerschnitt, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_QUERSCHNITT, string.Empty, NewDataObj.Leiterquerschnitt, device);
 
                         // Unlike the other lists, an unknown characteristic is not added; it is
                         // replaced by the text that GetDefaultItemTxt returns.
-                        if (GetAWLItemByTXT(AWLListe.Charakteristik, NewDataObj.Charakteristik, device) == null)
-                            NewDataObj.Charakteristik = GetDefaultItemTxt(AWLListe.Charakteristik, NewDataObj.Charakteristik, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_CHARAKTERISTIK, NewDataObj.Charakteristik, device) == null)
+                            NewDataObj.Charakteristik = GetDefaultItemTxt(AWLListe.AWL_STKR_CHARAKTERISTIK, NewDataObj.Charakteristik, device);
 
                         // Only a rated current that is not already in the list is parsed. A known
                         // text is kept exactly as imported.
-                        if (GetAWLItemByTXT(AWLListe.Bemessungsstrom, NewDataObj.IN, device) == null)
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_I_N, NewDataObj.IN, device) == null)
                         {
                             // Bemessungsstrom
                             double auswertung = 0;
@@ -143,11 +143,11 @@ namespace QuariRo.Datalogic
                                 // The normalized text is added to the list and written back to the
                                 // object, so later rows with the same spelling find the item and
                                 // skip this parsing.
-                                AddAuswahlistenItem(AWLListe.Bemessungsstrom, newID, newTXT, device);
+                                AddAuswahlistenItem(AWLListe.AWL_STKR_I_N, newID, newTXT, device);
                                 NewDataObj.IN = newTXT;
                             }
                             else
-                                NewDataObj.IN = GetDefaultItemTxt(AWLListe.Bemessungsstrom, NewDataObj.IN, device);
+                                NewDataObj.IN = GetDefaultItemTxt(AWLListe.AWL_STKR_I_N, NewDataObj.IN, device);
                         }
                     }
                     // AcceptChanges runs for every matching table, even when the row was skipped
@@ -209,21 +209,21 @@ namespace QuariRo.Datalogic
                         // IN
                         NewDataObj.IN = dr[MDColumnImport.Import_T003_Datei_Maschine_C025_Maschine_IN].ToString().Trim();
 
-                        if (GetAWLItemByTXT(AWLListe.Leitungsart, NewDataObj.Leitungsart, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leitungsart, string.Empty, NewDataObj.Leitungsart, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERART, NewDataObj.Leitungsart, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERART, string.Empty, NewDataObj.Leitungsart, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiteranzahl, NewDataObj.Aderanzahl, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiteranzahl, string.Empty, NewDataObj.Aderanzahl, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERANZAHL, NewDataObj.Aderanzahl, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERANZAHL, string.Empty, NewDataObj.Aderanzahl, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiterquerschnitt, NewDataObj.Leiterquerschnitt, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiterquerschnitt, string.Empty, NewDataObj.Leiterquerschnitt, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_QUERSCHNITT, NewDataObj.Leiterquerschnitt, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_QUERSCHNITT, string.Empty, NewDataObj.Leiterquerschnitt, device);
 
                         // An unknown characteristic is replaced by the default text instead of
                         // being added to the list.
-                        if (GetAWLItemByTXT(AWLListe.Charakteristik, NewDataObj.Charakteristik, device) == null)
-                            NewDataObj.Charakteristik = GetDefaultItemTxt(AWLListe.Charakteristik, NewDataObj.Charakteristik, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_CHARAKTERISTIK, NewDataObj.Charakteristik, device) == null)
+                            NewDataObj.Charakteristik = GetDefaultItemTxt(AWLListe.AWL_STKR_CHARAKTERISTIK, NewDataObj.Charakteristik, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Bemessungsstrom, NewDataObj.IN, device) == null)
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_I_N, NewDataObj.IN, device) == null)
                         {
                             // Bemessungsstrom
                             double auswertung = 0;
@@ -250,11 +250,11 @@ namespace QuariRo.Datalogic
                                     newTXT = (auswertung / 1000).ToString() + "A";
                                 }
 
-                                AddAuswahlistenItem(AWLListe.Bemessungsstrom, newID, newTXT, device);
+                                AddAuswahlistenItem(AWLListe.AWL_STKR_I_N, newID, newTXT, device);
                                 NewDataObj.IN = newTXT;
                             }
                             else
-                                NewDataObj.IN = GetDefaultItemTxt(AWLListe.Bemessungsstrom, NewDataObj.IN, device);
+                                NewDataObj.IN = GetDefaultItemTxt(AWLListe.AWL_STKR_I_N, NewDataObj.IN, device);
                         }
                     }
                     // Commits the pick list additions made for this row. It also runs when the row
@@ -318,14 +318,14 @@ namespace QuariRo.Datalogic
                         if (GetAWLItemByTXT(AWLListe.Betriebsmittelart, NewDataObj.Art, device) == null)
                             AddAuswahlistenItem(AWLListe.Betriebsmittelart, string.Empty, NewDataObj.Art, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leitungsart, NewDataObj.Leitungsart, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leitungsart, string.Empty, NewDataObj.Leitungsart, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERART, NewDataObj.Leitungsart, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERART, string.Empty, NewDataObj.Leitungsart, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiteranzahl, NewDataObj.Aderanzahl, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiteranzahl, string.Empty, NewDataObj.Aderanzahl, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERANZAHL, NewDataObj.Aderanzahl, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERANZAHL, string.Empty, NewDataObj.Aderanzahl, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Leiterquerschnitt, NewDataObj.Leiterquerschnitt, device) == null)
-                            AddAuswahlistenItem(AWLListe.Leiterquerschnitt, string.Empty, NewDataObj.Leiterquerschnitt, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_STKR_QUERSCHNITT, NewDataObj.Leiterquerschnitt, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_STKR_QUERSCHNITT, string.Empty, NewDataObj.Leiterquerschnitt, device);
 
                         if (GetAWLItemByTXT(AWLListe.Standort_des_Betriebsmittels, NewDataObj.Standort, device) == null)
                             AddAuswahlistenItem(AWLListe.Standort_des_Betriebsmittels, string.Empty, NewDataObj.Standort, device);

@@ -332,11 +332,11 @@ namespace QuariRo.Datalogic
                 // same dictionary reuse the first defaults found.
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Charakteristik"))
                     values.Add(childType.ToString().ToUpper() + "_Charakteristik", 
-                        GetSelectedItemTxt(AWLListe.RCD_Charakteristik, r.Charakteristik, device));
+                        GetSelectedItemTxt(AWLListe.AWL_RCD_CHARAKTERISTIK, r.Charakteristik, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_IDN"))
-                    values.Add(childType.ToString().ToUpper() + "_IDN", GetSelectedItemTxt(AWLListe.RCD_IDN, r.IDN, device));
+                    values.Add(childType.ToString().ToUpper() + "_IDN", GetSelectedItemTxt(AWLListe.AWL_RCD_I_DELTA_N, r.IDN, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_IN"))
-                    values.Add(childType.ToString().ToUpper() + "_IN", GetSelectedItemTxt(AWLListe.RCD_IN, r.IN, device));
+                    values.Add(childType.ToString().ToUpper() + "_IN", GetSelectedItemTxt(AWLListe.AWL_RCD_I_N, r.IN, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_RCDTyp"))
                     values.Add(childType.ToString().ToUpper() + "_RCDTyp", GetSelectedItemTxt(AWLListe.RCD_Typ, r.RCDTyp, device));
 
@@ -354,19 +354,19 @@ namespace QuariRo.Datalogic
                 // Betriebsmittel entries that use the same suffixes and the same pick lists.
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_IN"))
                     values.Add(childType.ToString().ToUpper() + "_IN", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_IN, s.IN, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_I_N, s.IN, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Charakteristik"))
                     values.Add(childType.ToString().ToUpper() + "_Charakteristik", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Charakteristik, s.Charakteristik, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_CHARAKTERISTIK, s.Charakteristik, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leitungsart"))
                     values.Add(childType.ToString().ToUpper() + "_Leitungsart", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Leitungsart, s.Leitungsart, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERART, s.Leitungsart, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leiterquerschnitt"))
                     values.Add(childType.ToString().ToUpper() + "_Leiterquerschnitt", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Leiterquerschnitt, s.Leiterquerschnitt, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_QUERSCHNITT, s.Leiterquerschnitt, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Aderanzahl"))
                     values.Add(childType.ToString().ToUpper() + "_Aderanzahl", 
-                        GetSelectedItemTxt(AWLListe.StromkreisAderanzahl, s.Aderanzahl, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERANZAHL, s.Aderanzahl, device));
 
                 //Auf die ersten Einträge initialisieren
                 s.IN = values[childType.ToString().ToUpper() + "_IN"];
@@ -416,13 +416,13 @@ namespace QuariRo.Datalogic
                 {
                     if (!values.ContainsKey(childType.ToString().ToUpper() + "_Aderanzahl"))
                         values.Add(childType.ToString().ToUpper() + "_Aderanzahl", 
-                            GetSelectedItemTxt(AWLListe.StromkreisAderanzahl, b.Aderanzahl, device));
+                            GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERANZAHL, b.Aderanzahl, device));
                     if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leiterquerschnitt"))
                         values.Add(childType.ToString().ToUpper() + "_Leiterquerschnitt", 
-                            GetSelectedItemTxt(AWLListe.Stromkreis_Leiterquerschnitt, b.Leiterquerschnitt, device));
+                            GetSelectedItemTxt(AWLListe.AWL_STKR_QUERSCHNITT, b.Leiterquerschnitt, device));
                     if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leitungsart"))
                         values.Add(childType.ToString().ToUpper() + "_Leitungsart", 
-                            GetSelectedItemTxt(AWLListe.Stromkreis_Leitungsart, b.Leitungsart, device));
+                            GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERART, b.Leitungsart, device));
 
                     b.Aderanzahl = values[childType.ToString().ToUpper() + "_Aderanzahl"];
                     b.Leiterquerschnitt = values[childType.ToString().ToUpper() + "_Leiterquerschnitt"];
@@ -441,19 +441,19 @@ namespace QuariRo.Datalogic
                 // Maschine uses the Stromkreis pick lists but its own MASCHINE_ keys, so its
                 // cached defaults are kept apart from those of circuits.
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_IN"))
-                    values.Add(childType.ToString().ToUpper() + "_IN", GetSelectedItemTxt(AWLListe.Stromkreis_IN, m.IN, device));
+                    values.Add(childType.ToString().ToUpper() + "_IN", GetSelectedItemTxt(AWLListe.AWL_STKR_I_N, m.IN, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Charakteristik"))
                     values.Add(childType.ToString().ToUpper() + "_Charakteristik", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Charakteristik, m.Charakteristik, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_CHARAKTERISTIK, m.Charakteristik, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leitungsart"))
                     values.Add(childType.ToString().ToUpper() + "_Leitungsart", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Leitungsart, m.Leitungsart, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERART, m.Leitungsart, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Leiterquerschnitt"))
                     values.Add(childType.ToString().ToUpper() + "_Leiterquerschnitt", 
-                        GetSelectedItemTxt(AWLListe.Stromkreis_Leiterquerschnitt, m.Leiterquerschnitt, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_QUERSCHNITT, m.Leiterquerschnitt, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Aderanzahl"))
                     values.Add(childType.ToString().ToUpper() + "_Aderanzahl", 
-                        GetSelectedItemTxt(AWLListe.StromkreisAderanzahl, m.Aderanzahl, device));
+                        GetSelectedItemTxt(AWLListe.AWL_STKR_LEITERANZAHL, m.Aderanzahl, device));
 
                 //Auf die ersten Einträge initialisieren
                 m.IN = values[childType.ToString().ToUpper() + "_IN"];

@@ -228,10 +228,10 @@ namespace QuariRo.Datalogic {
         }
 
         /// <summary>
-        /// Unknown text, or an entry whose ID is not numeric, gives Leiter.UNSET.
+        /// Unknown text, or an entry whose ID is not numeric, gives Leiter.AWL_LEITER_NO_LEITER_ID.
         /// </summary>
         protected Leiter GetLeiterID(string leiter, AWLListe awl, DeviceID device) {
-            Leiter result = Leiter.UNSET;
+            Leiter result = Leiter.AWL_LEITER_NO_LEITER_ID;
             AWLEintrag ae = GetAWLItemByTXT(awl, leiter, device);
             if (ae != null) {
                 int lID = 0;
@@ -240,7 +240,7 @@ namespace QuariRo.Datalogic {
                     result = (Leiter)lID;
             }
             else
-                result = Leiter.UNSET;
+                result = Leiter.AWL_LEITER_NO_LEITER_ID;
             return result;
         }
 
@@ -250,8 +250,8 @@ namespace QuariRo.Datalogic {
         /// missing entry or an ID that does not parse leaves UNSET.
         /// </summary>
         public Contracts.Enums.RCDCharakteristik GetRCDCharakteristik(string character, DeviceID device) {
-            QuariRo.Contracts.Enums.RCDCharakteristik result = QuariRo.Contracts.Enums.RCDCharakteristik.UNSET;
-            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.CHARAKTERISTIK_RCD, character, device);
+            QuariRo.Contracts.Enums.RCDCharakteristik result = QuariRo.Contracts.Enums.RCDCharakteristik.No_Char_ID;
+            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_CHARAKTERISTIK, character, device);
             if (ae != null) {
                 int lID = 0;
 
@@ -262,8 +262,8 @@ namespace QuariRo.Datalogic {
         }
 
         public Contracts.Enums.RCDFaktorIdN GetRCDFaktor(string faktor, DeviceID device) {
-            QuariRo.Contracts.Enums.RCDFaktorIdN result = QuariRo.Contracts.Enums.RCDFaktorIdN.UNSET;
-            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.RCD_FAKTOR, faktor, device);
+            QuariRo.Contracts.Enums.RCDFaktorIdN result = QuariRo.Contracts.Enums.RCDFaktorIdN.No_Faktor_ID;
+            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_DELTA_N_FAKTOR, faktor, device);
             if (ae != null) {
                 int lID = 0;
 
@@ -274,8 +274,8 @@ namespace QuariRo.Datalogic {
         }
 
         public Contracts.Enums.RCDTypen GetRCDType(string type, DeviceID device) {
-            QuariRo.Contracts.Enums.RCDTypen result = QuariRo.Contracts.Enums.RCDTypen.UNSET;
-            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.RCD_TYP, type, device);
+            QuariRo.Contracts.Enums.RCDTypen result = QuariRo.Contracts.Enums.RCDTypen.No_Typ_ID;
+            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_TYP, type, device);
             if (ae != null) {
                 int lID = 0;
 
@@ -286,9 +286,9 @@ namespace QuariRo.Datalogic {
         }
 
         public Contracts.Enums.RCDWelle GetRCDWelle(string welle, DeviceID device) {
-            QuariRo.Contracts.Enums.RCDWelle result = QuariRo.Contracts.Enums.RCDWelle.UNSET;
+            QuariRo.Contracts.Enums.RCDWelle result = QuariRo.Contracts.Enums.RCDWelle.No_Welle_ID;
 
-            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.RCD_WELLE, welle, device);
+            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_WELLE, welle, device);
             if (ae != null) {
                 int lID = 0;
 
@@ -300,8 +300,8 @@ namespace QuariRo.Datalogic {
         }
 
         public Contracts.Enums.SicherungsTypen GetSTKRCharakteristik(string character, DeviceID device) {
-            QuariRo.Contracts.Enums.SicherungsTypen result = QuariRo.Contracts.Enums.SicherungsTypen.UNSET;
-            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.STKR_CHARAKTER, character, device);
+            QuariRo.Contracts.Enums.SicherungsTypen result = QuariRo.Contracts.Enums.SicherungsTypen.No_Typ_ID;
+            AWLEintrag ae = GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_STKR_CHARAKTERISTIK, character, device);
             if (ae != null) {
                 int lID = 0;
 
@@ -331,7 +331,7 @@ namespace QuariRo.Datalogic {
         /// the number does not parse.
         /// </summary>
         protected Contracts.Enums.AWLListe GetAWLType(string awlText) {
-            Contracts.Enums.AWLListe result = AWLListe.INVALID;
+            Contracts.Enums.AWLListe result = AWLListe.AWL_NO_ID;
 
             Hashtable ht = new Hashtable();
             ht.Add(MDColumn.T024_Auswahlliste_C002_Text, awlText);

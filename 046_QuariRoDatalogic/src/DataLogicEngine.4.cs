@@ -342,9 +342,9 @@ namespace QuariRo.Datalogic
         // Each list is fetched separately. A missing device or list gives null rather than an
         // exception.
         Auswahlliste awlArt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Betriebsmittel);
-        Auswahlliste awlLeitungsart = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Leitungsart);
-        Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Querschnitt);
-        Auswahlliste awlAderanzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Aderanzahl);
+        Auswahlliste awlLeitungsart = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERART);
+        Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_QUERSCHNITT);
+        Auswahlliste awlAderanzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERANZAHL);
         Auswahlliste awlStandort = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Standortangaben);
 
         ht.Add(MDColumn.T009_Betriebsmittel_C004_Typ, GetAWLValueOrDefault(awlArt, betriebsmittel.Art));
@@ -436,13 +436,13 @@ namespace QuariRo.Datalogic
         Maschine maschine = (Maschine)childObjekt;
 
         // These lookups repeat for every machine. The lists are not cached between calls.
-        Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_IN);
-        Auswahlliste awlCharakteristik = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Charakteristik);
+        Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_I_N);
+        Auswahlliste awlCharakteristik = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_CHARAKTERISTIK);
 
         //# 468 
-        Auswahlliste awlLeitungsart = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Leitungsart);
-        Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Querschnitt);
-        Auswahlliste awlAderanzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Stromkreis_Allgemein_Aderanzahl);
+        Auswahlliste awlLeitungsart = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERART);
+        Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_QUERSCHNITT);
+        Auswahlliste awlAderanzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERANZAHL);
 
 
 

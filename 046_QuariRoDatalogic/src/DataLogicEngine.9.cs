@@ -368,39 +368,39 @@ public partial class DataLogicEngine : DataLogicEngineBase, QuariRo.Contracts.Da
 
           // Characteristic and type are never added to the lists; unknown text is replaced by the
           // list default.
-          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_026_RCDCHAR, r.Charakteristik, device) == null)
-                    r.Charakteristik = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_026_RCDCHAR, r.Charakteristik, device);
-          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_028_RCDTYP, r.RCDTyp, device) == null)
-                    r.RCDTyp = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_028_RCDTYP, r.RCDTyp, device);
+          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_CHARAKTERISTIK, r.Charakteristik, device) == null)
+                    r.Charakteristik = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_CHARAKTERISTIK, r.Charakteristik, device);
+          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_TYP, r.RCDTyp, device) == null)
+                    r.RCDTyp = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_TYP, r.RCDTyp, device);
 
           // An unknown rated residual current is added to the selection list when it is a whole
           // number. Commas become dots, and a trailing "mA" is cut off by length, so the unit must
           // end the text. For example, "30mA" gives key "30" and text "30mA". Text that does not
           // parse as an integer, such as "0.03", falls back to the list default instead.
-          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_025_IDN, r.IDN, device) == null)
+          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_DELTA_N, r.IDN, device) == null)
           { int iDN = 0; string textIDN = r.IDN.Replace(",", "."); if (textIDN.Contains("mA")) textIDN = textIDN.Substring(0, textIDN.Length - 2);
                     if (int.TryParse(textIDN, out iDN))
             { string key = iDN.ToString();
                       string txt = iDN.ToString() + "mA";
-                      this.AddAuswahlistenItem(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_025_IDN, key, txt, device);
+                      this.AddAuswahlistenItem(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_DELTA_N, key, txt, device);
                       r.IDN = txt;
                     }
             else
-            {r.IDN = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_025_IDN, r.IDN, device);
+            {r.IDN = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_DELTA_N, r.IDN, device);
             }
           }
 
-          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_027_IN, r.IN, device) == null)
+          if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_N, r.IN, device) == null)
           { double iN = 0d; string textIN = r.IN.Replace(",", "."); bool isMilli = true; if (textIN.Contains("mA"))
             {textIN = textIN.Substring(0, textIN.Length - 2); isMilli = false;} else if (textIN.Contains("A")) textIN = textIN.Substring(0, textIN.Length - 1);
                     if (double.TryParse(textIN, out iN))
             { string key = iN.ToString();
                       string txt = iN.ToString() + "A";if (!isMilli){key = (iN / 1000d).ToString() + "A"; txt = (iN / 1000d).ToString() + "A";}
-                      this.AddAuswahlistenItem(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_027_IN, key, txt, device);
+                      this.AddAuswahlistenItem(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_N, key, txt, device);
                       r.IN = txt;
                     }
             else
-            {r.IN = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.CNST_LIST_027_IN, r.IN, device);
+            {r.IN = this.GetDefaultItemTxt(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_N, r.IN, device);
             }                                                    
           }
           

@@ -185,10 +185,10 @@ namespace QuariRo.Datalogic
                 // The RCD's rated current, rated residual current, type and characteristic must
                 // come from the device's selection lists. All four lists are read before the row
                 // is built.
-                Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.RCD_IN);
+                Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_I_N);
                 Auswahlliste awlIDN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AC_IDN);
                 Auswahlliste awlTyp = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.RCD_Typ_RCD);
-                Auswahlliste awlChar = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.RCD_Char);
+                Auswahlliste awlChar = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_CHARAKTERISTIK);
 
                 myht.Add(Statics.MDColumn.T007_RCD_C001_IdentNummer, tempobj.Identnummer);
                 myht.Add(Statics.MDColumn.T007_RCD_C002_Text, tempobj.Text);

@@ -661,7 +661,7 @@ namespace QuariRo.Datalogic
                             {
                                 MessartID.SECULIFE_Riso,
                                 MessartID.SECULIFE_RisoPE,
-                                MessartID.Riso,
+                                MessartID.RISO,
                                 MessartID.SECULIFE_RisoRampe,
                                 MessartID.RisoRampe
                             };
@@ -1218,14 +1218,14 @@ namespace QuariRo.Datalogic
                         // unknown type aborts the export.
                         foreach (Messung x in messungen)
                         {
-                            if (x.MessartID == MessartID.Metriso5000DPI_DD)
+                            if (x.MessartID == MessartID.METRISO_DD)
                             {
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC093_C, Messwert.GetMesswert(x, MessGrößenID.C), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC094_C_LIMIT, Messwert.GetGrenzwert(x, MessGrößenID.C), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC095_DD, Messwert.GetMesswert(x, MessGrößenID.DD), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC096_DD_LIMIT, Messwert.GetGrenzwert(x, MessGrößenID.DD), true);
                             }
-                            else if (x.MessartID == MessartID.Metriso5000DPI_RISO)
+                            else if (x.MessartID == MessartID.METRISO_RISO)
                             {
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC097_R, Messwert.GetMesswert(x, MessGrößenID.R_ISO), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC098_R_LIMIT, Messwert.GetGrenzwert(x, MessGrößenID.R_ISO), true);
@@ -1239,19 +1239,19 @@ namespace QuariRo.Datalogic
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC103_DELTA_R, Messwert.GetMesswert(x, MessGrößenID.DELTA_R), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC104_DELTA_R_LIMIT, Messwert.GetGrenzwert(x, MessGrößenID.DELTA_R), true);
                             }
-                            else if (x.MessartID == MessartID.Metriso5000DPI_PI_DAR)
+                            else if (x.MessartID == MessartID.METRISO_DAPI)
                             {
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC105_PI, Messwert.GetMesswert(x, MessGrößenID.PI), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC106_PI_LIMIT, Messwert.GetGrenzwert(x, MessGrößenID.PI), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC107_DAR, Messwert.GetMesswert(x, MessGrößenID.DAR), true);
                             }
-                            else if (x.MessartID == MessartID.Metriso5000DPI_U)
+                            else if (x.MessartID == MessartID.METRISO_U)
                             {
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC108_U, Messwert.GetMesswert(x, MessGrößenID.U), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC109_F, Messwert.GetMesswert(x, MessGrößenID.F), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC110_U_ENT, Messwert.GetMesswert(x, MessGrößenID.U_ENT), true);
                             }
-                            else if (x.MessartID == MessartID.Metriso5000DPI_HV)
+                            else if (x.MessartID == MessartID.METRISO_AC_HV)
                             {
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC111_U_PRUEF, Messwert.GetMesswert(x, MessGrößenID.U_PRUEF), true);
                                 AddValueIntoRow(exportRow, MDColumn.TT22_Export_Messwerte_OBJ_CC112_I_PRUEF, Messwert.GetMesswert(x, MessGrößenID.I_PRUEF), true);

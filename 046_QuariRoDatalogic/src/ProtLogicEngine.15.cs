@@ -183,7 +183,7 @@ namespace QuariRo.Datalogic
 					if ((int)aktMessung.MessartID == (int)MessartID.UBne)
 					{
                         String a = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
-						String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAn);
+						String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAN);
 
 						// The second argument is true for every measurement but the last one in
 						// the array. For example, with three measurements it is true, true, false.
@@ -192,16 +192,16 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3335)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_IDN_ta)
 					{
-                        String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAn);
+                        String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UAN);
 
 						AddValueIntoRow(dr, Statics.MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC013_IDN_ta, b + GetEigenenMessungsText(aktMessung, i < (messungenAlle.Length - 1)), true);
 
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3334)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_IDN_UIDN)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 
@@ -221,7 +221,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3337)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_IF_ID)
 					{
                         String c = Messwert.GetMesswert(aktMessung, MessGrößenID.Ifs);
 						//Wenn der andere Id-Wert nicht Ermittelt werden konnte, dann wird der korrigierte Id-Wert genommen
@@ -236,7 +236,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3336)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_IF_UIDN)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.UZu);
 
@@ -245,9 +245,9 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.Riso || (int)aktMessung.MessartID == (int)MessartID.RisoRs)
+					else if ((int)aktMessung.MessartID == (int)MessartID.RISO || (int)aktMessung.MessartID == (int)MessartID.RisoRs)
 					{
-                        String riso = Messwert.GetMesswert(aktMessung, MessGrößenID.RIso);
+                        String riso = Messwert.GetMesswert(aktMessung, MessGrößenID.RISO);
 						// This fallback checks for null or whitespace, but the branch below checks
 						// only for String.Empty. A whitespace-only value is therefore still
 						// written as the single value.
@@ -275,7 +275,7 @@ namespace QuariRo.Datalogic
 						//Wenn der Wert nicht BestandenWert ist, dann ist die Messung nicht Erfolgreich
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
-					else if ((int)aktMessung.MessartID == (int)MessartID.RLO)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_RLO)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.RLO);
 
@@ -299,7 +299,7 @@ namespace QuariRo.Datalogic
 						erfolge = erfolge & aktMessung.Erfolgreich;
 					}
 
-					else if ((int)aktMessung.MessartID == (int)MessartID.Messung_3338)
+					else if ((int)aktMessung.MessartID == (int)MessartID.PTM_ZLN_IK)
 					{
                         String b = Messwert.GetMesswert(aktMessung, MessGrößenID.IKU);
                         String c = Messwert.GetMesswert(aktMessung, MessGrößenID.IK);

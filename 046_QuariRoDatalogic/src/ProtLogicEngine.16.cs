@@ -76,7 +76,7 @@ namespace QuariRo.Datalogic
                 // KeyNotFoundException for the missing keys.
                 if (messungCache.Count == 0)
                 {
-                    var _messung = new List<Contracts.Enums.MessartID>() { Contracts.Enums.MessartID.Zs_IK_Netz, Contracts.Enums.MessartID.UISO, Contracts.Enums.MessartID.Zi_IK_Last, Contracts.Enums.MessartID.Isolationswiderstand_PRCD, Contracts.Enums.MessartID.Differenzstromtest, Contracts.Enums.MessartID.Differenzstromtest_PRCD, Contracts.Enums.MessartID.Differenzstromtest_PRCD_EG, Contracts.Enums.MessartID.Differenzstromtest_PRCD_EZ, Contracts.Enums.MessartID.RISO_PRCD_EG, Contracts.Enums.MessartID.RISO_PRCD_EZ, Contracts.Enums.MessartID.RLO };
+                    var _messung = new List<Contracts.Enums.MessartID>() { Contracts.Enums.MessartID.Zs_IK_Netz, Contracts.Enums.MessartID.UISO, Contracts.Enums.MessartID.Zi_IK_Last, Contracts.Enums.MessartID.Isolationswiderstand_PRCD, Contracts.Enums.MessartID.Differenzstromtest, Contracts.Enums.MessartID.Differenzstromtest_PRCD, Contracts.Enums.MessartID.Differenzstromtest_PRCD_EG, Contracts.Enums.MessartID.Differenzstromtest_PRCD_EZ, Contracts.Enums.MessartID.RISO_PRCD_EG, Contracts.Enums.MessartID.RISO_PRCD_EZ, Contracts.Enums.MessartID.PTM_RLO };
                     foreach (var mes in _messung)
                     {
                         // The cached texts are device-specific names from the lookup list for this
@@ -90,7 +90,7 @@ namespace QuariRo.Datalogic
                     var _messgroessen = new List<Contracts.Enums.MessGrößenID>() { Contracts.Enums.MessGrößenID.Zs, Contracts.Enums.MessGrößenID.Ud_dv, Contracts.Enums.MessGrößenID.Zs_Quer, Contracts.Enums.MessGrößenID.Zs_adj, Contracts.Enums.MessGrößenID.Zs_rad, Contracts.Enums.MessGrößenID.RISO, Contracts.Enums.MessGrößenID.Zi, Contracts.Enums.MessGrößenID.IDN_ta, Contracts.Enums.MessGrößenID.IF_IDN, Contracts.Enums.MessGrößenID.Uc, Contracts.Enums.MessGrößenID.RLO, Contracts.Enums.MessGrößenID.UPE };
                     foreach (var mes in _messgroessen)
                     {
-                        messgroessenCache.Add(mes, GetAWLItemByID(Contracts.Enums.AWLListe.MessgrößenListe, (int)mes, device).TXT);
+                        messgroessenCache.Add(mes, GetAWLItemByID(Contracts.Enums.AWLListe.AWL_GENERELL_MESSGROESSEN, (int)mes, device).TXT);
                     }
                 }
 
@@ -107,7 +107,7 @@ namespace QuariRo.Datalogic
                 // UC
                 string[] messartUB = { messungCache[Contracts.Enums.MessartID.RISO_PRCD_EG], messungCache[Contracts.Enums.MessartID.RISO_PRCD_EZ] };
                 string[] messgroesseUB = { messgroessenCache[Contracts.Enums.MessGrößenID.Uc] };
-                string[] messartRLO = { messungCache[Contracts.Enums.MessartID.RLO] };
+                string[] messartRLO = { messungCache[Contracts.Enums.MessartID.PTM_RLO] };
                 string[] messgroesseRLO = { messgroessenCache[Contracts.Enums.MessGrößenID.RLO] };
 
 

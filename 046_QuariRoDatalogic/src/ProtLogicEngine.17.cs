@@ -142,47 +142,47 @@ namespace QuariRo.Datalogic
                 {
                     {
                         MessGrößenID.RLpeL1,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.RLpeL1,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.RLpeL1,
                             device).TXT
                     },
                     {
                         MessGrößenID.RLpeL2,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.RLpeL2,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.RLpeL2,
                             device).TXT
                     },
                     {
                         MessGrößenID.RLpeL3,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.RLpeL3,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.RLpeL3,
                             device).TXT
                     },
                     {
                         MessGrößenID.RLpeN,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.RLpeN,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.RLpeN,
                             device).TXT
                     },
                     {
                         MessGrößenID.RLpeIx,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.RLpeIx,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.RLpeIx,
                         device).TXT
                     },
                     {
                         MessGrößenID.IK,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.IK,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.IK,
                             device).TXT
                     },
                     {
                         MessGrößenID.TA,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.TA,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.TA,
                             device).TXT
                     },
                     {
                         MessGrößenID.UB,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.UB,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.UB,
                             device).TXT
                     },
                     {
                         MessGrößenID.ID,
-                        GetAWLItemByID(AWLListe.Messgroessen, (int)MessGrößenID.ID,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, (int)MessGrößenID.ID,
                             device).TXT
                     }
                 };

@@ -151,28 +151,28 @@ namespace QuariRo.Datalogic
                     // given as the last argument. A null result means nothing was chosen, and the
                     // related column then stays empty.
                     Messung messungRvarsSPANNUNGRPE = Messung.GetSchlechtesteMessung(messungenAlle,
-                        RvarsASPANNUNGRPE, RvarsASTUFFELOW, MesswertBewertungsID.BeruecksichtigenUndMax);
+                        RvarsASPANNUNGRPE, RvarsASTUFFELOW, MesswertBewertungsID.Größer);
 
                     Messung messungRvarsASISOLIERUNG = Messung.GetSchlechtesteMessung(messungenAlle,
-                        RvarsASISOLIERUNG, RvarsASISOLIERUNGRISO, MesswertBewertungsID.BeruecksichtigenUndMin);
+                        RvarsASISOLIERUNG, RvarsASISOLIERUNGRISO, MesswertBewertungsID.Kleiner);
 
                     Messung messungRLOvars = Messung.GetSchlechtesteMessung(messungenAlle,
-                        RvarsASSCLEISTUNG, RLOvars, MesswertBewertungsID.BeruecksichtigenUndEqualOrMax);
+                        RvarsASSCLEISTUNG, RLOvars, MesswertBewertungsID.GrößerGleich);
 
                     Messung messungRvarsISOLIERUNGRPESPANNUNG = Messung.GetSchlechtesteMessung(messungenAlle,
-                        RvarsASISOLIERUNGRPESPANNUNG, UvarsASVLTUL, MesswertBewertungsID.BeruecksichtigenUndMax);
+                        RvarsASISOLIERUNGRPESPANNUNG, UvarsASVLTUL, MesswertBewertungsID.Größer);
 
                     Messung messungRvarsISOLIERUNGISO = Messung.GetSchlechtesteMessung(messungenAlle,
-                        RvarsASISOLIERUNG, UvarsASADCURAMP, MesswertBewertungsID.BeruecksichtigenUndMax);
+                        RvarsASISOLIERUNG, UvarsASADCURAMP, MesswertBewertungsID.Größer);
 
                     Messung messungUvarsMaxUmin = Messung.GetSchlechtesteMessung(messungenAlle,
-                        Uvars2, UvarsASADCURAMP2, MesswertBewertungsID.BeruecksichtigenUndMax);
+                        Uvars2, UvarsASADCURAMP2, MesswertBewertungsID.Größer);
 
                     Messung messungUvarsAutoISO = Messung.GetSchlechtesteMessung(messungenAlle,
-                        UvarsASISOLIERUNGRISOISO, UvarsASPRIMFAKTOR, MesswertBewertungsID.BeruecksichtigenUndMin);
+                        UvarsASISOLIERUNGRISOISO, UvarsASPRIMFAKTOR, MesswertBewertungsID.Kleiner);
 
                     Messung messungUvarsManuISO = Messung.GetSchlechtesteMessung(messungenAlle,
-                        UvarsMANUISO, UvarsASDYNAMIKAR, MesswertBewertungsID.BeruecksichtigenUndMin);
+                        UvarsMANUISO, UvarsASDYNAMIKAR, MesswertBewertungsID.Kleiner);
 
                     if(messungRvarsSPANNUNGRPE != null && messungRvarsSPANNUNGRPE.MesswerteList != null)
                     {

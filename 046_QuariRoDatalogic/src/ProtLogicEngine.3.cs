@@ -410,7 +410,7 @@ namespace QuariRo.Datalogic
                         var auswahlliste = this.GetAuswahlliste(AWLListe.Betriebsmittel_ZSP, device);
                         var auswahlliste2 = this.GetAuswahlliste(AWLListe.ZSP_Leiter, device);
                         var leiterID = GetLeiterID(Parameter.GetValue(row1, auswahlliste.TXT), AWLListe.Betriebsmittel_ZSP, device);
-                        if (leiterID == Leiter.Nicht_Angegeben)
+                        if (leiterID == Leiter.AWL_LEITER_NO_LEITER_ID)
                         {
                             leiterID = GetLeiterID(Parameter.GetValue(row1, auswahlliste2.TXT), AWLListe.ZSP_Leiter, device);
                         }

@@ -270,7 +270,7 @@ namespace QuariRo.Datalogic
                             }
                             else if ((int)messung.MessartID == (int)MessartID.I_N_Measurement)
                             {
-                                string i = Messwert.GetMesswert(messung, MessGrößenID.Ia);
+                                string i = Messwert.GetMesswert(messung, MessGrößenID.IA);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT22_Export_Messwerte_OBJ_CC074_R, i, true);
                             }
                             else if ((int)messung.MessartID == (int)MessartID.RCD_T_P)

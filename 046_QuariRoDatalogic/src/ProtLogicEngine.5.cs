@@ -260,7 +260,7 @@ namespace QuariRo.Datalogic
 
                                 if (Mess.MessartID == Measurements.RSLDose)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.RSL);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.PSI_ST_RSL);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC004_RSL_Dose, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.RSLFest)
@@ -271,7 +271,7 @@ namespace QuariRo.Datalogic
                                 }
                                 else if (Mess.MessartID == Measurements.RSIsoLeakage)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.Riso);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.RISO);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC006_RISO, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.Differential)

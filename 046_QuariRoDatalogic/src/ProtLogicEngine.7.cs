@@ -169,43 +169,43 @@ namespace QuariRo.Datalogic
             // Mean voltage: any conductor not listed falls back to the generic ULPE column.
             if (messartID == QuariRo.Contracts.Enums.MessartID.GMBG3136_Us_Mittel_als_Text)
             {
-                if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L2)
+                if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L2)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC062_U_L1L2;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC064_U_L1L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC063_U_L2L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC059_U_L1N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC055_U_L1PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC060_U_L2N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC056_U_L2PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC061_U_L3N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC057_U_L3PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_NPE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_NPE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC058_U_NPE;
                 }
@@ -216,125 +216,125 @@ namespace QuariRo.Datalogic
             }
             else if (messartID == QuariRo.Contracts.Enums.MessartID.GMBG3352_Uiso_Mittel_als_Text)
             {
-                if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L2)
+                if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L2)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC051_UISO_L1L2;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC053_UISO_L1L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC048_UISO_L1N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC044_UISO_L1PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC052_UISO_L2L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC049_UISO_L2N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC045_UISO_L2PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC050_UISO_L3N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC046_UISO_L3PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_NPE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_NPE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC047_UISO_NPE;
                 }
             }
             else if (messartID == QuariRo.Contracts.Enums.MessartID.GMBG3129_Riso_Mittel_als_Text)
             {
-                if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L2)
+                if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L2)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC041_RISO_L1L2;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC043_RISO_L1L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC038_RISO_L1N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC034_RISO_L1PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC042_RISO_L2L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC039_RISO_L2N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC035_RISO_L2PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC040_RISO_L3N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC036_RISO_L3PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_NPE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_NPE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC037_RISO_NPE;
                 }
             }
             else if (messartID == QuariRo.Contracts.Enums.MessartID.GMBG3139_ZsWird_Impedanzmessung_FI && messgrößeID == MessGrößenID.GMBG3139_ZSIK)
             {
-                if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L2)
+                if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L2)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC023_ZLPE_IK_L1L2;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC027_ZLPE_IK_L1L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC017_ZLPE_IK_L1N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC011_ZLPE_IK_L1PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC025_ZLPE_IK_L2L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC019_ZLPE_IK_L2N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC013_ZLPE_IK_L2PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC021_ZLPE_IK_L3N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC015_ZLPE_IK_L3PE;
                 }
@@ -345,39 +345,39 @@ namespace QuariRo.Datalogic
             }
             else if (messartID == QuariRo.Contracts.Enums.MessartID.GMBG3139_ZsWird_Impedanzmessung_FI && messgrößeID == MessGrößenID.GMBG3139_ZLPE)
             {
-                if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L2)
+                if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L2)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC024_ZLPE_ZLPE_L1L2;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC028_ZLPE_ZLPE_L1L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC018_ZLPE_ZLPE_L1N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L1PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L1PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC012_ZLPE_ZLPE_L1PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2L3)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2L3)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC026_ZLPE_ZLPE_L2L3;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC020_ZLPE_ZLPE_L2N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L2PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L2PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC014_ZLPE_ZLPE_L2PE;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3N)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3N)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC022_ZLPE_ZLPE_L3N;
                 }
-                else if (leiter == QuariRo.Contracts.Enums.Leiter.L_L3PE)
+                else if (leiter == QuariRo.Contracts.Enums.Leiter.AWL_LEITER_L3PE)
                 {
                     colname = MDColumn.TT22_Export_Messwerte_OBJ_CC016_ZLPE_ZLPE_L3PE;
                 }

@@ -414,7 +414,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.CONTACT_VOLTAGE;
             m.Messart = "IDN-UIDN";
-            m.MessartID = MessartID.IDN_UIDN;
+            m.MessartID = MessartID.PTM_IDN_UIDN;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -438,7 +438,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.TRIP_TIME;
             m.Messart = "IDN-ta";
-            m.MessartID = MessartID.IDN_ta;
+            m.MessartID = MessartID.PTM_IDN_ta;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -447,7 +447,7 @@ namespace QuariRo.Device.Profitest
             messwert1.Unit = Einheiten.Sekunde;
             messwert1.Value = GetValue(ta);
             messwert1.Variable = "ta";
-            messwert1.VariableID = MessGrößenID.ta;
+            messwert1.VariableID = MessGrößenID.TA;
             m.MesswerteList.Add(messwert1);
 
             return m;
@@ -459,7 +459,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.CONTACT_VOLTAGE;
             m.Messart = "IF-UIDN";
-            m.MessartID = MessartID.IF_UIDN;
+            m.MessartID = MessartID.PTM_IF_UIDN;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -481,7 +481,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.TRIP_CURRENT;
             m.Messart = "IF-ID";
-            m.MessartID = MessartID.IF_ID;
+            m.MessartID = MessartID.PTM_IF_ID;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -502,7 +502,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.RATED_SUPPLY_VOLTAGE;
             m.Messart = "U";
-            m.MessartID = MessartID.U;
+            m.MessartID = MessartID.PTM_U;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -531,7 +531,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.LOOP_RESISTANCE;
             m.Messart = "ZLPE";
-            m.MessartID = MessartID.ZLPE;
+            m.MessartID = MessartID.PTM_ZLPE;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -560,7 +560,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.LINE_RESISTANCE;
             m.Messart = "ZLN-IK";
-            m.MessartID = MessartID.ZLN_IK;
+            m.MessartID = MessartID.PTM_ZLN_IK;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -625,7 +625,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.LOW_OHMIC_RESISTANCE;
             m.Messart = "RLO";
-            m.MessartID = MessartID.RLO;
+            m.MessartID = MessartID.PTM_RLO;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -646,7 +646,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.EARTH_RESISTANCE;
             m.Messart = "RE";
-            m.MessartID = MessartID.RE;
+            m.MessartID = MessartID.PTM_RE;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 
@@ -680,7 +680,7 @@ namespace QuariRo.Device.Profitest
             m.Identnummer = string.Empty;
             m.Text = Properties.Resources.FLOOR_RESISTANCE;
             m.Messart = "ZST";
-            m.MessartID = MessartID.ZST;
+            m.MessartID = MessartID.PTM_ZST;
             m.Datum = Allgemein.Date;
             m.Erfolgreich = true;
 

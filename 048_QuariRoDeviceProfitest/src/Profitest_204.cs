@@ -1358,7 +1358,7 @@ namespace QuariRo.Device.Profitest
 
         private MessartID GetMessart(string messart)
         {
-            MessartID art = MessartID.NONE;
+            MessartID art = MessartID.NO_MEASUREMENT_ID;
 
             // The checks run in order, so a string containing several digits maps to the first
             // matching type. For example, "12" becomes S_RSL.

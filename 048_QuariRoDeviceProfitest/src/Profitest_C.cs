@@ -417,7 +417,7 @@ namespace QuariRo.Device.Profitest
 
         private Contracts.Enums.MessartID GetMessart(string messart)
         {
-            Contracts.Enums.MessartID messartID = Contracts.Enums.MessartID.NONE;
+            Contracts.Enums.MessartID messartID = Contracts.Enums.MessartID.NO_MEASUREMENT_ID;
             // The checks run in order and the first match wins, so a reply holding both "ISO" and
             // "U" maps to IsoResistance.
             if (messart.Contains("ISO"))

@@ -167,7 +167,7 @@ namespace QuariRo.Limits
 		/// </summary>
 		public Grenzwert()
 		{
-			myID = MessGrößenID.NoMesswert;
+			myID = MessGrößenID.NO_VARIABLE_ID;
 			myText = "No Variable";
 			myUnit = string.Empty;
 			myLowerlimit = string.Empty;
@@ -186,8 +186,8 @@ namespace QuariRo.Limits
 			myParam2 = string.Empty;
 			// Default comparisons pair MAX with the lower limit and MIN with the upper limit,
 			// matching the pairing used in setpoint and automatic checks.
-			myUntererGrenzwertVergleich = MesswertBewertungsID.MAX;
-			myObererGrenzwertVergleich = MesswertBewertungsID.MIN;
+			myUntererGrenzwertVergleich = MesswertBewertungsID.GrößerGleich;
+			myObererGrenzwertVergleich = MesswertBewertungsID.KleinerGleich;
 		}
 
 		/// <summary>
@@ -218,8 +218,8 @@ namespace QuariRo.Limits
 						upperlimit = (setpoint + ((setpoint / 100) * dt)).ToString();
 						// The lower bound is checked with MAX and the upper bound with MIN, the
 						// same pairing the constructor uses as default comparisons.
-						bOK &= Messwert.MesswertBewertung(value, lowerlimit, MesswertBewertungsID.MAX);
-						bOK &= Messwert.MesswertBewertung(value, upperlimit, MesswertBewertungsID.MIN);
+						bOK &= Messwert.MesswertBewertung(value, lowerlimit, MesswertBewertungsID.GrößerGleich);
+						bOK &= Messwert.MesswertBewertung(value, upperlimit, MesswertBewertungsID.KleinerGleich);
 					}
 				}
 
@@ -236,12 +236,12 @@ namespace QuariRo.Limits
 						// An empty calculated limit means that side is unbounded and is skipped.
 						if (limit.LowerLimitAsString != string.Empty)
 						{
-							bOK &= Messwert.MesswertBewertung(value, limit.LowerLimitAsString, MesswertBewertungsID.MAX);
+							bOK &= Messwert.MesswertBewertung(value, limit.LowerLimitAsString, MesswertBewertungsID.GrößerGleich);
 						}
 
 						if (limit.UpperLimitAsString != string.Empty)
 						{
-							bOK &= Messwert.MesswertBewertung(value, limit.UpperLimitAsString, MesswertBewertungsID.MIN);
+							bOK &= Messwert.MesswertBewertung(value, limit.UpperLimitAsString, MesswertBewertungsID.KleinerGleich);
 						}
 					}
 				}

@@ -448,11 +448,11 @@ namespace QuariRo.Limits
                     {
                         if (g.UntererGrenzwertChecked)
                         {
-                            if (g.UntererGrenzwertVergleich == MesswertBewertungsID.MSGIP)
+                            if (g.UntererGrenzwertVergleich == MesswertBewertungsID.Größer)
                             {
                                 _mw.Lowerlimit = ">" + g.Lowerlimit;
                             }
-                            else if (g.UntererGrenzwertVergleich == MesswertBewertungsID.MAX)
+                            else if (g.UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich)
                             {
                                 _mw.Lowerlimit = ">=" + g.Lowerlimit;
                             }
@@ -470,11 +470,11 @@ namespace QuariRo.Limits
 
                         if (g.ObererGrenzwertChecked)
                         {
-                            if (g.ObererGrenzwertVergleich == MesswertBewertungsID.MINIP)
+                            if (g.ObererGrenzwertVergleich == MesswertBewertungsID.Kleiner)
                             {
                                 _mw.Upperlimit = "<" + g.Upperlimit;
                             }
-                            else if (g.ObererGrenzwertVergleich == MesswertBewertungsID.MIN)
+                            else if (g.ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich)
                             {
                                 _mw.Upperlimit = "<=" + g.Upperlimit;
                             }

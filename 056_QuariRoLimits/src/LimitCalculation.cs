@@ -131,7 +131,7 @@ namespace QuariRo.Limits
         {
             myError = false;
             myErrorMessage = string.Empty;
-            myMessgröße = MessGrößenID.Keine;
+            myMessgröße = MessGrößenID.NO_VARIABLE_ID;
             myParameter = new List<object>();
             myLowerLimitAsDouble = 0;
             myUpperLimitAsDouble = 0;
@@ -165,7 +165,7 @@ namespace QuariRo.Limits
                 case MessGrößenID.PTM_ID:
                     GetLimit_PTM_ID();
                     break;
-                case MessGrößenID.Keine:
+                case MessGrößenID.NO_VARIABLE_ID:
                     myError = true;
                     myErrorMessage = QuariRo.Limits.Properties.Resources.NO_DATA;
                     break;
@@ -183,9 +183,9 @@ namespace QuariRo.Limits
             if (myParameter.Count == 4)
             {
                 double rated_supply_voltage = 0;
-                RCDCharakteristik characteristics = RCDCharakteristik.Keine;
-                RCDTypen type = RCDTypen.Keine;
-                RCDWelle waveform = RCDWelle.Keine;
+                RCDCharakteristik characteristics = RCDCharakteristik.No_Char_ID;
+                RCDTypen type = RCDTypen.No_Typ_ID;
+                RCDWelle waveform = RCDWelle.No_Welle_ID;
 
                 // Matching is by exact runtime type, so a boxed int or float voltage is not
                 // accepted as double.
@@ -198,14 +198,14 @@ namespace QuariRo.Limits
                 if (myParameter[3].GetType() == typeof(RCDWelle))
                     waveform = (RCDWelle)myParameter[3];
 
-                if (rated_supply_voltage != 0 && characteristics != RCDCharakteristik.Keine &&
-                    type != RCDTypen.Keine && waveform != RCDWelle.Keine)
+                if (rated_supply_voltage != 0 && characteristics != RCDCharakteristik.No_Char_ID &&
+                    type != RCDTypen.No_Typ_ID && waveform != RCDWelle.No_Welle_ID)
                 {
                     double lowerLimitMultiplicationFactor = 0.5;
                     double upperLimitMultiplicationFactor = 1;
 
                     // SRCD und Kurzzeitverzögerung erhalten eine erweiterte Auswertung:
-                    if ((characteristics == RCDCharakteristik.SRCD) || (characteristics == RCDCharakteristik.K))
+                    if ((characteristics == RCDCharakteristik.SRCD) || (characteristics == RCDCharakteristik.G_R_VSK))
                     // prüfen ab 0.25*IDN bis 0.5*IDN
                     {
                         lowerLimitMultiplicationFactor = 0.25;
@@ -267,25 +267,25 @@ namespace QuariRo.Limits
         {
             if (myParameter.Count == 2)
             {
-                RCDCharakteristik characteristics = RCDCharakteristik.Keine;
-                RCDFaktorIdN idn = RCDFaktorIdN.Keine;
+                RCDCharakteristik characteristics = RCDCharakteristik.No_Char_ID;
+                RCDFaktorIdN idn = RCDFaktorIdN.No_Faktor_ID;
 
                 if (myParameter[0].GetType() == typeof(RCDCharakteristik))
                     characteristics = (RCDCharakteristik)myParameter[0];
                 if (myParameter[1].GetType() == typeof(RCDFaktorIdN))
                     idn = (RCDFaktorIdN)myParameter[1];
 
-                if (characteristics != RCDCharakteristik.Keine && idn != RCDFaktorIdN.Keine)
+                if (characteristics != RCDCharakteristik.No_Char_ID && idn != RCDFaktorIdN.No_Faktor_ID)
                 {
                     // Zeit ist bis zum Begin der Prüfspannung gemessen
-                    if (characteristics == RCDCharakteristik.S) // RCDs, Typ S
+                    if (characteristics == RCDCharakteristik.RCD_Selektiv) // RCDs, Typ S
                     {
-                        if ((idn == RCDFaktorIdN.Halb_II) || (idn == RCDFaktorIdN.Halb_I))
+                        if ((idn == RCDFaktorIdN.IDN_1) || (idn == RCDFaktorIdN.IDN_0_5_plus_1))
                         {
                             myLowerLimitAsDouble = 0.13;
                             myUpperLimitAsDouble = 0.5;
                         }
-                        else if (idn == RCDFaktorIdN.Fuenffach)
+                        else if (idn == RCDFaktorIdN.IDN_5)
                         {
                             myLowerLimitAsDouble = 0.06;
                             myUpperLimitAsDouble = 0.2;
@@ -296,13 +296,13 @@ namespace QuariRo.Limits
                             myUpperLimitAsDouble = 0.15;
                         }
                     }
-                    else if ((idn == RCDFaktorIdN.Halb_II) || (idn == RCDFaktorIdN.Halb_I))
+                    else if ((idn == RCDFaktorIdN.IDN_1) || (idn == RCDFaktorIdN.IDN_0_5_plus_1))
                     // RCDs allgemein
                     {
                         myLowerLimitAsDouble = 0;
                         myUpperLimitAsDouble = 0.3;
                     }
-                    else if (idn == RCDFaktorIdN.Fuenffach)
+                    else if (idn == RCDFaktorIdN.IDN_5)
                     {
                         myLowerLimitAsDouble = 0;
                         myUpperLimitAsDouble = 0.15;
@@ -333,8 +333,8 @@ namespace QuariRo.Limits
         {
             if (myParameter.Count == 4)
             {
-                LimitBerechnungsArt berechnungsArt = LimitBerechnungsArt.Keine;
-                SicherungsTypen sicherungsTyp = SicherungsTypen.Keine;
+                LimitBerechnungsArt berechnungsArt = LimitBerechnungsArt.No_Art_ID;
+                SicherungsTypen sicherungsTyp = SicherungsTypen.No_Typ_ID;
                 double nennstrom = 0;
                 double maximaleLeitungsImpedanz = 0;
 
@@ -350,7 +350,7 @@ namespace QuariRo.Limits
                 // Any parameter of the wrong runtime type stays at its zero or Keine default and
                 // ends up here. A null entry throws on GetType instead.
                 if (nennstrom != 0 && maximaleLeitungsImpedanz != 0 &&
-                    berechnungsArt != LimitBerechnungsArt.Keine && sicherungsTyp != SicherungsTypen.Keine)
+                    berechnungsArt != LimitBerechnungsArt.No_Art_ID && sicherungsTyp != SicherungsTypen.No_Typ_ID)
                 {
                     double iA = GetLimit_PTM_IK_ia(nennstrom, sicherungsTyp);
 
@@ -366,11 +366,11 @@ namespace QuariRo.Limits
                         {
                             switch (berechnungsArt)
                             {
-                                case LimitBerechnungsArt.legalMetrology:
+                                case LimitBerechnungsArt.ART_2_3_Zs:
                                     // OIML-Klasse 2,5 + Fehler Vor-Ort-Prüfgerät mind. Fehler Vor-Ort-Prüfgerät
                                     myLowerLimitAsDouble = iA * 3 / 2;
                                     break;
-                                case LimitBerechnungsArt.VDE0100SafetyMargin:
+                                case LimitBerechnungsArt.ART_3_4_Zs:
                                     myLowerLimitAsDouble = iA * 4 / 3;
                                     break;
                                 case LimitBerechnungsArt.Betriebsmessunsicherheit:
@@ -422,16 +422,16 @@ namespace QuariRo.Limits
                 case SicherungsTypen.ZweipoligQLeitungsschutzschalter:
                     returnValue = nennstrom * 3;
                     break;
-                case SicherungsTypen.ZweipoligBLeitungsschutzschalter:
+                case SicherungsTypen.B_L:
                     returnValue = nennstrom * 5;
                     break;
-                case SicherungsTypen.ZweipoligCLeitungsschutzschalter:
+                case SicherungsTypen.C_G:
                     returnValue = nennstrom * 6;
                     break;
-                case SicherungsTypen.ZweipoligDLeitungsschutzschalter:
+                case SicherungsTypen.D:
                     returnValue = nennstrom * 10;
                     break;
-                case SicherungsTypen.ZweipoligKLeitungsschutzschalter:
+                case SicherungsTypen.K:
                     returnValue = nennstrom * 20;
                     break;
                 case SicherungsTypen.ZweipoligZLeitungsschuzschalter:
@@ -440,10 +440,10 @@ namespace QuariRo.Limits
                 case SicherungsTypen.Niederspannungssicherung:
                     returnValue = nennstrom * 2.5;
                     break;
-                case SicherungsTypen.NHG:
-                case SicherungsTypen.NHGL:
-                case SicherungsTypen.NHGR:
-                case SicherungsTypen.NHB:
+                case SicherungsTypen.gL_gG_5s:
+                case SicherungsTypen.gL_gG_0_4s:
+                case SicherungsTypen.gL_gG_0_2s:
+                case SicherungsTypen.gL_gG_1s:
                     returnValue = nennstrom * GetLimit_PTM_IK_ia_Factor(nennstrom, sicherungsTyp);
                     break;
                 default:
@@ -480,19 +480,19 @@ namespace QuariRo.Limits
                 // The factor is the table current divided by the rated current. Example for the 16
                 // row: 65/16 ≈ 4.06, so the trip current is 65. A cell holding MES_CALC_IAOF
                 // yields a huge factor, which the caller then caps.
-                case SicherungsTypen.NHG: // 5s
+                case SicherungsTypen.gL_gG_5s: // 5s
                     if (ia_gl_stuetzwert[position].i_5s > 0) // Wert ist vorhanden
                         returnValue = ia_gl_stuetzwert[position].i_5s / ia_gl_stuetzwert[position].i_nenn;
                     break;
-                case SicherungsTypen.NHB: // 1s
+                case SicherungsTypen.gL_gG_1s: // 1s
                     if (ia_gl_stuetzwert[position].i_1s > 0) // Wert ist vorhanden
                         returnValue = ia_gl_stuetzwert[position].i_1s / ia_gl_stuetzwert[position].i_nenn;
                     break;
-                case SicherungsTypen.NHGL: // gL 0.4s
+                case SicherungsTypen.gL_gG_0_4s: // gL 0.4s
                     if (ia_gl_stuetzwert[position].i_0_4s > 0) // Wert ist vorhanden
                         returnValue = ia_gl_stuetzwert[position].i_0_4s / ia_gl_stuetzwert[position].i_nenn;
                     break;
-                case SicherungsTypen.NHGR: // gR 0.2s
+                case SicherungsTypen.gL_gG_0_2s: // gR 0.2s
                     if (ia_gl_stuetzwert[position].i_0_2s > 0) // Wert ist vorhanden 
                         returnValue = ia_gl_stuetzwert[position].i_0_2s / ia_gl_stuetzwert[position].i_nenn;
                     break;

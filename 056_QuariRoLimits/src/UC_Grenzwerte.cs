@@ -281,12 +281,12 @@ namespace QuariRo.Limits
                     // other than the "or equal" ID shows as strict. SaveDataLimits maps the
                     // indexes back the same way.
                     this.comboBox_KleinerGleich.SelectedIndex = 0;
-                    if (tmp.ObererGrenzwertVergleich == MesswertBewertungsID.MessKleinerGleich)
+                    if (tmp.ObererGrenzwertVergleich == MesswertBewertungsID.KleinerGleich)
                     {
                         this.comboBox_KleinerGleich.SelectedIndex = 1;
                     }
                     this.comboBox_GrößerGleich.SelectedIndex = 0;
-                    if (tmp.UntererGrenzwertVergleich == MesswertBewertungsID.MessGroesserGleich)
+                    if (tmp.UntererGrenzwertVergleich == MesswertBewertungsID.GrößerGleich)
                     {
                         this.comboBox_GrößerGleich.SelectedIndex = 1;
                     }
@@ -503,20 +503,20 @@ namespace QuariRo.Limits
                         }
                         if (comboBox_KleinerGleich.SelectedIndex == 0)
                         {
-                            item.ObererGrenzwertVergleich = MesswertBewertungsID.MessKleinerAls;
+                            item.ObererGrenzwertVergleich = MesswertBewertungsID.Kleiner;
                         }
                         else
                         {
-                            item.ObererGrenzwertVergleich = MesswertBewertungsID.MessKleinerGleich;
+                            item.ObererGrenzwertVergleich = MesswertBewertungsID.KleinerGleich;
                         }
 
                         if (comboBox_GrößerGleich.SelectedIndex == 0)
                         {
-                            item.UntererGrenzwertVergleich = MesswertBewertungsID.MessGroesserAls;
+                            item.UntererGrenzwertVergleich = MesswertBewertungsID.Größer;
                         }
                         else
                         {
-                            item.UntererGrenzwertVergleich = MesswertBewertungsID.MessGroesserGleich;
+                            item.UntererGrenzwertVergleich = MesswertBewertungsID.GrößerGleich;
                         }
 
                         // The list entry is replaced only when the name changed. Removing and

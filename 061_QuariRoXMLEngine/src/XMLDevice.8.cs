@@ -377,7 +377,7 @@ namespace QuariRo.XMLEngine
         public static Contracts.Enums.AWLListe GetAWLIDFromString(string auswahllistenID)
         {
             // AWLListe_unbekannt is returned and logged when the string is not an enum name.
-            Contracts.Enums.AWLListe data = Contracts.Enums.AWLListe.AWLListe_unbekannt;
+            Contracts.Enums.AWLListe data = Contracts.Enums.AWLListe.AWL_NO_ID;
             try
             {
                 data = (Contracts.Enums.AWLListe)Enum.Parse(typeof(Contracts.Enums.AWLListe), auswahllistenID, false);
@@ -386,7 +386,7 @@ namespace QuariRo.XMLEngine
             {
                 string msg = Ex.Message.ToString();
             }
-            if (data == Contracts.Enums.AWLListe.AWLListe_unbekannt)
+            if (data == Contracts.Enums.AWLListe.AWL_NO_ID)
                 log.Error("Keine AuswahllistenID gefunden für: " + auswahllistenID);
             return data;
         }

@@ -82,7 +82,7 @@ namespace QuariRo.XMLEngine
         /// </summary>
         public override Contracts.Enums.MessartID GetMessartID(string messartID)
         {
-            Contracts.Enums.MessartID messartID_enum = Contracts.Enums.MessartID.UNKNOWN;
+            Contracts.Enums.MessartID messartID_enum = Contracts.Enums.MessartID.NO_MEASUREMENT_ID;
 
             // Enum.Parse throws on null, empty or unmatched text; the exception is swallowed so
             // the result stays UNKNOWN, and UNKNOWN is logged below whether it came from a failed
@@ -95,7 +95,7 @@ namespace QuariRo.XMLEngine
             {
             }
 
-            if (messartID_enum == Contracts.Enums.MessartID.UNKNOWN)
+            if (messartID_enum == Contracts.Enums.MessartID.NO_MEASUREMENT_ID)
             {
                 log.Error("Messart konnten nicht gefunden werden: " + messartID);
             }

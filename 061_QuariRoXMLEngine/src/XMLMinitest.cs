@@ -134,7 +134,7 @@ namespace QuariRo.XMLEngine
 			else if (GetAttributValue(out value, ATTRIBUTES.measureno, tempNode.Attributes))
 			{
 				messung.MessartID = (MessartID)GetIntFromString(value);
-				if (messung.MessartID == MessartID.UNKNOWN)
+				if (messung.MessartID == MessartID.NO_MEASUREMENT_ID)
 					log.Error("Keine MessartID gefunden für: " + value);
 			}
 			// Child tags are compared after upper-casing, so the tag constants must be upper case;
@@ -184,7 +184,7 @@ namespace QuariRo.XMLEngine
 					else if (GetAttributValue(out value, ATTRIBUTES.resultno, node.Attributes))
 					{
 						m.VariableID = (MessGrößenID)GetIntFromString(value);
-						if (m.VariableID == MessGrößenID.UNKNOWN)
+						if (m.VariableID == MessGrößenID.NO_VARIABLE_ID)
 							log.Error("Keine MessGrößenID gefunden für: " + value);
 					}
 					messung.Add(m);

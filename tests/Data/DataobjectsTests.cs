@@ -22,12 +22,12 @@ namespace QuariRo.Tests.Data
         // a value against one limit with the given comparison; "---" is no limit, and a value
         // that is no number fails.
         [Theory]
-        [InlineData("0.5", "0.45", MesswertBewertungsID.Groesser, true)]
-        [InlineData("0.45", "0.45", MesswertBewertungsID.Groesser, false)]
-        [InlineData("0.45", "0.45", MesswertBewertungsID.GroeßerGleich, true)]
+        [InlineData("0.5", "0.45", MesswertBewertungsID.Größer, true)]
+        [InlineData("0.45", "0.45", MesswertBewertungsID.Größer, false)]
+        [InlineData("0.45", "0.45", MesswertBewertungsID.GrößerGleich, true)]
         [InlineData("0.2", "0.3", MesswertBewertungsID.Kleiner, true)]
         [InlineData("0.31", "0.3", MesswertBewertungsID.KleinerGleich, false)]
-        [InlineData(">=0.5", "<0.45", MesswertBewertungsID.Groesser, true)]
+        [InlineData(">=0.5", "<0.45", MesswertBewertungsID.Größer, true)]
         [InlineData("abc", "1", MesswertBewertungsID.Kleiner, false)]
         [InlineData("abc", "---", MesswertBewertungsID.Kleiner, true)]
         public void A_value_is_judged_against_a_limit(string value, string limit, MesswertBewertungsID comparison, bool passed)
@@ -38,14 +38,14 @@ namespace QuariRo.Tests.Data
         [Fact(Skip = "Fault in 017 Messwert.MesswertBewertung: it turns '.' into ',' and parses with the current culture, so with an English UI culture 0.5 reads as 5 and 0.45 as 45 and the check fails")]
         public void A_value_is_judged_the_same_in_an_English_culture()
         {
-            Assert.True(InCulture("en-GB", () => Messwert.MesswertBewertung("0.5", "0.45", MesswertBewertungsID.Groesser)));
+            Assert.True(InCulture("en-GB", () => Messwert.MesswertBewertung("0.5", "0.45", MesswertBewertungsID.Größer)));
         }
 
         // The protocols print the worst measurement of a kind: the highest protective conductor
-        // resistance (BeruecksichtigenUndMax), the lowest insulation resistance (...Min).
+        // resistance (Größer), the lowest insulation resistance (Kleiner).
         [Theory]
-        [InlineData(MesswertBewertungsID.BeruecksichtigenUndMax, "M-2")]
-        [InlineData(MesswertBewertungsID.BeruecksichtigenUndMin, "M-3")]
+        [InlineData(MesswertBewertungsID.Größer, "M-2")]
+        [InlineData(MesswertBewertungsID.Kleiner, "M-3")]
         public void The_worst_measurement_is_picked_by_the_comparison(MesswertBewertungsID comparison, string worst)
         {
             Messung[] messungen = new[] { "0.2", "0.7", "0.1" }.Select((wert, i) =>

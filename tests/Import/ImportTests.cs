@@ -144,9 +144,8 @@ namespace QuariRo.Tests.Import
             engine.ImportDS = ds;
             engine.ImportDataSet(null);
 
-            // Error is not asserted: this new database holds no selection lists, and the circuit
-            // lists the import asks for (AWLListe.Leitungsart ... Bemessungsstrom) stand in 045
-            // Enums.cs as ids above 9999 that no instrument list carries (see report).
+            // Error is not asserted: this new database holds no selection lists, so the circuit
+            // lists the import asks for (AWLListe.AWL_STKR_LEITERART ... AWL_STKR_I_N) are empty.
             Assert.Equal(new[]
             {
                 "Kunde K1|Muster GmbH", "  Gebäude G1|Halle 1", "    Verteiler V1|UV Halle", "      RCD R1|RCD 1",

@@ -11,10 +11,10 @@ namespace QuariRo.Tests.Instruments2
     public class MinitestTests
     {
         [Theory]
-        [InlineData("1;2;3;RSLD;0.123mOh;0.200 A;x", MessartID.RSLD, "RSLD=0.123E-03|ISLD=0.200E+00")]
+        [InlineData("1;2;3;RSLD;0.123mOh;0.200 A;x", MessartID.MT_RSLD, "RSLD=0.123E-03|ISLD=0.200E+00")]
         [InlineData("1;2;3;RISO;  500MOhm; 500 V;x", MessartID.RISO, "RISO=500E+06|UISO=500E+00")]
-        [InlineData("1;2;3;IBER;0.010mA;x;x", MessartID.IBER, "IB=0.010E-03")]
-        [InlineData("1;2;3;ABCD;x;x;x", MessartID.UNKNOWN, "")]
+        [InlineData("1;2;3;IBER;0.010mA;x;x", MessartID.MT_IBER, "IB=0.010E-03")]
+        [InlineData("1;2;3;ABCD;x;x;x", MessartID.NO_MEASUREMENT_ID, "")]
         public void A_measurement_line_gives_its_kind_and_values(string line, MessartID kind, string values)
         {
             Messung m = Minitest_Pro.GetMessung(line);

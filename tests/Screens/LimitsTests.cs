@@ -51,7 +51,7 @@ namespace QuariRo.Tests.Screens
         public void Automatic_limits_are_calculated_from_the_rcd(int index, string value, bool ok, string culture)
         {
             var parameter = index == 0
-                ? new List<object> { RCDCharakteristik.RCD, RCDFaktorIdN.Halb_II }
+                ? new List<object> { RCDCharakteristik.RCD, RCDFaktorIdN.IDN_1 }
                 : new List<object> { 30.0, RCDCharakteristik.RCD, RCDTypen.A, RCDWelle.AC };
             Assert.Equal(ok, IsValueOK(DeviceID.Profitest_PSI, index, value, parameter, culture));
         }
@@ -59,10 +59,10 @@ namespace QuariRo.Tests.Screens
         // Trip time of a selective RCD at 5 IdN, trip current of an SRCD, minimum short-circuit current of
         // a B16 breaker (operating uncertainty) and a gG16 fuse (legal metrology); a wrong count is an error.
         [Theory]
-        [InlineData(MessGrößenID.PTM_ta, ">60E-03", "<200E-03", RCDCharakteristik.S, RCDFaktorIdN.Fuenffach)]
+        [InlineData(MessGrößenID.PTM_ta, ">60E-03", "<200E-03", RCDCharakteristik.RCD_Selektiv, RCDFaktorIdN.IDN_5)]
         [InlineData(MessGrößenID.PTM_ID, ">7,5E-03", "<15E-03", 30.0, RCDCharakteristik.SRCD, RCDTypen.A, RCDWelle.AC)]
-        [InlineData(MessGrößenID.PTM_IK, ">86E+00", "", LimitBerechnungsArt.Betriebsmessunsicherheit, SicherungsTypen.ZweipoligBLeitungsschutzschalter, 16.0, 230.0)]
-        [InlineData(MessGrößenID.PTM_IK, ">97,5E+00", "", LimitBerechnungsArt.legalMetrology, SicherungsTypen.NHG, 16.0, 230.0)]
+        [InlineData(MessGrößenID.PTM_IK, ">86E+00", "", LimitBerechnungsArt.Betriebsmessunsicherheit, SicherungsTypen.B_L, 16.0, 230.0)]
+        [InlineData(MessGrößenID.PTM_IK, ">97,5E+00", "", LimitBerechnungsArt.ART_2_3_Zs, SicherungsTypen.gL_gG_5s, 16.0, 230.0)]
         [InlineData(MessGrößenID.PTM_ta, null, "Wrong number of parameters", RCDCharakteristik.RCD)]
         public void Each_quantity_has_its_limit_calculation(MessGrößenID quantity, string lower, string upper, params object[] parameter)
         {

@@ -889,7 +889,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE0_Schutzleiterwiderstand;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"RSL";
-			messung.MessartID						= MessartID.RSL;
+			messung.MessartID						= MessartID.PSI_ST_RSL;
 			messung.Text							= Resources.PROTECTIVE_EARTH_RESISTANCE;
 
 			Messwert messwerte						= new Messwert
@@ -898,7 +898,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ohm,
 				Value								= messwert,
 				Variable							= @"RSL",
-				VariableID							= MessGrößenID.RSL,
+				VariableID							= MessGrößenID.PSI_ST_RSL,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -913,7 +913,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE0_Schutzleiterwiderstand;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"DRSL";
-			messung.MessartID						= MessartID.DRSL;
+			messung.MessartID						= MessartID.PSI_ST_DRSL;
 			messung.Text							= Resources.DIFFERENTIAL_PROTECTIVE_CONDUCTOR_RESISTANCE;
 
 			Messwert messwerte						= new Messwert
@@ -922,7 +922,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ohm,
 				Value								= messwert,
 				Variable							= @"DRSL",
-				VariableID							= MessGrößenID.DRSL,
+				VariableID							= MessGrößenID.PSI_ST_DRSL,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -972,7 +972,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE5_Differenzstrom_im_Funktionstest;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"DI";
-			messung.MessartID						= MessartID.DI;
+			messung.MessartID						= MessartID.PSI_ST_DI;
 			messung.Text							= Resources.DIFFERENTIAL_CURRENT;
 
 			// HH09 takes precedence over the welding flags when choosing the label.
@@ -1000,7 +1000,7 @@ namespace QuariRo.Device.Secutest
 				messwert2.Variable = "∆I";
 			}
 
-			messwert2.VariableID					= MessGrößenID.DI;
+			messwert2.VariableID					= MessGrößenID.PSI_ST_DI;
 			messwert2.Upperlimit					= grenzwert;
 			messung.MesswerteList.Add(messwert2);
 			
@@ -1014,7 +1014,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE4_Schutzkleinspannung;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"SKSPG";
-			messung.MessartID						= MessartID.SKSPG;
+			messung.MessartID						= MessartID.PSI_ST_SKSPG;
 			messung.Text							= Resources.LOW_VOLTAGE;
 
 			// Under the welding flags only the second value pair is reported, as an open-circuit
@@ -1030,7 +1030,7 @@ namespace QuariRo.Device.Secutest
 					Unit									= Einheiten.Volt,
 					Value									= messwertSKSPG02,
 					Variable								= @"U-DC",
-					VariableID								= MessGrößenID.SKSPG02,
+					VariableID								= MessGrößenID.PSI_ST_UAC_2,
 					Upperlimit								= grenzwertSKSPG02
 				};
 				messung.MesswerteList.Add(messwertSKSPG02_2);
@@ -1043,7 +1043,7 @@ namespace QuariRo.Device.Secutest
 					Unit								= Einheiten.Volt,
 					Value								= messwertSKSPG01,
 					Variable							= @"UAC",
-					VariableID							= MessGrößenID.SKSPG01,
+					VariableID							= MessGrößenID.PSI_ST_UAC_1,
 					Upperlimit							= grenzwertSKSPG01
 				};
 				messung.MesswerteList.Add(messwertSKSPG01_2);
@@ -1054,7 +1054,7 @@ namespace QuariRo.Device.Secutest
 					Unit								= Einheiten.Volt,
 					Value								= messwertSKSPG02,
 					Variable							= @"UAC",
-					VariableID							= MessGrößenID.SKSPG02,
+					VariableID							= MessGrößenID.PSI_ST_UAC_2,
 					Upperlimit							= grenzwertSKSPG02
 				};
 				messung.MesswerteList.Add(messwertSKSPG02_2);
@@ -1069,7 +1069,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE2_Erdableitstrom;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"EGA";
-			messung.MessartID						= MessartID.EGA;
+			messung.MessartID						= MessartID.PSI_ST_EGA;
 			messung.Text							= Resources.DEVICE_LEAKAGE_CURRENT_ALTERNATIVE;
 
 			Messwert messwerte						= new Messwert
@@ -1078,7 +1078,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwert,
 				Variable							= @"EGA",
-				VariableID							= MessGrößenID.EGA,
+				VariableID							= MessGrößenID.PSI_ST_EGA,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1101,7 +1101,7 @@ namespace QuariRo.Device.Secutest
 				messung.Erfolgreich					= !this.Allgemein.Auswertungsprotokoll.EE3_Gehäuse_Ableitstrom;
 				messung.Identnummer					= string.Empty;
 				messung.Messart						= @"EPA";
-				messung.MessartID					= MessartID.EPA;
+				messung.MessartID					= MessartID.PSI_ST_EPA;
 
 				if (this.Allgemein.Auswertungsprotokoll.NN == 14)
 				{
@@ -1119,7 +1119,7 @@ namespace QuariRo.Device.Secutest
 				messung.Identnummer					= string.Empty;
 
 				messung.Messart						= @"NAWT";
-				messung.MessartID					= MessartID.NAWT;
+				messung.MessartID					= MessartID.PSI_ST_NAWT;
 				messung.Text						= Resources.MAIN_VOLTAGE_AT_APLLIED_PARTS;
 			}
 
@@ -1129,7 +1129,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwert,
 				Variable							= @"EPA",
-				VariableID							= MessGrößenID.EPA,
+				VariableID							= MessGrößenID.PSI_ST_EPA,
 				Upperlimit							= grenzwert
 			};
 
@@ -1145,7 +1145,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.EE2_Erdableitstrom;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"EA NC";
-			messung.MessartID						= MessartID.EA_NC;
+			messung.MessartID						= MessartID.PSI_ST_EA;
 			messung.Text							= Resources.EARTH_LEAKAGE_CURRENT_NC;
 
 			if (this.Allgemein.Auswertungsprotokoll.HH16_Kundenspeziefisch && this.Allgemein.Auswertungsprotokoll.TT_Schweißnorm)
@@ -1160,7 +1160,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwert,
 				Variable							= @"EA NC",
-				VariableID							= MessGrößenID.EA_NC
+				VariableID							= MessGrößenID.PSI_ST_EA
 			};
 
 			if (this.Allgemein.Auswertungsprotokoll.HH16_Kundenspeziefisch && this.Allgemein.Auswertungsprotokoll.TT_Schweißnorm)
@@ -1181,7 +1181,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.BB0_Erdableitstrom_N_unterbrochen;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"EA SFC";
-			messung.MessartID						= MessartID.EA_SFC;
+			messung.MessartID						= MessartID.PSI_ST_EA_SFC;
 			messung.Text							= Resources.EARTH_LEAKAGE_CURRENT_SFC;
 
 			Messwert messwerte						= new Messwert
@@ -1190,7 +1190,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwert,
 				Variable							= @"EA SFC",
-				VariableID							= MessGrößenID.EA_SFC,
+				VariableID							= MessGrößenID.PSI_ST_EA_SFC,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1227,7 +1227,7 @@ namespace QuariRo.Device.Secutest
 				messwert2.Variable = "IB";
 			}
 
-			messwert2.VariableID					= MessGrößenID.GA;
+			messwert2.VariableID					= MessGrößenID.PSI_ST_GA;
 			messwert2.Upperlimit					= grenzwert;
 			messung.MesswerteList.Add(messwert2);
 
@@ -1242,7 +1242,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.BB2_Gehäuseableitstrom_SL_unterbrochen && !this.Allgemein.Auswertungsprotokoll.BB1_Gehäuseableitstrom_N_unterbrochen;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"BS SFC";
-			messung.MessartID						= MessartID.GA_SFC;
+			messung.MessartID						= MessartID.PSI_ST_GA_SFC;
 			messung.Text							= Resources.CONTACT_CURRENT_SFC;
 
 			if (this.Allgemein.Auswertungsprotokoll.HH09_Schalterstellung_0751)
@@ -1257,7 +1257,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwert,
 				Variable							= @"GA SFC",
-				VariableID							= MessGrößenID.GA_SFC,
+				VariableID							= MessGrößenID.PSI_ST_GA_SFC,
 				Upperlimit							= grenzwert
 			};
 
@@ -1272,7 +1272,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PA NC (AC)";
-			messung.MessartID						= MessartID.PA_NC_AC;
+			messung.MessartID						= MessartID.PSI_ST_PA_AC;
 			messung.Text							= Resources.PATIENT_LEAKAGE_CURRENT_NC_AC;
 
 			Messwert messwerte						= new Messwert
@@ -1281,7 +1281,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPA_AC,
 				Variable							= @"PA NC (AC)",
-				VariableID							= MessGrößenID.PA_NC_AC,
+				VariableID							= MessGrößenID.PSI_ST_PA_AC,
 				Upperlimit							= grenzwertPA_AC
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1305,7 +1305,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPA_DC,
 				Variable							= @"PA NC (DC)",
-				VariableID							= MessGrößenID.PA_NC_DC,
+				VariableID							= MessGrößenID.PSI_ST_PA_DC,
 				Upperlimit							= grenzwertPA_DC
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1320,7 +1320,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PA SFC (AC)";
-			messung.MessartID						= MessartID.PA_SFC_AC;
+			messung.MessartID						= MessartID.PSI_ST_PA_SFC_AC;
 			messung.Text							= Resources.PATIENT_LEAKAGE_CURRENT_SFC_AC;
 
 			// This value passes only when neither interruption flag is set.
@@ -1330,7 +1330,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPA_AC,
 				Variable							= @"PA SFC (AC)",
-				VariableID							= MessGrößenID.PA_SFC_AC,
+				VariableID							= MessGrößenID.PSI_ST_PA_SFC_AC,
 				Upperlimit							= grenzwertPA_AC
 			};
 
@@ -1345,7 +1345,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PA SFC (DC)";
-			messung.MessartID						= MessartID.PA_SFC_DC;
+			messung.MessartID						= MessartID.PSI_ST_PA_SFC_DC;
 			messung.Text							= Resources.PATIENT_LEAKAGE_CURRENT_SFC_DC;
 
 			Messwert messwerte						= new Messwert
@@ -1354,7 +1354,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPA_DC,
 				Variable							= @"PA SFC (DC)",
-				VariableID							= MessGrößenID.PA_SFC_DC,
+				VariableID							= MessGrößenID.PSI_ST_PA_SFC_DC,
 				Upperlimit							= grenzwertPA_DC
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1370,7 +1370,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PH NC (AC)";
-			messung.MessartID						= MessartID.PH_NC_AC;
+			messung.MessartID						= MessartID.PSI_ST_PH_AC;
 			messung.Text							= Resources.PATIENT_AUXILIARY_CURRENT_NC_AC;
 
 			Messwert messwerte						= new Messwert
@@ -1379,7 +1379,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPH_AC,
 				Variable							= @"PH NC (AC)",
-				VariableID							= MessGrößenID.PH_NC_AC,
+				VariableID							= MessGrößenID.PSI_ST_PH_AC,
 				Upperlimit							= grenzwertPH_AC
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1394,7 +1394,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PH NC (DC)";
-			messung.MessartID						= MessartID.PH_NC_DC;
+			messung.MessartID						= MessartID.PSI_ST_PH_DC;
 			messung.Text							= Resources.PATIENT_AUXILIARY_CURRENT_NC_DC;
 
 			// Under the welding flags this column holds an insulation resistance. For that reason
@@ -1419,7 +1419,7 @@ namespace QuariRo.Device.Secutest
 				messwert.Unit						= Einheiten.Ohm;
 			}
 
-			messwert.VariableID						= MessGrößenID.PH_NC_DC;
+			messwert.VariableID						= MessGrößenID.PSI_ST_PH_DC;
 			messwert.Upperlimit						= grenzwertPH_DC;
 			messung.MesswerteList.Add(messwert);
 
@@ -1433,7 +1433,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PH SFC (AC)";
-			messung.MessartID						= MessartID.PH_SFC_AC;
+			messung.MessartID						= MessartID.PSI_ST_PH_SFC_AC;
 			messung.Text							= Resources.PATIENT_AUXILIARY_CURRENT_SFC_AC;
 
 			// Under the welding flags this column also holds a resistance, so the unit becomes Ohm
@@ -1458,7 +1458,7 @@ namespace QuariRo.Device.Secutest
 				messwert.Unit						= Einheiten.Ohm;
 			}
 
-			messwert.VariableID						= MessGrößenID.PH_SFC_AC;
+			messwert.VariableID						= MessGrößenID.PSI_ST_PH_SFC_AC;
 			messwert.Upperlimit						= grenzwertPH_AC;
 			messung.MesswerteList.Add(messwert);
 
@@ -1472,7 +1472,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PH SFC (DC)";
-			messung.MessartID						= MessartID.PH_SFC_DC;
+			messung.MessartID						= MessartID.PSI_ST_PH_SFC_DC;
 			messung.Text							= Resources.PATIENT_AUXILIARY_CURRENT_SFC_DC;
 
 			Messwert messwerte						= new Messwert
@@ -1481,7 +1481,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Ampere,
 				Value								= messwertPH_DC,
 				Variable							= @"PH SFC (DC)",
-				VariableID							= MessGrößenID.PH_SFC_DC,
+				VariableID							= MessGrößenID.PSI_ST_PH_SFC_DC,
 				Upperlimit							= grenzwertPH_DC
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1497,7 +1497,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.DD3_Hochspannungsprüfung_nicht_bestanden;
 			messung.Messart							= @"HSPG";
-			messung.MessartID						= MessartID.HSPG;
+			messung.MessartID						= MessartID.PSI_ST_HSPG;
 			messung.Text							= Resources.HIGH_VOLTAGE;
 
 			Messwert messwerte						= new Messwert
@@ -1506,7 +1506,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Volt,
 				Value								= messwert,
 				Variable							= @"HSPG",
-				VariableID							= MessGrößenID.HSPG,
+				VariableID							= MessGrößenID.PSI_ST_UHV,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1521,7 +1521,7 @@ namespace QuariRo.Device.Secutest
 			// This measurement is always reported as passed; no flag is consulted.
 			messung.Erfolgreich						= true;
 			messung.Messart							= @"PSPG";
-			messung.MessartID						= MessartID.PSPG;
+			messung.MessartID						= MessartID.PSI_ST_PSPG;
 			messung.Text							= Resources.TEST_VOLTAGE;
 
 			Messwert messwerte						= new Messwert
@@ -1530,7 +1530,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Volt,
 				Value								= messwert,
 				Variable							= @"PSPG",
-				VariableID							= MessGrößenID.PSPG,
+				VariableID							= MessGrößenID.PSI_ST_PSPG,
 				Upperlimit							= grenzwert
 			};
 			messung.MesswerteList.Add(messwerte);
@@ -1549,7 +1549,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.FF7_Funktionstest_nicht_bestanden;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"FKT";
-			messung.MessartID						= MessartID.FKT;
+			messung.MessartID						= MessartID.PSI_ST_FKT;
 			messung.Text							= Resources.FUNCTION_TEST;
 
 			Messwert messwerte						= new Messwert
@@ -1578,7 +1578,7 @@ namespace QuariRo.Device.Secutest
 			messung.Erfolgreich						= !this.Allgemein.Auswertungsprotokoll.FF7_Funktionstest_nicht_bestanden;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"FKT";
-			messung.MessartID						= MessartID.FKT;
+			messung.MessartID						= MessartID.PSI_ST_FKT;
 			messung.Text							= Resources.FUNCTION_TEST;
 
 			Messwert messwert1						= new Messwert
@@ -1597,7 +1597,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.Watt,
 				Value								= string.Format(@"P = {0}{1}", messwert_P, Einheiten.Watt),
 				Variable							= @"P",
-				VariableID							= MessGrößenID.FKT_Messwert_P
+				VariableID							= MessGrößenID.PSI_ST_FKT_P
 			};
 			messung.MesswerteList.Add(messwert2);
 
@@ -1607,7 +1607,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.NoEinheit,
 				Value								= string.Format(@"LF= {0}", messwert_LF),
 				Variable							= @"LF",
-				VariableID							= MessGrößenID.FKT_Messwert_LF
+				VariableID							= MessGrößenID.PSI_ST_FKT_LF
 			};
 			messung.MesswerteList.Add(messwert3);
 
@@ -1617,7 +1617,7 @@ namespace QuariRo.Device.Secutest
 				Unit								= Einheiten.WattStunden,
 				Value								= string.Format(@"W= {0}{1}", messwert_W, Einheiten.WattStunden),
 				Variable							= @"W",
-				VariableID							= MessGrößenID.FKT_Messwert_W
+				VariableID							= MessGrößenID.PSI_ST_FKT_W
 			};
 			messung.MesswerteList.Add(messwert4);
 
@@ -1641,7 +1641,7 @@ namespace QuariRo.Device.Secutest
 
 			messwert5.Value						= @"t = " + value;
 			messwert5.Variable					= @"t";
-			messwert5.VariableID				= MessGrößenID.FKT_Messwert_T;
+			messwert5.VariableID				= MessGrößenID.PSI_ST_FKT_t;
 			messung.MesswerteList.Add(messwert5);
 
 			return messung;
