@@ -19,7 +19,7 @@ namespace QuariRo.Tests.Contracts
         [Fact]
         public void The_selection_list_indices_are_sent_once_a_list()
         {
-            var device = new RecordingDevice { DeviceID = DeviceID.Profitest_XTRA };
+            var device = new RecordingDevice { DeviceID = DeviceID.PROFITEST_XTRA };
             device.Ident.OrderNummer = "Profitest-XTRA";
             device.Ident.Firmware = "1.14.12";
 
