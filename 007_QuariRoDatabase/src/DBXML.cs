@@ -196,7 +196,7 @@ namespace QuariRo.Database
                 // the return value or the error fields to know the outcome.
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.CloseDatabaseConnection);
+                    DelegateThreadFinished(ThreadID.DB_CloseConnection);
                 }
             }
 
@@ -403,7 +403,7 @@ namespace QuariRo.Database
                 // this method too, so connecting raises a GenerateDatabase notification.
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.GenerateDatabase);
+                    DelegateThreadFinished(ThreadID.DB_GenerateDatabase);
                 }
             }
 
@@ -1923,7 +1923,7 @@ namespace QuariRo.Database
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ChangeTable);
+                    DelegateThreadFinished(ThreadID.DB_ChangeTable);
                 }
             }
 
@@ -1962,7 +1962,7 @@ namespace QuariRo.Database
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.Delete);
+                    DelegateThreadFinished(ThreadID.DB_Delete);
                 }
             } 
 
@@ -2041,7 +2041,7 @@ namespace QuariRo.Database
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.Delete);
+                    DelegateThreadFinished(ThreadID.DB_Delete);
                 }
             } 
 

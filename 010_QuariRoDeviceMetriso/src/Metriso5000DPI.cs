@@ -141,7 +141,7 @@ namespace QuariRo.Device.Metriso
             {
                 base.CloseComPort();
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(ThreadID.GetDevice);
+                    DelegateThreadFinished(ThreadID.GetDeviceIdentData);
             }
 
             return;
@@ -222,7 +222,7 @@ namespace QuariRo.Device.Metriso
             }
 
             if (DelegateThreadFinished != null)
-                DelegateThreadFinished(ThreadID.ParseTXTData);
+                DelegateThreadFinished(ThreadID.DEV_ParseData);
         }
         /// <summary>
         /// Removes every "PARAM0=" and splits on ';' into "selection,value" pairs. Entries with
@@ -404,7 +404,7 @@ namespace QuariRo.Device.Metriso
             {
                 base.CloseComPort();
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(ThreadID.GetTXT);
+                    DelegateThreadFinished(ThreadID.ReceiveData);
             }
         }
         /// <summary>

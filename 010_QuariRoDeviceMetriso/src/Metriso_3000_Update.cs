@@ -137,7 +137,7 @@ namespace QuariRo.Device.Metriso
             {
                 // Thread beenden
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(Contracts.Enums.ThreadID.VERIFY_UPDATE_FILE);
+                    DelegateThreadFinished(Contracts.Enums.ThreadID.VerifyUpdateDatei);
             }
             return;
             

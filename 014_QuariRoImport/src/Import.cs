@@ -92,7 +92,7 @@ namespace QuariRo.Import
             finally
             {
                 if (base.DelegateThreadFinished != null)
-                    base.DelegateThreadFinished(ThreadID.ConvertToDataSet);
+                    base.DelegateThreadFinished(ThreadID.Import_Datei);
             }
         }
 
@@ -126,7 +126,7 @@ namespace QuariRo.Import
             finally
             {
                 if (base.DelegateThreadFinished != null)
-                    base.DelegateThreadFinished(ThreadID.ConvertToDataSet);
+                    base.DelegateThreadFinished(ThreadID.Import_Datei);
             }
         }
         #endregion

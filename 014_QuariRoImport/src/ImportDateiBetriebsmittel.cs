@@ -193,7 +193,7 @@ namespace QuariRo.Import
         /// </summary>
         public override bool AnalyzeThreadID(ThreadID threadID)
         {
-            if(threadID == ThreadID.Ende_Import_File)
+            if(threadID == ThreadID.Import_Datei)
             {
                 if (myImport.Error)
                 {

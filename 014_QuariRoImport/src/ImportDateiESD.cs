@@ -209,7 +209,7 @@ namespace QuariRo.Import
 
         public override bool AnalyzeThreadID(ThreadID threadID)
         {
-            if (threadID == ThreadID.Import_Finished)
+            if (threadID == ThreadID.Import_Datei)
             {
                 // This runs once the import signals Import_Finished. Every other thread ID skips
                 // the processing but still reaches the Close below.

@@ -237,7 +237,7 @@ namespace QuariRo.Import
 
         public override bool AnalyzeThreadID(ThreadID threadID)
         {
-            if (threadID == ThreadID.ImportFinished)
+            if (threadID == ThreadID.Import_Datei)
             {
                 // This is reached through the delegate given to Import. It reads myImport without
                 // a null check, so ImportFinished must only arrive after button_Importieren_Click

@@ -294,7 +294,7 @@ namespace QuariRo.Import
         {
             switch (threadID)
             {
-                case ThreadID.ImportDataFinished:
+                case ThreadID.Import_Datei:
                     {
                         // On an import error only the message is shown and no data set is taken
                         // over.

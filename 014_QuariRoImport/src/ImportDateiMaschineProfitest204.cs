@@ -230,7 +230,7 @@ namespace QuariRo.Import
         {
             // Any thread ID other than Import_OK skips all processing but still closes the dialog.
             // The base class is called after Close, so it runs on a form that is already closing.
-            if (threadID == ThreadID.Import_OK)
+            if (threadID == ThreadID.Import_Datei)
             {
                 // When the import reports an error, DataSet keeps its previous value, which is
                 // null after Initialize.

@@ -310,7 +310,7 @@ namespace QuariRo.Import
 
                 // Only the conversion-finished message is handled here; the result is read from
                 // myImport, which button_Importieren_Click set before the import thread started.
-                if (threadID == ThreadID.THREAD_ID_USER_66_CONVERTED)
+                if (threadID == ThreadID.Import_Datei)
                 {
                     if (myImport.Error)
                     {

@@ -111,7 +111,7 @@ namespace QuariRo.Import
                     {
                         // The delegate passed to Import is how the result comes back to this form;
                         // AnalyzeThreadID is expected to handle the finished import under
-                        // ThreadID.Import.
+                        // ThreadID.Import_Datei.
                         myImport = new Import(fileInfo.FullName, importFormat, myDelegateThreadFinished);
                         ThreadStartImport(fileInfo.FullName, importFormat);
                     }
@@ -171,7 +171,7 @@ namespace QuariRo.Import
 
         public override bool AnalyzeThreadID(ThreadID threadID)
         {
-            if (threadID == ThreadID.Import)
+            if (threadID == ThreadID.Import_Datei)
             {
                 // On error nothing is assigned, so DataSet remains null from Initialize.
                 if (myImport.Error)

@@ -507,7 +507,7 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 // The search thread has finished. When it found an instrument, the device is
                 // registered and value polling starts on the COM port.
-                case QuariRo.Contracts.Enums.ThreadID.SearchDevice:
+                case QuariRo.Contracts.Enums.ThreadID.SearchCOMDevice:
                     {
                         this.listBox_Gerät.Items.Clear();
                         if (myReceiveThread.IDevice != null)
@@ -531,7 +531,7 @@ namespace QuariRo.Dialogs.DeviceForms
                             this.listBox_Gerät.Items.Add(Properties.Resources.NO_TEST_INSTRUMENT_CONNECTED);
                     }
                     break;
-                case QuariRo.Contracts.Enums.ThreadID.ReceiveMessageDevice:
+                case QuariRo.Contracts.Enums.ThreadID.GetMesswerte:
                     {
                         // dontStart is set while the form is closing, so a late thread message
                         // does not restart the search on a closing form.

@@ -403,13 +403,13 @@ namespace QuariRo.Dialogs.DeviceForms
 
             // Receive completions start no follow-up step here. GetIdentPSI leads into the receive
             // and save chain, and ParseData fills the grids.
-            if (ThreadID.Receive != threadID)
+            if (ThreadID.ReceiveData != threadID)
             {
-                if (ThreadID.GetIdentPSI == threadID)
+                if (ThreadID.GetDeviceIdentData == threadID)
                 {
                     ThreadFinishedGetDeviceIdentData();
                 }
-                else if (ThreadID.ParseData == threadID)
+                else if (ThreadID.DEV_ParseData == threadID)
                 {
                     ThreadFinishedParseData();
                 }
@@ -418,7 +418,7 @@ namespace QuariRo.Dialogs.DeviceForms
             // The handlers above read Error before it is reset here. For GetIdentPSI the flag is
             // left as it is, because the receive step started from that handler checks it again in
             // ThreadFinishedReceiveData.
-            if (myIDevice != null && ThreadID.GetIdentPSI != threadID)
+            if (myIDevice != null && ThreadID.GetDeviceIdentData != threadID)
             {
                 myIDevice.Error = false;
             }
@@ -499,7 +499,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                     // Parsing runs on a background thread, so an open parse does not keep the
                     // process alive on exit. Its completion comes back through AnalyzeThreadID
-                    // with ThreadID.ParseData.
+                    // with ThreadID.DEV_ParseData.
                     InitializeParseDataThread();
                 }
             }

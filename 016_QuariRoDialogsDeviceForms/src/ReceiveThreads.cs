@@ -263,7 +263,7 @@ namespace QuariRo.Dialogs.DeviceForms
             }
             if (DelegateThreadFinished != null)
             {
-                DelegateThreadFinished(ThreadID.MessungCOMPort);
+                DelegateThreadFinished(ThreadID.GetMesswerte);
             }
 
         }
@@ -345,7 +345,7 @@ namespace QuariRo.Dialogs.DeviceForms
             // Listeners are told DeviceSearch before State goes back to IDLE.
             if (DelegateThreadFinished != null)
             {
-                DelegateThreadFinished(ThreadID.DeviceSearch);
+                DelegateThreadFinished(ThreadID.SearchCOMDevice);
             }
             myState = States.IDLE;
         }

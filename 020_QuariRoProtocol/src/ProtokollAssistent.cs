@@ -444,7 +444,7 @@ namespace QuariRo.Protocol
             // run starts with no error.
             try
             {
-                if (ThreadID.Protokoll_Generieren == threadID)
+                if (ThreadID.PROT_Generate == threadID)
                 {
                     this.Enabled = true;
 

@@ -313,7 +313,7 @@ namespace QuariRo.Protocol
 
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.THREAD_UID_PROTOCOL);
+                    DelegateThreadFinished(ThreadID.PROT_Generate);
                 }
             }
         }

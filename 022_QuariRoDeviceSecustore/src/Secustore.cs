@@ -237,7 +237,7 @@ namespace QuariRo.Device.Secustore
                 if (DelegateThreadFinished != null)
                 {
                     // Delegaten nach Abschluss des Empfangs aufrufen
-                    DelegateThreadFinished(ThreadID.ReceiveFileFromDevice);
+                    DelegateThreadFinished(ThreadID.ReceiveData);
                 }
             }
         }

@@ -229,7 +229,7 @@ namespace QuariRo.Datalogic
             {               
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ExportDataToFile);
+                    DelegateThreadFinished(ThreadID.DL_ObjekteExport);
                 }
                 ThreadStop = false;
             }

@@ -305,7 +305,7 @@ namespace QuariRo.Datalogic
                 }
 
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(ThreadID.IMPORT_CONFIG);
+                    DelegateThreadFinished(ThreadID.DL_Import_Config);
             }
             catch (Exception e)
             {
@@ -463,7 +463,7 @@ namespace QuariRo.Datalogic
                 }
 
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(ThreadID.IMPORT_PRUEFSEQUENZEN);
+                    DelegateThreadFinished(ThreadID.DL_Import_Prüfsequenzen);
             }
             catch (Exception e)
             {

@@ -377,7 +377,7 @@ namespace QuariRo.Datalogic {
             }
 
             if (DelegateThreadFinished != null)
-                DelegateThreadFinished(ThreadID.THREAD_PARSE_XML);
+                DelegateThreadFinished(ThreadID.XMLParseFile);
 
             return result;
         }

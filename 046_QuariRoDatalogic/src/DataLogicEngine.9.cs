@@ -67,7 +67,7 @@ public partial class DataLogicEngine : DataLogicEngineBase, QuariRo.Contracts.Da
       ErrorMessage = ex.Message.ToString();
     }
     finally
-    { if (DelegateThreadFinished != null) DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.CNST_TH_USER_047_Datenbank_Import);
+    { if (DelegateThreadFinished != null) DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.DL_Import_Database);
       ThreadStop = false;
       this.ImportDS = null;
     }

@@ -737,7 +737,7 @@ namespace QuariRo.Datalogic
                 }
 
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(ThreadID.AuswahllistenFileImport);
+                    DelegateThreadFinished(ThreadID.DL_Import_Auswahllisten);
             }
             catch (Exception ex)
             {

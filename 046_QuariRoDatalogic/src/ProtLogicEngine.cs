@@ -182,7 +182,7 @@ namespace QuariRo.Datalogic
             {
                 if (this.DelegateThreadFinished != null)
                 {
-                    this.DelegateThreadFinished(ThreadID.WinRC_EXPORT);
+                    this.DelegateThreadFinished(ThreadID.PL_GenerateExport);
                 }
 
                 this.ThreadStop = false;

@@ -1245,7 +1245,7 @@ namespace QuariRo.Device
 			File.WriteAllText(fullfilename, retString);
 
 			if (DelegateThreadFinished != null)
-				DelegateThreadFinished(ThreadID.THREAD_RECEIVE_ALL_DATA);
+				DelegateThreadFinished(ThreadID.ReceiveData);
 		}
 
 		public virtual async Task BackupDeviceDatabaseAsync(string fileName)
@@ -1628,7 +1628,7 @@ namespace QuariRo.Device
 			{
 				CloseComPort();
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.THREAD_DEVICE_IDENT);
+					DelegateThreadFinished(ThreadID.GetDeviceIdentData);
 			}
 		}
 
@@ -1855,7 +1855,7 @@ namespace QuariRo.Device
 		            SerialPort.ReadTimeout = oldTimeOut;
 		        CloseComPort();
 		        if (DelegateThreadFinished != null)
-		            DelegateThreadFinished(ThreadID.THREAD_RECEIVE_ALL_DATA);
+		            DelegateThreadFinished(ThreadID.ReceiveData);
 		    }
 		    return retStringBuilder.ToString();
 		}
@@ -1949,7 +1949,7 @@ namespace QuariRo.Device
 				sw.Close();
 				fs.Close();
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.THREAD_RECEIVE_ALL_DATA);
+					DelegateThreadFinished(ThreadID.ReceiveData);
 				ThreadStop = false;
 			}
 		}
@@ -2114,7 +2114,7 @@ namespace QuariRo.Device
 				CloseComPort();
 
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.THREAD_SCRIPT_FILE);
+					DelegateThreadFinished(ThreadID.ScriptDateiSenden);
 			}
 		}
 
@@ -2169,7 +2169,7 @@ namespace QuariRo.Device
 						CloseComPort();
 					}
 					if(DelegateThreadFinished != null)
-						DelegateThreadFinished(ThreadID.THREAD_DISPLAY_CONTENT);
+						DelegateThreadFinished(ThreadID.GetDisplay);
 				}
 				return retValue;
 			}
@@ -2229,7 +2229,7 @@ namespace QuariRo.Device
 						CloseComPort();
 					}
 					if (DelegateThreadFinished != null)
-						DelegateThreadFinished(ThreadID.THREAD_DISPLAY_CONTENT);
+						DelegateThreadFinished(ThreadID.GetDisplay);
 				}
 				return retValue;
 			}
@@ -2756,7 +2756,7 @@ namespace QuariRo.Device
 				fs.Flush();
 				fs.Close();
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.THREAD_RECEIVE_ALL_DATA);
+					DelegateThreadFinished(ThreadID.ReceiveData);
 				ThreadStop = false;
 			}
 

@@ -87,7 +87,7 @@ namespace QuariRo.Device
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished.Invoke(ThreadID.ThreadDevicesToXML);
+                    DelegateThreadFinished.Invoke(ThreadID.SetUSBDevicesToXML);
                 }
             }
         }
@@ -119,7 +119,7 @@ namespace QuariRo.Device
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished.Invoke(ThreadID.ThreadDevicesFromXML);
+                    DelegateThreadFinished.Invoke(ThreadID.GetUSBDevicesFromXML);
                 }
             }
         }
@@ -209,7 +209,7 @@ namespace QuariRo.Device
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished.Invoke(ThreadID.ThreadUSBSearch);
+                    DelegateThreadFinished.Invoke(ThreadID.SearchUSBDevices);
                 }
             }
         }
@@ -273,7 +273,7 @@ namespace QuariRo.Device
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished.Invoke(ThreadID.ThreadUSBSearch);
+                    DelegateThreadFinished.Invoke(ThreadID.SearchUSBDevices);
                 }
             }
         }

@@ -244,7 +244,7 @@ namespace QuariRo.Device.Profitest
 			{
 				CloseComPort();
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.ProfitestPSIDeviceIDRequest);
+					DelegateThreadFinished(ThreadID.GetDeviceIdentData);
 			}
 		}
 
@@ -378,7 +378,7 @@ namespace QuariRo.Device.Profitest
 				log.Info(fullFileName);
 				CloseComPort();
 				if (DelegateThreadFinished != null)
-					DelegateThreadFinished(ThreadID.ProfitestPSIGetData);
+					DelegateThreadFinished(ThreadID.ReceiveData);
 			}
 		}
 
@@ -513,7 +513,7 @@ namespace QuariRo.Device.Profitest
 				ErrorMessage = QuariRo.Device.Profitest.Properties.Resources.FILE_NOT_FOUND;
 			}
 			if (DelegateThreadFinished != null)
-				DelegateThreadFinished(ThreadID.ProfitestPSIParseFile);
+				DelegateThreadFinished(ThreadID.DEV_ParseData);
 		}
 
 		/// <summary>

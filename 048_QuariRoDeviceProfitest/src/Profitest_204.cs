@@ -138,7 +138,7 @@ namespace QuariRo.Device.Profitest
                 ErrorMessage = error.Message.ToString();
             }
             CloseComPort();
-            if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ThreadIdent);
+            if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.GetDeviceIdentData);
         }
 
         public override string SendData(string senddata, string endezeichen)
@@ -642,7 +642,7 @@ namespace QuariRo.Device.Profitest
             finally
             {
                 CloseComPort();
-                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ThreadReceiveData);
+                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ReceiveData);
             }
         }
 
@@ -691,7 +691,7 @@ namespace QuariRo.Device.Profitest
             finally
             {
                 CloseComPort();
-                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ThreadReceiveData);
+                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ReceiveData);
             }
         }
 
@@ -967,7 +967,7 @@ namespace QuariRo.Device.Profitest
             finally
             {
                 CloseComPort();
-                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ThreadReceiveData);
+                if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ReceiveData);
             }
         }
 
@@ -1189,7 +1189,7 @@ namespace QuariRo.Device.Profitest
                 Error = true;
                 ErrorMessage = Resources.FILE_NOT_FOUND;
             }
-            if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.ThreadParseData);
+            if (DelegateThreadFinished != null) DelegateThreadFinished(ThreadID.DEV_ParseData);
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace QuariRo.Device.Profitest
                 CloseComPort();
                 if (this.DelegateThreadFinished != null)
                 {
-                    this.DelegateThreadFinished(Contracts.Enums.ThreadID.Ident);
+                    this.DelegateThreadFinished(Contracts.Enums.ThreadID.GetDeviceIdentData);
                 }
             }
         }

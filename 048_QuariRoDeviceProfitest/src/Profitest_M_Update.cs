@@ -117,7 +117,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_ConfigureDevice);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.ConfigureDevice);
 				}
 			}
 		}
@@ -203,7 +203,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SetUpdateMode);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.SetUpdateMode);
 				}
 			}
 		}
@@ -268,7 +268,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SetNormalMode);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.SetNormalMode);
 				}
 			}
 		}
@@ -364,7 +364,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateLauncherFirmware);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.UpdateFirmwareLauncher);
 				}
 			}
 		}
@@ -462,7 +462,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwareBootloader);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.UpdateFirmwareBootloader);
 				}
 			}
 		}
@@ -581,7 +581,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwareHead);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.UpdateFirmwareKopfteil);
 				}
 			}
 		}
@@ -695,7 +695,7 @@ namespace QuariRo.Device.Profitest
 				this.CloseComPort();
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_UpdateFirmwarePicture);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.UpdateFirmwarePicture);
 				}
 			}
 		}
@@ -1055,7 +1055,7 @@ namespace QuariRo.Device.Profitest
 			{
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_ReadLogfile);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.Read_Logfile);
 				}
 			}
 		}
@@ -1080,7 +1080,7 @@ namespace QuariRo.Device.Profitest
 			{
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_RemoveLogFile);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.Remove_Logfile);
 				}
 			}
 		}
@@ -1167,7 +1167,7 @@ namespace QuariRo.Device.Profitest
 			{
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_VerifyUpdateFile);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.VerifyUpdateDatei);
 				}
 			}
 		}
@@ -1193,7 +1193,7 @@ namespace QuariRo.Device.Profitest
 			{
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_SP_SICHERN);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.SaveDataFromDevice);
 				}
 			}
 		}
@@ -1221,7 +1221,7 @@ namespace QuariRo.Device.Profitest
 			{
 				if (base.DelegateThreadFinished != null)
 				{
-					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.IUpdateDevice_Kompatibilität);
+					base.DelegateThreadFinished(QuariRo.Contracts.Enums.ThreadID.VerifyKompabilität);
 				}
 			}
 		}

@@ -209,7 +209,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyUpdateFile); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyUpdateDatei); }
 			}
 		}
 
@@ -258,7 +258,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyFirmwareVersion); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyUpdateFirmwareVersion); }
 			}
 		}
 
@@ -326,7 +326,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyKompatibility); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.VerifyKompabilität); }
 			}
 		}
 		
@@ -374,7 +374,7 @@ namespace QuariRo.Device.Profitest
 					}
 					log.Info("Gefunden im Normalmodus");
 				}
-				else if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.Update))
+				else if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.UpdateModus))
 				{
 					this.DeviceID = DeviceID.Profitest_M_Update;
 					log.Info("Gefunden im Updatemodus");
@@ -416,7 +416,7 @@ namespace QuariRo.Device.Profitest
 					}
 
 					log.Info("Kopfteil Profitest M im Updatemodus suchen gestartet");
-					if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.Update) == false)
+					if (this.GetDevice(PlatineID.PTM_Kopfteil, ModusID.UpdateModus) == false)
 					{
 						throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_UPDATE_MODE);
 					}
@@ -659,7 +659,7 @@ namespace QuariRo.Device.Profitest
 			{
 				this.CloseComPort();
 
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.UpdateFirmwareMeasuring); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.UpdateFirmwareMessteil); }
 			}    
 		}
 
@@ -959,7 +959,7 @@ namespace QuariRo.Device.Profitest
 			{
 				this.CloseComPort();
 
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SetMonitor); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SendMonitorFile); }
 			}
 			
 		}
@@ -1063,7 +1063,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SaveData); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SaveDataFromDevice); }
 			}
 		}
         
@@ -1072,7 +1072,7 @@ namespace QuariRo.Device.Profitest
 			this.Error = false;
 			this.ErrorMessage = "NoError";
 
-			if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.ReadLogfile); }
+			if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.Read_Logfile); }
 		}
 
 		void IUpdateDevice.RemoveLogfile()
@@ -1080,7 +1080,7 @@ namespace QuariRo.Device.Profitest
 			this.Error = false;
 			this.ErrorMessage = "NoError";
 
-			if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.RemoveLogfile); }
+			if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.Remove_Logfile); }
 		}
 		
 		void IUpdateDevice.ReadDataFromFlash()
@@ -1188,7 +1188,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.ReadSPIFlash); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SPIEmpfangen); }
 			}
 		}
 		
@@ -1273,7 +1273,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.ReadSPIFlash); }
+				if(this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SPIEmpfangen); }
 				
 				//close the port
 				this.CloseComPort();
@@ -1322,7 +1322,7 @@ namespace QuariRo.Device.Profitest
 			}
 			finally
 			{
-				if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.WriteSPIFlash); }
+				if (this.DelegateThreadFinished != null) { this.DelegateThreadFinished(ThreadID.SPISenden); }
 
 				//close the port
 				this.CloseComPort();

@@ -246,7 +246,7 @@ namespace QuariRo.Device.Seculife
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.VerifyFirmwareVersion);
+                    DelegateThreadFinished(ThreadID.VerifyUpdateFirmwareVersion);
                 }
             }
         }
@@ -278,7 +278,7 @@ namespace QuariRo.Device.Seculife
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.VerifyKompabilitaet);
+                    DelegateThreadFinished(ThreadID.VerifyKompabilität);
                 }
             }
         }
@@ -318,12 +318,12 @@ namespace QuariRo.Device.Seculife
                 log.Info("Kopfteil Seculife SR Modus ermitteln gestartet - Status: " + Error.ToString());
 
                 // Im bootloader suchen
-                if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Normalmodus))
+                if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.NormalModus))
                 {
                     DeviceID = DeviceID.Seculife_SR;
                     log.Info("Gefunden im Normalmodus");
                 }
-                else if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Updatemodus))
+                else if (GetDevice(PlatineID.SLSR_Kopfteil, ModusID.UpdateModus))
                 {
                     DeviceID = DeviceID.Seculife_SR_Update;
                     log.Info("Gefunden im Updatemodus");
@@ -357,7 +357,7 @@ namespace QuariRo.Device.Seculife
                         progress.Report(new ProgressInfo(progressBarTeile, progressBarWert++, Resources.SEARCHING_FOR_DEVICE_IN_UPDATE_MODE));
                     }
                     log.Info("Kopfteil Seculife SR im Updatemodus suchen gestartet");
-                    bool suchen2 = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Updatemodus);
+                    bool suchen2 = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.UpdateModus);
                     if (!suchen2)
                     {
                         throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_UPDATE_MODE);
@@ -408,7 +408,7 @@ namespace QuariRo.Device.Seculife
                 CloseComPort();
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ConfigureUpdatemode);
+                    DelegateThreadFinished(ThreadID.SetUpdateMode);
                 }
             }
         }
@@ -461,7 +461,7 @@ namespace QuariRo.Device.Seculife
                 log.Info("Kopfteil " + DeviceID.ToString() + " im Normalmodus setzen erfolgreich");
                 StatusBarViewModel.Instance.Set(progressBarWert++, progressBarTeile, Resources.SEARCHING_FOR_DEVICE_IN_NORMAL_MODE);
                 log.Info("Kopfteil " + DeviceID.ToString() + " im Normalmodus suchen gestartet");
-                bool suchen = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.Normalmodus);
+                bool suchen = GetDevice(PlatineID.SLSR_Kopfteil, ModusID.NormalModus);
                 if (!suchen)
                 {
                     throw new Exception(Resources.NO_DEVICE_FOUND_FOR_THE_NORMAL_MODE);
@@ -637,7 +637,7 @@ namespace QuariRo.Device.Seculife
                 CloseComPort();
                 if (DelegateThreadFinished!= null)
                 {
-                     DelegateThreadFinished(ThreadID.UpdateFirmwareBilder);
+                     DelegateThreadFinished(ThreadID.UpdateFirmwarePicture);
                 }
             }
         }
@@ -679,7 +679,7 @@ namespace QuariRo.Device.Seculife
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.UpdateFirmwareConfigure);
+                    DelegateThreadFinished(ThreadID.ConfigureDevice);
                 }
             }
         }
@@ -717,7 +717,7 @@ namespace QuariRo.Device.Seculife
                 CloseComPort();
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ExitUpdatemode);
+                    DelegateThreadFinished(ThreadID.SetNormalMode);
                 }
             }
         }
@@ -1973,7 +1973,7 @@ namespace QuariRo.Device.Seculife
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.SaveDataFromChecker);
+                    DelegateThreadFinished(ThreadID.SaveDataFromDevice);
                 }
             }
         }
@@ -1993,7 +1993,7 @@ namespace QuariRo.Device.Seculife
 
             if (DelegateThreadFinished != null)
             {
-                DelegateThreadFinished(ThreadID.LogfileRead);
+                DelegateThreadFinished(ThreadID.Read_Logfile);
             }
         }
 
@@ -2005,7 +2005,7 @@ namespace QuariRo.Device.Seculife
 
             if (DelegateThreadFinished != null)
             {
-                DelegateThreadFinished(ThreadID.LogfileRemove);
+                DelegateThreadFinished(ThreadID.Remove_Logfile);
             }
         }
         #endregion IUpdateDevice Logfile members, Not Needed
@@ -2106,7 +2106,7 @@ namespace QuariRo.Device.Seculife
             {
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ReadDataFlash);
+                    DelegateThreadFinished(ThreadID.SPIEmpfangen);
                 }
             }
            

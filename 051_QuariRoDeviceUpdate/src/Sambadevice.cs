@@ -298,7 +298,7 @@ namespace QuariRo.Device.Update
       finally
       {
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.VerifyFirmware);
+          DelegateThreadFinished(ThreadID.VerifyUpdateFirmwareVersion);
       }
     }
 
@@ -318,7 +318,7 @@ namespace QuariRo.Device.Update
       finally
       {
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.VerifyKompatibility);
+          DelegateThreadFinished(ThreadID.VerifyKompabilität);
       }
     }
 
@@ -420,7 +420,7 @@ namespace QuariRo.Device.Update
       {
         this.CloseComPort();
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.UpdatePicture);
+          DelegateThreadFinished(ThreadID.UpdateFirmwarePicture);
       }
     }
 
@@ -442,7 +442,7 @@ namespace QuariRo.Device.Update
       {
         this.CloseComPort();
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.Configure);
+          DelegateThreadFinished(ThreadID.ConfigureDevice);
       }
     }
 
@@ -510,7 +510,7 @@ namespace QuariRo.Device.Update
       {
         this.CloseComPort();
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.SendeMonitorfile);
+          DelegateThreadFinished(ThreadID.SendMonitorFile);
       }
     }
 
@@ -544,7 +544,7 @@ namespace QuariRo.Device.Update
       {
         this.CloseComPort();
         if (DelegateThreadFinished != null)
-          DelegateThreadFinished(ThreadID.Parameterize);
+          DelegateThreadFinished(ThreadID.Parametrisieren);
       }
     }
 
@@ -833,7 +833,7 @@ namespace QuariRo.Device.Update
       this.Error = false;
       this.ErrorMessage = "NoError";
       if (DelegateThreadFinished != null)
-        DelegateThreadFinished(ThreadID.ReadLogbook);
+        DelegateThreadFinished(ThreadID.Read_Logfile);
     }
 
     void IUpdateDevice.RemoveLogfile()
@@ -841,7 +841,7 @@ namespace QuariRo.Device.Update
       this.Error = false;
       this.ErrorMessage = "NoError";
       if (DelegateThreadFinished != null)
-        DelegateThreadFinished(ThreadID.RemoveLogbook);
+        DelegateThreadFinished(ThreadID.Remove_Logfile);
     }
 
     void IUpdateDevice.ReadDataFromFlash()

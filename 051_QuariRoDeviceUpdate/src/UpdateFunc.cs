@@ -151,42 +151,42 @@ namespace QuariRo.Device.Update {
         /// UP_DATE_DEVICE.
         /// </summary>
         public static ThreadID GetThreadIDUSBGerätSuchen(Object platine, Object modus) {
-            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
-                return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.NormalModus) {
+                return ThreadID.USBGerätSuchen_PTM_Normal;
             }
             // A4800_ATMEL_STR has a case only for NORMAL. In UPDATE mode it falls through to the
             // default.
-            if ((PlatineID)platine == PlatineID.A4800_ATMEL_STR && (ModusID)modus == ModusID.NORMAL) {
-                return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
+            if ((PlatineID)platine == PlatineID.A4800_ATMEL_STR && (ModusID)modus == ModusID.NormalModus) {
+                return ThreadID.USBGerätSuchen_PTM_Normal;
             }
-            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.NORMAL) {
-                return ThreadID.SEND_DO_READ_RN_DEVICE_STR;
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.NormalModus) {
+                return ThreadID.USBGerätSuchen_PTM_Normal;
             }
-            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
-                return ThreadID.SEND_DO_READ_WM_DEVICE_STR;
+            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.NormalModus) {
+                return ThreadID.USBGerätSuchen_SLSR_Normal;
             }
-            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.NormalModus) {
                 return ThreadID.SEND_DO_READ_A4900_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.NORMAL) {
+            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.NormalModus) {
                 return ThreadID.SEND_DO_READ_TRANS_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
-                return ThreadID.SEND_DO_READ_RN_DEVICE;
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil && (ModusID)modus == ModusID.UpdateModus) {
+                return ThreadID.USBGerätSuchen_PTM_Update;
             }
-            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.UPDATE) {
-                return ThreadID.SEND_DO_READ_RN_DEVICE;
+            if ((PlatineID)platine == PlatineID.PTM_Kopfteil_NEW_VID && (ModusID)modus == ModusID.UpdateModus) {
+                return ThreadID.USBGerätSuchen_PTM_Update;
             }
-            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
-                return ThreadID.SEND_DO_READ_WM_DEVICE;
+            if ((PlatineID)platine == PlatineID.SLSR_Kopfteil && (ModusID)modus == ModusID.UpdateModus) {
+                return ThreadID.USBGerätSuchen_SLSR_Update;
             }
-            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.METRISO_G1000_Plus_Kopfteil && (ModusID)modus == ModusID.UpdateModus) {
                 return ThreadID.SEND_DO_READ_A4900_DEVICE;
             }
-            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.UPDATE) {
+            if ((PlatineID)platine == PlatineID.METRISO_3000_Kopfteil && (ModusID)modus == ModusID.UpdateModus) {
                 return ThreadID.SEND_DO_READ_TRANS_DEVICE;
             }
-            return ThreadID.UP_DATE_DEVICE;
+            return ThreadID.NO_THREAD_ID;
         }
         /// <summary>
         /// Maps a board to the thread that waits for update mode. UP_DATE_DEVICE is the fallback
@@ -194,28 +194,28 @@ namespace QuariRo.Device.Update {
         /// </summary>
         public static ThreadID GetThreadIDUpdateModeSetzen(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
-                    thread = ThreadID.Wait_InUpdateMode_BD2;
+                    thread = ThreadID.InSambaModeSetzen_PTM_KT;
                     break;
                 case PlatineID.METRISO_3000_Kopfteil:
-                    thread = ThreadID.Wait_InUpdateMode_BD2;
+                    thread = ThreadID.InSambaModeSetzen_PTM_KT;
                     break;
                 case PlatineID.METRISO_G1000_Plus_Kopfteil:
-                    thread = ThreadID.Wait_InUpdateMode_BD2;
+                    thread = ThreadID.InSambaModeSetzen_PTM_KT;
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.Wait_InUpdateMode_MT;
+                    thread = ThreadID.InSambaModeSetzen_PTM_MT;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.Wait_InUpdateMode_LT;
+                    thread = ThreadID.InSambaModeSetzen_PTM_LT;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.Wait_InUpdateMode_KT;
+                    thread = ThreadID.InSambaModeSetzen_STR_KT;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.Wait_InUpdateMode_STR_MT;
+                    thread = ThreadID.InSambaModeSetzen_STR_MT;
                     break;
                 case PlatineID.PTM_SPI_Flash:
                     break;
@@ -228,72 +228,72 @@ namespace QuariRo.Device.Update {
         /// </summary>
         public static ThreadID GetThreadIDMonitorSenden(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
                 case PlatineID.PTM_Kopfteil_NEW_VID:
-                    thread = ThreadID.SEND_MONITOR_BD2;
+                    thread = ThreadID.MonitorSenden_PTM_KT;
                     break;
                 case PlatineID.PTM_SPI_Flash:
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.SEND_MONITOR_MT;
+                    thread = ThreadID.MonitorSenden_PTM_MT;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.SEND_MONITOR_LT;
+                    thread = ThreadID.MonitorSenden_PTM_LT;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.SEND_MONITOR_KT;
+                    thread = ThreadID.MonitorSenden_STR_KT;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.SEND_MONITOR;
+                    thread = ThreadID.MonitorSenden_STR_MT;
                     break;
             }
             return thread;
         }
         public static ThreadID GetThreadIDParametrisieren(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
                 case PlatineID.PTM_Kopfteil_NEW_VID:
-                    thread = ThreadID.SEND_PARAM_BD2;
+                    thread = ThreadID.Parametrisieren_PTM_KT;
                     break;
                 case PlatineID.PTM_SPI_Flash:
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.SEND_PARAM_MT;
+                    thread = ThreadID.Parametrisieren_PTM_MT;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.SEND_PARAM_LT;
+                    thread = ThreadID.Parametrisieren_PTM_LT;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.SEND_PARAM_KT;
+                    thread = ThreadID.Parametrisieren_STR_KT;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.SEND_PARAM;
+                    thread = ThreadID.Parametrisieren_STR_MT;
                     break;
             }
             return thread;
         }
         public static ThreadID GetThreadIDUpdatedateiSenden(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
-                    thread = ThreadID.SEND_UPDATE_DATA_BD2;
+                    thread = ThreadID.UpdatedateiSenden_PTM_KT;
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.SEND_UPDATE_DATA_MT;
+                    thread = ThreadID.UpdatedateiSenden_PTM_MT;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.SEND_UPDATE_DATA_LT;
+                    thread = ThreadID.UpdatedateiSenden_PTM_LT;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.SEND_UPDATE_DATA_KT;
+                    thread = ThreadID.UpdatedateiSenden_STR_KT;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.SEND_UPDATE_DATA_STR_MT;
+                    thread = ThreadID.UpdatedateiSenden_STR_MT;
                     break;
             }
             return thread;
@@ -301,25 +301,25 @@ namespace QuariRo.Device.Update {
 
         public static ThreadID GetThreadIDNormalModeSetzen(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
                 case PlatineID.PTM_Kopfteil_NEW_VID:
-                    thread = ThreadID.NORMAL_MODE_BD2;
+                    thread = ThreadID.InNormalModeSetzen_PTM_KT;
                     break;
                 case PlatineID.PTM_SPI_Flash:
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.NORMAL_MODE_MT;
+                    thread = ThreadID.InNormalModeSetzen_PTM_MT;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.NORMAL_MODE_LT;
+                    thread = ThreadID.InNormalModeSetzen_PTM_LT;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.NORMAL_MODE_KT;
+                    thread = ThreadID.InNormalModeSetzen_STR_KT;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.NORMAL_MODE_STR_MT;
+                    thread = ThreadID.InNormalModeSetzen_STR_MT;
                     break;
             }
             return thread;
@@ -330,28 +330,28 @@ namespace QuariRo.Device.Update {
         /// </summary>
         public static ThreadID GetThreadIDSPISenden(Object platine) {
             PlatineID platinen = (PlatineID)platine;
-            ThreadID thread = ThreadID.UP_DATE_DEVICE;
+            ThreadID thread = ThreadID.NO_THREAD_ID;
             switch (platinen) {
                 case PlatineID.PTM_Kopfteil:
-                    thread = ThreadID.SEND_SPI;
+                    thread = ThreadID.SPISenden_PTM;
                     break;
                 case PlatineID.PTM_Messteil:
-                    thread = ThreadID.SEND_SPI;
+                    thread = ThreadID.SPISenden_PTM;
                     break;
                 case PlatineID.PTM_Leistungsteil:
-                    thread = ThreadID.SEND_SPI;
+                    thread = ThreadID.SPISenden_PTM;
                     break;
                 case PlatineID.PTM_SPI_Flash:
-                    thread = ThreadID.SEND_SPI;
+                    thread = ThreadID.SPISenden_PTM;
                     break;
                 case PlatineID.SLSR_Kopfteil:
-                    thread = ThreadID.SEND_SPI_STR;
+                    thread = ThreadID.SPISenden_STR;
                     break;
                 case PlatineID.SLSR_Messteil:
-                    thread = ThreadID.SEND_SPI_STR;
+                    thread = ThreadID.SPISenden_STR;
                     break;
                 case PlatineID.SLSR_SPI_Flash:
-                    thread = ThreadID.SEND_SPI_STR;
+                    thread = ThreadID.SPISenden_STR;
                     break;
             }
             return thread;

@@ -144,7 +144,7 @@ namespace QuariRo.Dialogs
 
 					if (myDelegateThreadFinished != null)
 					{
-						myDelegateThreadFinished(ThreadID.SERIAL_DEVICE_COMMUNICATION);
+						myDelegateThreadFinished(ThreadID.StatusForm_Finished);
 					}
 				}
 				catch (ThreadAbortException ex)
@@ -172,7 +172,7 @@ namespace QuariRo.Dialogs
 			{
 				if (myDelegateThreadFinished != null)
 				{
-					myDelegateThreadFinished(ThreadID.ABORT);
+					myDelegateThreadFinished(ThreadID.StatusForm_Abort);
 				}
 			}
 		}

@@ -161,7 +161,7 @@ namespace QuariRo.Export
             {
 
                 if (DelegateThreadFinished != null)
-                    DelegateThreadFinished(Contracts.Enums.ThreadID.ExportTransfer);
+                    DelegateThreadFinished(Contracts.Enums.ThreadID.Export);
             }
         }
 

@@ -248,7 +248,7 @@ namespace QuariRo.XMLEngine
 			finally {
 				// This runs on success, failure and the early return for unknown roots alike. It
 				// is the only completion signal the caller gets.
-				if( myDelegateThreadFinished != null ) myDelegateThreadFinished(ThreadID.Import);
+				if( myDelegateThreadFinished != null ) myDelegateThreadFinished(ThreadID.Import_Datei);
 			}
 		}
 
@@ -279,7 +279,7 @@ namespace QuariRo.XMLEngine
 			}
 			finally {
 				// Always signals XMLExport as finished, even when the export failed.
-				if( myDelegateThreadFinished != null ) myDelegateThreadFinished(ThreadID.XMLExport);
+				if( myDelegateThreadFinished != null ) myDelegateThreadFinished(ThreadID.XMLGenerateDeviceFile);
 			}
 		}
 		#endregion -------------- methods ---------------

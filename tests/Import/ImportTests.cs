@@ -51,7 +51,7 @@ namespace QuariRo.Tests.Import
             FileImport import = Convert(file, ImportFormat.CSV, finished);
 
             Assert.False(import.Error, import.ErrorMessage);
-            Assert.Equal(ThreadID.ConvertToDataSet, Assert.Single(finished));
+            Assert.Equal(ThreadID.Import_Datei, Assert.Single(finished));
             DataTable table = Assert.Single(import.DataDS.Tables.Cast<DataTable>());
             Assert.Equal("\\data-csv", table.TableName);
             Assert.Equal(new[] { "Kunde", "Text", "Kunde_03", "_04", "0003", "0003_05" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
@@ -93,7 +93,7 @@ namespace QuariRo.Tests.Import
             Assert.Equal(error, import.Error);
             if (message != null) Assert.Equal(message, import.ErrorMessage);
             else Assert.NotEmpty(import.ErrorMessage);
-            Assert.Equal(ThreadID.ConvertToDataSet, Assert.Single(finished));
+            Assert.Equal(ThreadID.Import_Datei, Assert.Single(finished));
             Assert.Empty(import.DataDS.Tables);
         }
 

@@ -856,7 +856,7 @@ namespace QuariRo.Device.Secutest
                 CloseComPort();
                 if (DelegateThreadFinished != null)
                 {
-                    DelegateThreadFinished(ThreadID.ReceiveFileFromDevice);
+                    DelegateThreadFinished(ThreadID.ReceiveData);
                 }
             }
             log.Info("-");
@@ -1242,7 +1242,7 @@ namespace QuariRo.Device.Secutest
             }
             if (DelegateThreadFinished != null)
             {
-                DelegateThreadFinished(ThreadID.Parse);
+                DelegateThreadFinished(ThreadID.DEV_ParseData);
             }
         }
 

@@ -90,7 +90,7 @@ namespace QuariRo.Dialogs.BaseForms
 						// for it and its exceptions are not caught below.
 						Task.Factory.StartNew( () => 
 						{
-							DelegateThreadFinished( ThreadID.StatusForm );
+							DelegateThreadFinished( ThreadID.StatusForm_Finished );
 						}
 						);
 																															   log.Debug( "!!!FINISHED!!! 4b" );

@@ -12,6 +12,7 @@ namespace QuariRo.Contracts.TestSequences.Enums
         Direct = 0,
         Difference,
         Alternative,
+        Uf50,
         L1L2L3
     }
 }

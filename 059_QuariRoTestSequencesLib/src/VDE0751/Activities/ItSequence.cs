@@ -66,10 +66,10 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
             Parameter.MeasureType = EnumMeasureType.It;
             Parameter.MeasureTypeText = Resources.ItSequenceDisplayName;
 
-            // Alternative sends frequency in the fourth field and zero in the fifth. With Type 2, voltage
-            // 2 and frequency 1 the string is "2 0 2 1 0". Every other type sends polarity in the
+            // Uf50 sends frequency in the fourth field and zero in the fifth. With Type 3, voltage
+            // 2 and frequency 1 the string is "3 0 2 1 0". Every other type sends polarity in the
             // fifth field instead.
-            if (Type == EnumIeType.Alternative)
+            if (Type == EnumIeType.Uf50)
                 Parameter.MeasureParameterString = string.Format("{0} 0 {1} {2} 0", (int)Type, (int)voltage,
                                                                  (int)frequency);
             else
