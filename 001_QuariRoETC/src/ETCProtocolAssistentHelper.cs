@@ -101,7 +101,7 @@ namespace QuariRo.ETC {
 
 
             // Template types listed here create the report straight away for the object as
-            // selected. The last clause has no object-type condition, so those two types are
+            // selected. The last two clauses have no object-type condition, so those types are
             // accepted for any selection. Type L62630100100800002/3 is accepted only when the
             // selection is neither a machine nor a device; for a machine the branch further down
             // switches templates instead.
@@ -111,7 +111,8 @@ namespace QuariRo.ETC {
                                                                 (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat || SelectedType == ObjektTypes.Secutest700)) ||
                                                                 (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303000002 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
                                                                 ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003) && (SelectedType != ObjektTypes.Apparat && SelectedType != ObjektTypes.Machine)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300100001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300102001))
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300100001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300102001) ||
+                                                                IsProtokollOhneObjekttyp(pkt.ProtokollInfo.ProtokollTyp))
                 )
             {
                 ErstelleProtokoll(true, SelectedDatabaseID, SelectedType, null, progress);
@@ -241,6 +242,17 @@ namespace QuariRo.ETC {
                 }
                 EtcMainForm.ShowErrorMessage(string.Format("{0}.{1}{2}.", text, Environment.NewLine + Environment.NewLine, text2));
             }
+        }
+
+        /// <summary>
+        /// The types that ProtLogicEngine.GenerateProtokoll builds from the database for any selected
+        /// object: the PT0xx types, Metriso G1000 BM / EasyReport, the earthing and the lightning
+        /// protection system.
+        /// </summary>
+        private static bool IsProtokollOhneObjekttyp(ProtokollTyp typ)
+        {
+            return (typ >= ProtokollTyp.PT000_PAP_DIN_A4_ZEILE && typ <= ProtokollTyp.PT026_Profibus) || typ == ProtokollTyp.PROTOKOLL_METRISO_G1000_BM ||
+                   typ == ProtokollTyp.PROTOKOLL_EASYREPORT2017 || typ == ProtokollTyp.PROTOKOLL_ERDUNGSANLAGE_DIN18014 || typ == ProtokollTyp.PROTOKOLL_BLITZSCHUTZSYSTEM_DIN_EN_62305_3;
         }
 
         private bool IsOnlyOneMeasurement()

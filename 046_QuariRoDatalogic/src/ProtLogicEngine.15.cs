@@ -25,7 +25,7 @@ namespace QuariRo.Datalogic
 			
 			if (stkrObj != null)
 			{
-				stkrMessungen = GetMessungenByObjekt(stkrObj.DatabaseID, ObjektTypes.STROMKREISVERTEILER);
+				stkrMessungen = GetMessungenByObjekt(stkrObj.DatabaseID, ObjektTypes.Electrical_Circuit);
 			}
 
 			if (rcdObj != null)

@@ -82,9 +82,11 @@ namespace QuariRo.Datalogic
                     case ProtokollTyp.PT024_Vertraege:
                     case ProtokollTyp.PT025_QS_Nachweis:
                     case ProtokollTyp.PT026_Profibus:
-                        // These report types are filled from the database. The types in the next
-                        // group get an empty DataSet.
-                        this.DataDS = this.GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollType, deviceID, progress);
+                    default:
+                        // These report types, and every template type outside the next group, are
+                        // filled from the database with the data GetProtokollDataSet builds for
+                        // them. The types in the next group get an empty DataSet.
+                        this.DataDS = this.GetProtokollDataSet(this.DatabaseID, this.ObjektType, GetDatenProtokollTyp(ProtokollType), deviceID, progress);
                         break;
                     case ProtokollTyp.PT000_PAP_DIN_A4_ZEILE:
                     case ProtokollTyp.PT009_EXPORT_OBJEKT:
