@@ -534,11 +534,13 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Points the engines and the details panels at the device the software is optimized for.
+        /// Points the engines and the details panels at the device the software is optimized for; the
+        /// protocol engine is that device's own.
         /// </summary>
         public void SetOptimizedAktionsbereich()
         {
             DeviceID device = myETCSettings.Generell.OptimizedForDevice;
+            myPLEngine = ProtLogicEngine.ForDevice(device, myIDB);
             myDLEngine.MyDevice = myPLEngine.MyDevice = myDLEngine.XMLDeviceID = device;
             if (myIDB != null)
             {
