@@ -14,6 +14,13 @@ namespace QuariRo.ETC
         public ETCSettingsDirectories       Directory { get; set; }
         public ETCSettingsProtokoll         Protokoll { get; set; }
         public ETCSettingsBluetooth         Bluetooth { get; set; }
+        public ETCSettingsAnsicht           Ansicht { get; set; }
+        public ETCSettingsOutlook           Outlook { get; set; }
+        /// <summary>
+        /// The object types the explorer shows (DataLogicEngine.ETCObjVisible); a type not
+        /// listed is shown.
+        /// </summary>
+        public ETCSettingsObjekte           Objekte { get; set; }
 
         /// <summary>
         /// Page and divider position of the settings dialog, restored when it opens again.
@@ -39,6 +46,9 @@ namespace QuariRo.ETC
             this.Directory = new ETCSettingsDirectories();
             this.Protokoll = new ETCSettingsProtokoll();
             this.Bluetooth = new ETCSettingsBluetooth();
+            this.Ansicht = new ETCSettingsAnsicht();
+            this.Outlook = new ETCSettingsOutlook();
+            this.Objekte = new ETCSettingsObjekte();
 
             this.SelectedIndex = 0;
             this.SplitterDistance = 200;
@@ -52,6 +62,8 @@ namespace QuariRo.ETC
     /// </summary>
     public enum ETCSettingsPage
     {
-        Generell
+        Generell,
+        Ansicht,
+        Outlook
     }
 }

@@ -94,6 +94,20 @@ namespace QuariRo.ETC
             ETC_TabPage.DelegateSetModus = DelegateSetModus;
             AddUserControl(ETC_TabPage);
 
+            ETC_Settings_02_UC_Ansicht ETC_TabPageAnsicht = new ETC_Settings_02_UC_Ansicht(myETCEinstellungen.Ansicht);
+            ETC_TabPageAnsicht.Dock = System.Windows.Forms.DockStyle.Fill;
+            ETC_TabPageAnsicht.TextUC = ETC.Properties.Resources.VIEW;
+            ETC_TabPageAnsicht.IndexUC = (int)ETCSettingsPage.Ansicht;
+            ETC_TabPageAnsicht.DelegateSetModus = DelegateSetModus;
+            AddUserControl(ETC_TabPageAnsicht);
+
+            ETC_Settings_03_UC_Outlook ETC_TabPageOutlook = new ETC_Settings_03_UC_Outlook(myETCEinstellungen.Outlook);
+            ETC_TabPageOutlook.Dock = System.Windows.Forms.DockStyle.Fill;
+            ETC_TabPageOutlook.TextUC = ETC.Properties.Resources.OUTLOOK;
+            ETC_TabPageOutlook.IndexUC = (int)ETCSettingsPage.Outlook;
+            ETC_TabPageOutlook.DelegateSetModus = DelegateSetModus;
+            AddUserControl(ETC_TabPageOutlook);
+
             // Selektiere eine Seite im Register Einstellung
             listBox_Einstellungen.SelectedIndex = (int)ETCSettingsPage.Generell;
         }

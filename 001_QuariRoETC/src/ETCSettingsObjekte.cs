@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using QuariRo.Contracts.Enums;
 
 namespace QuariRo.ETC
@@ -63,6 +64,20 @@ namespace QuariRo.ETC
         public ETCSettingsObjekte() { Initialize(); }
 
         #endregion
+
+        /// <summary>
+        /// Visibility of each object type in the explorer, as DataLogicEngine.ETCObjVisible takes
+        /// it: the listed objects as set, every other type visible.
+        /// </summary>
+        public Dictionary<ObjektTypes, bool> GetETCObjVisible()
+        {
+            Dictionary<ObjektTypes, bool> visible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().Distinct().ToDictionary(t => t, t => true);
+            foreach (ETCObj obj in myObjekteAL)
+            {
+                visible[obj.Type] = obj.Visible;
+            }
+            return visible;
+        }
 
 
 

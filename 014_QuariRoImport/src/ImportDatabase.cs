@@ -28,6 +28,7 @@ namespace QuariRo.Import
         private   bool               mySpeichern;
         private   ImportSoftwareID   myImportSoftware;
         private   IDatabase          myIDB;
+        private   DataSet            myImportDataSet;
         #endregion member
 
         #region Constructor
@@ -211,10 +212,21 @@ namespace QuariRo.Import
         /// <param name="e"></param>
         private void button_Import_Beenden_Click(object sender, EventArgs e)
         {
-            // Confirm only sets the flag and closes. The caller reads Speichern afterwards and
-            // does the actual taking over of data.
-            mySpeichern = true;
-            Close();
+            // The tables of the selected database are read as for the preview; the caller reads
+            // Speichern and ImportDataSet afterwards and takes the data over. A missing file is
+            // reported as by the preview button.
+            string file = listBox_Import_Datenbanken.SelectedIndex >= 0 ? listBox_Import_Datenbanken.SelectedItem.ToString() : null;
+            if (file == null || !File.Exists(file))
+            {
+                button_Import_Daten_Anzeigen_Click(sender, e);
+                return;
+            }
+            Datenvorschau(myImportSoftware, file, false);
+            if (myImportDataSet != null)
+            {
+                mySpeichern = true;
+                Close();
+            }
         }
 
         /// <summary>
@@ -362,10 +374,12 @@ namespace QuariRo.Import
         /// </summary>
         /// <param name="importSoftware">the ImportSoftwareID</param>
         /// <param name="file">the database</param>
-        private void Datenvorschau(ImportSoftwareID importSoftware, string file)
+        /// <param name="anzeigen">false: only keep the tables in ImportDataSet</param>
+        private void Datenvorschau(ImportSoftwareID importSoftware, string file, bool anzeigen = true)
         {
             // nothing selected
             myIDB = null;
+            myImportDataSet = null;
 
             // The Firebird sources and the Access sources each share a driver. Only the table
             // handling below tells them apart.
@@ -441,11 +455,15 @@ namespace QuariRo.Import
                     // fails, the preview is not shown at all.
                     if (myIDB.CloseDatabaseConnection())
                     {
+                        myImportDataSet = dSet;
+                        if (anzeigen)
+                        {
                         ExportForm exForm = new ExportForm(dSet);
                         
                         // The preview is modal, so this dialog waits until the export window is
                         // closed.
                         exForm.ShowDialog();
+                        }
                     }
                     else
                     {
@@ -559,6 +577,14 @@ namespace QuariRo.Import
         {
             get { return myImportSoftware; }
             set { myImportSoftware = value; }
+        }
+
+        /// <summary>
+        /// The tables of the database chosen when the dialog was confirmed.
+        /// </summary>
+        public DataSet ImportDataSet
+        {
+            get { return myImportDataSet; }
         }
         #endregion 
     }

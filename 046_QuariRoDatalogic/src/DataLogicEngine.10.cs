@@ -640,6 +640,9 @@ namespace QuariRo.Datalogic
                             geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C016_Letzte_Pr].ToString().Trim();
                             geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C017_Nächste_Pr].ToString().Trim();
 
+                            // As for InsertNewObjekt: the customer's link row is flagged as
+                            // having children, or the tree does not show the building.
+                            ChangeParentStatus(kunde, true);
                             InsertObjekt(geb, kunde, device);
                         }
                     }

@@ -727,6 +727,18 @@ namespace QuariRo.ETC.Properties {
             }
         }
         
+        public static string VIEW {
+            get {
+                return ResourceManager.GetString("VIEW", resourceCulture);
+            }
+        }
+        
+        public static string OUTLOOK {
+            get {
+                return ResourceManager.GetString("OUTLOOK", resourceCulture);
+            }
+        }
+        
         public static string GENERAL {
             get {
                 return ResourceManager.GetString("GENERAL", resourceCulture);

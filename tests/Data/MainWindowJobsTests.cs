@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QuariRo.Contracts.Enums;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
+using QuariRo.ETC;
+using QuariRo.Utilities.Statics;
+using Xunit;
+
+namespace QuariRo.Tests.Data
+{
+    // What the main window's jobs hand to the engines: the tables of an imported database, the
+    // inspectors of the testing organisation, the explorer's object settings.
+    [Collection("Data statics")]
+    public class MainWindowJobsTests : TempFolder
+    {
+        private DBXML db;
+
+        private DataLogicEngine NewEngine()
+        {
+            db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml")));
+            return new DataLogicEngine(db) { ETCObjVisible = new ETCSettings().Objekte.GetETCObjVisible() };
+        }
+
+        private static DataTable Table(string name, string[] columns, params object[][] rows)
+        {
+            var table = new DataTable(name);
+            foreach (string column in columns) table.Columns.Add(column);
+            foreach (object[] row in rows) table.Rows.Add(row);
+            return table;
+        }
+
+        // The explorer's tree, one line per node: "indent text".
+        private static List<string> Tree(DataLogicEngine engine)
+        {
+            var lines = new List<string>();
+            void Walk(TreeNode node, string indent)
+            {
+                foreach (TreeNode child in node.Nodes)
+                {
+                    lines.Add(indent + child.Text);
+                    Walk(child, indent + "  ");
+                }
+            }
+            Walk(engine.GetTreeViewStruktur(null), "");
+            return lines;
+        }
+
+        // The database import takes the customers of a PC.doc Access database (ELEKTROmanager and
+        // PROTOKOLLmanager use the same tables) over with the buildings of each.
+        [Fact]
+        public void An_imported_database_puts_its_customers_and_buildings_in_the_tree()
+        {
+            string[] kunden = { MDColumnImportAccess.PCdocAccess_T017_C000_Kndnnr, MDColumnImportAccess.PCdocAccess_T017_C001_Name, MDColumnImportAccess.PCdocAccess_T017_C002_Ansprechpartner,
+                MDColumnImportAccess.PCdocAccess_T017_C003_Straße, MDColumnImportAccess.PCdocAccess_T017_C004_PLZ, MDColumnImportAccess.PCdocAccess_T017_C005_Ort, MDColumnImportAccess.PCdocAccess_T017_C006_Land,
+                MDColumnImportAccess.PCdocAccess_T017_C007_Tel, MDColumnImportAccess.PCdocAccess_T017_C008_Fax, MDColumnImportAccess.PCdocAccess_T017_C009_email, MDColumnImportAccess.PCdocAccess_T017_C010_Kommentar1, MDColumnImportAccess.PCdocAccess_T017_C011_Kommentar2 };
+            string[] gebäude = { MDColumnImportAccess.PCdocAccess_T063_C000_Kndnnr, MDColumnImportAccess.PCdocAccess_T063_C001_Geb_Nr, MDColumnImportAccess.PCdocAccess_T063_C002_Anlage, MDColumnImportAccess.PCdocAccess_T063_C003_Geb,
+                MDColumnImportAccess.PCdocAccess_T063_C004_EVU, MDColumnImportAccess.PCdocAccess_T063_C005_Netzsys, MDColumnImportAccess.PCdocAccess_T063_C009_UN_V, MDColumnImportAccess.PCdocAccess_T063_C010_FN_Hz, MDColumnImportAccess.PCdocAccess_T063_C011_Prüfint_Mon,
+                MDColumnImportAccess.PCdocAccess_T063_C012_Sonst_Anlagenteile_1, MDColumnImportAccess.PCdocAccess_T063_C013_Sonst_Anlagenteile_2, MDColumnImportAccess.PCdocAccess_T063_C014_Sonst_Anlagenteile_3,
+                MDColumnImportAccess.PCdocAccess_T063_C016_Letzte_Pr, MDColumnImportAccess.PCdocAccess_T063_C017_Nächste_Pr };
+            var import = new DataSet();
+            import.Tables.Add(Table(MDTableImportAccess.PCdocAccess_T017_Kundendaten, kunden,
+                new object[] { "K-1 ", "Muster GmbH", "Max Muster", "Weg 1", "12345", "Stadt", "DE", "", "", "", "A", "B" },
+                new object[] { "K-2", "Beispiel AG", "Eva", "", "", "", "", "", "", "", "", "" }));
+            import.Tables.Add(Table(MDTableImportAccess.PCdocAccess_T063_VDE0100B_Gebäudestammdaten, gebäude,
+                new object[] { "K-1", "1", "", "", "", "", "", "", "", "Halle", "", "", "", "G-1" },
+                new object[] { "K-3", "2", "", "", "", "", "", "", "", "", "", "", "", "G-9" }));
+            DataLogicEngine engine = NewEngine();
+
+            Assert.True(engine.ImportPCDocAccess(import, DeviceID.default_dev), engine.ErrorMessage);
+
+            Kunde kunde = Assert.IsType<Kunde>(engine.GetObject(Assert.Single(engine.GetObject("K-1", ObjektTypes.Customer)).DatabaseID, ObjektTypes.Customer));
+            Assert.Equal(new[] { "Muster GmbH", "Max", "Muster", "A B" }, new[] { kunde.Text, kunde.Vorname, kunde.Nachname, kunde.Bemerkung });
+            Assert.Single(engine.GetObject("K-2", ObjektTypes.Customer));
+            Assert.Equal("Halle  ", Assert.IsType<Gebäude>(engine.GetObject(Assert.Single(engine.GetObject("G-1", ObjektTypes.Building)).DatabaseID, ObjektTypes.Building)).Bemerkung);
+            Assert.Empty(engine.GetObject("G-9", ObjektTypes.Building));
+            // The building has no text of its own: the tree shows it under its customer, blank.
+            Assert.Equal(new[] { "Muster GmbH", "  ", "Beispiel AG" }, Tree(engine));
+        }
+
+        // A database without the customer table is an error, reported and not thrown.
+        [Fact]
+        public void An_import_without_the_customer_table_is_an_error()
+        {
+            DataLogicEngine engine = NewEngine();
+            Assert.False(engine.ImportPCDocAccess(new DataSet(), DeviceID.default_dev));
+            Assert.True(engine.Error);
+            Assert.Empty(Tree(engine));
+        }
+
+        // The testing organisation dialog lists the inspectors of the selection list of the
+        // device the software is optimized for, beside the organisation's own inspector.
+        [Fact]
+        public void The_testing_organisation_gets_the_inspector_list_of_the_device()
+        {
+            DataLogicEngine engine = NewEngine();
+            var prüfer = new Auswahlliste(((int)AWLListe.AWL_GENERELL_PRUEFER).ToString(), "Tester", "") { Editable = true, MaxItem = 10 };
+            prüfer.Add("1", "Tom ");
+            prüfer.Add("2", "Ann");
+            var listen = new Auswahllisten();
+            listen.Add(prüfer);
+            engine.ImportAuswahllisten(listen, DeviceID.PROFITEST_M, true, true);
+            var organisation = new ProtLogicEngine(db);
+            organisation.SetProtocolTestingOrganisation("Firma", "Weg 1", "Stadt", "", "", "Eve");
+
+            var liste = engine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceID.PROFITEST_M, false);
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal(new[] { "Tom ", "Ann" }, liste.AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal("Eve", organisation.GetProtocolTestingOrganisation(null).Inspector);
+        }
+
+        // The object settings decide which types the explorer's tree shows: a type set invisible
+        // leaves out its objects and all below them, every type not listed stays.
+        [Fact]
+        public void The_object_settings_hide_a_type_in_the_tree()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, engine.InsertNewObjekt("G-1", "Haus", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values), DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("E-1", "Erder", ObjektTypes.Earth_Electrode, kunde, DeviceID.default_dev, ref values);
+            Assert.Equal(4, Tree(engine).Count);
+
+            var settings = new ETCSettings();
+            settings.Objekte.ObjekteAL.Add(new ETCObj { Type = ObjektTypes.Building, Visible = false });
+            engine.ETCObjVisible = settings.Objekte.GetETCObjVisible();
+
+            List<string> tree = Tree(engine);
+            Assert.Equal(2, tree.Count);
+            Assert.DoesNotContain(tree, l => l.Contains("G-1") || l.Contains("V-1"));
+        }
+    }
+}
