@@ -136,5 +136,41 @@ namespace QuariRo.Tests.Data
             Assert.Equal(2, tree.Count);
             Assert.DoesNotContain(tree, l => l.Contains("G-1") || l.Contains("V-1"));
         }
+
+        // The selection lists shipped with the program hold every list a circuit import looks
+        // up: the rows are taken over without error, a new rated current and cable type join
+        // their lists, a known fuse type is kept.
+        [Fact]
+        public void The_shipped_selection_lists_serve_the_circuit_import()
+        {
+            DataLogicEngine engine = NewEngine();
+            engine.ImportAuswahllisten(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "en", "ETC.sll"), false, null);
+            Assert.False(engine.Error, engine.ErrorMessage);
+            string[] columns =
+            {
+                MDColumnImport.Import_T001_Datei_Stromkreis_C000_Kunde_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C001_Kunde_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C002_Gebäude_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C003_Gebäude_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C004_Verteiler_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C005_Verteiler_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C006_RCD_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C007_RCD_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C008_RCD_Char, MDColumnImport.Import_T001_Datei_Stromkreis_C009_RCD_Type,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C010_RCD_IDN, MDColumnImport.Import_T001_Datei_Stromkreis_C011_RCD_IN,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C012_STKR_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C013_STKR_Bez,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C014_STKR_Leiterart, MDColumnImport.Import_T001_Datei_Stromkreis_C015_STKR_Leiteranz,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C016_STKR_Querschnitt, MDColumnImport.Import_T001_Datei_Stromkreis_C017_STKR_Char,
+                MDColumnImport.Import_T001_Datei_Stromkreis_C018_STKR_IN,
+            };
+            var import = new DataSet();
+            import.Tables.Add(Table(MDTableImport.Import_T001_Datei_Stromkreis, columns,
+                new object[] { "K1", "Muster GmbH", "G1", "Halle", "V1", "UV", "R1", "RCD 1", "RCD", "A", "30mA", "40A", "S1", "Licht", "NYM", "3", "1,5", "C_G", "16A" }));
+
+            engine.ImportDS = import;
+            engine.ImportDataSet(null);
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Stromkreis stromkreis = Assert.IsType<Stromkreis>(engine.GetObject(Assert.Single(engine.GetObject("S1", ObjektTypes.Electrical_Circuit)).DatabaseID, ObjektTypes.Electrical_Circuit));
+            Assert.Equal(new[] { "NYM", "C_G", "16A" }, new[] { stromkreis.Leitungsart, stromkreis.Charakteristik, stromkreis.IN });
+            Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal(new[] { "16A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+        }
     }
 }
