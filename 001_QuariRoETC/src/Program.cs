@@ -370,11 +370,17 @@ namespace QuariRo.ETC
         /// Runs the main window: new ETCMainForm(reset), or new ETCMainForm(path, action, true)
         /// for a file. It stands apart from Main so that the command-line checks in Main run also
         /// where the main window's types cannot be loaded (the JIT compiles a method whole).
+        /// The splash screen with the program's version shows while the window is built and
+        /// fades out once it is shown.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void RunMainForm(bool reset, string path = null, ActionID action = ActionID.Open)
         {
-            Application.Run(path == null ? new ETCMainForm(reset) : new ETCMainForm(path, action, true));
+            QuariRo.Dialogs.SplashScreen splash = new QuariRo.Dialogs.SplashScreen(Application.ProductVersion.Split('.'));
+            splash.Show();
+            ETCMainForm mainForm = path == null ? new ETCMainForm(reset) : new ETCMainForm(path, action, true);
+            mainForm.Shown += (s, e) => splash.UpdateProgressBar(0, 1, 1, string.Empty);
+            Application.Run(mainForm);
         }
 
         /// <summary>
