@@ -73,7 +73,7 @@ namespace QuariRo.Tests.Data
                 new object[] { "K-3", "2", "", "", "", "", "", "", "", "", "", "", "", "G-9" }));
             DataLogicEngine engine = NewEngine();
 
-            Assert.True(engine.ImportPCDocAccess(import, DeviceID.default_dev), engine.ErrorMessage);
+            Assert.True(engine.ImportPCDocAccess(import, DeviceID.Profitest_M), engine.ErrorMessage);
 
             Kunde kunde = Assert.IsType<Kunde>(engine.GetObject(Assert.Single(engine.GetObject("K-1", ObjektTypes.Customer)).DatabaseID, ObjektTypes.Customer));
             Assert.Equal(new[] { "Muster GmbH", "Max", "Muster", "A B" }, new[] { kunde.Text, kunde.Vorname, kunde.Nachname, kunde.Bemerkung });
@@ -89,7 +89,7 @@ namespace QuariRo.Tests.Data
         public void An_import_without_the_customer_table_is_an_error()
         {
             DataLogicEngine engine = NewEngine();
-            Assert.False(engine.ImportPCDocAccess(new DataSet(), DeviceID.default_dev));
+            Assert.False(engine.ImportPCDocAccess(new DataSet(), DeviceID.Profitest_M));
             Assert.True(engine.Error);
             Assert.Empty(Tree(engine));
         }
@@ -105,11 +105,11 @@ namespace QuariRo.Tests.Data
             prüfer.Add("2", "Ann");
             var listen = new Auswahllisten();
             listen.Add(prüfer);
-            engine.ImportAuswahllisten(listen, DeviceID.PROFITEST_M, true, true);
+            engine.ImportAuswahllisten(listen, DeviceID.Profitest_M, true, true);
             var organisation = new ProtLogicEngine(db);
             organisation.SetProtocolTestingOrganisation("Firma", "Weg 1", "Stadt", "", "", "Eve");
 
-            var liste = engine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceID.PROFITEST_M, false);
+            var liste = engine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceID.Profitest_M, false);
 
             Assert.False(engine.Error, engine.ErrorMessage);
             Assert.Equal(new[] { "Tom ", "Ann" }, liste.AWLEinträgeAL.Select(e => e.TXT));
@@ -123,9 +123,9 @@ namespace QuariRo.Tests.Data
         {
             DataLogicEngine engine = NewEngine();
             var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
-            engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, engine.InsertNewObjekt("G-1", "Haus", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values), DeviceID.default_dev, ref values);
-            engine.InsertNewObjekt("E-1", "Erder", ObjektTypes.Earth_Electrode, kunde, DeviceID.default_dev, ref values);
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, engine.InsertNewObjekt("G-1", "Haus", ObjektTypes.Building, kunde, DeviceID.Profitest_M, ref values), DeviceID.Profitest_M, ref values);
+            engine.InsertNewObjekt("E-1", "Erder", ObjektTypes.Earth_Electrode, kunde, DeviceID.Profitest_M, ref values);
             Assert.Equal(4, Tree(engine).Count);
 
             var settings = new ETCSettings();
@@ -169,8 +169,8 @@ namespace QuariRo.Tests.Data
             Assert.False(engine.Error, engine.ErrorMessage);
             Stromkreis stromkreis = Assert.IsType<Stromkreis>(engine.GetObject(Assert.Single(engine.GetObject("S1", ObjektTypes.Electrical_Circuit)).DatabaseID, ObjektTypes.Electrical_Circuit));
             Assert.Equal(new[] { "NYM", "C_G", "16A" }, new[] { stromkreis.Leitungsart, stromkreis.Charakteristik, stromkreis.IN });
-            Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
-            Assert.Equal(new[] { "16A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal(new[] { "16A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
         }
     }
 }
