@@ -20,7 +20,7 @@ using Xunit;
 namespace QuariRo.Tests.Program
 {
     /// <summary>
-    /// The program QuariRo.ETC.exe: its command-line checks, and the classes below the main window
+    /// The program ETC.exe: its command-line checks, and the classes below the main window
     /// that its entries call (the main window itself cannot be built under Mono).
     /// </summary>
     public class ProgramTests : Data.TempFolder
@@ -56,7 +56,7 @@ namespace QuariRo.Tests.Program
                     if (!program.WaitForExit(60000))
                     {
                         program.Kill();
-                        Assert.True(false, "QuariRo.ETC.exe " + arguments + " did not end within 60 s");
+                        Assert.True(false, "ETC.exe " + arguments + " did not end within 60 s");
                     }
                     program.WaitForExit();
                     if (program.ExitCode == 1 && attempt < 10 && error.Result.Contains("get_ProcessName"))
