@@ -74,9 +74,10 @@ namespace QuariRo.ETC
 
         public SoftwareID SoftwareID { get; set; }
 
+        public ETCSettingsGenerell() { Initialize(); }
+
         /// <summary>
-        /// Nothing shown calls this private method, so a new instance keeps the CLR defaults
-        /// (false, 0, null) and not the values set here.
+        /// The defaults of a new instance; values read from the saved settings replace them.
         /// </summary>
         void Initialize()
         {
