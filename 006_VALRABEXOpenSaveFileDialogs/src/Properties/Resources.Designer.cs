@@ -165,7 +165,7 @@ namespace VALRABEX.OpenSaveFileDialogs.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to *.ptprot.
+        ///   Looks up a localized string similar to *.etc.
         /// </summary>
         internal static string ETC_EXT {
             get {
@@ -174,7 +174,7 @@ namespace VALRABEX.OpenSaveFileDialogs.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Prüfprozesstool Dateien.
+        ///   Looks up a localized string similar to ETC Dateien (*.etc).
         /// </summary>
         internal static string ETC_FILES {
             get {
