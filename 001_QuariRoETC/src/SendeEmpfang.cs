@@ -981,8 +981,8 @@ namespace QuariRo.ETC
 
         #region RecieveDataFromSecutest
         /// <summary>
-        /// Generates the tables of a new database and enters the profile "ETC", whose setting
-        /// strings give the object types the tree offers at each level.
+        /// Enters the profile "ETC" into the database, whose setting strings give the object types
+        /// the tree offers at each level.
         /// </summary>
         public static void InsertETCProfile(QuariRo.Database.IDatabase databaseE)
         {
@@ -998,7 +998,6 @@ namespace QuariRo.ETC
             ht[Utilities.Statics.MDColumn.T021_Profiles_C006_Default] = "0";
             #endregion
 
-            databaseE.GenerateDatabase(string.Empty);
             databaseE.InsertIntoTable(Utilities.Statics.MDTable.T021_Profiles, ht);
             #region Hashtable Parameter
             // Second row: profile "ETC" with one setting string per level, copied as given. Its
@@ -1078,6 +1077,7 @@ namespace QuariRo.ETC
                 Directory.CreateDirectory(Application.StartupPath + Utilities.Statics.RelativeDirectories.DataDatabase +
                                           CultureManager.ApplicationUICulture.Name);
             }
+            databaseE.GenerateDatabase(string.Empty);
             InsertETCProfile(databaseE);
             #endregion
             #region DataBase Verarbeitungsbetriebsmittel anlegen

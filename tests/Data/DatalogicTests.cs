@@ -40,7 +40,7 @@ namespace QuariRo.Tests.Data
 
         // The whole tree as the export reads it from the database, one line per object:
         // "indent type ident|text|circuit data".
-        private static List<string> Tree(DataLogicEngine engine)
+        internal static List<string> Tree(DataLogicEngine engine)
         {
             var lines = new List<string>();
             void Walk(Objekt node, string indent)

@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using QuariRo.Contracts.Enums;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
+using QuariRo.ETC;
+using QuariRo.Tests.Data;
+using Xunit;
+
+namespace QuariRo.Tests.Program
+{
+    /// <summary>
+    /// The main window's files, followed below the window: its working database is the DBXML
+    /// default database, and its document an .etc file (the instrument XML of 061).
+    /// </summary>
+    [Collection("Data statics")]
+    public class ETCFileTests : TempFolder
+    {
+        // The engines as the main window sets them up on the default database (OpenDatabase,
+        // SetOptimizedAktionsbereich): the ETC profile where the database has none.
+        private DataLogicEngine OpenDefaultDatabase(ETCSettingsGenerell settings)
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "DB_Default_de.xml")));
+            var engine = new DataLogicEngine(db) { MyDevice = settings.OptimizedForDevice, XMLDeviceID = settings.OptimizedForDevice };
+            if (string.IsNullOrEmpty(engine.GetProfileData(settings.SoftwareID).ID))
+            {
+                SendeEmpfang.InsertETCProfile(db);
+            }
+            return engine;
+        }
+
+        // Open reads an .etc into the default database, Save writes the database as the XML of the
+        // device the software is optimized for; closing writes the default database. After a new
+        // start the default database still holds the instrument, the selection lists and the
+        // profile, and the saved .etc opens with the same objects.
+        [Fact]
+        public void An_etc_file_opened_and_saved_comes_back_with_its_objects_after_a_new_start()
+        {
+            var settings = new ETCSettingsGenerell();
+            string opened = Path.Combine(dir, "test.etc"), saved = Path.Combine(dir, "saved.etc");
+            File.WriteAllText(opened, InstrumentFiles.ProfitestM);
+
+            DataLogicEngine engine = OpenDefaultDatabase(settings);
+            engine.ImportDataFromFile(opened);
+            Assert.False(engine.Error, engine.ErrorMessage);
+            List<string> tree = DatalogicTests.Tree(engine);
+            bool messungen = Messung.SendeMessungen, reports = ReportDevice.SendeReports;
+            try
+            {
+                Messung.SendeMessungen = ReportDevice.SendeReports = true;
+                engine.ExportStartObjekt = new Objekt();
+                engine.XMLHeader = new Header();
+                engine.ExportDataToFile(saved, XMLFileID.Std, settings.OptimizedForDevice, null, true);
+            }
+            finally { Messung.SendeMessungen = messungen; ReportDevice.SendeReports = reports; }
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.True(engine.SetDatabase(new DBXML()));
+
+            engine = OpenDefaultDatabase(settings);
+            Assert.Empty(DatalogicTests.Tree(engine));
+            Assert.Equal("AB123", engine.GetMessgerät(1).Seriennummer);
+            Assert.Equal(new[] { "Tom", "Ann" }, engine.GetAuswahlliste((AWLListe)24, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+            engine.ImportDataFromFile(saved);
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal(5, tree.Count);
+            Assert.Equal(tree, DatalogicTests.Tree(engine));
+            Assert.Equal("ETC", engine.GetProfileData(settings.SoftwareID).TXT);
+        }
+
+        // A measurement saved from an instrument's dialog goes under the object selected: the
+        // parent is marked as having children, so the tree, the export and a copy show it.
+        [Fact]
+        public void A_received_measurement_shows_under_its_object()
+        {
+            DataLogicEngine engine = OpenDefaultDatabase(new ETCSettingsGenerell());
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Customer", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            Objekt stromkreis = engine.InsertNewObjekt("S-1", "Circuit", ObjektTypes.Electrical_Circuit, kunde, DeviceID.Profitest_M, ref values);
+
+            engine.ChangeParentStatus(stromkreis, true);
+            engine.InsertObjekt(new Messung("M-1", "Loop"), stromkreis, DeviceID.Profitest_M);
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal(new[] { "Kunde K-1", "  Stromkreis S-1", "    Messung M-1" }, DatalogicTests.Tree(engine).Select(l => l.Split('|')[0]));
+        }
+    }
+}
