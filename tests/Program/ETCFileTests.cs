@@ -53,7 +53,7 @@ namespace QuariRo.Tests.Program
                 Messung.SendeMessungen = ReportDevice.SendeReports = true;
                 engine.ExportStartObjekt = new Objekt();
                 engine.XMLHeader = new Header();
-                engine.ExportDataToFile(saved, XMLFileID.Std, settings.OptimizedForDevice, null, true);
+                engine.ExportDataToFile(saved, XMLFileID.All, settings.OptimizedForDevice, null, true);
             }
             finally { Messung.SendeMessungen = messungen; ReportDevice.SendeReports = reports; }
             Assert.False(engine.Error, engine.ErrorMessage);
