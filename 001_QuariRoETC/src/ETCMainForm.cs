@@ -64,7 +64,14 @@ namespace QuariRo.ETC
         private ObjektTypes mySelectedType;
         private TreeNode myCopyAndCutTreeNode;
         private bool myCut;
-        private string myFileToOpen;
+        /// <summary>
+        /// The .etc file shown; null for a new one not saved yet.
+        /// </summary>
+        private string myDatei;
+        /// <summary>
+        /// Set by each change of the database, cleared when the file is opened or saved.
+        /// </summary>
+        private bool myChanged;
         private ActionID myAction;
         #endregion
 
@@ -87,7 +94,7 @@ namespace QuariRo.ETC
         {
             InitializeComponent();
             Initialize(!loadSettings);
-            myFileToOpen = path;
+            myETCSettings.Directory.FileToLoad = path;
             myAction = action;
         }
 
@@ -149,16 +156,27 @@ namespace QuariRo.ETC
             LanguageManager.LanguageChanged += (s, args) => myETCSettings.Generell.SelectedCulture = args.Culture;
 
             InitializeProtokolle();
-            OpenDatabase(myFileToOpen ?? DefaultDatabaseFile(), false);
+            OpenDatabase();
+            // The file given on the command line, else the last file used where the settings say so.
+            string file = myETCSettings.Directory.FileToLoad;
+            myETCSettings.Directory.FileToLoad = string.Empty;
+            if (string.IsNullOrEmpty(file) && myETCSettings.Generell.LoadLastDatei)
+            {
+                file = myETCSettings.Directory.LetzteVerwendeteDatei;
+            }
+            if (!string.IsNullOrEmpty(file))
+            {
+                OpenDatei(file);
+            }
             toolSMI_Gerät_Suchen_Click(sender, e);
 
             if (myAction == ActionID.PrintFile)
             {
                 toolSMI_Protokoll_Erstellen_Click(sender, e);
             }
-            else if (myAction == ActionID.OpenAndSend || myAction == ActionID.SendFile)
+            else if ((myAction == ActionID.OpenAndSend || myAction == ActionID.SendFile) && myDatei != null)
             {
-                toolSB_DatenSenden_Click(sender, e);
+                DatenSenden(myDatei);
             }
             else if (myAction == ActionID.ReceiveFile)
             {
@@ -168,10 +186,7 @@ namespace QuariRo.ETC
 
         private void ETCMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (button_Details_Übernehmen.Enabled && ShowQuestionMessage(Resources.SHOULD_THE_CHANGES_BE_SAVED, Resources.SAVE, MessageBoxButtons.YesNo) == DialogResult.Yes)
-            {
-                UpdateObjekt();
-            }
+            AskToSaveChanges();
             myIDB.CloseDatabaseConnection();
             SaveSettings(myETCSettings);
         }
@@ -210,33 +225,76 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Connects a DBXML database to the file (a new or missing file gives an empty database with
-        /// the ETC profile, written there on save) and shows its tree.
+        /// Connects the DBXML default database, which keeps the instruments, selection lists,
+        /// sequences, history and settings from start to start (the objects come from the .etc
+        /// files opened), and shows its tree.
         /// </summary>
-        private void OpenDatabase(string file, bool neu)
+        private void OpenDatabase()
         {
+            string file = DefaultDatabaseFile();
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
-            neu = neu || !File.Exists(file);
             IDatabase db = new DBXML();
             db.ConnectToDatabase(file);
-            if (neu)
-            {
-                SendeEmpfang.InsertETCProfile(db);
-            }
             myDLEngine.SetDatabase(db);
             myPLEngine.SetDatabase(db);
             myIDB = db;
-            myCopyAndCutTreeNode = null;
+            InsertProfile();
             myETCSettings.Directory.DatabaseFile = file;
-            ShowFilenameOnTopOfForm(Resources.ETC_ELECTRIC_TESTING_CENTER, file);
 
             myDLEngine.ETCObjVisible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().Distinct().ToDictionary(t => t, t => true);
             foreach (UC_Details_Base panel in splitContainer_Details_Eigenschaften.Panel1.Controls.OfType<UC_Details_Base>())
             {
+                // The panels show a text of LocaHT in place of the resource text where it has one.
+                panel.LocaHT = new Hashtable();
                 panel.InitializeUserControl(myDLEngine);
             }
             SetOptimizedAktionsbereich();
+            ShowDatei(null);
             InitializeExplorer();
+        }
+
+        /// <summary>
+        /// The tree offers the object types of the profile: a database or file without one gets
+        /// the ETC profile.
+        /// </summary>
+        private void InsertProfile()
+        {
+            if (string.IsNullOrEmpty(myDLEngine.GetProfileData(myETCSettings.Generell.SoftwareID).ID))
+            {
+                SendeEmpfang.InsertETCProfile(myIDB);
+            }
+        }
+
+        /// <summary>
+        /// Makes the file the one shown (null: a new one) and the last one used.
+        /// </summary>
+        private void ShowDatei(string file)
+        {
+            myDatei = file;
+            myChanged = false;
+            myCopyAndCutTreeNode = null;
+            if (file != null)
+            {
+                List<string> dateien = myETCSettings.Directory.LetzteVerwendeteDateien ?? new List<string>();
+                dateien.Remove(file);
+                dateien.Insert(0, file);
+                myETCSettings.Directory.LetzteVerwendeteDateien = dateien;
+                myETCSettings.Directory.LetzteVerwendeteDatei = file;
+            }
+            ShowFilenameOnTopOfForm(Resources.ETC_ELECTRIC_TESTING_CENTER, file);
+        }
+
+        /// <summary>
+        /// Asks, where the details or the database have changed, whether the changes are to be
+        /// saved; yes applies the details and saves the file.
+        /// </summary>
+        private void AskToSaveChanges()
+        {
+            if ((button_Details_Übernehmen.Enabled || myChanged) && ShowQuestionMessage(Resources.SHOULD_THE_CHANGES_BE_SAVED, Resources.SAVE, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                UpdateObjekt();
+                toolSMI_Datei_Speichern_Click(this, EventArgs.Empty);
+            }
         }
 
         private void InitializeExplorer()
@@ -360,6 +418,7 @@ namespace QuariRo.ETC
 
             if (ok)
             {
+                myChanged = true;
                 button_Details_Übernehmen.Enabled = false;
                 treeView_Explorer.SelectedNode.Text = objekt.Text;
             }
@@ -376,13 +435,16 @@ namespace QuariRo.ETC
         #endregion
 
         #region Datei
+        /// <summary>
+        /// Clears the objects of the database (ClearDatabase keeps instruments, lists, profiles and
+        /// settings); Save then asks for the file.
+        /// </summary>
         private void toolSMI_Datei_Neu_Click(object sender, EventArgs e)
         {
-            VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc();
-            if (dialog.SaveFileDialog())
-            {
-                OpenDatabase(dialog.Filename, true);
-            }
+            AskToSaveChanges();
+            myIDB.ClearDatabase();
+            ShowDatei(null);
+            InitializeExplorer();
         }
 
         private void toolSMI_Datei_Öffnen_Click(object sender, EventArgs e)
@@ -390,15 +452,48 @@ namespace QuariRo.ETC
             VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc();
             if (dialog.OpenFileDialog())
             {
-                OpenDatabase(dialog.Filename, false);
+                OpenDatei(dialog.Filename);
             }
         }
 
+        /// <summary>
+        /// Replaces the objects of the database by those of the .etc file.
+        /// </summary>
+        private void OpenDatei(string file)
+        {
+            AskToSaveChanges();
+            myIDB.ClearDatabase();
+            _progressDialog.Execute((progress) => myDLEngine.ImportDataFromFile(file, progress), new ProgressDialogOptions { Label = Resources.OPENING_FILE, WindowTitle = Resources.FILE });
+            if (myDLEngine.Error)
+            {
+                ShowErrorMessage(myDLEngine.ErrorMessage);
+            }
+            ShowDatei(myDLEngine.Error ? null : file);
+            InsertProfile();
+            InitializeExplorer();
+            SetOptimizedAktionsbereich();
+        }
+
+        /// <summary>
+        /// Writes the database to the file shown (a new one asks for its name) as the XML of the
+        /// device the software is optimized for.
+        /// </summary>
         private void toolSMI_Datei_Speichern_Click(object sender, EventArgs e)
         {
-            if (!myIDB.CloseDatabaseConnection())
+            string file = myDatei;
+            if (file == null)
             {
-                ShowErrorMessage(Resources.DATA_COULD_NOT_BE_SUCCESSFULLY_SAVED);
+                VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc dialog = new VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialogEtc();
+                if (!dialog.SaveFileDialog())
+                {
+                    return;
+                }
+                file = dialog.Filename;
+            }
+            _progressDialog.Execute((progress) => InitializeExportToFileThread(true, true, true, new Objekt(), XMLFileID.All, file, progress), new ProgressDialogOptions { Label = Resources.SAVING_FILE, WindowTitle = Resources.SAVE });
+            if (!myDLEngine.Error)
+            {
+                ShowDatei(file);
             }
         }
 
@@ -488,6 +583,7 @@ namespace QuariRo.ETC
 
         private void ShowResultAndRefresh(bool error, string message)
         {
+            myChanged = true;
             if (error)
             {
                 ShowErrorMessage(message);
@@ -623,6 +719,9 @@ namespace QuariRo.ETC
                 deviceForm.ShowDialog();
                 if (deviceForm.Speichern)
                 {
+                    // The parent is marked as having children, as InsertNewObjekt does, so that
+                    // the tree, the export and a copy show the measurements.
+                    myDLEngine.ChangeParentStatus(deviceForm.SelectedObjekt, true);
                     foreach (Objekt messung in deviceForm.MessungenAL)
                     {
                         myDLEngine.InsertObjekt(messung, deviceForm.SelectedObjekt, device);
@@ -686,11 +785,16 @@ namespace QuariRo.ETC
             }
         }
 
-        /// <summary>
-        /// Sends the database, or the selected object with all below it, to the connected
-        /// instrument as its XML file.
-        /// </summary>
         private void toolSB_DatenSenden_Click(object sender, EventArgs e)
+        {
+            DatenSenden(null);
+        }
+
+        /// <summary>
+        /// Sends the file given to the connected instrument; without one, the database (or the
+        /// selected object with all below it) written to the instrument's XML file.
+        /// </summary>
+        private void DatenSenden(string file)
         {
             if (!DeviceConnected())
             {
@@ -701,13 +805,18 @@ namespace QuariRo.ETC
             {
                 if (IdentVomTesterAbrufen(progress))
                 {
-                    string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
-                    myETCSettings.Directory.LetzteSendDBDatei = path;
-                    InitializeExportToFileThread(true, true, false, start, XMLFileID.All, path, progress);
-                    if (!myDLEngine.Error)
+                    string path = file;
+                    if (path == null)
                     {
-                        IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_DATABASE, path, progress);
+                        path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
+                        myETCSettings.Directory.LetzteSendDBDatei = path;
+                        InitializeExportToFileThread(true, true, false, start, XMLFileID.All, path, progress);
+                        if (myDLEngine.Error)
+                        {
+                            return;
+                        }
                     }
+                    IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_DATABASE, path, progress);
                 }
             }, new ProgressDialogOptions { Label = Resources.SENDING_DATABASE, WindowTitle = Resources.DATATRANSFER });
         }
