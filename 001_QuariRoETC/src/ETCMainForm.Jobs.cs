@@ -54,15 +54,20 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// The database opened at the start: the last one when the settings say so or the program
-        /// restarts for a new language, else the default database of the language.
+        /// The .etc file opened at the start: the one given on the command line, else the last one
+        /// used when the settings say so or the program restarts for a new language; null for none.
         /// </summary>
         private string StartDatabaseFile()
         {
             bool letzte = myETCSettings.Generell.LoadLastDatei || myETCSettings.Generell.RestartingWithLanguageChange;
             myETCSettings.Generell.RestartingWithLanguageChange = false;
-            string file = myETCSettings.Directory.DatabaseFile;
-            return letzte && !string.IsNullOrEmpty(file) && File.Exists(file) ? file : DefaultDatabaseFile();
+            string file = myETCSettings.Directory.FileToLoad;
+            myETCSettings.Directory.FileToLoad = string.Empty;
+            if (string.IsNullOrEmpty(file) && letzte && File.Exists(myETCSettings.Directory.LetzteVerwendeteDatei))
+            {
+                file = myETCSettings.Directory.LetzteVerwendeteDatei;
+            }
+            return string.IsNullOrEmpty(file) ? null : file;
         }
 
         /// <summary>

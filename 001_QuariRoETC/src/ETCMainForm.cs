@@ -157,14 +157,8 @@ namespace QuariRo.ETC
 
             InitializeProtokolle();
             OpenDatabase();
-            // The file given on the command line, else the last file used where the settings say so.
-            string file = myETCSettings.Directory.FileToLoad;
-            myETCSettings.Directory.FileToLoad = string.Empty;
-            if (string.IsNullOrEmpty(file) && myETCSettings.Generell.LoadLastDatei)
-            {
-                file = myETCSettings.Directory.LetzteVerwendeteDatei;
-            }
-            if (!string.IsNullOrEmpty(file))
+            string file = StartDatabaseFile();
+            if (file != null)
             {
                 OpenDatei(file);
             }
