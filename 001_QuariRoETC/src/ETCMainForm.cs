@@ -83,8 +83,9 @@ namespace QuariRo.ETC
         /// </summary>
         public ETCMainForm(bool reset)
         {
+            LoadSettingsAndLanguage(reset);
             InitializeComponent();
-            Initialize(reset);
+            Initialize();
         }
 
         /// <summary>
@@ -92,17 +93,16 @@ namespace QuariRo.ETC
         /// </summary>
         public ETCMainForm(string path, ActionID action, bool loadSettings)
         {
+            LoadSettingsAndLanguage(!loadSettings);
             InitializeComponent();
-            Initialize(!loadSettings);
+            Initialize();
             myETCSettings.Directory.FileToLoad = path;
             myAction = action;
         }
 
-        private void Initialize(bool reset)
+        private void Initialize()
         {
-            myETCSettings = reset ? new ETCSettings() : (ETCSettings)LoadSettings(new ETCSettings());
             myETCSettings.Generell.Version = Application.ProductVersion;
-            LanguageManager = CYTETIA.LanguageManager.LanguageManager.GetInstance(new ResourceManager(typeof(Resources)));
             _progressDialog = new ProgressDialogService(this);
             myDLEngine = new DataLogicEngine();
             myPLEngine = new ProtLogicEngine();
@@ -149,11 +149,6 @@ namespace QuariRo.ETC
         private void ETCMainForm_Load(object sender, EventArgs e)
         {
             LanguageManager.Menu.BuildLanguageMenu(toolSMI_Sprache);
-            if (myETCSettings.Generell.SelectedCultureInfoName != null)
-            {
-                LanguageManager.ActiveCulture = new System.Globalization.CultureInfo(myETCSettings.Generell.SelectedCultureInfoName);
-            }
-            LanguageManager.LanguageChanged += (s, args) => myETCSettings.Generell.SelectedCulture = args.Culture;
 
             InitializeProtokolle();
             OpenDatabase();
@@ -235,7 +230,7 @@ namespace QuariRo.ETC
             InsertProfile();
             myETCSettings.Directory.DatabaseFile = file;
 
-            myDLEngine.ETCObjVisible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().Distinct().ToDictionary(t => t, t => true);
+            myDLEngine.ETCObjVisible = myETCSettings.Objekte.GetETCObjVisible();
             foreach (UC_Details_Base panel in splitContainer_Details_Eigenschaften.Panel1.Controls.OfType<UC_Details_Base>())
             {
                 // The panels show a text of LocaHT in place of the resource text where it has one.
@@ -514,6 +509,10 @@ namespace QuariRo.ETC
             if (!input.Contains(" "))
             {
                 ShowErrorMessage(Resources.THE_INPUT_MUST_CONTAIN_AT_LEAST_ONE_SPACE_CHARACTER_TO_SEPARATE_IDENTNUMBER_FROM_DESCRIPTION);
+                return;
+            }
+            if (!IdentnummerErlaubt(input.Substring(0, input.IndexOf(' ')), (ObjektTypes)((ToolStripItem)sender).Tag))
+            {
                 return;
             }
             Dictionary<string, string> values = new Dictionary<string, string>();
@@ -860,7 +859,7 @@ namespace QuariRo.ETC
         #region Extras
         private ETCAuswahllistenHelper AuswahllistenHelper
         {
-            get { return new ETCAuswahllistenHelper(this, splitContainer_Details_Eigenschaften, null, myDLEngine, myIDB, IDevice, myETCSettings); }
+            get { return new ETCAuswahllistenHelper(this, splitContainer_Details_Eigenschaften, myProtokollOrganisation, myDLEngine, myIDB, IDevice, myETCSettings); }
         }
 
         private ETCImportDateiHelper ImportDateiHelper
@@ -882,7 +881,7 @@ namespace QuariRo.ETC
 
         private void toolSMI_Import_Datenbank_Click(object sender, EventArgs e)
         {
-            new ImportDatabase(ImportSoftwareID.Default).ShowDialog();
+            ImportDatenbank();
         }
 
         /// <summary>
@@ -995,7 +994,7 @@ namespace QuariRo.ETC
 
         private void toolSMI_Prüforganisation_Click(object sender, EventArgs e)
         {
-            new ProtokollTestingOrganisation(myDelegateDoSomething, myPLEngine).ShowDialog();
+            Prüforganisation();
         }
 
         private void toolSMI_Einstellungen_Click(object sender, EventArgs e)
