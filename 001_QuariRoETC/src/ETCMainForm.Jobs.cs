@@ -28,6 +28,8 @@ namespace QuariRo.ETC
         private void LoadSettingsAndLanguage(bool reset)
         {
             myETCSettings = reset ? new ETCSettings() : (ETCSettings)LoadSettings(new ETCSettings());
+            // The XML import gives an object without identnumber its text when this is set.
+            QuariRo.Dataobjects.Objekt.UseTxtForIdent = myETCSettings.Generell.UseTxtForIdent;
             LanguageManager = CYTETIA.LanguageManager.LanguageManager.GetInstance(new ResourceManager(typeof(Resources)));
             if (myETCSettings.Generell.SelectedCultureInfoName != null)
             {
