@@ -84,6 +84,23 @@ namespace QuariRo.ETC
             {
                 cd = new ControlsMetriso3000(true);
             }
+            // Secutest PSI (its driver reports DeviceID.Secutest)
+            else if (idevice.DeviceID == DeviceID.Secutest)
+            {
+                cd = new ControlsSecutestPSI(true);
+            }
+            else if (idevice.DeviceID == DeviceID.Profitest_204)
+            {
+                cd = new ControlsProfitest204(true);
+            }
+            else if (idevice.DeviceID == DeviceID.Profitest_PSI)
+            {
+                cd = new ControlsProfitestPSI(true);
+            }
+            else if (idevice.DeviceID == DeviceID.Secustar_FM)
+            {
+                cd = new ControlsSecustarFM(true);
+            }
 
             if (cd == null)
             {
@@ -182,6 +199,18 @@ namespace QuariRo.ETC
             else if (deviceId == DeviceID.METRISO_420 || deviceId == DeviceID.METRISO_5200)
             {
                 cd = new ControlsProfitestPSI(false);
+            }
+            else if (deviceId == DeviceID.Secutest)
+            {
+                cd = new ControlsSecutestPSI(false);
+            }
+            else if (deviceId == DeviceID.Profitest_PSI)
+            {
+                cd = new ControlsProfitestPSI(false);
+            }
+            else if (deviceId == DeviceID.Secustar_FM)
+            {
+                cd = new ControlsSecustarFM(false);
             }
 
             if (cd == null)

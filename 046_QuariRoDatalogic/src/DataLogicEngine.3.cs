@@ -341,7 +341,7 @@ namespace QuariRo.Datalogic
         /// Writes one profiles header row and then one row per profile. AcceptChanges runs only
         /// after all inserts, so an exception before that point skips the commit.
         /// </summary>
-        protected void ImportConfig(Config config)
+        public void ImportConfig(Config config)
         {
             try
             {

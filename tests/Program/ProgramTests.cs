@@ -80,6 +80,8 @@ namespace QuariRo.Tests.Program
             { () => new Secustore(null), "ControlsSecuStore receive image" },
             { () => new Metriso5000DPI(null), "ControlsMetriso5000DPI receive image" },
             { () => new Metriso_G1000PLUS(null), "ControlsMetrisoG1000PLUS receive send" },
+            { () => new QuariRo.Device.Secutest.SecutestPSI(null), "ControlsSecutestPSI receive" },
+            { () => new Profitest_204(null), "ControlsProfitest204 receive send image" },
         };
 
         [Theory]
@@ -118,6 +120,27 @@ namespace QuariRo.Tests.Program
 
             Assert.Equal(expected, string.Join(" ", new[] {
                 result.Copy ? "copy" : null, result.Cut ? "cut" : null, result.Paste ? "paste" : null, result.Duplicate ? "duplicate" : null }.Where(s => s != null)));
+        }
+
+        // Main window, profile entries: the edited profiles (052's ProfileForm works on those of
+        // GetProfiles) are written back, and the tree takes the database's selected profile.
+        [Fact]
+        public void An_edited_profile_is_written_back_and_the_selected_one_is_read()
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "etc.xml")));
+            SendeEmpfang.InsertETCProfile(db);
+            var engine = new DataLogicEngine(db);
+            QuariRo.Dataobjects.Profiles profiles = engine.GetProfiles();
+            ((QuariRo.Dataobjects.Profile)profiles.ProfilesAL[0]).Kunde = "00000010000000000000100";
+
+            db.ClearTable(MDTable.T021_Profiles);
+            db.ClearTable(MDTable.T022_Profile);
+            engine.ImportConfig(new QuariRo.Dataobjects.Config { Profiles = profiles });
+            engine.SetSelectedProfile(SoftwareID.ETC);
+
+            QuariRo.Dataobjects.Profile selected = engine.GetProfileData(engine.GetSelectedProfile());
+            Assert.Equal(new[] { "ETC", "00000010000000000000100" }, new[] { selected.TXT, selected.Kunde.Substring(0, 23) });
         }
 
         // Command line --todo=SendSequences with --comport= (SendeEmpfang): 200 for an instrument it
