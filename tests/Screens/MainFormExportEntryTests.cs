@@ -28,15 +28,15 @@ namespace QuariRo.Tests.Screens
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
             var engine = new ProtLogicEngine(db);
             var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Kunde, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
-            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Gebäude, kunde, DeviceID.default_dev, ref values);
-            Objekt verteiler = engine.InsertNewObjekt("V-1", "UV Nord", ObjektTypes.Verteiler, gebäude, DeviceID.default_dev, ref values);
-            engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Stromkreis, verteiler, DeviceID.default_dev, ref values);
-            engine.InsertNewObjekt("S-2", "Steckdosen", ObjektTypes.Stromkreis, verteiler, DeviceID.default_dev, ref values);
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values);
+            Objekt verteiler = engine.InsertNewObjekt("V-1", "UV Nord", ObjektTypes.Distributor, gebäude, DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, DeviceID.default_dev, ref values);
+            engine.InsertNewObjekt("S-2", "Steckdosen", ObjektTypes.Electrical_Circuit, verteiler, DeviceID.default_dev, ref values);
 
             engine.ExportType = ExportType.Stammdaten;
             engine.DatabaseID = verteiler.DatabaseID;
-            engine.ObjektType = ObjektTypes.Verteiler;
+            engine.ObjektType = ObjektTypes.Distributor;
             engine.GenerateExport(null);
 
             Assert.False(engine.Error, engine.ErrorMessage);
