@@ -71,6 +71,50 @@ namespace QuariRo.ETC
             this.splitContainer_Details_Eigenschaften = new System.Windows.Forms.SplitContainer();
             this.elementHost_Details = new System.Windows.Forms.Integration.ElementHost();
             this.button_Details_Übernehmen = new System.Windows.Forms.Button();
+            this.toolSMI_Gerät_DatenAuslesen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_DatenSenden = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_DatenMWSenden = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_Datensicherung = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_Prüfsequenzen_Senden = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_Prüfsequenzen_Empfangen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_Config = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Gerät_Update = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_Senden = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_Empfangen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_MWSenden = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_MWÖffnen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_MWSpeichern = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_Export_MesswerteBM = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_CMS_Export_Uebergabebericht = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_Messwerte = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_MesswerteSTKR = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_Uebergabebericht = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_STKRListe = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_BMListe = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_DeviceReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_Dokumentation = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Export_AnzahlObjekte = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Auswahllisten_Default = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Profile_Wählen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Profile_Bearbeiten = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Profile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_OptimiertFür = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Extras_Separator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolSMI_Extras_Pro2SecuBildstarten = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Extras_Separator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolSMI_Extras_Bluetooth_Suchen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Extras_Bluetooth_Comport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Hilfe_GeräteinfoSetzen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolSMI_Hilfe_Inhalt = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Hilfe_Bedienungsanleitung = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSB_Separator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.button_StrukturEmpfangen = new System.Windows.Forms.ToolStripButton();
+            this.button_StrukturSenden = new System.Windows.Forms.ToolStripButton();
+            this.button_StrukturMesswerteSenden = new System.Windows.Forms.ToolStripButton();
+            this.toolSB_ExtrasProSecuBild = new System.Windows.Forms.ToolStripButton();
+            this.toolSMI_CMS = new System.Windows.Forms.ToolStripMenuItem();
+            this.button_Details_Prüfung_starten = new System.Windows.Forms.Button();
             this.menuStrip_Main.SuspendLayout();
             this.toolStrip_Main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer_Explorer)).BeginInit();
@@ -89,6 +133,7 @@ namespace QuariRo.ETC
             this.toolSMI_Bearbeiten,
             this.toolSMI_Gerät,
             this.toolSMI_Extras,
+            this.toolSMI_CMS,
             this.toolSMI_Hilfe});
             this.menuStrip_Main.Name = "menuStrip_Main";
             // 
@@ -216,7 +261,6 @@ namespace QuariRo.ETC
             this.toolSMI_Import_Datenbank.Click += new System.EventHandler(this.toolSMI_Import_Datenbank_Click);
             this.toolSMI_Export.Name = "toolSMI_Export";
             resources.ApplyResources(this.toolSMI_Export, "toolSMI_Export");
-            this.toolSMI_Export.Click += new System.EventHandler(this.toolSMI_Export_Click);
             this.toolSMI_Protokoll.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolSMI_Protokoll_Erstellen,
             this.toolSMI_Protokoll_Vorlage});
@@ -289,6 +333,184 @@ namespace QuariRo.ETC
             this.toolSB_DatenSenden.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             resources.ApplyResources(this.toolSB_DatenSenden, "toolSB_DatenSenden");
             this.toolSB_DatenSenden.Click += new System.EventHandler(this.toolSB_DatenSenden_Click);
+            this.toolSMI_Gerät_DatenAuslesen.Name = "toolSMI_Gerät_DatenAuslesen";
+            resources.ApplyResources(this.toolSMI_Gerät_DatenAuslesen, "toolSMI_Gerät_DatenAuslesen");
+            this.toolSMI_Gerät_DatenAuslesen.Click += new System.EventHandler(this.toolSB_DatenEmpfangen_Click);
+            this.toolSMI_Gerät_DatenSenden.Name = "toolSMI_Gerät_DatenSenden";
+            resources.ApplyResources(this.toolSMI_Gerät_DatenSenden, "toolSMI_Gerät_DatenSenden");
+            this.toolSMI_Gerät_DatenSenden.Click += new System.EventHandler(this.toolSB_DatenSenden_Click);
+            this.toolSMI_Gerät_DatenMWSenden.Name = "toolSMI_Gerät_DatenMWSenden";
+            resources.ApplyResources(this.toolSMI_Gerät_DatenMWSenden, "toolSMI_Gerät_DatenMWSenden");
+            this.toolSMI_Gerät_DatenMWSenden.Click += new System.EventHandler(this.toolSMI_Gerät_DatenMWSenden_Click);
+            this.toolSMI_Gerät_Datensicherung.Name = "toolSMI_Gerät_Datensicherung";
+            resources.ApplyResources(this.toolSMI_Gerät_Datensicherung, "toolSMI_Gerät_Datensicherung");
+            this.toolSMI_Gerät_Datensicherung.Click += new System.EventHandler(this.toolSMI_Gerät_Datensicherung_Click);
+            this.toolSMI_Gerät_Prüfsequenzen_Senden.Name = "toolSMI_Gerät_Prüfsequenzen_Senden";
+            resources.ApplyResources(this.toolSMI_Gerät_Prüfsequenzen_Senden, "toolSMI_Gerät_Prüfsequenzen_Senden");
+            this.toolSMI_Gerät_Prüfsequenzen_Senden.Click += new System.EventHandler(this.toolSMI_Gerät_Prüfsequenzen_Senden_Click);
+            this.toolSMI_Gerät_Prüfsequenzen_Empfangen.Name = "toolSMI_Gerät_Prüfsequenzen_Empfangen";
+            resources.ApplyResources(this.toolSMI_Gerät_Prüfsequenzen_Empfangen, "toolSMI_Gerät_Prüfsequenzen_Empfangen");
+            this.toolSMI_Gerät_Prüfsequenzen_Empfangen.Click += new System.EventHandler(this.toolSMI_Gerät_Prüfsequenzen_Empfangen_Click);
+            this.toolSMI_Gerät_Config.Name = "toolSMI_Gerät_Config";
+            resources.ApplyResources(this.toolSMI_Gerät_Config, "toolSMI_Gerät_Config");
+            this.toolSMI_Gerät_Config.Click += new System.EventHandler(this.toolSMI_Gerät_Config_Click);
+            this.toolSMI_Gerät_Update.Name = "toolSMI_Gerät_Update";
+            resources.ApplyResources(this.toolSMI_Gerät_Update, "toolSMI_Gerät_Update");
+            this.toolSMI_Gerät_Update.Click += new System.EventHandler(this.toolSMI_Gerät_Update_Click);
+            this.toolSMI_Gerät.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Gerät_DatenAuslesen,
+            this.toolSMI_Gerät_DatenSenden,
+            this.toolSMI_Gerät_DatenMWSenden,
+            this.toolSMI_Gerät_Datensicherung,
+            this.toolSMI_Gerät_Prüfsequenzen_Senden,
+            this.toolSMI_Gerät_Prüfsequenzen_Empfangen,
+            this.toolSMI_Gerät_Config,
+            this.toolSMI_Gerät_Update});
+            this.toolSMI_CMS_Senden.Name = "toolSMI_CMS_Senden";
+            resources.ApplyResources(this.toolSMI_CMS_Senden, "toolSMI_CMS_Senden");
+            this.toolSMI_CMS_Senden.Click += new System.EventHandler(this.button_StrukturSenden_Click);
+            this.toolSMI_CMS_Empfangen.Name = "toolSMI_CMS_Empfangen";
+            resources.ApplyResources(this.toolSMI_CMS_Empfangen, "toolSMI_CMS_Empfangen");
+            this.toolSMI_CMS_Empfangen.Click += new System.EventHandler(this.toolSB_DatenEmpfangen_Click);
+            this.toolSMI_CMS_MWSenden.Name = "toolSMI_CMS_MWSenden";
+            resources.ApplyResources(this.toolSMI_CMS_MWSenden, "toolSMI_CMS_MWSenden");
+            this.toolSMI_CMS_MWSenden.Click += new System.EventHandler(this.toolSMI_Gerät_DatenMWSenden_Click);
+            this.toolSMI_CMS_MWÖffnen.Name = "toolSMI_CMS_MWÖffnen";
+            resources.ApplyResources(this.toolSMI_CMS_MWÖffnen, "toolSMI_CMS_MWÖffnen");
+            this.toolSMI_CMS_MWÖffnen.Click += new System.EventHandler(this.toolSMI_CMS_MWÖffnen_Click);
+            this.toolSMI_CMS_MWSpeichern.Name = "toolSMI_CMS_MWSpeichern";
+            resources.ApplyResources(this.toolSMI_CMS_MWSpeichern, "toolSMI_CMS_MWSpeichern");
+            this.toolSMI_CMS_MWSpeichern.Click += new System.EventHandler(this.toolSMI_CMS_MWSpeichern_Click);
+            this.toolSMI_CMS_Export_MesswerteBM.Name = "toolSMI_CMS_Export_MesswerteBM";
+            resources.ApplyResources(this.toolSMI_CMS_Export_MesswerteBM, "toolSMI_CMS_Export_MesswerteBM");
+            this.toolSMI_CMS_Export_MesswerteBM.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_CMS_Export_Uebergabebericht.Name = "toolSMI_CMS_Export_Uebergabebericht";
+            resources.ApplyResources(this.toolSMI_CMS_Export_Uebergabebericht, "toolSMI_CMS_Export_Uebergabebericht");
+            this.toolSMI_CMS_Export_Uebergabebericht.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_CMS.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_CMS_Senden,
+            this.toolSMI_CMS_Empfangen,
+            this.toolSMI_CMS_MWSenden,
+            this.toolSMI_CMS_MWÖffnen,
+            this.toolSMI_CMS_MWSpeichern,
+            this.toolSMI_CMS_Export_MesswerteBM,
+            this.toolSMI_CMS_Export_Uebergabebericht});
+            this.toolSMI_Export_Messwerte.Name = "toolSMI_Export_Messwerte";
+            resources.ApplyResources(this.toolSMI_Export_Messwerte, "toolSMI_Export_Messwerte");
+            this.toolSMI_Export_Messwerte.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_MesswerteSTKR.Name = "toolSMI_Export_MesswerteSTKR";
+            resources.ApplyResources(this.toolSMI_Export_MesswerteSTKR, "toolSMI_Export_MesswerteSTKR");
+            this.toolSMI_Export_MesswerteSTKR.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_Uebergabebericht.Name = "toolSMI_Export_Uebergabebericht";
+            resources.ApplyResources(this.toolSMI_Export_Uebergabebericht, "toolSMI_Export_Uebergabebericht");
+            this.toolSMI_Export_Uebergabebericht.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_STKRListe.Name = "toolSMI_Export_STKRListe";
+            resources.ApplyResources(this.toolSMI_Export_STKRListe, "toolSMI_Export_STKRListe");
+            this.toolSMI_Export_STKRListe.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_BMListe.Name = "toolSMI_Export_BMListe";
+            resources.ApplyResources(this.toolSMI_Export_BMListe, "toolSMI_Export_BMListe");
+            this.toolSMI_Export_BMListe.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_DeviceReport.Name = "toolSMI_Export_DeviceReport";
+            resources.ApplyResources(this.toolSMI_Export_DeviceReport, "toolSMI_Export_DeviceReport");
+            this.toolSMI_Export_DeviceReport.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_Dokumentation.Name = "toolSMI_Export_Dokumentation";
+            resources.ApplyResources(this.toolSMI_Export_Dokumentation, "toolSMI_Export_Dokumentation");
+            this.toolSMI_Export_Dokumentation.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export_AnzahlObjekte.Name = "toolSMI_Export_AnzahlObjekte";
+            resources.ApplyResources(this.toolSMI_Export_AnzahlObjekte, "toolSMI_Export_AnzahlObjekte");
+            this.toolSMI_Export_AnzahlObjekte.Click += new System.EventHandler(this.toolSMI_Export_Eintrag_Click);
+            this.toolSMI_Export.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Export_Messwerte,
+            this.toolSMI_Export_MesswerteSTKR,
+            this.toolSMI_Export_Uebergabebericht,
+            this.toolSMI_Export_STKRListe,
+            this.toolSMI_Export_BMListe,
+            this.toolSMI_Export_DeviceReport,
+            this.toolSMI_Export_Dokumentation,
+            this.toolSMI_Export_AnzahlObjekte});
+            this.toolSMI_Auswahllisten_Default.Name = "toolSMI_Auswahllisten_Default";
+            resources.ApplyResources(this.toolSMI_Auswahllisten_Default, "toolSMI_Auswahllisten_Default");
+            this.toolSMI_Auswahllisten_Default.Click += new System.EventHandler(this.toolSMI_Auswahllisten_Default_Click);
+            this.toolSMI_Auswahllisten.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Auswahllisten_Default});
+            this.toolSMI_Profile_Wählen.Name = "toolSMI_Profile_Wählen";
+            resources.ApplyResources(this.toolSMI_Profile_Wählen, "toolSMI_Profile_Wählen");
+            this.toolSMI_Profile_Bearbeiten.Name = "toolSMI_Profile_Bearbeiten";
+            resources.ApplyResources(this.toolSMI_Profile_Bearbeiten, "toolSMI_Profile_Bearbeiten");
+            this.toolSMI_Profile_Bearbeiten.Click += new System.EventHandler(this.toolSMI_Profile_Bearbeiten_Click);
+            this.toolSMI_Profile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Profile_Wählen,
+            this.toolSMI_Profile_Bearbeiten});
+            this.toolSMI_Profile.Name = "toolSMI_Profile";
+            resources.ApplyResources(this.toolSMI_Profile, "toolSMI_Profile");
+            this.toolSMI_OptimiertFür.Name = "toolSMI_OptimiertFür";
+            resources.ApplyResources(this.toolSMI_OptimiertFür, "toolSMI_OptimiertFür");
+            this.toolSMI_OptimiertFür.Click += new System.EventHandler(this.toolSMI_OptimiertFür_Click);
+            this.toolSMI_Extras_Separator5.Name = "toolSMI_Extras_Separator5";
+            this.toolSMI_Extras_Pro2SecuBildstarten.Name = "toolSMI_Extras_Pro2SecuBildstarten";
+            resources.ApplyResources(this.toolSMI_Extras_Pro2SecuBildstarten, "toolSMI_Extras_Pro2SecuBildstarten");
+            this.toolSMI_Extras_Pro2SecuBildstarten.Click += new System.EventHandler(this.toolSMI_Extras_Pro2SecuBildstarten_Click);
+            this.toolSMI_Extras_Separator8.Name = "toolSMI_Extras_Separator8";
+            this.toolSMI_Extras_Bluetooth_Suchen.Name = "toolSMI_Extras_Bluetooth_Suchen";
+            resources.ApplyResources(this.toolSMI_Extras_Bluetooth_Suchen, "toolSMI_Extras_Bluetooth_Suchen");
+            this.toolSMI_Extras_Bluetooth_Suchen.Click += new System.EventHandler(this.toolSMI_Extras_Bluetooth_Suchen_Click);
+            this.toolSMI_Extras_Bluetooth_Comport.Name = "toolSMI_Extras_Bluetooth_Comport";
+            resources.ApplyResources(this.toolSMI_Extras_Bluetooth_Comport, "toolSMI_Extras_Bluetooth_Comport");
+            this.toolSMI_Extras.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Profile,
+            this.toolSMI_OptimiertFür,
+            this.toolSMI_Extras_Separator5,
+            this.toolSMI_Extras_Pro2SecuBildstarten,
+            this.toolSMI_Extras_Separator8,
+            this.toolSMI_Extras_Bluetooth_Suchen,
+            this.toolSMI_Extras_Bluetooth_Comport});
+            this.toolSMI_Hilfe_GeräteinfoSetzen.Name = "toolSMI_Hilfe_GeräteinfoSetzen";
+            resources.ApplyResources(this.toolSMI_Hilfe_GeräteinfoSetzen, "toolSMI_Hilfe_GeräteinfoSetzen");
+            this.toolSMI_Hilfe_GeräteinfoSetzen.Click += new System.EventHandler(this.toolSMI_Hilfe_GeräteinfoSetzen_Click);
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolSMI_Hilfe_Inhalt.Name = "toolSMI_Hilfe_Inhalt";
+            resources.ApplyResources(this.toolSMI_Hilfe_Inhalt, "toolSMI_Hilfe_Inhalt");
+            this.toolSMI_Hilfe_Inhalt.Click += new System.EventHandler(this.toolSMI_Hilfe_Inhalt_Click);
+            this.toolSMI_Hilfe_Bedienungsanleitung.Name = "toolSMI_Hilfe_Bedienungsanleitung";
+            resources.ApplyResources(this.toolSMI_Hilfe_Bedienungsanleitung, "toolSMI_Hilfe_Bedienungsanleitung");
+            this.toolSMI_Hilfe_Bedienungsanleitung.Click += new System.EventHandler(this.toolSMI_Hilfe_Bedienungsanleitung_Click);
+            this.toolSMI_Hilfe.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSMI_Hilfe_GeräteinfoSetzen,
+            this.toolStripSeparator5,
+            this.toolSMI_Hilfe_Inhalt,
+            this.toolSMI_Hilfe_Bedienungsanleitung});
+            this.toolSB_Separator5.Name = "toolSB_Separator5";
+            this.button_StrukturEmpfangen.Name = "button_StrukturEmpfangen";
+            resources.ApplyResources(this.button_StrukturEmpfangen, "button_StrukturEmpfangen");
+            this.button_StrukturEmpfangen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.button_StrukturEmpfangen.Click += new System.EventHandler(this.toolSB_DatenEmpfangen_Click);
+            this.button_StrukturSenden.Name = "button_StrukturSenden";
+            resources.ApplyResources(this.button_StrukturSenden, "button_StrukturSenden");
+            this.button_StrukturSenden.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.button_StrukturSenden.Click += new System.EventHandler(this.button_StrukturSenden_Click);
+            this.button_StrukturMesswerteSenden.Name = "button_StrukturMesswerteSenden";
+            resources.ApplyResources(this.button_StrukturMesswerteSenden, "button_StrukturMesswerteSenden");
+            this.button_StrukturMesswerteSenden.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.button_StrukturMesswerteSenden.Click += new System.EventHandler(this.toolSMI_Gerät_DatenMWSenden_Click);
+            this.toolSB_ExtrasProSecuBild.Name = "toolSB_ExtrasProSecuBild";
+            resources.ApplyResources(this.toolSB_ExtrasProSecuBild, "toolSB_ExtrasProSecuBild");
+            this.toolSB_ExtrasProSecuBild.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolSB_ExtrasProSecuBild.Click += new System.EventHandler(this.toolSMI_Extras_Pro2SecuBildstarten_Click);
+            this.toolStrip_Main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSB_Separator5,
+            this.button_StrukturEmpfangen,
+            this.button_StrukturSenden,
+            this.button_StrukturMesswerteSenden,
+            this.toolSB_ExtrasProSecuBild});
+            this.toolSMI_Profile.DropDownOpening += new System.EventHandler(this.toolSMI_Profile_DropDownOpening);
+            this.toolSMI_CMS.Name = "toolSMI_CMS";
+            resources.ApplyResources(this.toolSMI_CMS, "toolSMI_CMS");
+            this.button_Details_Prüfung_starten.Dock = System.Windows.Forms.DockStyle.Left;
+            this.button_Details_Prüfung_starten.Name = "button_Details_Prüfung_starten";
+            this.button_Details_Prüfung_starten.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            resources.ApplyResources(this.button_Details_Prüfung_starten, "button_Details_Prüfung_starten");
+            this.button_Details_Prüfung_starten.Click += new System.EventHandler(this.toolSB_DatenEmpfangen_Click);
+            this.splitContainer_Details_Eigenschaften.Panel2.Controls.Add(this.button_Details_Prüfung_starten);
             // 
             // splitContainer_Explorer
             // 
@@ -408,5 +630,49 @@ namespace QuariRo.ETC
         private System.Windows.Forms.SplitContainer splitContainer_Details_Eigenschaften;
         private System.Windows.Forms.Integration.ElementHost elementHost_Details;
         private System.Windows.Forms.Button button_Details_Übernehmen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_DatenAuslesen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_DatenSenden;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_DatenMWSenden;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Datensicherung;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Prüfsequenzen_Senden;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Prüfsequenzen_Empfangen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Config;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Update;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_Senden;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_Empfangen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_MWSenden;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_MWÖffnen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_MWSpeichern;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_Export_MesswerteBM;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS_Export_Uebergabebericht;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_Messwerte;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_MesswerteSTKR;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_Uebergabebericht;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_STKRListe;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_BMListe;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_DeviceReport;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_Dokumentation;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Export_AnzahlObjekte;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Auswahllisten_Default;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Profile_Wählen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Profile_Bearbeiten;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Profile;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_OptimiertFür;
+        private System.Windows.Forms.ToolStripSeparator toolSMI_Extras_Separator5;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Extras_Pro2SecuBildstarten;
+        private System.Windows.Forms.ToolStripSeparator toolSMI_Extras_Separator8;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Extras_Bluetooth_Suchen;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Extras_Bluetooth_Comport;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Hilfe_GeräteinfoSetzen;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Hilfe_Inhalt;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Hilfe_Bedienungsanleitung;
+        private System.Windows.Forms.ToolStripSeparator toolSB_Separator5;
+        private System.Windows.Forms.ToolStripButton button_StrukturEmpfangen;
+        private System.Windows.Forms.ToolStripButton button_StrukturSenden;
+        private System.Windows.Forms.ToolStripButton button_StrukturMesswerteSenden;
+        private System.Windows.Forms.ToolStripButton toolSB_ExtrasProSecuBild;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_CMS;
+        private System.Windows.Forms.Button button_Details_Prüfung_starten;
     }
 }

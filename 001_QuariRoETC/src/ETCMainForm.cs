@@ -288,7 +288,7 @@ namespace QuariRo.ETC
 
         private void InitializeExplorer()
         {
-            mySelectedProfile = myDLEngine.GetProfileData(myETCSettings.Generell.SoftwareID);
+            mySelectedProfile = myDLEngine.GetProfileData(myDLEngine.GetSelectedProfile());
             TreeNode root = myDLEngine.GetTreeViewStruktur(null);
             root.Text = Path.GetFileName(myETCSettings.Directory.DatabaseFile);
             root.ImageIndex = root.SelectedImageIndex = (int)ObjektTypes.Root;
@@ -598,31 +598,6 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Enables the device entries as the Controls* class of the connected instrument says.
-        /// </summary>
-        public void SetControlsForDevice(IProgress<IProgressInfo> progress)
-        {
-            IControlsDevice cd = IDevice != null ? ETCControlsDeviceHelper.GetControlsDevice(IDevice) : null;
-            toolSB_DatenEmpfangen.Enabled = cd != null && (cd.ToolSBDatenEmpfangenEnabled || cd.ToolSMIGeraetDatenAuslesenEnabled);
-            toolSB_DatenSenden.Enabled = cd != null && cd.ToolSBDatenSendenEnabled;
-            toolSMI_Gerät_Auswahllisten_Senden.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenSendenVisible;
-            toolSMI_Gerät_Auswahllisten_Empfangen.Visible = cd != null && cd.ToolSMIGeraetAuswahllistenEmpfangenVisible;
-            toolSMI_Hilfe_Geräteinfo.Enabled = cd != null && cd.ToolSMIHilfeGeraeteInfoEnabled;
-            if (cd != null)
-            {
-                toolSB_DatenSenden.Image = cd.ButtonStrukturSendenImage;
-                toolSMI_Import_Stromkreis.Visible = cd.ToolSMIExtrasImportAusDateiStromkreisVisible;
-                toolSMI_Import_Betriebsmittel.Visible = cd.ToolSMIExtrasImportAusDateiBMVisible;
-                toolSMI_Import_Maschinen.Visible = cd.ToolSMIExtrasImportAusDateiMaschinenVisible;
-                toolSMI_Import_ESD.Visible = cd.ToolSMIExtrasImportAusDateiESDVisible;
-                toolSMI_Import_Geräte.Visible = cd.ToolSMIExtrasImportAusDateiGeraeteVisible;
-                toolSMI_Import_Prüfobjekte.Visible = cd.ToolSMIExtrasImportAusDateiPruefobjekteVisible;
-                toolSMI_Protokoll_Erstellen.Enabled = cd.CanGenerateReports;
-                toolSMI_Gerät_Prüfsequenzen.Visible = cd.ToolSMIExtrasPruefsequenzenVisible;
-            }
-        }
-
-        /// <summary>
         /// Points the engines and the details panels at the device the software is optimized for; the
         /// protocol engine is that device's own.
         /// </summary>
@@ -649,7 +624,7 @@ namespace QuariRo.ETC
             }
             if (myETCSettings.Generell.ChangeOptimizedDeviceAuto || ShowQuestionMessage(Resources.DO_YOU_WANT_TO_OPTIMIZE_THE_SOFTWARE_FOR_THE_SELECTED_DEVICE, Resources.QUESTION, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                myETCSettings.Generell.OptimizedForDevice = id;
+                OptimizeFor(id);
             }
         }
 
@@ -809,7 +784,7 @@ namespace QuariRo.ETC
                             return;
                         }
                     }
-                    IDevice.SendFileToDevice(MDCommandProfitest.XML_SET_DATABASE, path, progress);
+                    SendDatabaseFile(path, progress);
                 }
             }, new ProgressDialogOptions { Label = Resources.SENDING_DATABASE, WindowTitle = Resources.DATATRANSFER });
         }
@@ -890,23 +865,6 @@ namespace QuariRo.ETC
         public void ThreadFinishedImportDataSet(IProgress<IProgressInfo> progress)
         {
             Invoke(new MethodInvoker(() => ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage)));
-        }
-
-        /// <summary>
-        /// Shows the measured values of the selected object with all below it in the export form.
-        /// </summary>
-        private void toolSMI_Export_Click(object sender, EventArgs e)
-        {
-            myPLEngine.ExportType = ExportType.Messwerte;
-            myPLEngine.DatabaseID = mySelectedDatabaseID;
-            myPLEngine.ObjektType = mySelectedType;
-            _progressDialog.Execute((progress) => myPLEngine.GenerateExport(progress), new ProgressDialogOptions { Label = Resources.EXPORT_DATA, WindowTitle = Resources.EXPORT });
-            if (myPLEngine.Error)
-            {
-                ShowErrorMessage(myPLEngine.ErrorMessage);
-                return;
-            }
-            new ExportForm(myPLEngine.ExportDataSet).ShowDialog();
         }
 
         /// <summary>
