@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuariRo.Contracts;
-using QuariRo.Contracts.Events;
 using System.Data;
 using QuariRo.Utilities.Statics;
 using System.Windows.Forms;
-using QuariRo.Datalogic.Extentions;
 using QuariRo.Contracts.Enums;
-using QuariRo.Utilities.Extentions;
 using QuariRo.Utilities;
 using QuariRo.Database;
 
@@ -174,7 +171,7 @@ namespace QuariRo.Datalogic
             {
                 DataRow rowNew = dtNew.NewRow();
 
-                String name = k[MDColumn.T044_PARAM_C002_Value].ToString();
+                String name = k[MDColumn.T001_Kunde_C002_Text].ToString();
                 // abr is the value written to the value column. It is always empty here, so any
                 // value in that column has to come from ReadBlob.
                 String abr = "";
@@ -185,8 +182,8 @@ namespace QuariRo.Datalogic
                 rowNew[MDColumn.T044_PARAM_C002_Value] = abr;
 
                 // ReadBlob runs after the name and the empty value are set, so it can still
-                // overwrite them from the blob column.
-                this.ReadBlob(rowNew, k, MDColumn.T044_PARAM_C008_BLOB);
+                // overwrite the value from the parameter's value columns.
+                this.ReadBlob(rowNew, k, MDColumn.T044_PARAM_C002_Value);
 
                 dtNew.Rows.Add(rowNew);
 
@@ -288,8 +285,8 @@ namespace QuariRo.Datalogic
                 // The tuple lookup is deferred. Every later ElementAt(0) on t runs the whole
                 // filter again over the tuple table.
                 var t = from f in dtTuple.AsEnumerable()
-                        where (Convert.ToInt32(f[MDColumn.T050_TUPLE_C008_ID_ParentObjMS]).Equals(Convert.ToInt32(m[MDColumn.T041_MEASUREMENT_STEP_C020_ID_ParentObjMS])))
-                        && (Convert.ToInt32(m[MDColumn.T041_MEASUREMENT_STEP_C020_ID_ParentObjMS]).Equals(Convert.ToInt32(selectedType)))
+                        where (Convert.ToInt32(f[MDColumn.T045_TUPLE_C009_ID_ParentObj]).Equals(Convert.ToInt32(m[MDColumn.T041_MEASUREMENT_STEP_C000_ID_MEASUREMENT_STEP])))
+                        && (Convert.ToInt32(f[MDColumn.T045_TUPLE_C010_ID_ParentObjType]).Equals(Convert.ToInt32(ObjektTypes.MeasurementStep)))
                         select f;
                 
                 // A step adds a row to the report only inside this block, so a step with no
@@ -300,27 +297,26 @@ namespace QuariRo.Datalogic
                     // Values and limits are linked to that tuple by its id, with the parent type
                     // Tuple.
                     var mValue = from f in dtMValue.AsEnumerable()
-                                 where (Convert.ToInt32(f[MDColumn.T051_MEASUREMENT_VALUE_C009_ID_ParentObj]).Equals(Convert.ToInt32(t.ElementAt(0)[MDColumn.T050_TUPLE_C001_ID])))
-                                 && (Convert.ToInt32(f[MDColumn.T051_MEASUREMENT_VALUE_C010_ID_ParentObjType]).Equals(Convert.ToInt32(ObjektTypes.Tuple)))
+                                 where (Convert.ToInt32(f[MDColumn.T046_MVALUE_C017_ID_ParentObj]).Equals(Convert.ToInt32(t.ElementAt(0)[MDColumn.T045_TUPLE_C000_ID_TUPLE])))
+                                 && (Convert.ToInt32(f[MDColumn.T046_MVALUE_C018_ID_ParentObjType]).Equals(Convert.ToInt32(ObjektTypes.Tuple)))
                                  select f.ItemArray;
 
-                    // Limits are filtered by the same tuple id and parent type as the values. The
-                    // type-33 check here always holds, because the outer query has already
-                    // required it.
+                    // In this version's tables a limit belongs to a measured value (parent type
+                    // MValue), so the limits are those of the tuple's first value. The type-33
+                    // check here always holds, because the outer query has already required it.
                     var limit = from f in dtLimit.AsEnumerable()
-                                where (Convert.ToInt32(f[MDColumn.T048_LIMIT_C005_ID_ParentObj]).Equals(Convert.ToInt32(t.ElementAt(0)[MDColumn.T050_TUPLE_C001_ID])))
-                                && (Convert.ToInt32(f[MDColumn.T048_LIMIT_C006_ID_ParentObjType]).Equals(Convert.ToInt32(ObjektTypes.Tuple)))
+                                where mValue.Any() && (Convert.ToInt32(f[MDColumn.T043_LIMIT_C013_ID_ParentObj]).Equals(Convert.ToInt32(mValue.ElementAt(0)[dtMValue.Columns.IndexOf(MDColumn.T046_MVALUE_C000_ID_MVALUE)])))
+                                && (Convert.ToInt32(f[MDColumn.T043_LIMIT_C014_ID_ParentObjType]).Equals(Convert.ToInt32(ObjektTypes.MValue)))
                                 && (Convert.ToInt32(selectedType) == 33)
-                                select f.ItemArray;
+                                select f;
 
                     // If no measured value exists, the three MVALUE columns stay DBNull, but the
                     // row is still added.
                     if (mValue.ToList().Count > 0)
                     {
-                        // The value name is taken by position: it is the third field of the value
-                        // row's ItemArray. Any change to the column order of the value table
-                        // changes this name.
-                        rowNew["MVALUE_NAME"] = mValue.ElementAt(0).ElementAt(2);
+                        // The value name is taken by position: the Name column's place in the
+                        // value row's ItemArray.
+                        rowNew["MVALUE_NAME"] = mValue.ElementAt(0).ElementAt(dtMValue.Columns.IndexOf(MDColumn.T046_MVALUE_C001_Name));
                         // The accessory name chooses the row-layout key. The same key goes to both
                         // SetValueMetric and SetValue. Any accessory not listed here falls through
                         // to "NoValueRow".
@@ -355,9 +351,9 @@ namespace QuariRo.Datalogic
                         // The limit text is first passed through prepareSiSecutest with the prefix
                         // table. If the result parses as a double, the number is written back
                         // using the current culture's format. If it does not parse, the stored
-                        // text is passed on unchanged. The unit id is passed separately in both
-                        // cases.
-                        prepareLimit("LimitValueRow", rowNew, Double.TryParse(prepareSiSecutest(limit.ElementAt(0)[MDColumn.T048_LIMIT_C002_Value].ToString(), dictSi), out limitValue) ? limitValue.ToString() : limit.ElementAt(0)[MDColumn.T048_LIMIT_C002_Value].ToString(), limit.ElementAt(0)[MDColumn.T048_LIMIT_C004_ID_Unit].ToString(), dictSi);
+                        // text is passed on unchanged. The unit of the measured value is passed
+                        // separately in both cases.
+                        prepareLimit("LimitValueRow", rowNew, Double.TryParse(prepareSiSecutest(limit.ElementAt(0)[MDColumn.T043_LIMIT_C002_LimitValue].ToString(), dictSi), out limitValue) ? limitValue.ToString() : limit.ElementAt(0)[MDColumn.T043_LIMIT_C002_LimitValue].ToString(), mValue.ElementAt(0)[dtMValue.Columns.IndexOf(MDColumn.T046_MVALUE_C003_Unit)].ToString(), dictSi);
                 }
                 dtNew.Rows.Add(rowNew);
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using CYTETIA.Core.MoFiles;
 using QuariRo.Contracts.Enums;
-using QuariRo.Contracts.General;
 using QuariRo.Contracts.Progress;
 using QuariRo.Utilities.Statics;
 
@@ -28,12 +27,13 @@ namespace QuariRo.Datalogic
             dt01.Columns.Add(new DataColumn(MDColumn.T048_SEQVARMESS_C007_Seq_Var_Mess_Type, typeof(int)));
 
             var all = dt.Rows.Cast<DataRow>().AsQueryable();
-            // The selectedType test does not depend on the row, so any type other than ObjM273
-            // yields an empty table. Null in either parent column makes Convert.ToInt32 return 0,
-            // so such rows never match a positive databaseID.
+            // The selectedType test does not depend on the row, so any type other than a
+            // measurement step (the parent of the SeqVarStep entries) yields an empty table. Null
+            // in either parent column makes Convert.ToInt32 return 0, so such rows never match a
+            // positive databaseID.
             var res = all.Where(f => Convert.ToInt32(f[MDColumn.T048_SEQVARMESS_C014_ID_ParentObj]) == databaseID 
                 && Convert.ToInt32(f[MDColumn.T048_SEQVARMESS_C015_ID_ParentObjType]) == Convert.ToInt32(selectedType)
-                && Convert.ToInt32(selectedType) == (int)ObjektTypes.ObjM273
+                && Convert.ToInt32(selectedType) == (int)ObjektTypes.MeasurementStep
                 );
             // ToList runs the whole filter before any row is copied, so the source table is only
             // read, never changed, during the loop.
@@ -65,11 +65,11 @@ namespace QuariRo.Datalogic
             dt01.Columns.Add(new DataColumn(MDColumn.T040_CLASSIFICATION_C004_ToTranslate, typeof(string)));
 
             var all = dt.Rows.Cast<DataRow>().AsQueryable();
-            // Only ObjM270 produces rows; any other selectedType gives an empty table with columns
-            // but no rows. The C004 column is copied as is, and translation is left to the caller.
+            // Only a Secutest S5 measurement (the classification's parent) produces rows; any
+            // other selectedType gives an empty table with columns but no rows. The C004 column is copied as is, and translation is left to the caller.
             var res = all.Where(f => Convert.ToInt32(f[MDColumn.T040_CLASSIFICATION_C011_ID_ParentObj]) == databaseID 
                 && Convert.ToInt32(f[MDColumn.T040_CLASSIFICATION_C012_ID_ParentObjType]) == Convert.ToInt32(selectedType)
-                && Convert.ToInt32(selectedType) == (int)ObjektTypes.ObjM270
+                && Convert.ToInt32(selectedType) == (int)ObjektTypes.SecutestS5Measurement
                 );
             foreach (DataRow dr in res.ToList())
             {
@@ -88,6 +88,11 @@ namespace QuariRo.Datalogic
         }
 
         #region Protokoll
+        // Left out of the build: GetSecutestS407010702 (SecutestS4ProtLogicEngine.4.cs) fills
+        // tables of the typed data set SecutestS407010702 (LANGUAGE, PROTOCOL_GENERAL,
+        // MEASUREMENTS, ...) and calls GetCustomerAddress, SetCustomer and SetStructure, which no
+        // file holds; until they are written this engine makes protocols as ProtLogicEngine does.
+#if SECUTEST_S4_REPORT
         /// <summary>
         /// Returns an empty dataset named DS001_Export unless the report type is Standard or
         /// StandardGeracht and the engine's own device is SecutestS400. The device parameter is
@@ -108,6 +113,7 @@ namespace QuariRo.Datalogic
 
             return ds;
         }
+#endif
         #endregion
 
         #region TranslateData

@@ -8,7 +8,6 @@ using Infralution.Localization;
 using QuariRo.Dataobjects;
 using QuariRo.XMLEngine;
 using QuariRo.Utilities;
-using QuariRo.Datalogic.Resource;
 
 namespace QuariRo.Datalogic
 {
