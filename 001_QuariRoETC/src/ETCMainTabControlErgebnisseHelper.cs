@@ -206,9 +206,10 @@ namespace QuariRo.ETC
                 DataSet tmpDS = ((QuariRo.Datalogic.SecutestS4ProtLogicEngine)myPLEngine).GetMessungenSecutestS4(mySelectedDatabaseID, mySelectedType, mitUnterobjekten);
 
                 ViewModel.SecutestS4ResultsViewModel.Instance.MValueDataTable = TranslateDataTable(tmpDS.Tables[0], new List<string>() { "Name" });
-                // The measured-value function column is visible only for test-object sequences.
-                // Hidden keeps its layout space, unlike Collapsed.
-                ViewModel.SecutestS4ResultsViewModel.Instance.ShowMValueFunction = (mySelectedType == ObjektTypes.eTestObjectSeq) ? Visibility.Visible : Visibility.Hidden;
+                // The measured-value function column is visible only for a whole sequence (a
+                // Secutest S5 measurement), whose values come from several steps. Hidden keeps its
+                // layout space, unlike Collapsed.
+                ViewModel.SecutestS4ResultsViewModel.Instance.ShowMValueFunction = (mySelectedType == ObjektTypes.SecutestS5Measurement) ? Visibility.Visible : Visibility.Hidden;
 
                 this.ETCMainForm.StartTimerProgressBarAusblenden(500);
             }
