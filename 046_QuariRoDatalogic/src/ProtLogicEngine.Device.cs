@@ -11,8 +11,9 @@ namespace QuariRo.Datalogic
     {
         /// <summary>
         /// The protocol engine for the device the software is optimized for: the Metriso 3000 (with the
-        /// ESD instruments, whose data only that engine reads) and the Metriso 5000D-PI have their own
-        /// engines, every other device the base engine.
+        /// ESD instruments, whose data only that engine reads), the Metriso 5000D-PI and the Secutest S5
+        /// (whose results tab reads the Secutest S4 tables) have their own engines, every other
+        /// device the base engine.
         /// </summary>
         public static ProtLogicEngine ForDevice(DeviceID device, IDatabase iDB)
         {
@@ -27,6 +28,8 @@ namespace QuariRo.Datalogic
                     return new Metriso3000ProtLogicEngine(iDB);
                 case DeviceID.Metriso_5000DPI:
                     return new Metriso5000DPIProtLogicEngine(iDB, null);
+                case DeviceID.SecutestS5:
+                    return new SecutestS4ProtLogicEngine(iDB);
                 default:
                     return new ProtLogicEngine(iDB);
             }
