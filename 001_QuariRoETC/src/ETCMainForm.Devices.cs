@@ -56,6 +56,7 @@ namespace QuariRo.ETC
                 return;
             }
             IControlsDevice cd = GetControlsDevice();
+            InitErgebnisseTabControl();
             toolSB_DatenEmpfangen.Enabled = cd != null && (cd.ToolSBDatenEmpfangenEnabled || cd.ToolSMIGeraetDatenAuslesenEnabled);
             toolSB_DatenSenden.Enabled = cd != null && cd.ToolSBDatenSendenEnabled;
             toolSMI_Gerät_Update.Enabled = UpdatableDevice != null;

@@ -142,6 +142,7 @@ namespace QuariRo.ETC
                 panel.Visible = false;
                 splitContainer_Details_Eigenschaften.Panel1.Controls.Add(panel);
             }
+            InitializeErgebnisse();
         }
         #endregion
 
@@ -349,6 +350,7 @@ namespace QuariRo.ETC
                     toolSMI_Objekt_Einfügen.DropDownItems.Add(type.ToString(), null, toolSMI_Objekt_Einfügen_Click).Tag = type;
                 }
             }
+            ShowErgebnisse();
         }
 
         /// <summary>
@@ -606,6 +608,7 @@ namespace QuariRo.ETC
             DeviceID device = myETCSettings.Generell.OptimizedForDevice;
             myPLEngine = ProtLogicEngine.ForDevice(device, myIDB);
             myDLEngine.MyDevice = myPLEngine.MyDevice = myDLEngine.XMLDeviceID = device;
+            InitErgebnisseTabControl();
             if (myIDB != null)
             {
                 AuswahllistenHelper.AuswahllistenAktualisieren();
