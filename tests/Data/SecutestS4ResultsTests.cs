@@ -41,7 +41,9 @@ namespace QuariRo.Tests.Data
             {
                 var db = new DBXML();
                 Assert.True(db.ConnectToDatabase(Path.Combine(dir, "results.xml")));
-                var engine = new SecutestS4ProtLogicEngine(db) { MyDevice = DeviceID.SecutestS5 };
+                // The engine the main window takes for a Secutest S5.
+                var engine = (SecutestS4ProtLogicEngine)ProtLogicEngine.ForDevice(DeviceID.SecutestS5, db);
+                engine.MyDevice = DeviceID.SecutestS5;
                 var values = new Dictionary<string, string>();
                 Objekt kunde = engine.InsertNewObjekt("K-1", "Customer", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.SecutestS5, ref values);
                 Objekt stromkreis = engine.InsertNewObjekt("S-1", "Circuit", ObjektTypes.Electrical_Circuit,
