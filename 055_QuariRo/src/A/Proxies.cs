@@ -1,9 +1,7 @@
 // Obfuscator helpers that Package and XIU call and no file holds. Each one stands for a single call of
 // the framework or of log4net; the metadata that bound them was not part of the source, so they are
 // declared as unbound proxy fields (null, as the proxy holders of 045), and a call through one of them
-// throws. WAU is the string table: it reads the same offsets as QuariRo.FirmwareBuilder.StringTable
-// (369 and 378 for the archive names, 84 and 2148 as separators), so it reads through that class;
-// its resource is absent, so nothing hidden is decoded.
+// throws. WAU, the string table's proxy, is unbound like the others: nothing hidden is decoded.
 using System;
 using System.IO;
 using System.Security.Cryptography;
@@ -12,7 +10,7 @@ using log4net;
 
 namespace A
 {
-    internal sealed class WAU { internal static string S(int offset) => QuariRo.FirmwareBuilder.StringTable.Read(offset); }
+    internal sealed class WAU { internal static Func<int, string> S; }
 
     internal sealed class XTB { internal static Func<RuntimeTypeHandle> S; }
     internal sealed class WTB { internal static Func<RuntimeTypeHandle> S; }
