@@ -67,11 +67,6 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        public void SetParameters(ReportParameter parameter)
-        {
-            SetParameters(new[] { parameter });
-        }
-
         /// <summary>
         /// Writes the report's content as plain text; mimeType is "text/plain" and the extension
         /// "txt" for every format.

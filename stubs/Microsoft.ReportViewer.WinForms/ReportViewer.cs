@@ -25,18 +25,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class RenderingCompleteEventArgs : EventArgs
     {
-        internal RenderingCompleteEventArgs(Warning[] warnings, string[] streamIds, Exception exception)
-        {
-            Warnings = warnings;
-            StreamIds = streamIds;
-            Exception = exception;
-        }
-
-        public Warning[] Warnings { get; private set; }
-
-        public string[] StreamIds { get; private set; }
-
-        public Exception Exception { get; private set; }
     }
 
     public class ReportViewer : UserControl
@@ -90,7 +78,7 @@ namespace Microsoft.Reporting.WinForms
 
         /// <summary>
         /// Renders the local report and shows its content; an error of the processing is shown in
-        /// its place and passed to RenderingComplete.
+        /// its place.
         /// </summary>
         public void RefreshReport()
         {
@@ -104,20 +92,18 @@ namespace Microsoft.Reporting.WinForms
                 return;
             }
 
-            Exception error = null;
             try
             {
                 content.Text = LocalReport.RenderText().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             }
             catch (LocalProcessingException e)
             {
-                error = e;
                 content.Text = e.Message;
             }
 
             if (RenderingComplete != null)
             {
-                RenderingComplete(this, new RenderingCompleteEventArgs(new Warning[0], new string[0], error));
+                RenderingComplete(this, new RenderingCompleteEventArgs());
             }
         }
     }

@@ -31,21 +31,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRBindingCollection : Collection<XRBinding>
     {
-        public XRBinding this[string propertyName]
-        {
-            get
-            {
-                foreach (XRBinding binding in this)
-                {
-                    if (binding.PropertyName == propertyName)
-                    {
-                        return binding;
-                    }
-                }
-                return null;
-            }
-        }
-
         public void AddRange(XRBinding[] bindings)
         {
             foreach (XRBinding binding in bindings)

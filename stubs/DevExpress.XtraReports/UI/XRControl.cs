@@ -5,20 +5,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XRControl : Component, ISupportInitialize
+    public class XRControl : Component
     {
         public XRControl()
         {
             Controls = new XRControlCollection(this);
             DataBindings = new XRBindingCollection();
-            StylePriority = new StylePriority();
             Text = string.Empty;
             Visible = true;
-            Dpi = 100F;
         }
 
         /// <summary>
@@ -38,25 +35,6 @@ namespace DevExpress.XtraReports.UI
         public XRBindingCollection DataBindings { get; private set; }
 
         public XRControl Parent { get; internal set; }
-
-        /// <summary>
-        /// The report or detail report that holds this control.
-        /// </summary>
-        public XtraReportBase Report
-        {
-            get
-            {
-                for (XRControl control = Parent; control != null; control = control.Parent)
-                {
-                    XtraReportBase report = control as XtraReportBase;
-                    if (report != null)
-                    {
-                        return report;
-                    }
-                }
-                return null;
-            }
-        }
 
         /// <summary>
         /// The outermost report that holds this control (the report itself for a report).
@@ -84,49 +62,9 @@ namespace DevExpress.XtraReports.UI
             set { SizeF = new SizeF(SizeF.Width, value); }
         }
 
-        public float WidthF
-        {
-            get { return SizeF.Width; }
-            set { SizeF = new SizeF(value, SizeF.Height); }
-        }
-
         public Font Font { get; set; }
 
-        public Color ForeColor { get; set; }
-
-        public Color BackColor { get; set; }
-
-        public Color BorderColor { get; set; }
-
-        public float BorderWidth { get; set; }
-
-        public BorderSide Borders { get; set; }
-
-        public PaddingInfo Padding { get; set; }
-
-        public TextAlignment TextAlignment { get; set; }
-
-        public StylePriority StylePriority { get; private set; }
-
-        public float Dpi { get; set; }
-
-        public bool CanGrow { get; set; }
-
-        public bool CanShrink { get; set; }
-
-        public bool KeepTogether { get; set; }
-
-        public bool WordWrap { get; set; }
-
         public string Target { get; set; }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
 
         protected virtual void OnBeforePrint(PrintEventArgs e)
         {

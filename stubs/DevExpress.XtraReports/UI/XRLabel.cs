@@ -4,6 +4,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRLabel : XRControl
     {
-        public bool Multiline { get; set; }
     }
 }

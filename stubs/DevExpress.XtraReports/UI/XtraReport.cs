@@ -17,8 +17,6 @@ namespace DevExpress.XtraReports.UI
             Pages = new PageList();
             PaperKind = PaperKind.Letter;
             Margins = new Margins(100, 100, 100, 100);
-            PageWidth = 850;
-            PageHeight = 1100;
         }
 
         /// <summary>
@@ -30,12 +28,6 @@ namespace DevExpress.XtraReports.UI
         public PaperKind PaperKind { get; set; }
 
         public Margins Margins { get; set; }
-
-        public int PageWidth { get; set; }
-
-        public int PageHeight { get; set; }
-
-        public bool Landscape { get; set; }
 
         public string Version { get; set; }
 
