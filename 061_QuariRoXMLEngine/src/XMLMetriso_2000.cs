@@ -1,5 +1,4 @@
 using System.Xml;
-using QuariRo.Contracts;
 
 namespace QuariRo.XMLEngine
 {
@@ -10,10 +9,6 @@ namespace QuariRo.XMLEngine
     public class XMLMetriso_2000 : XMLMetriso_3000
     {
         public XMLMetriso_2000() : base()
-        {
-        }
-
-        public XMLMetriso_2000(DelegateThreadFinished delegateThreadFinished) : base(delegateThreadFinished)
         {
         }
 

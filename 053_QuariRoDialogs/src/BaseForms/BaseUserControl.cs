@@ -12,7 +12,6 @@ namespace QuariRo.Dialogs.BaseForms
     /// </summary>
     public class BaseUserControl : UserControl
     {
-        protected bool myError;
         protected string myErrorMessage;
         protected object myTagUC;
         protected string myTextUC;
@@ -35,21 +34,8 @@ namespace QuariRo.Dialogs.BaseForms
 
         public bool InitializationsFlag { get; set; }
 
-        public bool Error
-        {
-            get { return myError; }
-            set { myError = value; }
-        }
-
-        public string ErrorMessage
-        {
-            get { return myErrorMessage; }
-            set { myErrorMessage = value; }
-        }
-
         public object TagUC
         {
-            get { return myTagUC; }
             set { myTagUC = value; }
         }
 
@@ -67,7 +53,6 @@ namespace QuariRo.Dialogs.BaseForms
         /// </summary>
         public int IndexUC
         {
-            get { return myIndexUC; }
             set { myIndexUC = value; }
         }
 
@@ -76,31 +61,26 @@ namespace QuariRo.Dialogs.BaseForms
         /// </summary>
         public string LocalizeFile
         {
-            get { return myLocalizeFile; }
             set { myLocalizeFile = value; }
         }
 
         public DelegateSetModus DelegateSetModus
         {
-            get { return myDelegateSetModus; }
             set { myDelegateSetModus = value; }
         }
 
         public DelegateDoSomething DelegateDoSomething
         {
-            get { return myDelegateDoSomething; }
             set { myDelegateDoSomething = value; }
         }
 
         public DelegateSendText DelegateSendText
         {
-            get { return myDelegateSendText; }
             set { myDelegateSendText = value; }
         }
 
         public BaseUserControl()
         {
-            myError = false;
             myErrorMessage = string.Empty;
             myTextUC = string.Empty;
             myLocalizeFile = string.Empty;
