@@ -1767,7 +1767,7 @@ namespace QuariRo.Localization
                     helpLocalizeInfo = new LocalizeInfo(LanguageID.Russian, CountryID.Russia);
                     break;
                 default:
-                    helpLocalizeInfo = new LocalizeInfo(LanguageID.German, CountryID.Germany);
+                    new LocalizeInfo(LanguageID.German, CountryID.Germany);
                     break;
             }
             return helpLocalizeInfo;

@@ -36,7 +36,7 @@ namespace CYTETIA.Device.Communication
         {
             // The reply is resolved before the try, so the catch always has an object to fill. A
             // disposed port therefore yields an empty byte array instead of an exception.
-            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(true));
+            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(false));
             try
             {
                 reply = SendAndReceiveData(data, readUntil, msSleepBetweenSendReceive);
@@ -162,8 +162,9 @@ namespace CYTETIA.Device.Communication
             Int32 waitCnt = 20;            
             log.Debug("BEGIN Busy wait for received data");
 
-            // This waits until the first byte of the answer is buffered.
-            while (SerialPort.BytesToRead <= 0)
+            // This waits until more than 60 bytes are buffered, not just one, so shorter answers
+            // only get past here once the timeout has passed and the exception is thrown.
+            while (SerialPort.BytesToRead <= 60)
             {
                 Thread.Sleep(25);
                 // The counter starts at 20 and grows by 10 per 25 ms sleep, so 220 is reached
@@ -228,7 +229,7 @@ namespace CYTETIA.Device.Communication
         {
             // The reply is resolved before the try, as in the synchronous overload, so a disposed
             // port yields an empty byte array.
-            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(true));
+            IReply reply = new Container().Resolve<IReply>(new ConstructorParameter(false));
             try
             {
                 reply = await SendAndReceiveDataAsync(data, readUntil, msSleepBetweenSendReceive, progress);
@@ -290,8 +291,9 @@ namespace CYTETIA.Device.Communication
         public override async Task<IReply> SendAndReceiveCountOfBytesAsync(String data, Int64 countOfBytes,  int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null)
         {
             ThrowIfNotOpen();
-            // The command is terminated with a carriage return, as in the synchronous overload.
-            await SendDataAsync((data + "\r").ToByteUTF8());
+            // The text is sent as given, with no carriage return appended, unlike the synchronous
+            // count-of-bytes overload.
+            await SendDataAsync(data.ToByteUTF8());
             if (msSleepBetweenSendReceive > 0)
             {
                 await Task.Delay(msSleepBetweenSendReceive);
@@ -351,7 +353,7 @@ namespace CYTETIA.Device.Communication
             // not as a false status.
             reply.ErrorCode = 0;
             IContainer container = new Container();
-            reply.Data = container.Resolve<IReplyData>(new ConstructorParameter(true));
+            reply.Data = container.Resolve<IReplyData>(new ConstructorParameter(false));
             reply.Data.Value = o;
             return reply;
         }

@@ -672,7 +672,7 @@ namespace QuariRo.Device.Seculife {
                             // an error.
                             if (resultString.StartsWith("300")) Log.Error(GetErrorMessageFromCode("300"));
                             else {
-                                GetErrorMessage(resultString.Split(';')[0]);
+                                GetErrorMessage(resultString);
                             }
                         } else {
                             allExecutionResults.Add(new RemoteExecutionResult(true, false, true, AddMeasureValues(resultString, parameter)));

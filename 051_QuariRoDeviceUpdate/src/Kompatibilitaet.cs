@@ -356,7 +356,7 @@ namespace QuariRo.Device.Update
             {
                 // A version part of -1 means it is absent. Present parts are padded to two digits,
                 // so 1, 2, 3 gives "Board 01.02.03".
-                return bauBezeichnung + (bauVersionMajor >= 0 ? " " + bauVersionMajor.ToString("00") + (bauVersionMinor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "") : "");
+                return bauBezeichnung + (bauVersionMajor >= 0 ? " " + bauVersionMajor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "") : "");
             }
             set
             {
@@ -441,7 +441,7 @@ namespace QuariRo.Device.Update
                 {
                     return "";
                 }
-                return bauVersionMajor.ToString("00") + (bauVersionMinor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "");
+                return bauVersionMajor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "");
             }
             set
             {

@@ -282,7 +282,8 @@ namespace QuariRo.SystemInformation
 
 
         /// <summary>
-        /// Both passes filter on DeviceID, so the array holds exactly the ports counted.
+        /// The count pass filters on DeviceID while the fill pass filters on Caption, so a port
+        /// with one empty and the other set can leave a null slot or overrun the array.
         /// </summary>
         public static Win32_SerialPort[] GetSerialPorts()
         {
@@ -303,7 +304,7 @@ namespace QuariRo.SystemInformation
             foreach (ManagementObject obj in searcher.Get())
             {
                 Win32_SerialPort win32_SerialPort = new Win32_SerialPort(obj);
-                if (win32_SerialPort.DeviceID != string.Empty)
+                if (win32_SerialPort.Caption != string.Empty)
                 {
                     result[i++] = new Win32_SerialPort(obj);
                 }

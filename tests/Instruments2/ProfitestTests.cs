@@ -115,7 +115,7 @@ namespace QuariRo.Tests.Instruments2
         public void A_dump_of_the_R0001_module_is_read_in_26_columns()
         {
             string[] c = Enumerable.Repeat(string.Empty, 26).ToArray();
-            c[0] = "Typ=B"; c[9] = "120A"; c[10] = "0.5Ω"; c[17] = "8Ω"; c[20] = "3V";
+            c[0] = "Typ=B"; c[9] = "120A"; c[10] = "0.5Ω"; c[11] = "110A"; c[12] = "0.4Ω"; c[17] = "8Ω"; c[20] = "3V";
             c[22] = "15.03.21"; c[23] = "10:22"; c[24] = "G1"; c[25] = "7$3";
 
             ProfitestPSI psi = ReadDump("0;PSI;PSI-MODUL;GTM5021000R0001;V1.00;01.02.2009$5C", string.Join(";", c) + ";9F");
@@ -123,7 +123,7 @@ namespace QuariRo.Tests.Instruments2
             Assert.False(psi.Error, psi.ErrorMessage);
             DatenProfitestPSI r = Assert.Single(psi.DatenProfitestPSI);
             Assert.Equal("B|15.03.21 10:22|G1-7", string.Join("|", r.Allgemein.FIArt, r.Allgemein.Date, r.Stromkreis.Identnummer));
-            Assert.Equal(new[] { "ZLPE IK=120E+00", "ZLPE ZLPE=0.5E+00", "RE RE=8E+00", "RE UE=3E+00" }, Values(r.Messungen));
+            Assert.Equal(new[] { "ZLPE IK=120E+00", "ZLPE ZLPE=0.5E+00", "ZLN-IK IK=110E+00", "ZLN-IK ZLN=0.4E+00", "RE RE=8E+00", "RE UE=3E+00" }, Values(r.Messungen));
         }
 
         [Fact]
