@@ -11,6 +11,7 @@ namespace Infralution.Localization
     public class CultureManager
     {
         private static CultureInfo _applicationUICulture = Thread.CurrentThread.CurrentUICulture;
+        private static bool _synchronizeThreadCulture = true;
 
         /// <summary>
         /// The UI culture of the application. Setting it applies it to the calling thread.
@@ -22,8 +23,17 @@ namespace Infralution.Localization
             {
                 if (Equals(value, _applicationUICulture)) return;
                 _applicationUICulture = value;
-                SetThreadUICulture(true);
+                SetThreadUICulture(SynchronizeThreadCulture);
             }
+        }
+
+        /// <summary>
+        /// If true, setting the UI culture also sets the thread's (formatting) culture.
+        /// </summary>
+        public static bool SynchronizeThreadCulture
+        {
+            get { return _synchronizeThreadCulture; }
+            set { _synchronizeThreadCulture = value; }
         }
 
         /// <summary>
