@@ -32,6 +32,7 @@ namespace QuariRo.ETC
             this.toolSMI_Einfügen = new System.Windows.Forms.ToolStripMenuItem();
             this.toolSMI_Duplizieren = new System.Windows.Forms.ToolStripMenuItem();
             this.toolSMI_Tabelle_Bearbeiten = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSMI_Suchen = new System.Windows.Forms.ToolStripMenuItem();
             this.toolSMI_Gerät = new System.Windows.Forms.ToolStripMenuItem();
             this.toolSMI_Gerät_Suchen = new System.Windows.Forms.ToolStripMenuItem();
             this.toolSMI_Gerät_Auswahllisten_Senden = new System.Windows.Forms.ToolStripMenuItem();
@@ -168,7 +169,8 @@ namespace QuariRo.ETC
             this.toolSMI_Ausschneiden,
             this.toolSMI_Einfügen,
             this.toolSMI_Duplizieren,
-            this.toolSMI_Tabelle_Bearbeiten});
+            this.toolSMI_Tabelle_Bearbeiten,
+            this.toolSMI_Suchen});
             this.toolSMI_Bearbeiten.Name = "toolSMI_Bearbeiten";
             resources.ApplyResources(this.toolSMI_Bearbeiten, "toolSMI_Bearbeiten");
             this.toolSMI_Objekt_Einfügen.Name = "toolSMI_Objekt_Einfügen";
@@ -191,6 +193,9 @@ namespace QuariRo.ETC
             this.toolSMI_Tabelle_Bearbeiten.Name = "toolSMI_Tabelle_Bearbeiten";
             resources.ApplyResources(this.toolSMI_Tabelle_Bearbeiten, "toolSMI_Tabelle_Bearbeiten");
             this.toolSMI_Tabelle_Bearbeiten.Click += new System.EventHandler(this.toolSMI_Tabelle_Bearbeiten_Click);
+            this.toolSMI_Suchen.Name = "toolSMI_Suchen";
+            resources.ApplyResources(this.toolSMI_Suchen, "toolSMI_Suchen");
+            this.toolSMI_Suchen.Click += new System.EventHandler(this.toolSMI_Suchen_Click);
             // 
             // toolSMI_Gerät
             // 
@@ -591,6 +596,7 @@ namespace QuariRo.ETC
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Einfügen;
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Duplizieren;
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Tabelle_Bearbeiten;
+        private System.Windows.Forms.ToolStripMenuItem toolSMI_Suchen;
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät;
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Suchen;
         private System.Windows.Forms.ToolStripMenuItem toolSMI_Gerät_Auswahllisten_Senden;

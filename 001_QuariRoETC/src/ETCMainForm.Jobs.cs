@@ -1,10 +1,13 @@
+using System;
 using System.Globalization;
 using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using CYTETIA.LanguageManager;
 using QuariRo.Contracts.Enums;
+using QuariRo.Dialogs;
 using QuariRo.ETC.Properties;
+using QuariRo.ETC.ViewModel;
 using QuariRo.Import;
 
 namespace QuariRo.ETC
@@ -30,6 +33,11 @@ namespace QuariRo.ETC
             myETCSettings = reset ? new ETCSettings() : (ETCSettings)LoadSettings(new ETCSettings());
             // The XML import gives an object without identnumber its text when this is set.
             QuariRo.Dataobjects.Objekt.UseTxtForIdent = myETCSettings.Generell.UseTxtForIdent;
+            // The view settings say whether the tree shows measurements, device reports and
+            // identnumbers.
+            QuariRo.Dataobjects.Objekt.ShowMesswertInTree = myETCSettings.Ansicht.ShowMeasurementsInTree;
+            QuariRo.Dataobjects.Objekt.ShowReportDeviceInTree = myETCSettings.Ansicht.ShowReportDeviceInTree;
+            QuariRo.Dataobjects.Objekt.ShowIdentnumbersInTree = myETCSettings.Ansicht.ShowIdentInTree;
             LanguageManager = CYTETIA.LanguageManager.LanguageManager.GetInstance(new ResourceManager(typeof(Resources)));
             if (myETCSettings.Generell.SelectedCultureInfoName != null)
             {
@@ -98,6 +106,83 @@ namespace QuariRo.ETC
             myProtokollOrganisation.InitializePrüfer(myDLEngine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, myETCSettings.Generell.OptimizedForDevice, false));
             myProtokollOrganisation.ShowDialog();
             myProtokollOrganisation = null;
+        }
+
+        /// <summary>
+        /// The test sequence editor of the sequences entry. With measurements or device reports
+        /// under the selected object it first offers to generate a sequence of them, and opens on
+        /// that one; the answer can be remembered (ETCSettingsDecisions).
+        /// </summary>
+        private ETCSequences NeueETCSequences()
+        {
+            int prüfsequenzID = 0;
+            DeviceID device = myETCSettings.Generell.OptimizedForDevice;
+            ETCSettingsDecisions decisions = myETCSettings.Decisions;
+            if (mySelectedObjekt != null && myPLEngine.GetMessungenByObjekt(mySelectedDatabaseID, mySelectedType).Length + myPLEngine.GetDeviceReportsByObjekt(mySelectedDatabaseID, mySelectedType).Length > 0)
+            {
+                if (!decisions.RememberEditSEQ)
+                {
+                    RememberDecision dialog = new RememberDecision(Resources.QUESTION, Resources.A_TEST_SEQUENCE_CAN_BE_GENERATE_FROM_THE_EXISTING_MEASUREMENTS + Environment.NewLine + Resources.SHOULD_THE_TEST_SEQUENCE_BE_GENERATED,
+                        Resources.REMEMBER_ME_DECISION, Resources.YES, Resources.NO);
+                    dialog.ShowDialog();
+                    decisions.EditSEQ = dialog.ButtonJaClicked;
+                    decisions.RememberEditSEQ = dialog.CheckBoxChecked;
+                }
+                if (decisions.EditSEQ)
+                {
+                    prüfsequenzID = myPLEngine.GeneratePrüfsequenz(mySelectedDatabaseID, mySelectedType, device, ETCSequences.maxPrüfsequenzen, device);
+                    if (myPLEngine.Error)
+                    {
+                        ShowErrorMessage(myPLEngine.ErrorMessage);
+                    }
+                }
+            }
+            return prüfsequenzID > 0 ? new ETCSequences(prüfsequenzID, IDevice, myDLEngine) : new ETCSequences(IDevice, myDLEngine);
+        }
+
+        /// <summary>
+        /// Searches the explorer's tree for the text given in SearchWindow (the search button
+        /// confirms it, CloseAction) and selects the first object whose text or identnumber holds
+        /// it.
+        /// </summary>
+        private void toolSMI_Suchen_Click(object sender, EventArgs e)
+        {
+            SearchViewModel model = new SearchViewModel();
+            SearchWindow window = new SearchWindow { DataContext = model, Title = toolSMI_Suchen.Text };
+            window.searchButton.Content = toolSMI_Suchen.Text;
+            window.cancelButton.Content = Resources.CANCEL;
+            window.searchButton.Click += (s, a) => model.CloseAction();
+            window.cancelButton.Click += (s, a) => model.CancelAction();
+            if (window.ShowDialog() != true)
+            {
+                return;
+            }
+            string text = window.searchTextBox.Text.Trim();
+            TreeNode node = FindNode(treeView_Explorer.Nodes, text);
+            if (node == null)
+            {
+                ShowErrorMessage(string.Format(Resources.SEARCH_FOR_0_WAS_NOT_SUCCESSFUL, text));
+                return;
+            }
+            treeView_Explorer.SelectedNode = node;
+            node.EnsureVisible();
+        }
+
+        private static TreeNode FindNode(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0 || node.ToolTipText.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                {
+                    return node;
+                }
+                TreeNode found = FindNode(node.Nodes, text);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         /// <summary>

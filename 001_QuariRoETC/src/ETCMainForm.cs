@@ -823,12 +823,10 @@ namespace QuariRo.ETC
 
         private void toolSMI_Gerät_Prüfsequenzen_Click(object sender, EventArgs e)
         {
-            myETCSequences = new ETCSequences(IDevice, myDLEngine)
-            {
-                Prüfsequenzen = myDLEngine.ExportPrüfsequenzen(),
-                Auswahllisten = myDLEngine.ExportAuswahllisten(myETCSettings.Generell.OptimizedForDevice),
-                ETCSettings = myETCSettings
-            };
+            myETCSequences = NeueETCSequences();
+            myETCSequences.Prüfsequenzen = myDLEngine.ExportPrüfsequenzen();
+            myETCSequences.Auswahllisten = myDLEngine.ExportAuswahllisten(myETCSettings.Generell.OptimizedForDevice);
+            myETCSequences.ETCSettings = myETCSettings;
             myETCSequences.ShowDialog();
             myETCSequences = null;
         }

@@ -21,6 +21,11 @@ namespace QuariRo.ETC
         /// listed is shown.
         /// </summary>
         public ETCSettingsObjekte           Objekte { get; set; }
+        /// <summary>
+        /// The remembered answer whether a test sequence is generated from the selected object's
+        /// measurements when the sequences are opened.
+        /// </summary>
+        public ETCSettingsDecisions         Decisions { get; set; }
 
         /// <summary>
         /// Page and divider position of the settings dialog, restored when it opens again.
@@ -49,6 +54,7 @@ namespace QuariRo.ETC
             this.Ansicht = new ETCSettingsAnsicht();
             this.Outlook = new ETCSettingsOutlook();
             this.Objekte = new ETCSettingsObjekte();
+            this.Decisions = new ETCSettingsDecisions();
 
             this.SelectedIndex = 0;
             this.SplitterDistance = 200;

@@ -172,5 +172,55 @@ namespace QuariRo.Tests.Data
             Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
             Assert.Equal(new[] { "16A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
         }
+
+        // The sequences entry generates a test sequence of the selected object's measurements
+        // (up to the editor's maximum of sequences) and opens the editor on it; an object
+        // without measurements gives none.
+        [Fact]
+        public void A_test_sequence_is_generated_from_the_measurements_of_the_selected_object()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            Objekt stromkreis = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, kunde, DeviceID.Profitest_M, ref values);
+            engine.InsertObjekt(new Messung("M-1", "Loop"), stromkreis, DeviceID.Profitest_M);
+            engine.InsertObjekt(new Messung("M-2", "RCD"), stromkreis, DeviceID.Profitest_M);
+            var protocol = new ProtLogicEngine(db);
+            const int max = 10;   // ETCSequences.maxPrüfsequenzen; the editor's type needs Windows
+
+            int id = protocol.GeneratePrüfsequenz(stromkreis.DatabaseID, ObjektTypes.Electrical_Circuit, DeviceID.Profitest_M, max, DeviceID.Profitest_M);
+
+            Assert.False(protocol.Error, protocol.ErrorMessage);
+            Prüfsequenz sequenz = Assert.Single(engine.ExportPrüfsequenzen().PrüfsequenzenList, s => s.DatabaseID == id);
+            Assert.Equal(new[] { "Licht", "Loop", "RCD" }, new[] { sequenz.Text }.Concat(sequenz.Prüfschritte.Cast<Objekt>().Select(p => p.Text)));
+            Assert.Equal(0, protocol.GeneratePrüfsequenz(kunde.DatabaseID, ObjektTypes.Customer, DeviceID.Profitest_M, max, DeviceID.Profitest_M));
+            Assert.True(protocol.Error);
+        }
+
+        // The view settings the main window applies show the measurements in the explorer's tree;
+        // set off, the tree leaves them out.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void The_view_settings_decide_whether_the_tree_shows_measurements(bool show)
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            engine.ChangeParentStatus(kunde, true);
+            engine.InsertObjekt(new Messung("M-1", "Loop"), kunde, DeviceID.Profitest_M);
+            var ansicht = new ETCSettings().Ansicht;
+            Assert.True(ansicht.ShowMeasurementsInTree);
+            ansicht.ShowMeasurementsInTree = show;
+            try
+            {
+                Objekt.ShowMesswertInTree = ansicht.ShowMeasurementsInTree;
+                Assert.Equal(show ? new[] { "Kunde", "  Loop" } : new[] { "Kunde" }, Tree(engine));
+            }
+            finally
+            {
+                Objekt.ShowMesswertInTree = false;
+            }
+        }
     }
 }
