@@ -363,8 +363,10 @@ namespace QuariRo.Datalogic
                                 {
                                     // Passes false for vorherLöschen so each file adds to the
                                     // tables just cleared instead of wiping the lists loaded from
-                                    // the files before it.
-                                    ImportAuswahllisten(item, false, progress);
+                                    // the files before it. Into the emptied tables they are the
+                                    // initial lists, so the parameter lists 25, 26 and 57, which
+                                    // any later import leaves out, come from them.
+                                    ImportAuswahllisten(item, false, progress, true);
                                 }
                                 allprogresssteps++;
                             }

@@ -20,13 +20,8 @@ namespace QuariRo.Tests.Protocol
         // The program's folder: 001's build output, copied beside the tests with its Protocol folder.
         private static readonly string program = AppDomain.CurrentDomain.BaseDirectory;
 
-        private static string Items(params int[] ids) => string.Concat(ids.Select(i => $@"<LISTITEM id=""{i}"" txt=""F{i}""/>"));
-
-        private static string List(AWLListe id, string items) =>
-            $@"<SELECTIONLIST id=""{(int)id}"" txt=""{id}"" count=""3"" max=""10"" idsize=""4"" txtsize=""20"" selected=""0"" default=""0"" editable=""True"">{items}</SELECTIONLIST>";
-
-        // An instrument's file: a circuit with an insulation measurement, an ESD element with a
-        // Metriso 3000 measurement, and the selection lists the circuit protocol reads.
+        // An instrument's file: a circuit with an insulation measurement and an ESD element with a
+        // Metriso 3000 measurement.
         private static readonly string Received = $@"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
 <PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
   <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
@@ -40,10 +35,6 @@ namespace QuariRo.Tests.Protocol
           <RESULT variable=""RISO"" value=""12.50E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.MessgroesseISOWiderstand}""/></MEASUREMENT></ESD>
     </BUILDING></CUSTOMER>
   </DATABASE>
-  <SELECTIONLISTS version=""1"" level=""1"" size=""4"" language=""de"" country=""DE"">
-    {List(AWLListe.AWLL25_FunctionGroupAddOn, Items(141, 3343, 3344))}{List(AWLListe.AWLL26_Function, Items(4, 43, 48))}
-    {List(AWLListe.MessartenListe, Items((int)MessartID.UISO))}{List(AWLListe.AWL_GENERELL_MESSGROESSEN, Items((int)MessGrößenID.RISO))}
-  </SELECTIONLISTS>
 </PROFITEST_M>";
 
         // The template as ProtokollAssistent.LoadProtokollTemplate reads it (that form's class
@@ -84,7 +75,10 @@ namespace QuariRo.Tests.Protocol
             var logic = new DataLogicEngine(db);
             string file = Path.Combine(dir, "received.xml");
             File.WriteAllText(file, Received);
-            logic.ImportAuswahllisten(file, false, null, true);
+            // Opening a file, DataLogicEngine first loads the lists the program ships into its
+            // emptied list tables, as the initial lists that alone bring lists 25, 26 and 57 (it
+            // looks for them beside the test host here, so the test loads them as it does).
+            logic.ImportAuswahllisten(Path.Combine(program, "Data", "Selectionlists", "de", "ETC.sll"), false, null, true);
             logic.ImportDataFromFile(file);
             Assert.False(logic.Error, logic.ErrorMessage);
             Objekt selected = logic.GetObject(ident, type).Single();
