@@ -259,38 +259,12 @@ namespace QuariRo.ETC
 
         private void toolSMI_Gerät_DatenMWSenden_Click(object sender, EventArgs e)
         {
-            SendeStruktur(true);
+            DatenSenden(null);
         }
 
         private void button_StrukturSenden_Click(object sender, EventArgs e)
         {
-            SendeStruktur(false);
-        }
-
-        /// <summary>
-        /// Sends the selected object with all below it to the instrument, with or without its
-        /// measured values.
-        /// </summary>
-        private void SendeStruktur(bool messwerte)
-        {
-            if (!DeviceConnected())
-            {
-                return;
-            }
-            Objekt start = mySelectedType == ObjektTypes.Root ? new Objekt() : mySelectedObjekt;
-            _progressDialog.Execute((progress) =>
-            {
-                if (IdentVomTesterAbrufen(progress))
-                {
-                    string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
-                    myETCSettings.Directory.LetzteSendDBDatei = path;
-                    InitializeExportToFileThread(messwerte, messwerte, false, start, XMLFileID.All, path, progress);
-                    if (!myDLEngine.Error)
-                    {
-                        SendDatabaseFile(path, progress);
-                    }
-                }
-            }, new ProgressDialogOptions { Label = Resources.SENDING_DATABASE, WindowTitle = Resources.DATATRANSFER });
+            DatenSenden(null, false);
         }
 
         /// <summary>
@@ -313,7 +287,10 @@ namespace QuariRo.ETC
             if (DeviceConnected())
             {
                 _progressDialog.Execute((progress) => IDevice.SendSequencesToDevice(myDLEngine, progress), new ProgressDialogOptions { Label = toolSMI_Gerät_Prüfsequenzen_Senden.Text, WindowTitle = Resources.DATATRANSFER });
-                ShowResultAndRefresh(IDevice.Error, IDevice.ErrorMessage);
+                if (IDevice.Error)
+                {
+                    ShowErrorMessage(IDevice.ErrorMessage);
+                }
             }
         }
 
@@ -379,8 +356,12 @@ namespace QuariRo.ETC
         /// </summary>
         private void toolSMI_Hilfe_GeräteinfoSetzen_Click(object sender, EventArgs e)
         {
+            if (!DeviceConnected())
+            {
+                return;
+            }
             bool ident = false;
-            _progressDialog.Execute((progress) => ident = DeviceConnected() && IdentVomTesterAbrufen(progress), new ProgressDialogOptions { Label = Resources.DEVICE_IDENTITY_IS_BEING_REQUESTED, WindowTitle = Resources.INFORMATION });
+            _progressDialog.Execute((progress) => ident = IdentVomTesterAbrufen(progress), new ProgressDialogOptions { Label = Resources.DEVICE_IDENTITY_IS_BEING_REQUESTED, WindowTitle = Resources.INFORMATION });
             if (ident)
             {
                 new DeviceInfoSet(IDevice).ShowDialog();

@@ -226,7 +226,6 @@ namespace QuariRo.ETC
             IDatabase db = new DBXML();
             db.ConnectToDatabase(file);
             myDLEngine.SetDatabase(db);
-            myPLEngine.SetDatabase(db);
             myIDB = db;
             InsertProfile();
             myETCSettings.Directory.DatabaseFile = file;
@@ -276,13 +275,16 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// Asks, where the details or the database have changed, whether the changes are to be
-        /// saved; yes applies the details and saves the file.
+        /// saved; yes applies the changed details and saves the file.
         /// </summary>
         private void AskToSaveChanges()
         {
             if ((button_Details_Übernehmen.Enabled || myChanged) && ShowQuestionMessage(Resources.SHOULD_THE_CHANGES_BE_SAVED, Resources.SAVE, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                UpdateObjekt();
+                if (button_Details_Übernehmen.Enabled)
+                {
+                    UpdateObjekt();
+                }
                 toolSMI_Datei_Speichern_Click(this, EventArgs.Empty);
             }
         }
@@ -763,9 +765,10 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// Sends the file given to the connected instrument; without one, the database (or the
-        /// selected object with all below it) written to the instrument's XML file.
+        /// selected object with all below it) written to the instrument's XML file, with or
+        /// without its measured values.
         /// </summary>
-        private void DatenSenden(string file)
+        private void DatenSenden(string file, bool messwerte = true)
         {
             if (!DeviceConnected())
             {
@@ -781,7 +784,7 @@ namespace QuariRo.ETC
                     {
                         path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterSendDB, false);
                         myETCSettings.Directory.LetzteSendDBDatei = path;
-                        InitializeExportToFileThread(true, true, false, start, XMLFileID.All, path, progress);
+                        InitializeExportToFileThread(messwerte, messwerte, false, start, XMLFileID.All, path, progress);
                         if (myDLEngine.Error)
                         {
                             return;
@@ -813,12 +816,18 @@ namespace QuariRo.ETC
 
         private void toolSMI_Gerät_Auswahllisten_Senden_Click(object sender, EventArgs e)
         {
-            AuswahllistenHelper.AuswahllistenÜbertragen(IDevice.DeviceID);
+            if (DeviceConnected())
+            {
+                AuswahllistenHelper.AuswahllistenÜbertragen(IDevice.DeviceID);
+            }
         }
 
         private void toolSMI_Gerät_Auswahllisten_Empfangen_Click(object sender, EventArgs e)
         {
-            AuswahllistenHelper.AuswahllistenEmpfangen(IDevice.DeviceID);
+            if (DeviceConnected())
+            {
+                AuswahllistenHelper.AuswahllistenEmpfangen(IDevice.DeviceID);
+            }
         }
 
         private void toolSMI_Gerät_Prüfsequenzen_Click(object sender, EventArgs e)
