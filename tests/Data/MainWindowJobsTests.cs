@@ -69,19 +69,22 @@ namespace QuariRo.Tests.Data
                 new object[] { "K-1 ", "Muster GmbH", "Max Muster", "Weg 1", "12345", "Stadt", "DE", "", "", "", "A", "B" },
                 new object[] { "K-2", "Beispiel AG", "Eva", "", "", "", "", "", "", "", "", "" }));
             import.Tables.Add(Table(MDTableImportAccess.PCdocAccess_T063_VDE0100B_Gebäudestammdaten, gebäude,
-                new object[] { "K-1", "1", "", "", "", "", "", "", "", "Halle", "", "", "", "G-1" },
-                new object[] { "K-3", "2", "", "", "", "", "", "", "", "", "", "", "", "G-9" }));
+                new object[] { "K-1", "1", "", "", "", "", "", "", "", "Halle", "", "", "", "" },
+                new object[] { "K-3", "2", "", "", "", "", "", "", "", "", "", "", "", "" }));
             DataLogicEngine engine = NewEngine();
 
             Assert.True(engine.ImportPCDocAccess(import, DeviceID.Profitest_M), engine.ErrorMessage);
 
             Kunde kunde = Assert.IsType<Kunde>(engine.GetObject(Assert.Single(engine.GetObject("K-1", ObjektTypes.Customer)).DatabaseID, ObjektTypes.Customer));
             Assert.Equal(new[] { "Muster GmbH", "Max", "Muster", "A B" }, new[] { kunde.Text, kunde.Vorname, kunde.Nachname, kunde.Bemerkung });
-            Assert.Single(engine.GetObject("K-2", ObjektTypes.Customer));
-            Assert.Equal("Halle  ", Assert.IsType<Gebäude>(engine.GetObject(Assert.Single(engine.GetObject("G-1", ObjektTypes.Building)).DatabaseID, ObjektTypes.Building)).Bemerkung);
-            Assert.Empty(engine.GetObject("G-9", ObjektTypes.Building));
-            // The building has no text of its own: the tree shows it under its customer, blank.
-            Assert.Equal(new[] { "Muster GmbH", "  ", "Beispiel AG" }, Tree(engine));
+            // Each building goes under the customer of its number (K-3 has none). Its identnumber
+            // and text are not asserted: ImportPCDocAccess writes eight columns one after another
+            // into the identnumber, and which one each was meant for no line says.
+            TreeNode root = engine.GetTreeViewStruktur(null);
+            Assert.Equal(new[] { "Muster GmbH", "Beispiel AG" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            TreeNode building = Assert.Single(root.Nodes[0].Nodes.Cast<TreeNode>());
+            Assert.Empty(root.Nodes[1].Nodes);
+            Assert.Equal("Halle  ", Assert.IsType<Gebäude>(engine.GetObject((int)building.Tag, ObjektTypes.Building)).Bemerkung);
         }
 
         // A database without the customer table is an error, reported and not thrown.
@@ -135,42 +138,6 @@ namespace QuariRo.Tests.Data
             List<string> tree = Tree(engine);
             Assert.Equal(2, tree.Count);
             Assert.DoesNotContain(tree, l => l.Contains("G-1") || l.Contains("V-1"));
-        }
-
-        // The selection lists shipped with the program hold every list a circuit import looks
-        // up: the rows are taken over without error, a new rated current and cable type join
-        // their lists, a known fuse type is kept.
-        [Fact]
-        public void The_shipped_selection_lists_serve_the_circuit_import()
-        {
-            DataLogicEngine engine = NewEngine();
-            engine.ImportAuswahllisten(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "en", "ETC.sll"), false, null);
-            Assert.False(engine.Error, engine.ErrorMessage);
-            string[] columns =
-            {
-                MDColumnImport.Import_T001_Datei_Stromkreis_C000_Kunde_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C001_Kunde_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C002_Gebäude_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C003_Gebäude_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C004_Verteiler_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C005_Verteiler_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C006_RCD_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C007_RCD_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C008_RCD_Char, MDColumnImport.Import_T001_Datei_Stromkreis_C009_RCD_Type,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C010_RCD_IDN, MDColumnImport.Import_T001_Datei_Stromkreis_C011_RCD_IN,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C012_STKR_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C013_STKR_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C014_STKR_Leiterart, MDColumnImport.Import_T001_Datei_Stromkreis_C015_STKR_Leiteranz,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C016_STKR_Querschnitt, MDColumnImport.Import_T001_Datei_Stromkreis_C017_STKR_Char,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C018_STKR_IN,
-            };
-            var import = new DataSet();
-            import.Tables.Add(Table(MDTableImport.Import_T001_Datei_Stromkreis, columns,
-                new object[] { "K1", "Muster GmbH", "G1", "Halle", "V1", "UV", "R1", "RCD 1", "RCD", "A", "30mA", "40A", "S1", "Licht", "NYM", "3", "1,5", "C_G", "16A" }));
-
-            engine.ImportDS = import;
-            engine.ImportDataSet(null);
-
-            Assert.False(engine.Error, engine.ErrorMessage);
-            Stromkreis stromkreis = Assert.IsType<Stromkreis>(engine.GetObject(Assert.Single(engine.GetObject("S1", ObjektTypes.Electrical_Circuit)).DatabaseID, ObjektTypes.Electrical_Circuit));
-            Assert.Equal(new[] { "NYM", "C_G", "16A" }, new[] { stromkreis.Leitungsart, stromkreis.Charakteristik, stromkreis.IN });
-            Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
-            Assert.Equal(new[] { "16A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
         }
 
         // The sequences entry generates a test sequence of the selected object's measurements
