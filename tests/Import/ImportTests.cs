@@ -117,7 +117,7 @@ namespace QuariRo.Tests.Import
                 "Kunde ID;Kunde;Gebaeude ID;Gebaeude;Verteiler ID;Verteiler;RCD ID;RCD;RCD Char;RCD Typ;IDN;IN;STKR ID;STKR;Leiterart;Adern;Querschnitt;Char;IN",
                 "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S1;Licht;NYM;3;1,5;B;16A",
                 "K1;Muster GmbH;G1;Halle 1;V1;UV Halle;R1;RCD 1;;;30mA;40A;S2;Steckdosen;NYM;3;2,5;B;16",
-                "K1;Muster GmbH;G1;Halle 1;V2;UV Keller;;;;;;;S3;Pumpe;NYM;5;2,5;C;20A");
+                "K1;Muster GmbH;G1;Halle 1;V2;UV Keller;;;;;;;S3;Pumpe;NYM;5;2,5;C_G;20A");
             FileImport import = Convert(file, ImportFormat.CSV, new List<ThreadID>());
             Assert.False(import.Error, import.ErrorMessage);
 
@@ -141,16 +141,23 @@ namespace QuariRo.Tests.Import
                 ds.Tables[0].Columns[i].ColumnName = names[i];
 
             DataLogicEngine engine = NewEngine(out _);
+            // The selection lists the program ships hold every list the import looks up.
+            engine.ImportAuswahllisten(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "en", "ETC.sll"), false, null);
+            Assert.False(engine.Error, engine.ErrorMessage);
             engine.ImportDS = ds;
             engine.ImportDataSet(null);
 
-            // Error is not asserted: this new database holds no selection lists, so the circuit
-            // lists the import asks for (AWLListe.AWL_STKR_LEITERART ... AWL_STKR_I_N) are empty.
+            Assert.False(engine.Error, engine.ErrorMessage);
             Assert.Equal(new[]
             {
                 "Kunde K1|Muster GmbH", "  Gebäude G1|Halle 1", "    Verteiler V1|UV Halle", "      RCD R1|RCD 1",
                 "        Stromkreis S1|Licht|16A", "        Stromkreis S2|Steckdosen|16A", "    Verteiler V2|UV Keller", "      Stromkreis S3|Pumpe|20A",
             }, Tree(engine));
+            // A new cable type and rated current join their lists; a known fuse type is kept.
+            Stromkreis s3 = Assert.IsType<Stromkreis>(engine.GetObject(Assert.Single(engine.GetObject("S3", ObjektTypes.Electrical_Circuit)).DatabaseID, ObjektTypes.Electrical_Circuit));
+            Assert.Equal(new[] { "NYM", "C_G" }, new[] { s3.Leitungsart, s3.Charakteristik });
+            Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal(new[] { "16A", "20A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
         }
 
         // The barcode assistant encodes each row of the engine's barcode list (its ident number)
