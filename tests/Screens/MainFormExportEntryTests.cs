@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -11,13 +10,8 @@ using Xunit;
 
 namespace QuariRo.Tests.Screens
 {
-    public class MainFormExportEntryTests : IDisposable
+    public class MainFormExportEntryTests : Data.TempFolder
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "entry_" + Guid.NewGuid().ToString("N"));
-
-        public MainFormExportEntryTests() { Directory.CreateDirectory(dir); }
-        public void Dispose() { Directory.Delete(dir, true); }
-
         // The main window's documentation export entry (ETCMainForm.Devices.cs) sets the protocol
         // logic's export type, the selected object and its type, and shows what GenerateExport
         // gives: for a distributor, the objects below it with their parents.
