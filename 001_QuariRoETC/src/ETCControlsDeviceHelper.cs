@@ -63,8 +63,8 @@ namespace QuariRo.ETC
             {
                 cd = new ControlsSecuStore(true);
             }
-            // Secutest PSI / Secutest204
-            else if (idevice.DeviceID == DeviceID.Secutest_PSI || idevice.DeviceID == DeviceID.SECUTEST_204578)
+            // Secutest PSI (its driver reports DeviceID.Secutest) / Secutest204
+            else if (idevice.DeviceID == DeviceID.Secutest_PSI || idevice.DeviceID == DeviceID.Secutest || idevice.DeviceID == DeviceID.SECUTEST_204578)
             {
                 cd = new ControlsSecutestPSI(true);
             }
@@ -83,11 +83,6 @@ namespace QuariRo.ETC
             else if (idevice.DeviceID == DeviceID.Metriso_3000)
             {
                 cd = new ControlsMetriso3000(true);
-            }
-            // Secutest PSI (its driver reports DeviceID.Secutest)
-            else if (idevice.DeviceID == DeviceID.Secutest)
-            {
-                cd = new ControlsSecutestPSI(true);
             }
             else if (idevice.DeviceID == DeviceID.Profitest_204)
             {
@@ -176,7 +171,7 @@ namespace QuariRo.ETC
                 cd = new ControlsSecuStore(false);
             }
             // Secutest PSI
-            else if (deviceId == DeviceID.Secutest_PSI)
+            else if (deviceId == DeviceID.Secutest_PSI || deviceId == DeviceID.Secutest)
             {
                 cd = new ControlsSecutestPSI(false);
             }
@@ -199,10 +194,6 @@ namespace QuariRo.ETC
             else if (deviceId == DeviceID.METRISO_420 || deviceId == DeviceID.METRISO_5200)
             {
                 cd = new ControlsProfitestPSI(false);
-            }
-            else if (deviceId == DeviceID.Secutest)
-            {
-                cd = new ControlsSecutestPSI(false);
             }
             else if (deviceId == DeviceID.Profitest_PSI)
             {
