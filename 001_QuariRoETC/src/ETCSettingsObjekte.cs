@@ -71,7 +71,7 @@ namespace QuariRo.ETC
         /// </summary>
         public Dictionary<ObjektTypes, bool> GetETCObjVisible()
         {
-            Dictionary<ObjektTypes, bool> visible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().Distinct().ToDictionary(t => t, t => true);
+            Dictionary<ObjektTypes, bool> visible = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().ToDictionary(t => t, t => true);
             foreach (ETCObj obj in myObjekteAL)
             {
                 visible[obj.Type] = obj.Visible;
