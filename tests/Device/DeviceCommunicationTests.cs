@@ -18,10 +18,9 @@ namespace QuariRo.Tests.Device
             Assert.Throws(expected, () => Closed().SendAndReceive(command));
         }
 
-        [Fact(Skip = "Fault in 027 DeviceCommunication.cs line 39 (and 231, 349-353): the reply is resolved from "
-            + "a new Container(), which is filled only from the app.config section xamlConfiguration; no part has "
-            + "that section, so every SendAndReceive(byte[]) and every reply built by createFrom throws "
-            + "KeyNotFoundException instead of talking to the port.")]
+        [Fact(Skip = "027 DeviceCommunication.cs line 39 (and 231, 349-353) resolves the reply from a new "
+            + "Container(), which is filled only from the program's app.config section xamlConfiguration, read "
+            + "with WPF's XamlReader (Windows only); here every SendAndReceive(byte[]) throws KeyNotFoundException.")]
         public void Bytes_to_a_port_that_is_not_open_are_refused_like_a_command()
         {
             // File data follows its header this way (FileWrite, FileAppend).
