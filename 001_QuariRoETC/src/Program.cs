@@ -215,7 +215,7 @@ namespace QuariRo.ETC
                     log.DebugFormat("ErrorCode:{0} -> EXIT", 201);
                     return 201;
                 }
-                else if (File.Exists(file) == false && actionID == ActionID.Send)
+                else if (File.Exists(file) == false && (actionID == ActionID.Send || actionID == ActionID.SendCommandFile))
                 {
                     log.DebugFormat("ErrorCode:{0} -> EXIT", (int)Errorcode.File_nichtGefunden);
                     return (int)Errorcode.File_nichtGefunden;
@@ -329,6 +329,11 @@ namespace QuariRo.ETC
                         {
                             SendeEmpfang sendeEmpfang = new SendeEmpfang();
                             return sendeEmpfang.StartSequencesSenden(deviceID, file, port);
+                        }
+                        else if (actionID == ActionID.SendCommandFile)
+                        {
+                            SendeEmpfang sendeEmpfang = new SendeEmpfang();
+                            return sendeEmpfang.StartSendeCommandFile(deviceID, file, port);
                         }
                         else
                         {

@@ -32,6 +32,7 @@ namespace QuariRo.Tests.Program
         [InlineData("--device=X --todo=Y --file=z", 201)]
         [InlineData("--language=xx --device=Profitest_M --todo=Receive", 600 & 0xFF)]
         [InlineData("--device=Profitest_M --todo=Send --file=missing.xml", 204)]
+        [InlineData("--device=Profitest_M --todo=SendCommandFile --file=missing.csv", 204)]
         public void A_command_line_call_ends_with_its_exit_code(string arguments, int exitCode)
         {
             // Main first looks for a running firmware updater by the name of every process. Under
@@ -67,6 +68,17 @@ namespace QuariRo.Tests.Program
                     return;
                 }
             }
+        }
+
+        // Command line --todo=SendCommandFile with --comport= (five arguments; under Mono a repeated
+        // switch, since a valid --language= needs WPF): SendeEmpfang.StartSendeCommandFile converts
+        // the command file for the instrument and ends with 0.
+        [Fact]
+        public void Sending_a_command_file_ends_with_its_code()
+        {
+            File.WriteAllText(Path.Combine(dir, "commands.csv"), "ID;TXT\r\n1;Circuit\r\n");
+
+            A_command_line_call_ends_with_its_exit_code("--device=Profitest_M --todo=SendCommandFile --file=commands.csv --comport=COM250 --comport=COM250", 0);
         }
 
         // Main window, SetControlsForDevice: the instrument that ETCUpdateConnectedDeviceHelper made
