@@ -187,23 +187,68 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// The details panels ask for UpdateObject (Enter, apply) and ChangeSLL (edit the
-        /// selection list given in datas).
+        /// The details panels send these on Enter or from their list buttons: UpdateObject, Save,
+        /// TreeUpdate, and NONE and Unknown (Enter with no action of its own) write the edits
+        /// to the object; SaveAndNeu writes them and inserts a new object of the same type
+        /// beside it; nextTabIndex moves to the next field; ChangeSLL, Edit and OPEN_WINDOW edit
+        /// the selection list given in datas.
         /// </summary>
         public override void AnalyzeDoSomething(bool modus, QuariRo.Contracts.Enums.DoSomething todo, object datas)
         {
-            if (todo == QuariRo.Contracts.Enums.DoSomething.UpdateObject)
+            switch (todo)
             {
-                UpdateObjekt();
+                case QuariRo.Contracts.Enums.DoSomething.UpdateObject:
+                case QuariRo.Contracts.Enums.DoSomething.Save:
+                case QuariRo.Contracts.Enums.DoSomething.TreeUpdate:
+                case QuariRo.Contracts.Enums.DoSomething.NONE:
+                case QuariRo.Contracts.Enums.DoSomething.Unknown:
+                    UpdateObjekt();
+                    break;
+                case QuariRo.Contracts.Enums.DoSomething.SaveAndNeu:
+                    UpdateObjektUndNeu();
+                    break;
+                case QuariRo.Contracts.Enums.DoSomething.nextTabIndex:
+                    SelectNextDetailsControl();
+                    break;
+                case QuariRo.Contracts.Enums.DoSomething.ChangeSLL:
+                case QuariRo.Contracts.Enums.DoSomething.Edit:
+                case QuariRo.Contracts.Enums.DoSomething.OPEN_WINDOW:
+                    AuswahllistenHelper.AuswahllistenBearbeiten(true, datas);
+                    break;
+                default:
+                    base.AnalyzeDoSomething(modus, todo, datas);
+                    break;
             }
-            else if (todo == QuariRo.Contracts.Enums.DoSomething.ChangeSLL)
+        }
+
+        /// <summary>
+        /// Writes the shown object, then, under its parent, asks for a new object of its type.
+        /// </summary>
+        private void UpdateObjektUndNeu()
+        {
+            ObjektTypes type = mySelectedType;
+            UpdateObjekt();
+            TreeNode parent = treeView_Explorer.SelectedNode?.Parent;
+            if (button_Details_Übernehmen.Enabled || parent == null)
             {
-                AuswahllistenHelper.AuswahllistenBearbeiten(true, datas);
+                return;
             }
-            else
+            treeView_Explorer.SelectedNode = parent;
+            toolSMI_Objekt_Einfügen.DropDownItems.Cast<ToolStripItem>().FirstOrDefault(item => (ObjektTypes)item.Tag == type)?.PerformClick();
+        }
+
+        /// <summary>
+        /// Moves the focus in the shown details panel to its next field.
+        /// </summary>
+        private void SelectNextDetailsControl()
+        {
+            if (elementHost_Details.Visible)
             {
-                base.AnalyzeDoSomething(modus, todo, datas);
+                (System.Windows.Input.Keyboard.FocusedElement as System.Windows.UIElement)?.MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.Next));
+                return;
             }
+            ContainerControl details = splitContainer_Details_Eigenschaften.Panel1.Controls.Cast<Control>().FirstOrDefault(c => c.Visible) as ContainerControl;
+            details?.SelectNextControl(details.ActiveControl, true, true, true, true);
         }
         #endregion
 
