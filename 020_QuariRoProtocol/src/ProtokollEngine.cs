@@ -462,11 +462,17 @@ namespace QuariRo.Protocol
             {
                 log.Debug(null);
 
-                // If the report file is missing, nothing is configured and no error is raised.
-                // Rendering the empty LocalReport then fails later.
-                if (System.IO.File.Exists(protokollTemplate.ProtokollInfo.Report))
+                // A relative report path is read from the program's folder, else as given. If the
+                // report file is missing, nothing is configured and no error is raised. Rendering
+                // the empty LocalReport then fails later.
+                string report = System.IO.Path.Combine(RelativeDirectories.StartupPath, protokollTemplate.ProtokollInfo.Report);
+                if (!System.IO.File.Exists(report))
                 {
-                    lr.ReportPath = protokollTemplate.ProtokollInfo.Report;
+                    report = protokollTemplate.ProtokollInfo.Report;
+                }
+                if (System.IO.File.Exists(report))
+                {
+                    lr.ReportPath = report;
 
                     // The parameter names are read from the report definition, so ReportPath must
                     // be set before this line.
