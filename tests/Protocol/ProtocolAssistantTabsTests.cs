@@ -1,8 +1,13 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using QuariRo.Contracts.Enums;
+using QuariRo.Dialogs.BaseForms;
+using QuariRo.Localization;
 using QuariRo.Protocol;
 using QuariRo.Tests.Data;
 using QuariRo.Utilities.Statics;
@@ -15,6 +20,9 @@ namespace QuariRo.Tests.Protocol
     {
         // The program's folder: 001's build output, copied beside the tests with its Protocol folder.
         private static readonly string program = AppDomain.CurrentDomain.BaseDirectory;
+
+        private static string[] Templates() =>
+            Directory.GetFiles(Path.Combine(program, "Protocol", "Templates"), "*" + Extensions.ProtocolTemplate);
 
         // The template as ProtokollAssistent.LoadProtokollTemplate reads it (that form's class
         // cannot load under Mono, which has no WindowsFormsIntegration).
@@ -56,6 +64,40 @@ namespace QuariRo.Tests.Protocol
 
             Assert.False(printer.Error, printer.ErrorMessage);
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "protocol.pdf")), l => l.Contains("S-1 - Licht") && l.Contains("550 MOhm"));
+        }
+
+        // Every shipped template lists its tabs, and the assistant (LoadControlAllInformation)
+        // creates each tab's page from its Controltype: the first type of 020 of that name, made
+        // with its parameterless constructor, a BaseUserControl localized from the tab and
+        // loaded; SetDataSet then finds the page by its control name.
+        [Fact]
+        public void Each_tab_of_a_shipped_template_creates_its_page()
+        {
+            Type[] types;
+            try { types = typeof(ProtokollTemplate).Assembly.GetTypes(); }
+            // Mono has no WPF, so 020's WPF types do not load here; the pages are among the others.
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            using (var toolTip = new ToolTip())
+            {
+                Assert.All(Templates(), file =>
+                {
+                    ProtokollTemplate pt = Load(file);
+                    Assert.NotEmpty(pt.TabsAL);
+                    foreach (LocalizeControl tab in pt.TabsAL)
+                    {
+                        Type type = types.FirstOrDefault(t => t.Name == tab.Controltype);
+                        Assert.True(type != null, Path.GetFileName(file) + ": " + tab.Controltype);
+                        using (var page = (BaseUserControl)Activator.CreateInstance(type))
+                        {
+                            page.LocalizeUserControl(tab.Copy(), toolTip);
+                            page.LoadUC();
+                            Assert.IsAssignableFrom<UC_PA_BASE>(page);
+                            Assert.Equal(tab.Controltype, page.Name);
+                            Assert.NotEmpty(tab.Text);
+                        }
+                    }
+                });
+            }
         }
     }
 }
