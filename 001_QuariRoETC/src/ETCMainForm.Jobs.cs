@@ -39,11 +39,15 @@ namespace QuariRo.ETC
             QuariRo.Dataobjects.Objekt.ShowReportDeviceInTree = myETCSettings.Ansicht.ShowReportDeviceInTree;
             QuariRo.Dataobjects.Objekt.ShowIdentnumbersInTree = myETCSettings.Ansicht.ShowIdentInTree;
             LanguageManager = CYTETIA.LanguageManager.LanguageManager.GetInstance(new ResourceManager(typeof(Resources)));
-            if (myETCSettings.Generell.SelectedCultureInfoName != null)
-            {
-                LanguageManager.ActiveCulture = new CultureInfo(myETCSettings.Generell.SelectedCultureInfoName);
-                LanguageManager.SetThreadCulture();
-            }
+            // A culture name left out of the settings is their default "de"; on the first start
+            // the language selector asks for the culture instead (cancelling it keeps "de"), and
+            // the chosen culture is saved.
+            LanguageManager.AbortAction = () => LanguageManager.ActiveCulture = new CultureInfo("de");
+            string culture = myETCSettings.Generell.SelectedCultureInfoName ?? (myETCSettings.Generell.FirstLoad ? null : "de");
+            LanguageManager.ActiveCulture = culture != null ? new CultureInfo(culture) : null;
+            myETCSettings.Generell.SelectedCulture = LanguageManager.ActiveCulture;
+            myETCSettings.Generell.FirstLoad = false;
+            LanguageManager.SetThreadCulture();
             LanguageManager.LanguageChanged += LanguageManager_LanguageChanged;
         }
 

@@ -483,7 +483,7 @@ namespace QuariRo.ETC {
                     progress.Report(new ProgressInfo(4, 1, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
                 ProtocolTestingOrganisation auftragnehmer = PLEngine.GetProtocolTestingOrganisation();
-                pka = new ProtokollAssistent(pkt)
+                pka = new ProtokollAssistent(pkt, PLEngine.DataDS)
                 {
                     Kunde = DLEngine.GetKunde(databaseID, type),
                     Auftragnehmer = auftragnehmer,
