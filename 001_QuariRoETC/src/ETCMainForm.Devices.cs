@@ -225,7 +225,9 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Saves the instrument's database as a backup file under Transfer\&lt;device&gt;.
+        /// Saves the instrument's database as a backup file under Transfer\&lt;device&gt;: the
+        /// Secutest S5 and the instruments without an update driver through the instrument's
+        /// driver, the others through their update driver (SaveDataFromDevice, XML_GET_ALL).
         /// </summary>
         private void toolSMI_Gerät_Datensicherung_Click(object sender, EventArgs e)
         {
@@ -234,12 +236,24 @@ namespace QuariRo.ETC
                 return;
             }
             string file = GetFullFileNameForReceiveData("BACKUP", Extensions.XML, RelativeDirectories.TransferTesterReceiveDB, true);
+            IUpdateDevice update = IDevice.DeviceID != DeviceID.SecutestS5 && UpdateDevices.ContainsKey(IDevice.DeviceID) ? UpdateDevices[IDevice.DeviceID]() : null;
             Exception error = null;
             _progressDialog.Execute((progress) =>
             {
                 try
                 {
-                    IDevice.BackupDeviceDatabaseAsync(file).Wait();
+                    if (update == null)
+                    {
+                        IDevice.BackupDeviceDatabaseAsync(file).Wait();
+                    }
+                    else
+                    {
+                        update.ComPort = IDevice.ComPort;
+                        update.IsUsbConnection = IDevice.IsUsbConnection;
+                        update.SaveDataFromDevice();
+                        file = update.XMLFile;
+                        error = update.Error ? new Exception(update.ErrorMessage) : null;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -390,8 +404,8 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// Makes the device the one the software is optimized for: the data of the former device
-        /// are deleted first where the settings say so (after asking), the engines, lists and
-        /// entries follow the new one.
+        /// are deleted first where the settings say so (after asking; the window then shows a new
+        /// file), the engines, lists and entries follow the new one.
         /// </summary>
         public void OptimizeFor(DeviceID device)
         {
@@ -406,6 +420,7 @@ namespace QuariRo.ETC
                     return;
                 }
                 myIDB.ClearDatabase();
+                ShowDatei(null);
             }
             myETCSettings.Generell.OptimizedForDevice = device;
             SetOptimizedAktionsbereich();

@@ -272,7 +272,16 @@ namespace QuariRo.ETC
             db.ConnectToDatabase(file);
             myDLEngine.SetDatabase(db);
             myIDB = db;
-            InsertProfile();
+            if (InsertProfile())
+            {
+                // A new default database gets the built-in selection lists as its initial lists,
+                // as the database of an opened file does.
+                string directory = Application.StartupPath + RelativeDirectories.DataSelectionlists + System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
+                foreach (string liste in Directory.Exists(directory) ? Directory.GetFiles(directory, "*" + Extensions.ETCAuswahlliste) : new string[0])
+                {
+                    myDLEngine.ImportAuswahllisten(liste, false, null, true);
+                }
+            }
             myETCSettings.Directory.DatabaseFile = file;
 
             myDLEngine.ETCObjVisible = myETCSettings.Objekte.GetETCObjVisible();
@@ -289,14 +298,16 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// The tree offers the object types of the profile: a database or file without one gets
-        /// the ETC profile.
+        /// the ETC profile (true).
         /// </summary>
-        private void InsertProfile()
+        private bool InsertProfile()
         {
-            if (string.IsNullOrEmpty(myDLEngine.GetProfileData(myETCSettings.Generell.SoftwareID).ID))
+            bool neu = string.IsNullOrEmpty(myDLEngine.GetProfileData(myETCSettings.Generell.SoftwareID).ID);
+            if (neu)
             {
                 SendeEmpfang.InsertETCProfile(myIDB);
             }
+            return neu;
         }
 
         /// <summary>
@@ -747,9 +758,10 @@ namespace QuariRo.ETC
                     ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage);
                 }
             }
-            else if (device == DeviceID.Secutest_PSI || device == DeviceID.Profitest_PSI)
+            // The Secutest PSI's driver reports DeviceID.Secutest; its dialog knows it as Secutest_PSI.
+            else if (device == DeviceID.Secutest_PSI || device == DeviceID.Secutest || device == DeviceID.Profitest_PSI)
             {
-                DeviceFormPSI psi = new DeviceFormPSI(device) { IDevice = IDevice, DLEngine = myDLEngine, SelectedObjekt = mySelectedObjekt };
+                DeviceFormPSI psi = new DeviceFormPSI(device == DeviceID.Secutest ? DeviceID.Secutest_PSI : device) { IDevice = IDevice, DLEngine = myDLEngine, SelectedObjekt = mySelectedObjekt };
                 psi.ShowDialog();
                 if (psi.Speichern)
                 {
@@ -805,7 +817,7 @@ namespace QuariRo.ETC
 
         private void toolSB_DatenSenden_Click(object sender, EventArgs e)
         {
-            DatenSenden(null);
+            DatenSenden(null, false);
         }
 
         /// <summary>
@@ -836,6 +848,10 @@ namespace QuariRo.ETC
                         }
                     }
                     SendDatabaseFile(path, progress);
+                    if (IDevice.Error)
+                    {
+                        Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
+                    }
                 }
             }, new ProgressDialogOptions { Label = Resources.SENDING_DATABASE, WindowTitle = Resources.DATATRANSFER });
         }
@@ -1020,6 +1036,10 @@ namespace QuariRo.ETC
         #region Hilfe
         private void toolSMI_Hilfe_Geräteinfo_Click(object sender, EventArgs e)
         {
+            if (!DeviceConnected())
+            {
+                return;
+            }
             bool ident = false;
             _progressDialog.Execute((progress) => ident = IdentVomTesterAbrufen(progress), new ProgressDialogOptions { Label = Resources.DEVICE_IDENTITY_IS_BEING_REQUESTED, WindowTitle = Resources.INFORMATION });
             if (ident)
