@@ -72,8 +72,8 @@ namespace QuariRo.Datalogic
 			ArrayList alGebaeude = GetGebaeudeAL();
 			ArrayList alESD = GetEsdAL();
 
-			hash.Add(ObjektTypes.Customer, alKunde.ToArray(STRING_TYPE));
-			hash.Add(ObjektTypes.Building, alGebaeude.ToArray(STRING_TYPE));
+			hash.Add(ObjektTypes.Kunde, alKunde.ToArray(STRING_TYPE));
+			hash.Add(ObjektTypes.Gebaeude, alGebaeude.ToArray(STRING_TYPE));
 			hash.Add(ObjektTypes.ESD, alESD.ToArray(STRING_TYPE));
 
 			return hash;
@@ -229,7 +229,7 @@ namespace QuariRo.Datalogic
 				{
 					// Measurements outside the included set are not loaded, and their dates do not
 					// widen the inspection date range.
-					if (allIncludingListObjects.Contains(new Tuple<int, int>(m.DatabaseID, (int)ObjektTypes.Measurement)))
+					if (allIncludingListObjects.Contains(new Tuple<int, int>(m.DatabaseID, (int)ObjektTypes.Messung)))
 					{
 						dictMessung.Add(m.DatabaseID, m);
 						// extract date min/max of all measurements
@@ -274,7 +274,7 @@ namespace QuariRo.Datalogic
 							};
 				xJoin.ForEach(mw =>
 				{
-					if (allIncludingListObjects.Contains(new Tuple<int, int>(mw.ID_Messung, (int)ObjektTypes.Measurement)))
+					if (allIncludingListObjects.Contains(new Tuple<int, int>(mw.ID_Messung, (int)ObjektTypes.Messung)))
 					{
 						// A value linked to an included measurement that has no Messung row is
 						// treated as corrupt data and aborts the whole dataset.
@@ -310,7 +310,7 @@ namespace QuariRo.Datalogic
 							 select new { ID_Messung = Convert.ToInt32(t[MDColumn.T018_LT_Param_C000_ID_Messung]), ID_Variable = (MessGrößenID)Convert.ToInt32(t2[MDColumn.T016_Parameter_C000_ID_Parameter]), Auswahlliste = (string)t2[MDColumn.T016_Parameter_C001_Auswahlliste], AuswahllisteTypeID = Convert.ToInt32(t2[MDColumn.T016_Parameter_C002_AuswahllisteTypeID]), Parameter = (string)t2[MDColumn.T016_Parameter_C003_Parameter] };
 				xJoin2.ForEach(p =>
 				{
-					if (allIncludingListObjects.Contains(new Tuple<int, int>(p.ID_Messung, (int)ObjektTypes.Measurement)))
+					if (allIncludingListObjects.Contains(new Tuple<int, int>(p.ID_Messung, (int)ObjektTypes.Messung)))
 					{
 						if (dictMessung.ContainsKey(p.ID_Messung))
 						{
@@ -363,7 +363,7 @@ namespace QuariRo.Datalogic
 
 				// For a customer start object, customers are collected below each parent of the
 				// customer link and then trimmed to the requested customer.
-				if (type == (int)ObjektTypes.Customer)
+				if (type == (int)ObjektTypes.Kunde)
 				{
 					// unten wird dann die ID des Kunden genommen, also darf nur ein Element gefunden werden
 					IEnumerable<DtObjectClass> retEnumerator = all
@@ -379,7 +379,7 @@ namespace QuariRo.Datalogic
 
 					customer.RemoveAll(k => k.DatabaseID != databaseID);
 				}
-				else if (type == (int)ObjektTypes.Location)
+				else if (type == (int)ObjektTypes.Standort)
 				{
 					IterKunden(dictObjects, customer, new Tuple<int, int>(databaseID, type));
 				}
@@ -396,7 +396,7 @@ namespace QuariRo.Datalogic
 						// on the way. Customers are then collected from the topmost node reached.
 						do
 						{
-							connectionToStandortNotPossible = y == (int)ObjektTypes.Customer;
+							connectionToStandortNotPossible = y == (int)ObjektTypes.Kunde;
 							IEnumerable<DtObjectClass> retEnumerables = all
 									.Where(l => l.ID_OBJECT_CHILD == x && l.ID_OBJECT_CHILD_TYPE == y);
 
@@ -405,7 +405,7 @@ namespace QuariRo.Datalogic
 							if (retEnumerables != null && retEnumerables.Count() == 1)
 							{
 								var item = retEnumerables.First();
-								if (item.ID_OBJECT_PARENT_TYPE == (int)ObjektTypes.Customer)
+								if (item.ID_OBJECT_PARENT_TYPE == (int)ObjektTypes.Kunde)
 								{
 									xKunde = retEnumerables.First().ID_OBJECT_PARENT;
 								}
@@ -465,7 +465,7 @@ namespace QuariRo.Datalogic
 				// begins at key (0,0).
 				IterDict(dictObjects, allIncludingListObjects, string.Empty, new Tuple<int, int>(databaseID, type), null);
 
-				retValue.ObjektHierarchie.AddObjektHierarchieRow((int)ObjektTypes.Customer, 0, "[UTCP.1" + QuariRo.Utilities.Statics.AppDivider + "Hierarchy]");
+				retValue.ObjektHierarchie.AddObjektHierarchieRow((int)ObjektTypes.Kunde, 0, "[UTCP.1" + QuariRo.Utilities.Statics.AppDivider + "Hierarchy]");
 
 				retValue.ObjektHierarchie.AddObjektHierarchieRow(-1, -1, ProtLogicKonstanten.ProtokollZuordnung.Text.Name, ProtLogicKonstanten.ProtokollZuordnung.Text.TranslationValue);
 				retValue.ObjektHierarchie.AddObjektHierarchieRow(-1, -1, ProtLogicKonstanten.ProtokollZuordnung.Domain.Name, ProtLogicKonstanten.ProtokollZuordnung.Domain.TranslationValue);
@@ -491,7 +491,7 @@ namespace QuariRo.Datalogic
 						// wenn ein Child-Typ in dem Dict die ID einer Messung ist dann
 						dictObjects[childrenKey].ForEach(o =>
 						{
-							if (o.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement)
+							if (o.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung)
 							{
 								if (dictMessung.ContainsKey(o.ID_OBJECT_CHILD))
 								{
@@ -587,7 +587,7 @@ namespace QuariRo.Datalogic
 						int rowCounterSch = 0;
 						dictObjects[childrenKey].ForEach(o => 
 						{
-							if (o.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement)
+							if (o.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung)
 							{
 								if (dictMessung.ContainsKey(o.ID_OBJECT_CHILD))
 								{
@@ -623,7 +623,7 @@ namespace QuariRo.Datalogic
 									// (the largest counts). Each unsuffixed query takes failed
 									// measurements only.
 									xQuery0 = dictObjects[childrenKey]
-														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																!dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -638,7 +638,7 @@ namespace QuariRo.Datalogic
 									// when there are no failed ones.
 									xQuery0b = dictObjects[childrenKey]
 														.Where(t => xQuery0.Count() == 0 &&
-																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -648,7 +648,7 @@ namespace QuariRo.Datalogic
 														.Select(t => dictMessung[t.ID_OBJECT_CHILD]);
 
 									xQuery1 = dictObjects[childrenKey]
-														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																!dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -658,7 +658,7 @@ namespace QuariRo.Datalogic
 														.Select(t => dictMessung[t.ID_OBJECT_CHILD]);
 									xQuery1b = dictObjects[childrenKey]
 														.Where(t => xQuery1.Count() == 0 &&
-																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -668,7 +668,7 @@ namespace QuariRo.Datalogic
 														.Select(t => dictMessung[t.ID_OBJECT_CHILD]);
 
 									xQuery2 = dictObjects[childrenKey]
-														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+														.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																!dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -678,7 +678,7 @@ namespace QuariRo.Datalogic
 														.Select(t => dictMessung[t.ID_OBJECT_CHILD]);
 									xQuery2b = dictObjects[childrenKey]
 														.Where(t => xQuery2.Count() == 0 &&
-																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement &&
+																t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung &&
 																dictMessung.ContainsKey(t.ID_OBJECT_CHILD) &&
 																dictMessung[t.ID_OBJECT_CHILD].Erfolgreich &&
 																dictMessung[t.ID_OBJECT_CHILD].MessartID == m.MessartID &&
@@ -1035,7 +1035,7 @@ namespace QuariRo.Datalogic
 				List<DtObjectClass> documentList = dictObjects[keyTuple];
 				foreach (DtObjectClass doc in documentList)
 				{
-					if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Customer)
+					if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Kunde)
 					{
 						kundenList.Add(new Kunde
 						{
@@ -1072,7 +1072,7 @@ namespace QuariRo.Datalogic
 				{
 					foreach (DtObjectClass doc in documentList)
 					{
-						if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.ReportDevice || doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement)
+						if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messgeraet || doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung)
 						{
 							// This de-duplicates by headline text only, so two objects with the
 							// same ident and text path appear once.
@@ -1407,7 +1407,7 @@ namespace QuariRo.Datalogic
 		protected override DataTable GetMesswerteObjekteExportMetrisoESD(int databaseID, ObjektTypes selectedType, IProgress<IProgressInfo> progress = null)
 		{
 			int counter = 1;
-			DataTable dt = CreateNewTable(MDTable.TT71_Export_Messwerte_Objekte_Metriso_2000, DeviceID.METRISO_2000);
+			DataTable dt = CreateNewTable(MDTable.TT71_Export_Messwerte_Objekte_Metriso_2000, DeviceID.Metriso2000);
 
 			System.ComponentModel.DateTimeConverter dateTimeConverter = new System.ComponentModel.DateTimeConverter();
 			System.ComponentModel.DateTimeConverter dateTimeConverter2 = new System.ComponentModel.DateTimeConverter();
@@ -1437,12 +1437,12 @@ namespace QuariRo.Datalogic
 			List<ObjektTypes> objektTypes = Enum.GetValues(typeof(ObjektTypes)).Cast<ObjektTypes>().ToList<ObjektTypes>();
 			objectTranslations.RemoveAll(p => p.Name == "Culture" || p.Name == "ResourceManager" || !objektTypes.Any(ot => ot.ToString().ToUpper() == p.Name.ToUpper()));
 
-			if (selectedType == ObjektTypes.Location)
+			if (selectedType == ObjektTypes.Standort)
 			{
 				// add Root-Element
 				var objNew = objectLT.NewRow();
 				objNew[MDColumn.T019_LT_Objects_C004_ID_ObjChild] = 0;
-				objNew[MDColumn.T019_LT_Objects_C005_ID_ObjChildType] = (int)ObjektTypes.Location;
+				objNew[MDColumn.T019_LT_Objects_C005_ID_ObjChildType] = (int)ObjektTypes.Standort;
 				objectLT.Rows.InsertAt(objNew, 0);
 			}
 
@@ -1461,7 +1461,7 @@ namespace QuariRo.Datalogic
 				QuariRo.Dataobjects.Objekt o = GetObject(Convert.ToInt32(objectLTRow[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(objectLTRow[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
 				if (o != null)
 				{
-					if ((o.Type != ObjektTypes.Measurement) && (o.Type != ObjektTypes.ReportDevice))
+					if ((o.Type != ObjektTypes.Messung) && (o.Type != ObjektTypes.Messgeraet))
 					{
 						foreach (var item in arrList)
 						{

@@ -477,7 +477,7 @@ namespace QuariRo.Datalogic
                 // 0); any other type climbs to an ancestor first.
                 if(type==1)
                 { 
-                    var kundenAll = listDtObjectClass.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Customer);
+                    var kundenAll = listDtObjectClass.Where(t => t.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Kunde);
                     // Where never returns null, so this check always passes; an empty sequence
                     // just skips the loop.
                     if (kundenAll != null)
@@ -518,7 +518,7 @@ namespace QuariRo.Datalogic
                                 break;
                             }
                             var rChld = res.First();
-                            if (rChld.ID_OBJECT_PARENT_TYPE == (int) ObjektTypes.Customer)
+                            if (rChld.ID_OBJECT_PARENT_TYPE == (int) ObjektTypes.Kunde)
                                 xKunde = res.First().ID_OBJECT_PARENT;
                             x = rChld.ID_OBJECT_PARENT;
                             y = rChld.ID_OBJECT_PARENT_TYPE;
@@ -585,7 +585,7 @@ namespace QuariRo.Datalogic
                     {
                         dictObjects[childrenKey].ForEach(t =>
                         {
-                            if (t.ID_OBJECT_CHILD_TYPE == (int) ObjektTypes.Measurement)
+                            if (t.ID_OBJECT_CHILD_TYPE == (int) ObjektTypes.Messung)
                             {
                                 if (dictMessung.ContainsKey(t.ID_OBJECT_CHILD))
                                 {                                 

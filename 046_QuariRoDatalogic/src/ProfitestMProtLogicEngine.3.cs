@@ -329,7 +329,7 @@ namespace QuariRo.Datalogic
                     }
                 }
             }
-            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Electrical_Circuit)
+            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Stromkreis)
             {
                 Stromkreis stkr = dictStromkreise[pole.DtObjectClass.ID_OBJECT_CHILD];
                 if (!string.IsNullOrWhiteSpace(stkr.IN))
@@ -387,7 +387,7 @@ namespace QuariRo.Datalogic
                     }
                 }
             }
-            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Electrical_Equipment)
+            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Betriebsmittel)
             {
                 Betriebsmittel bm = dictBetriebsmittel[pole.DtObjectClass.ID_OBJECT_CHILD];
                 if (!string.IsNullOrWhiteSpace(bm.Art))
@@ -436,7 +436,7 @@ namespace QuariRo.Datalogic
                     }
                 }
             }
-            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Machine)
+            else if (pole.DtObjectClass.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Maschine)
             {
                 Maschine m = dictMaschine[pole.DtObjectClass.ID_OBJECT_CHILD];
                 if (!string.IsNullOrWhiteSpace(m.IN))
@@ -509,7 +509,7 @@ namespace QuariRo.Datalogic
                 foreach (var dt in lst)
                 {
                     // Non-customer children are not added, but they are still descended into.
-                    if (dt.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Customer)
+                    if (dt.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Kunde)
                     {
                         kundenList.Add(new Kunde
                         {
@@ -587,11 +587,11 @@ namespace QuariRo.Datalogic
                         string newCurrentString = currentString + (currentString.Length > 0 ? " - " : String.Empty) + doc.OBJECT_CHILD_IDENT + " " + doc.OBJECT_CHILD_TEXT;
                         // Only these types become report entries. Other types, such as customers,
                         // only add to the path and are still descended into.
-                        if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Measurement ||
-                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Electrical_Circuit ||
-                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Electrical_Equipment ||
+                        if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Messung ||
+                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Stromkreis ||
+                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Betriebsmittel ||
                             doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.HausInstallation ||
-                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Machine ||
+                            doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Maschine ||
                             doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.RcdAutomat)
                         {
                             protocolObjectListElements.Add(new ProtocolObjectListElement(newCurrentString, doc));

@@ -187,7 +187,7 @@ namespace QuariRo.Datalogic
 
 				// Only Messung nodes are collected; their ID is looked up directly, so a Messung
 				// object whose ID_REF has no T014 row throws here.
-				if (nextTmp.Item2 == (int) ObjektTypes.Measurement)
+				if (nextTmp.Item2 == (int) ObjektTypes.Messung)
 				{
 					mlGemGef.Add(dictMessung[nextTmp.Item1]);
 				}

@@ -405,13 +405,13 @@ namespace QuariRo.Datalogic
             // Any other parent type adds no extra info.
             switch (parentType)
             {
-                case (int)ObjektTypes.Customer:
+                case (int)ObjektTypes.T095_CUSTOMER:
                     Utilities.Statics.ML.T094.FillInfo(dataSet, parentType, sequenceId);
                     break;
-                case (int)ObjektTypes.Building:
+                case (int)ObjektTypes.T100_BUILDING:
                     Utilities.Statics.ML.T094.FillInfo(dataSet, parentType, sequenceId);
                     break;
-                case (int)ObjektTypes.Property:
+                case (int)ObjektTypes.T110_PROPERTY:
                     Utilities.Statics.ML.T094.FillInfoProperty(dataSet, parentType, sequenceId);
                     break;
                 case (int)ObjektTypes.T120_PLANNING:

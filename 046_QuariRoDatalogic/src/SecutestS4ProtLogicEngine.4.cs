@@ -115,11 +115,11 @@ namespace QuariRo.Datalogic
                         processSequences.Add(new TreeObjectKey(child.ParentId, child.ParentType, child.ParentIdent, child.ParentText));
                         break;
                     }
-                    else if (child.ParentType != (int)ObjektTypes.Gruppe && child.Type == (int)ObjektTypes.SecutestS5Measurement)
+                    else if (child.ParentType != (int)ObjektTypes.Group && child.Type == (int)ObjektTypes.SecutestS5Measurement)
                     {
                         processSequences.Add(new TreeObjectKey(child.Id, child.Type, child.Ident, child.Text));
                     }
-                    else if (child.ParentType == (int)ObjektTypes.Gruppe && child.Type == (int)ObjektTypes.SecutestS5Measurement)
+                    else if (child.ParentType == (int)ObjektTypes.Group && child.Type == (int)ObjektTypes.SecutestS5Measurement)
                     {
                         TreeObjectKey parent = new TreeObjectKey(child.ParentId, child.ParentType, child.ParentIdent, child.ParentText);
                         // Contains relies on TreeObjectKey equality, so a group is listed only
@@ -159,11 +159,11 @@ namespace QuariRo.Datalogic
 
                     foreach (var child in checkT019Subs)
                     {
-                        if (child.ParentType != (int)ObjektTypes.Gruppe && child.Type == (int)ObjektTypes.SecutestS5Measurement)
+                        if (child.ParentType != (int)ObjektTypes.Group && child.Type == (int)ObjektTypes.SecutestS5Measurement)
                         {
                             processSequences.Add(new TreeObjectKey(child.Id, child.Type, child.Ident, child.Text));
                         }
-                        else if (child.ParentType == (int)ObjektTypes.Gruppe && child.Type == (int)ObjektTypes.SecutestS5Measurement)
+                        else if (child.ParentType == (int)ObjektTypes.Group && child.Type == (int)ObjektTypes.SecutestS5Measurement)
                         {
                             TreeObjectKey parent = new TreeObjectKey(child.ParentId, child.ParentType, child.ParentIdent, child.ParentText);
                             if (!processGroups.Contains(parent))
@@ -586,7 +586,7 @@ namespace QuariRo.Datalogic
                     byte[] signature = GetInspectorSignature(testingOrganisation);
                     string customerInformation = GetCustomerAddress(
                                             T019LTObjects, customerTable, buildingTable, locationTable, levelTable,
-                                            g.Id, (int)ObjektTypes.Gruppe);
+                                            g.Id, (int)ObjektTypes.Group);
 
                     string testingOrganisationAddress = !string.IsNullOrWhiteSpace(testingOrganisation.Location) ? testingOrganisation.Location : string.Empty;
                     //Hier wird die vollständig eingegebene Adresse aufteilen, sobald ein Leerzeichen eingegeben wurde. Werden die Daten in einer falschen Reihenfolge eingegeben, wird das Datum gezogen, welches evtl. nach den restlichen Adressensdaten steht. Folglich kann es auch vorkommen, dass mehr als 3 Arrays entstehen. Es wird bestimmt anhand des Postleitzahlsformat welcher angegeben wurde. Dieser kann sich Variieren mit einem Länderspezifischen Postleitzahl Format
@@ -734,7 +734,7 @@ namespace QuariRo.Datalogic
                         dataSet.REPORTING.AddREPORTINGRow(id, datetimeTmp != DateTime.Parse("1900-01-01T00:00:00.000") ? datetimeTmp.ToShortDateString() : string.Empty, secutestS5Measurement.TESTDEVICE_SERIALNO);
                     }
 
-                    SetCustomer(T019LTObjects, customerTable, dataSet, g.Id, (int)ObjektTypes.Gruppe, id, testermainSb);
+                    SetCustomer(T019LTObjects, customerTable, dataSet, g.Id, (int)ObjektTypes.Group, id, testermainSb);
                     var customerS5 = t054secutestS5Measurement.Join
                                         (
                                             t045Classification,
@@ -750,7 +750,7 @@ namespace QuariRo.Datalogic
                                         });
                     customerS5.ForEach(a => dataSet.CUSTOMER.AddCUSTOMERRow(id, a.Name, a.Value));
 
-                    var groupParent = t019LTObjects.Where(t => (int)t["ID_Object_Child"] == g.Id && (int)t["ID_Object_Child_Type"] == (int)ObjektTypes.Gruppe)
+                    var groupParent = t019LTObjects.Where(t => (int)t["ID_Object_Child"] == g.Id && (int)t["ID_Object_Child_Type"] == (int)ObjektTypes.Group)
                                            .Select(t => new
                                            {
                                                ParentId = Convert.ToInt32(t["ID_Object_Parent"]),
@@ -786,7 +786,7 @@ namespace QuariRo.Datalogic
 
                     //Structure Sub for Sequence t019 und t043 für Subs und Namen, t047 SightCheck ,t045Classification für die Objecteigenschaften
                     #region Fill SECUTEST_S5_STRUCTURE
-                    SetStructure(T019LTObjects, dataSet, g.Id, (int)ObjektTypes.Gruppe, id);
+                    SetStructure(T019LTObjects, dataSet, g.Id, (int)ObjektTypes.Group, id);
                     #endregion
                     id++;
                 }

@@ -48,7 +48,7 @@ namespace QuariRo.Datalogic
                             }.ForEach(s => dt.Columns.Add(s));
 
                 var tblObjects = GetTable(MDTable.T019_LT_Objects, true).AsEnumerable();
-                var objectTypeIdents = new List<int>() { (int)ObjektTypes.Customer, (int)ObjektTypes.Property, (int)ObjektTypes.Building, (int)ObjektTypes.Level, (int)ObjektTypes.Room, (int)ObjektTypes.Pruefobjekt, (int)ObjektTypes.Gruppe, (int)ObjektTypes.SecutestS5Measurement, (int)ObjektTypes.SecutestS5Measurement };
+                var objectTypeIdents = new List<int>() { (int)ObjektTypes.CUSTOMER, (int)ObjektTypes.PROPERTY, (int)ObjektTypes.BUILDING, (int)ObjektTypes.LEVEL, (int)ObjektTypes.ROOM, (int)ObjektTypes.PRUEFOBJEKT, (int)ObjektTypes.GROUP, (int)ObjektTypes.SECUTESTS4MEASUREMENT, (int)ObjektTypes.SECUTESTS5MEASUREMENT };
 
                 var smpc = new SecutestMeasurementPassedConverter();
 
@@ -127,13 +127,13 @@ namespace QuariRo.Datalogic
 
                 var queryMesswerteCollection = from ts5 in tblS5Measurements
                                                join mss in tblMeasStep
-                                                  on new { A = (int)ts5["ID_SECUTESTS5MEASUREMENT"], B = (int)ObjektTypes.SecutestS5Measurement } equals new { A = (int)mss["ID_ParentObject"], B = (int)mss["ID_ParentObjectType"] }
+                                                  on new { A = (int)ts5["ID_SECUTESTS5MEASUREMENT"], B = (int)ObjektTypes.SECUTESTS5MEASUREMENT } equals new { A = (int)mss["ID_ParentObject"], B = (int)mss["ID_ParentObjectType"] }
                                                join tpl in tblTuple
-                                                  on new { A = (int)mss["ID_MEASUREMENTSTEP"], B = (int)ObjektTypes.MeasurementStep } equals new { A = (int)tpl["ID_ParentObject"], B = (int)tpl["ID_ParentObjectType"] }
+                                                  on new { A = (int)mss["ID_MEASUREMENTSTEP"], B = (int)ObjektTypes.MEASUREMENTSTEP } equals new { A = (int)tpl["ID_ParentObject"], B = (int)tpl["ID_ParentObjectType"] }
                                                join mvl in tblmvalue
-                                                  on new { A = (int)tpl["ID_TUPLE"], B = (int)ObjektTypes.Tuple } equals new { A = (int)mvl["ID_ParentObject"], B = (int)mvl["ID_ParentObjectType"] }
+                                                  on new { A = (int)tpl["ID_TUPLE"], B = (int)ObjektTypes.TUPLE } equals new { A = (int)mvl["ID_ParentObject"], B = (int)mvl["ID_ParentObjectType"] }
                                                join lmt in tblLimit
-                                                  on new { A = (int)mvl["ID_MVALUE"], B = (int)ObjektTypes.MValue } equals new { A = (int)lmt["ID_ParentObject"], B = (int)lmt["ID_ParentObjectType"] } into lmtgr
+                                                  on new { A = (int)mvl["ID_MVALUE"], B = (int)ObjektTypes.MVALUE } equals new { A = (int)lmt["ID_ParentObject"], B = (int)lmt["ID_ParentObjectType"] } into lmtgr
                                                from lmtx in lmtgr.DefaultIfEmpty()
                                                select new MesswertObjectsValue((int)ts5["ID_SECUTESTS5MEASUREMENT"],
                                                                                (string)ts5[MDColumn.T049_SECUTEST_MEASUREMENT_C003_SequenceName],
@@ -162,7 +162,7 @@ namespace QuariRo.Datalogic
                             progress.Report(new ProgressInfo(progressMax, (long)count++, ""));
                         }
 
-                        var key1 = new MesswertObjekteKey(x.MeasurementId, (int)ObjektTypes.SecutestS5Measurement);
+                        var key1 = new MesswertObjekteKey(x.MeasurementId, (int)ObjektTypes.SECUTESTS5MEASUREMENT);
                         if (dictMesswerteObjekte.ContainsKey(key1))
                         {
                             dictMesswerteObjekte[key1].Add(x);

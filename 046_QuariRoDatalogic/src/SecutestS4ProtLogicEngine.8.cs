@@ -76,8 +76,8 @@ namespace QuariRo.Datalogic
                     parentType = (ObjektTypes)Convert.ToInt32(row["ID_Object_Parent_Type"]);
                     //Nur diese Typen kommen bei Secutest S4 vor:
                     var allowedTypes = new List<int> {
-                        (int)ObjektTypes.Root, (int)ObjektTypes.Customer, (int)ObjektTypes.Property, (int)ObjektTypes.Building, (int)ObjektTypes.Level, (int)ObjektTypes.Room, (int)ObjektTypes.Pruefobjekt,
-                        (int)ObjektTypes.Gruppe, (int)ObjektTypes.SecutestS5Measurement, (int)ObjektTypes.MeasurementStep
+                        (int)ObjektTypes.Object_Root, (int)ObjektTypes.Object_Customer, (int)ObjektTypes.Object_Facility, (int)ObjektTypes.Object_Building, (int)ObjektTypes.Object_Level, (int)ObjektTypes.Object_Room, (int)ObjektTypes.Object_TestingDevice,
+                        (int)ObjektTypes.Object_Group, (int)ObjektTypes.Object_SecuTestS4Measurement, (int)ObjektTypes.Object_MeasurementStep
                     };
                     if (allowedTypes.Contains((int)childType))
                     {
@@ -126,7 +126,7 @@ namespace QuariRo.Datalogic
                     // so a match relies on that equality depending on Id and Type.
                     if (allPaths[path].Contains(bah) || path.Equals(bah))
                     {
-                        if (path.Type == (int)ObjektTypes.MeasurementStep)
+                        if (path.Type == (int)ObjektTypes.Object_MeasurementStep)
                         {
                             results.Add(path);
                             // The ids are kept here so the join filter below can test membership
@@ -142,14 +142,14 @@ namespace QuariRo.Datalogic
                 var results3 = protocolMeasurementsTable.Join(
                     base.GetTable(Statics.MDTable.T046_MeasurementStep, true).AsEnumerable(),
                     t => new { Id = Convert.ToInt32(t["ID_ParentObject"]), Type = Convert.ToInt32(t["ID_ParentObjectType"]) },
-                    t0 => new { Id = Convert.ToInt32(t0["ID_MEASUREMENTSTEP"]), Type = (int)ObjektTypes.MeasurementStep },
+                    t0 => new { Id = Convert.ToInt32(t0["ID_MEASUREMENTSTEP"]), Type = (int)ObjektTypes.Object_MeasurementStep },
                     (t, t0) => new
                     {
                         t,
                         t0
                     }).Join(base.GetTable(Statics.MDTable.T054_SecutestS5Measurement, true).AsEnumerable(),
                     a => new { Id = Convert.ToInt32(a.t0["ID_ParentObject"]), Type = Convert.ToInt32(a.t0["ID_ParentObjectType"]) },
-                    t1 => new { Id = Convert.ToInt32(t1["ID_SECUTESTS5MEASUREMENT"]), Type = (int)ObjektTypes.SecutestS5Measurement },
+                    t1 => new { Id = Convert.ToInt32(t1["ID_SECUTESTS5MEASUREMENT"]), Type = (int)ObjektTypes.Object_SecuTestS4Measurement },
                     (a, t1) => new
                     {
                         a,
@@ -185,13 +185,13 @@ namespace QuariRo.Datalogic
                     // KeyNotFoundException if that measurement had no relation row. The path lists
                     // only ancestors of the measurement, so Group, TestingDevice and the levels
                     // above it are filled, while the measurement's own text comes from res.
-                    List<TreeObjectKey> path = allPaths[new TreeObjectKey(res.ID_SECUTEST_MEASUREMENT, (int)ObjektTypes.SecutestS5Measurement, null, null)];
+                    List<TreeObjectKey> path = allPaths[new TreeObjectKey(res.ID_SECUTEST_MEASUREMENT, (int)ObjektTypes.Object_SecuTestS4Measurement, null, null)];
                     // Each level sets at most one column. Ident and Text are joined with a single
                     // space, so a node with Ident "K1" and Text "Main" gives "K1 Main". Levels not
                     // present in the path leave their column empty.
                     for (int k = 0; k < path.Count; k++)
                     {
-                        if (path[k].Type == (int)ObjektTypes.Customer)
+                        if (path[k].Type == (int)ObjektTypes.Object_Customer)
                         {
                             newRow["Customer"] = string.Concat(new object[]
                             {
@@ -202,7 +202,7 @@ namespace QuariRo.Datalogic
                         }
                         else
                         {
-                            if (path[k].Type == (int)ObjektTypes.Property)
+                            if (path[k].Type == (int)ObjektTypes.Object_Facility)
                             {
                                 newRow["Property"] = string.Concat(new object[]
                                 {
@@ -213,7 +213,7 @@ namespace QuariRo.Datalogic
                             }
                             else
                             {
-                                if (path[k].Type == (int)ObjektTypes.Building)
+                                if (path[k].Type == (int)ObjektTypes.Object_Building)
                                 {
                                     newRow["Building"] = string.Concat(new object[]
                                     {
@@ -224,7 +224,7 @@ namespace QuariRo.Datalogic
                                 }
                                 else
                                 {
-                                    if (path[k].Type == (int)ObjektTypes.Level)
+                                    if (path[k].Type == (int)ObjektTypes.Object_Level)
                                     {
                                         newRow["Level"] = string.Concat(new object[]
                                         {
@@ -235,7 +235,7 @@ namespace QuariRo.Datalogic
                                     }
                                     else
                                     {
-                                        if (path[k].Type == (int)ObjektTypes.Room)
+                                        if (path[k].Type == (int)ObjektTypes.Object_Room)
                                         {
                                             newRow["Room"] = string.Concat(new object[]
                                             {
@@ -246,7 +246,7 @@ namespace QuariRo.Datalogic
                                         }
                                         else
                                         {
-                                            if (path[k].Type == (int)ObjektTypes.Pruefobjekt)
+                                            if (path[k].Type == (int)ObjektTypes.Object_TestingDevice)
                                             {
                                                 newRow["TestingDevice"] = string.Concat(new object[]
                                                 {
@@ -257,7 +257,7 @@ namespace QuariRo.Datalogic
                                             }
                                             else
                                             {
-                                                if (path[k].Type == (int)ObjektTypes.Gruppe)
+                                                if (path[k].Type == (int)ObjektTypes.Object_Group)
                                                 {
                                                     newRow["Group"] = string.Concat(new object[]
                                                     {
@@ -303,12 +303,12 @@ namespace QuariRo.Datalogic
             ArrayList testdeviceAL = GetTestdeviceAL();
 
             // TreeView-Child-Typ => Liste von Werten
-            htc.Add(ObjektTypes.Customer, kundeAL.ToArray(ProtLogicEngine.STRING_TYPE));
-            htc.Add(ObjektTypes.Building, gebaeudeAL.ToArray(ProtLogicEngine.STRING_TYPE));
-            htc.Add(ObjektTypes.Property, liegenschaftAL.ToArray(ProtLogicEngine.STRING_TYPE));
-            htc.Add(ObjektTypes.Level, ebeneAL.ToArray(ProtLogicEngine.STRING_TYPE));
-            htc.Add(ObjektTypes.Room, raumAL.ToArray(ProtLogicEngine.STRING_TYPE));
-            htc.Add(ObjektTypes.Pruefobjekt, testdeviceAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_Customer, kundeAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_Building, gebaeudeAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_Facility, liegenschaftAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_Level, ebeneAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_Room, raumAL.ToArray(ProtLogicEngine.STRING_TYPE));
+            htc.Add(ObjektTypes.Object_TestingDevice, testdeviceAL.ToArray(ProtLogicEngine.STRING_TYPE));
 
             return htc;
         }
@@ -320,12 +320,12 @@ namespace QuariRo.Datalogic
         protected Dictionary<ObjektTypes, List<string>> GetMetadataForStammdatenImpl2()
         {
             Dictionary<ObjektTypes, List<string>> htc = new Dictionary<ObjektTypes, List<string>>();
-            htc.Add(ObjektTypes.Customer, GetKundeAL(true).Cast<string>().ToList());
-            htc.Add(ObjektTypes.Building, GetGebaeudeAL(true).Cast<string>().ToList());
-            htc.Add(ObjektTypes.Property, GetLiegenschaftAL().Cast<string>().ToList());
-            htc.Add(ObjektTypes.Level, GetEbeneAL().Cast<string>().ToList());
-            htc.Add(ObjektTypes.Room, GetRaumAL().Cast<string>().ToList());
-            htc.Add(ObjektTypes.Pruefobjekt, GetTestdeviceAL().Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_Customer, GetKundeAL(true).Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_Building, GetGebaeudeAL(true).Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_Facility, GetLiegenschaftAL().Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_Level, GetEbeneAL().Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_Room, GetRaumAL().Cast<string>().ToList());
+            htc.Add(ObjektTypes.Object_TestingDevice, GetTestdeviceAL().Cast<string>().ToList());
             return htc;
         }
 
