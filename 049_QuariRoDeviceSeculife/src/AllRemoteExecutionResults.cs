@@ -5,8 +5,7 @@ namespace QuariRo.Values
     using QuariRo.Contracts.Values;
 
     /// <summary>
-    /// Written for the missing AllRemoteExecutionResults that SeculifeSR fills during a timed
-    /// measurement: all polled results, of which WorstResult is the one reported. The worst result
+    /// The results that SeculifeSR collects during a timed measurement: all polled results, of which WorstResult is the one reported. The worst result
     /// is rated against Tolerance: the highest value for an upper limit, the lowest for a lower
     /// limit; without a tolerance (or a value to rate) it is the last result added.
     /// </summary>

@@ -4,8 +4,7 @@ namespace QuariRo.Values
     using QuariRo.Contracts.Values;
 
     /// <summary>
-    /// Written for the missing RemoteExecutionResult that SeculifeSR hands out through
-    /// ValuesFetchd: one measurement or message result with its values.
+    /// The result that SeculifeSR hands out through ValuesFetchd: one measurement or message result with its values.
     /// </summary>
     public class RemoteExecutionResult : IRemoteExecutionResult
     {

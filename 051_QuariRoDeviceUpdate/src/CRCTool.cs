@@ -3,8 +3,7 @@ using System;
 namespace QuariRo.Device.Update
 {
   /// <summary>
-  /// Written for the missing CRCTool that UpdateFile uses for the checksums of the files in a
-  /// .upd update file: CRC-16 (polynomial 0x8005, initial value 0, reflected input and output,
+  /// The checksum that UpdateFile computes for the files in a .upd update file: CRC-16 (polynomial 0x8005, initial value 0, reflected input and output,
   /// no final XOR), computed bit by bit.
   /// </summary>
   public class CRCTool

@@ -35,8 +35,8 @@ namespace QuariRo.XMLEngine
 
         /// <summary>
         /// Writes XMLFile for a memory dump received from the tester: the header, the tester's
-        /// identity (Ident) and the database. The record layout of the dump is not known here, so
-        /// its measurements are not decoded; the dump itself stays in the .dat file that the
+        /// identity (Ident) and the database. The measurements of the dump are not decoded; the dump
+        /// itself stays in the .dat file that the
         /// device class writes beside the XML file.
         /// </summary>
         public void ConvertToXML(byte[] data)

@@ -12,8 +12,7 @@ namespace GalviLin.FileSystem2_2_0_45
 {
     /// <summary>
     /// The 2.2.0.45 release of the embedded file system, which GalviLin.FileSystem2_2_0_55 extends.
-    /// No file of the first commit holds it: it is written from what the 2.2.0.55 release calls and
-    /// speaks the file commands of CYTETIA.Device.FileSystem (FILE_write, FILE_append, FILE_read,
+    /// It speaks the file commands of CYTETIA.Device.FileSystem (FILE_write, FILE_append, FILE_read,
     /// FILE_md5, FILE_size, FILE_remove, DIR_create, DIR_remove) over the channel Dev.
     /// </summary>
     public class EmbeddedFileSystem : IEmbeddedFileSystem

@@ -820,8 +820,8 @@ namespace Proxies
     }
 
     // Invoke: the proxy-call delegate of each holder below, in the form that MethodProxyBinder and
-    // ConstructorProxyBinder fill at run time from metadata tokens. The tokens were not part of the
-    // source, so the fields stay unbound (null) and nothing hidden is decoded: ResourceReader, and
+    // ConstructorProxyBinder fill at run time from metadata tokens. No binder runs, so the fields
+    // stay unbound (null) and nothing hidden is decoded: ResourceReader, and
     // with it NumberTable and StringTable, throws on first use.
     internal sealed class SendCommand
     {

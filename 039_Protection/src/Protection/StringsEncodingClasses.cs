@@ -1,6 +1,6 @@
 // S: the proxy-call delegate of each holder, in the form that MethodProxyBinder and
-// ConstructorProxyBinder fill at run time from metadata tokens. The tokens were not part of the
-// source, so the fields stay unbound (null) and nothing hidden is decoded: ResourceDecoder, and with
+// ConstructorProxyBinder fill at run time from metadata tokens. No binder runs, so the fields stay
+// unbound (null) and nothing hidden is decoded: ResourceDecoder, and with
 // it ConstantData and StringData, throws on first use.
 using System;
 using System.Globalization;

@@ -1,8 +1,7 @@
 // Proxy-call holders of the obfuscator, in the form that MethodProxyBinder,
 // ConstructorProxyBinder and ValueTypeConstructorProxyBinder fill: one static delegate field S per
-// class, bound at run time to a framework member found by metadata tokens. The tokens that bound
-// each field were not part of the source, so the fields stay unbound (null) and nothing hidden is
-// decoded: ResourceReader, and with it EmbeddedStrings and Language_switching, throws on first use.
+// class, bound at run time to a framework member found by metadata tokens. No binder runs, so the
+// fields stay unbound (null) and nothing hidden is decoded: ResourceReader, and with it EmbeddedStrings and Language_switching, throws on first use.
 using System;
 using System.Globalization;
 using System.IO;

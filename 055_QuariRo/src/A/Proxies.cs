@@ -1,6 +1,5 @@
-// Obfuscator helpers that Package and XIU call and no file holds. Each one stands for a single call of
-// the framework or of log4net; the metadata that bound them was not part of the source, so they are
-// declared as unbound proxy fields (null, as the proxy holders of 045), and a call through one of them
+// Obfuscator helpers that Package and XIU call. Each one stands for a single call of the framework
+// or of log4net; no binder runs, so they are declared as unbound proxy fields (null, as the proxy holders of 045), and a call through one of them
 // throws. WAU, the string table's proxy, is unbound like the others: nothing hidden is decoded.
 using System;
 using System.IO;

@@ -16,9 +16,9 @@ using log4net;
 namespace QuariRo.FirmwareBuilder
 {
     // CommandLineProcessor (the command line of the firmware builder tool) is left out of the build:
-    // the other half of this partial class, with the per-argument parser S(string) that it calls, is
-    // held by no file, nor are the obfuscated classes it calls (RAU, DAU, WIU, AZU, YAU, DVU, YPU, VZU,
-    // IVU, LVU, EVU, GVU, ...). Nothing in the build calls it.
+    // the per-argument parser S(string) of this partial class and the obfuscated classes it calls
+    // (RAU, DAU, WIU, AZU, YAU, DVU, YPU, VZU, IVU, LVU, EVU, GVU, ...) are declared nowhere in the
+    // build. Nothing in the build calls it.
 #if FIRMWAREBUILDER_COMMANDLINE
     public sealed partial class CommandLineProcessor
     {
