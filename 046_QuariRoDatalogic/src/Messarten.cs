@@ -5,7 +5,8 @@ namespace QuariRo.Datalogic
     /// <summary>
     /// The measurement types of the Profitest Master under the names the export of
     /// ProtLogicEngine uses, as the MessartID codes stored with each Messung. A name for which
-    /// MessartID holds no code of this instrument is NO_MEASUREMENT_ID.
+    /// MessartID has no member gets a code of its own that no member has, so a measurement of no
+    /// known type (NO_MEASUREMENT_ID) takes none of their branches.
     /// </summary>
     internal static class Messarten
     {
@@ -19,7 +20,7 @@ namespace QuariRo.Datalogic
         public const MessartID RE = MessartID.PTM_RE;
         public const MessartID ReIso = MessartID.PTM_REISO;
         public const MessartID RISO = MessartID.PTM_RISO;
-        public const MessartID RISO_R = MessartID.NO_MEASUREMENT_ID;
+        public const MessartID RISO_R = (MessartID)(-1);
         public const MessartID RLO = MessartID.PTM_RLO;
         public const MessartID RPE = MessartID.RPE_Measurement;
         public const MessartID Uhold = MessartID.PTM_U;
@@ -33,7 +34,7 @@ namespace QuariRo.Datalogic
 
     /// <summary>
     /// The measurement types of the Secutest PSI under the names its export uses, as MessartID
-    /// codes. A name for which MessartID holds no code of this instrument is NO_MEASUREMENT_ID.
+    /// codes. A name for which MessartID has no member gets a code of its own that no member has.
     /// </summary>
     internal static class MessartenNEI
     {
@@ -54,7 +55,7 @@ namespace QuariRo.Datalogic
         public const MessartID PSI_ABI9 = MessartID.PSI_ST_ABI9;
         public const MessartID PSI_GASFC = MessartID.PSI_ST_GA_SFC;
         public const MessartID PSI_KOAC = MessartID.PSI_ST_PA_AC;
-        public const MessartID PSI_GKOAC = MessartID.NO_MEASUREMENT_ID;
+        public const MessartID PSI_GKOAC = (MessartID)(-2);
         public const MessartID PSI_KODC = MessartID.PSI_ST_PA_DC;
         public const MessartID PSI_KOACSFC = MessartID.PSI_ST_PA_SFC_AC;
         public const MessartID PSI_KODCSFC = MessartID.PSI_ST_PA_SFC_DC;

@@ -347,13 +347,9 @@ namespace QuariRo.Datalogic
                     // Only the first matching limit is used.
                     if (limit.ToList().Count > 0)
                     {
-                        Double limitValue;
-                        // The limit text is first passed through prepareSiSecutest with the prefix
-                        // table. If the result parses as a double, the number is written back
-                        // using the current culture's format. If it does not parse, the stored
-                        // text is passed on unchanged. The unit of the measured value is passed
-                        // separately in both cases.
-                        prepareLimit("LimitValueRow", rowNew, Double.TryParse(prepareSiSecutest(limit.ElementAt(0)[MDColumn.T043_LIMIT_C002_LimitValue].ToString(), dictSi), out limitValue) ? limitValue.ToString() : limit.ElementAt(0)[MDColumn.T043_LIMIT_C002_LimitValue].ToString(), mValue.ElementAt(0)[dtMValue.Columns.IndexOf(MDColumn.T046_MVALUE_C003_Unit)].ToString(), dictSi);
+                        // The limit is written with its range sign, Si and precision and the unit
+                        // of the measured value.
+                        prepareLimit("LimitValueRow", rowNew, limit.ElementAt(0), mValue.ElementAt(0)[dtMValue.Columns.IndexOf(MDColumn.T046_MVALUE_C003_Unit)].ToString(), dictSi);
                 }
                 dtNew.Rows.Add(rowNew);
 

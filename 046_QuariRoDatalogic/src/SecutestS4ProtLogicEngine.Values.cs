@@ -1,5 +1,5 @@
-// Written from the callers in SecutestS4ProtLogicEngine.2.cs and 001's
-// ETCMainTabControlErgebnisseHelper: no file held these members. They read the Secutest tables of
+// The Secutest S4 loaders of the results tab (001's ETCMainTabControlErgebnisseHelper) and the
+// helpers of SecutestS4ProtLogicEngine.2.cs. They read the Secutest tables of
 // DBXML (SeqVar, MeasurementStep, Param, Tuple, MValue, Limit) as the other S4 files of this
 // version do: a step belongs to a Secutest S5 measurement, a tuple to a step, a measured value to
 // a tuple and a limit to a measured value.
@@ -14,8 +14,8 @@ using QuariRo.Utilities.Statics;
 namespace QuariRo.Datalogic
 {
     /// <summary>
-    /// Names of the sequence variables that the results tab shows as yes/no. The device's own
-    /// names are in no file; these are chosen after the constants' names.
+    /// Names of the sequence variables that the results tab shows as yes/no, after the constants'
+    /// names.
     /// </summary>
     public static class VariableNames
     {
@@ -29,7 +29,7 @@ namespace QuariRo.Datalogic
 
     /// <summary>
     /// Values written for those sequence variables: the localized yes/no and the variable type
-    /// "enum", the type after numeric (0) and text (1) that ConvertSEQVAR knows (chosen).
+    /// "enum", the type after numeric (0) and text (1) that ConvertSEQVAR knows.
     /// </summary>
     public static class VariableValues
     {
@@ -79,7 +79,7 @@ namespace QuariRo.Datalogic
                         DataRow limit = limits.FirstOrDefault(l => IsChildOf(l, MDColumn.T043_LIMIT_C013_ID_ParentObj, MDColumn.T043_LIMIT_C014_ID_ParentObjType, mValueId, ObjektTypes.MValue));
                         if (limit != null)
                         {
-                            prepareLimit("LimitValueRow", rowNew, prepareSiSecutest(limit[MDColumn.T043_LIMIT_C002_LimitValue].ToString(), dictSi), mValue[MDColumn.T046_MVALUE_C003_Unit].ToString(), dictSi);
+                            prepareLimit("LimitValueRow", rowNew, limit, mValue[MDColumn.T046_MVALUE_C003_Unit].ToString(), dictSi);
                         }
                         dtNew.Rows.Add(rowNew);
                     }
@@ -142,43 +142,21 @@ namespace QuariRo.Datalogic
         }
 
         /// <summary>
-        /// Turns a stored Secutest number (invariant culture, optionally ending in one of the SI
-        /// prefixes of dictSi) into a plain number in the current culture; other text is returned
-        /// as it is.
+        /// Writes the limit into LIMIT as the Secutest tables give it: the range sign (dictRange),
+        /// the dictRangeAbs mark on both sides of the value scaled by 10^Si with the limit's
+        /// precision, the SI prefix and the unit, e.g. "≤0.3 Ohm". A limit without value leaves
+        /// LIMIT empty.
         /// </summary>
-        private string prepareSiSecutest(string value, Dictionary<double, string> dictSi)
+        private void prepareLimit(string rowLayout, DataRow row, DataRow limit, string unit, Dictionary<double, string> dictSi)
         {
-            string text = (value ?? string.Empty).Trim();
-            double exponent = 0;
-            KeyValuePair<double, string> prefix = dictSi.FirstOrDefault(p => p.Value.Length > 0 && text.EndsWith(p.Value));
-            if (prefix.Value != null)
+            if (String.IsNullOrWhiteSpace(limit[MDColumn.T043_LIMIT_C002_LimitValue].ToString()))
             {
-                exponent = prefix.Key;
-                text = text.Substring(0, text.Length - prefix.Value.Length);
-            }
-            double number;
-            if (!Double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-            {
-                return value;
-            }
-            return (number * Math.Pow(10, exponent)).ToString();
-        }
-
-        /// <summary>
-        /// Writes the limit into LIMIT: a number (current culture) with the largest SI prefix of
-        /// dictSi that keeps it at 1 or more, and the unit; text that is no number is written with
-        /// the unit as it is.
-        /// </summary>
-        private void prepareLimit(string rowLayout, DataRow row, string value, string unit, Dictionary<double, string> dictSi)
-        {
-            double number;
-            if (!Double.TryParse(value, out number))
-            {
-                row["LIMIT"] = (value + " " + unit).Trim();
                 return;
             }
-            double exponent = dictSi.Keys.Where(k => number == 0 ? k == 0 : Math.Abs(number) >= Math.Pow(10, k)).DefaultIfEmpty(dictSi.Keys.Min()).Max();
-            row["LIMIT"] = String.Format("{0:0.###} {1}{2}", number / Math.Pow(10, exponent), dictSi[exponent], unit);
+            string range = limit[MDColumn.T043_LIMIT_C003_Range].ToString();
+            double si = Convert.ToDouble(limit[MDColumn.T043_LIMIT_C005_Si], CultureInfo.InvariantCulture);
+            row["LIMIT"] = String.Format("{0}{1}{2:N" + limit[MDColumn.T043_LIMIT_C006_Precision] + "}{1} {3}{4}", dictRange[range], dictRangeAbs[range],
+                Convert.ToDouble(limit[MDColumn.T043_LIMIT_C002_LimitValue], CultureInfo.InvariantCulture) / Math.Pow(10, si), dictSi[si], unit);
         }
 
         private string FormatScaled(string sign, object value, object si, object precision, object unit)

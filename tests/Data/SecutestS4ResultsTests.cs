@@ -53,9 +53,9 @@ namespace QuariRo.Tests.Data
 
                 // A received Secutest S5 measurement: classification and sequence variables, one
                 // step with its sight check, parameter, step variable and a measured value with
-                // its limit.
+                // its limit, shown with the limit's own range sign, Si and precision.
                 var mValue = With(new MValue("V-1", "RPE"), v => { v.Name = "RPE"; v.Value = "0.12"; v.Unit = "Ohm"; v.Si = "-3"; v.Precision = "1"; v.Rsign = "0"; v.Erfolgreich = "1"; v.Main = "1"; });
-                Parent(mValue, With(new Limit("L-1", "RPE limit"), l => { l.Condition = ""; l.LimitType = ""; l.LimitValue = "0.3"; l.Si = "-3"; l.Range = "3"; l.Precision = "0"; }));
+                Parent(mValue, With(new Limit("L-1", "RPE limit"), l => { l.Condition = ""; l.LimitType = ""; l.LimitValue = "0.3"; l.Si = "0"; l.Range = "4"; l.Precision = "1"; }));
                 var tuple = Parent(With(new QuariRo.Dataobjects.Tuple("T-1", "Tuple"), t => t.Main = "1"), mValue);
                 var step = With(new MeasurementStep("MS-1", "Protective conductor"), s => { s.Funktion = "TS1100"; s.Zubehoer = "MEMOBOX"; s.Erfolgreich = "1"; s.Nr = "1"; });
                 Parent(step,
@@ -83,9 +83,9 @@ namespace QuariRo.Tests.Data
                 DataSet seqVars = engine.GetSeqVarSecutestS4(m, S5, false);
                 Assert.Equal(new[] { VariableValues.SEQVAR_NAME_YES, VariableValues.SEQVAR_NAME_YES, "2" }, Row(seqVars, "Name", "Value", "SeqVarType"));
                 Assert.Equal("Tom", seqVars.Tables[0].Rows[1]["Value"]);
-                Assert.Equal(new[] { "-", "TS1100", "RPE", "120.0 mOhm", "1", "300 mOhm" },
+                Assert.Equal(new[] { "-", "TS1100", "RPE", "120.0 mOhm", "1", "≤0.3 Ohm" },
                     Row(engine.GetMeasurementStepsSecutestS4(m, S5, false), "Zubehoer", "Funktion", "MVALUE_NAME", "MVALUE_VALUE", "MVALUE_PASSED", "LIMIT"));
-                Assert.Equal(new[] { "TS1100", "RPE", "120.0 mOhm", "300 mOhm" },
+                Assert.Equal(new[] { "TS1100", "RPE", "120.0 mOhm", "≤0.3 Ohm" },
                     Row(engine.GetMessungenSecutestS4(m, S5, false), "Funktion", "Name", "MVALUE_VALUE", "LIMIT"));
                 Assert.Equal(new[] { "Housing intact", "1" }, Row(engine.GetSightCheckSecutestS4(s, ObjektTypes.MeasurementStep, false), "Question", "Answer"));
                 Assert.Equal(new[] { "Mains voltage", "230 V" }, Row(engine.GetParameterSecutestS4(s, ObjektTypes.MeasurementStep, false), "Text", "Value"));
