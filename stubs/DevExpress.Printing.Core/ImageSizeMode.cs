@@ -4,11 +4,6 @@ namespace DevExpress.XtraPrinting
 {
     public enum ImageSizeMode
     {
-        Normal,
-        StretchImage,
-        AutoSize,
-        CenterImage,
-        ZoomImage,
-        Squeeze
+        ZoomImage
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Xpf.Core.DXWindow (DevExpress WPF core library): the themed window that
-// 040's LanguageSelector.2.xaml derives from. This stand-in is a plain WPF window.
+// DocumentPreviewWindow derives from. This stand-in is a plain WPF window.
 using System.Windows;
 
 namespace DevExpress.Xpf.Core

@@ -43,10 +43,9 @@ namespace Microsoft.Reporting.WinForms
             foreach (XmlElement element in DefinitionElements("ReportParameter"))
             {
                 string name = element.GetAttribute("Name");
-                XmlElement prompt = element.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == "Prompt");
                 IList<string> values;
                 parameterValues.TryGetValue(name, out values);
-                parameters.Add(new ReportParameterInfo(name, prompt != null ? prompt.InnerText : name, values ?? new List<string>()));
+                parameters.Add(new ReportParameterInfo(name, values ?? new List<string>()));
             }
             return new ReportParameterInfoCollection(parameters);
         }

@@ -7,16 +7,13 @@ namespace Microsoft.Reporting.WinForms
 {
     public sealed class ReportParameterInfo
     {
-        internal ReportParameterInfo(string name, string prompt, IList<string> values)
+        internal ReportParameterInfo(string name, IList<string> values)
         {
             Name = name;
-            Prompt = prompt;
             Values = values;
         }
 
         public string Name { get; private set; }
-
-        public string Prompt { get; private set; }
 
         public IList<string> Values { get; private set; }
     }

@@ -10,15 +10,12 @@ namespace Microsoft.Reporting.WinForms
 {
     public enum ProcessingMode
     {
-        Local,
-        Remote
+        Local
     }
 
     public enum ZoomMode
     {
-        Percent,
-        FullPage,
-        PageWidth
+        FullPage
     }
 
     public delegate void RenderingCompleteEventHandler(object sender, RenderingCompleteEventArgs e);

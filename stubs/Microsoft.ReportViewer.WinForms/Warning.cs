@@ -1,17 +1,12 @@
-// Stand-in for Microsoft.Reporting.WinForms.Warning and LocalProcessingException (Report Viewer): a
-// warning of a rendering, and the error of a local report that cannot be processed.
+// Stand-in for Microsoft.Reporting.WinForms.Warning and LocalProcessingException (Report Viewer): the
+// warnings of a rendering (Render gives none), and the error of a local report that cannot be
+// processed.
 using System;
 
 namespace Microsoft.Reporting.WinForms
 {
     public sealed class Warning
     {
-        internal Warning(string message)
-        {
-            Message = message;
-        }
-
-        public string Message { get; private set; }
     }
 
     public class LocalProcessingException : Exception

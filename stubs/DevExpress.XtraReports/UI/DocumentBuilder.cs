@@ -12,7 +12,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Native;
 
 namespace DevExpress.XtraReports.UI
 {
@@ -30,7 +29,7 @@ namespace DevExpress.XtraReports.UI
         /// </summary>
         private readonly List<DataContext> contexts = new List<DataContext>();
 
-        private PSPage page;
+        private Page page;
 
         public DocumentBuilder(XtraReport root)
         {
@@ -45,12 +44,11 @@ namespace DevExpress.XtraReports.UI
                 return;
             }
 
-            page = new PSPage();
+            page = new Page();
             page.Index = 0;
 
             PrintBands(root.Bands.OfType<TopMarginBand>());
             PrintReport(root);
-            PrintBands(root.Bands.OfType<PageFooterBand>());
             PrintBands(root.Bands.OfType<BottomMarginBand>());
             root.Pages.Add(page);
 
@@ -66,7 +64,7 @@ namespace DevExpress.XtraReports.UI
 
         private void PrintReport(XtraReportBase report)
         {
-            if (report is DetailReportBand && (!report.Visible || !report.RaiseBeforePrint()))
+            if (report is DetailReportBand && !report.RaiseBeforePrint())
             {
                 return;
             }
@@ -82,12 +80,12 @@ namespace DevExpress.XtraReports.UI
             contexts.Add(context);
             int count = context.Rows == null || context.Rows.Count == 0 ? 1 : context.Rows.Count;
 
-            context.MoveTo(report, 0);
-            PrintBands(report.Bands.OfType<GroupHeaderBand>().OrderByDescending(b => b.Level));
+            context.MoveTo(0);
+            PrintBands(report.Bands.OfType<GroupHeaderBand>());
 
             for (int i = 0; i < count; i++)
             {
-                context.MoveTo(report, i);
+                context.MoveTo(i);
                 PrintBands(report.Bands.OfType<DetailBand>());
                 foreach (DetailReportBand detailReport in report.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level))
                 {
@@ -95,7 +93,6 @@ namespace DevExpress.XtraReports.UI
                 }
             }
 
-            PrintBands(report.Bands.OfType<GroupFooterBand>().OrderBy(b => b.Level));
             PrintBands(report.Bands.OfType<ReportFooterBand>());
             contexts.Remove(context);
         }
@@ -110,10 +107,6 @@ namespace DevExpress.XtraReports.UI
 
         private void PrintControl(XRControl control)
         {
-            if (!control.Visible)
-            {
-                return;
-            }
             ApplyBindings(control);
             if (!control.RaiseBeforePrint())
             {
@@ -147,10 +140,6 @@ namespace DevExpress.XtraReports.UI
 
         private void PrintRow(XRTableRow row)
         {
-            if (!row.Visible)
-            {
-                return;
-            }
             ApplyBindings(row);
             if (!row.RaiseBeforePrint())
             {
@@ -160,10 +149,6 @@ namespace DevExpress.XtraReports.UI
             List<string> texts = new List<string>();
             foreach (XRTableCell cell in row.Cells)
             {
-                if (!cell.Visible)
-                {
-                    continue;
-                }
                 texts.Add(CellText(cell));
             }
             if (texts.Any(t => !string.IsNullOrWhiteSpace(t)))
@@ -188,10 +173,6 @@ namespace DevExpress.XtraReports.UI
             }
             foreach (XRControl child in cell.Controls.OrderBy(c => c.LocationFloat.Y).ThenBy(c => c.LocationFloat.X))
             {
-                if (!child.Visible)
-                {
-                    continue;
-                }
                 string childText = CellText(child);
                 if (!string.IsNullOrWhiteSpace(childText))
                 {
@@ -236,35 +217,8 @@ namespace DevExpress.XtraReports.UI
 
         private string PageInfoText(XRPageInfo pageInfo)
         {
-            int number = page.Index + 1;
-            object value;
-            string format = pageInfo.Format;
-            switch (pageInfo.PageInfo)
-            {
-                case PageInfo.Number:
-                case PageInfo.RomLowNumber:
-                case PageInfo.RomHiNumber:
-                    value = number;
-                    break;
-                case PageInfo.NumberOfTotal:
-                    value = number;
-                    if (string.IsNullOrEmpty(format))
-                    {
-                        format = "{0} / {1}";
-                    }
-                    break;
-                case PageInfo.DateTime:
-                    value = DateTime.Now;
-                    break;
-                case PageInfo.UserName:
-                    value = Environment.UserName;
-                    break;
-                default:
-                    return pageInfo.Text;
-            }
-            return string.IsNullOrEmpty(format)
-                ? Convert.ToString(value, CultureInfo.CurrentCulture)
-                : string.Format(CultureInfo.CurrentCulture, format, value, TotalPagesMark);
+            string format = string.IsNullOrEmpty(pageInfo.Format) ? "{0} / {1}" : pageInfo.Format;
+            return string.Format(CultureInfo.CurrentCulture, format, page.Index + 1, TotalPagesMark);
         }
 
         private void AddLine(string text)
@@ -494,9 +448,8 @@ namespace DevExpress.XtraReports.UI
 
             public DataRow CurrentRow;
 
-            public void MoveTo(XtraReportBase report, int index)
+            public void MoveTo(int index)
             {
-                report.CurrentRowIndex = index;
                 CurrentRow = Rows != null && index < Rows.Count ? Rows[index] : null;
             }
         }

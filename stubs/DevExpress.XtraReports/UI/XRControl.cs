@@ -15,7 +15,6 @@ namespace DevExpress.XtraReports.UI
             Controls = new XRControlCollection(this);
             DataBindings = new XRBindingCollection();
             Text = string.Empty;
-            Visible = true;
         }
 
         /// <summary>
@@ -27,8 +26,6 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
 
         public string Text { get; set; }
-
-        public bool Visible { get; set; }
 
         public XRControlCollection Controls { get; private set; }
 

@@ -15,11 +15,6 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
 
         public string DataMember { get; set; }
-
-        /// <summary>
-        /// Position of the data row being printed in this report's data member.
-        /// </summary>
-        public int CurrentRowIndex { get; internal set; }
     }
 
     public class DetailReportBand : XtraReportBase
