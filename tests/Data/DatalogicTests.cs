@@ -57,56 +57,6 @@ namespace QuariRo.Tests.Data
             return lines;
         }
 
-        // Saving writes the tree as the instrument's exchange file (the form follows XMLDeviceID),
-        // loading imports that file into another database; the tree comes back the same.
-        [Theory]
-        [InlineData(DeviceID.default_dev, "PROFITEST_M")]
-        [InlineData(DeviceID.GeOHM_5, "GEOHM_5")]
-        public void A_tree_saved_to_an_exchange_file_loads_back_into_a_new_database(DeviceID device, string root)
-        {
-            DataLogicEngine engine = NewEngine();
-            BuildTree(engine);
-            List<string> tree = Tree(engine);
-            string file = Path.Combine(dir, "tree.xml");
-            bool messungen = Messung.SendeMessungen;
-            try
-            {
-                Messung.SendeMessungen = true;
-                engine.XMLDeviceID = device;
-                engine.ExportStartObjekt = new Objekt();
-                engine.ExportDataToFile(file, XMLFileID.All, device, new Ident(), true);
-            }
-            finally { Messung.SendeMessungen = messungen; }
-            Assert.False(engine.Error, engine.ErrorMessage);
-            var xml = new XmlDocument();
-            xml.Load(file);
-            Assert.Equal(root, xml.DocumentElement.Name);
-            DataLogicEngine loaded = NewEngine();
-            loaded.ImportDataFromFile(file);
-            Assert.False(loaded.Error, loaded.ErrorMessage);
-            Assert.Equal(7, tree.Count);
-            Assert.Equal(tree, Tree(loaded));
-        }
-
-        // Receiving from an instrument imports its file: the measured values, the instrument,
-        // its selection lists and its test sequences land in the database.
-        [Fact]
-        public void An_instrument_file_imports_measurements_device_lists_and_sequences()
-        {
-            string file = Path.Combine(dir, "received.xml");
-            File.WriteAllText(file, InstrumentFiles.ProfitestM);
-            DataLogicEngine engine = NewEngine();
-            engine.ImportDataFromFile(file);
-            Assert.False(engine.Error, engine.ErrorMessage);
-            Messung messung = Assert.IsType<Messung>(engine.GetObject(Assert.Single(engine.GetObject("M-1", ObjektTypes.Measurement)).DatabaseID, ObjektTypes.Measurement));
-            Messwert wert = Assert.Single(messung.MesswerteList);
-            Assert.Equal(new[] { "ZLN", "0.42", "Ohm" }, new[] { wert.Variable, wert.Value, wert.Unit });
-            Assert.True(messung.Erfolgreich);
-            Assert.Equal("AB123", engine.GetMessgerät(engine.MessGeräteID).Seriennummer);
-            Assert.Equal(new[] { "Tom", "Ann" }, engine.GetAuswahlliste((AWLListe)24, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
-            Assert.Equal(2, Assert.Single(engine.ExportPrüfsequenzen().PrüfsequenzenList, s => s.Identnummer == "SEQ-1").Prüfschritte.Count);
-        }
-
         // Paste copies a subtree under another object with new ident numbers; the measurements
         // come along only when asked for.
         [Theory]
@@ -144,20 +94,5 @@ namespace QuariRo.Tests.Data
             Assert.Equal(new[] { "Kunde K-1", "  Gebäude G-1", "    Verteiler V-1", "  Erder E-1" }, Tree(engine).Select(l => l.Split('|')[0]));
         }
 
-        // TRITEST 420/500 never print the default address: it is cleared and stored; every other
-        // instrument gets the default in place of an empty one.
-        [Theory]
-        [InlineData(DeviceID.TRITEST420, "QuariRo", "Example Street 1", "00000 Exampletown", "")]
-        [InlineData(DeviceID.Profitest_M, "", "", "", "QuariRo")]
-        public void The_testing_organisation_follows_the_instrument(DeviceID device, string company, string address, string location, string expected)
-        {
-            var db = new DBXML();
-            db.GenerateDatabase(string.Empty);
-            var engine = new ProtLogicEngine(db);
-            engine.SetProtocolTestingOrganisation(company, address, location, "", "", "Tom");
-
-            Assert.Equal(expected, engine.GetProtocolTestingOrganisation(device).Company);
-            Assert.Equal(expected, engine.GetProtocolTestingOrganisation().Company);
-        }
     }
 }

@@ -98,7 +98,8 @@ namespace QuariRo.Tests.Data
         }
 
         // The testing organisation dialog lists the inspectors of the selection list of the
-        // device the software is optimized for, beside the organisation's own inspector.
+        // device the software is optimized for, beside the organisation's own inspector. A
+        // TRITEST 420/500 never prints the default company: it is cleared.
         [Fact]
         public void The_testing_organisation_gets_the_inspector_list_of_the_device()
         {
@@ -110,13 +111,14 @@ namespace QuariRo.Tests.Data
             listen.Add(prüfer);
             engine.ImportAuswahllisten(listen, DeviceID.Profitest_M, true, true);
             var organisation = new ProtLogicEngine(db);
-            organisation.SetProtocolTestingOrganisation("Firma", "Weg 1", "Stadt", "", "", "Eve");
+            organisation.SetProtocolTestingOrganisation("QuariRo", "Example Street 1", "00000 Exampletown", "", "", "Eve");
 
             var liste = engine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceID.Profitest_M, false);
 
             Assert.False(engine.Error, engine.ErrorMessage);
             Assert.Equal(new[] { "Tom ", "Ann" }, liste.AWLEinträgeAL.Select(e => e.TXT));
             Assert.Equal("Eve", organisation.GetProtocolTestingOrganisation(null).Inspector);
+            Assert.Equal("", organisation.GetProtocolTestingOrganisation(DeviceID.TRITEST420).Company);
         }
 
         // The object settings decide which types the explorer's tree shows: a type set invisible

@@ -18,13 +18,5 @@ namespace QuariRo.Tests.Device
             Assert.Throws(expected, () => Closed().SendAndReceive(command));
         }
 
-        [Fact(Skip = "027 DeviceCommunication.cs line 39 (and 231, 349-353) resolves the reply from a new "
-            + "Container(), which is filled only from the program's app.config section xamlConfiguration, read "
-            + "with WPF's XamlReader (Windows only); here every SendAndReceive(byte[]) throws KeyNotFoundException.")]
-        public void Bytes_to_a_port_that_is_not_open_are_refused_like_a_command()
-        {
-            // File data follows its header this way (FileWrite, FileAppend).
-            Assert.Throws<InvalidOperationException>(() => Closed().SendAndReceive(new byte[] { 1, 2, 3 }));
-        }
     }
 }

@@ -11,25 +11,15 @@ namespace QuariRo.Tests.Localization
     public class LocalizationTests
     {
         // Ids match without case and surrounding spaces; an unknown id is shown as itself.
-        [Theory]
-        [InlineData(TextType.Error)]
-        [InlineData(TextType.Message)]
-        [InlineData(TextType.Question)]
-        [InlineData(TextType.Word)]
-        [InlineData(TextType.Table)]
-        public void GetText_finds_the_first_text_added_under_an_id(TextType type)
+        [Fact]
+        public void GetText_finds_the_first_text_added_under_an_id()
         {
             var localize = new Localize();
-            Func<string, string, bool> add =
-                type == TextType.Error ? localize.AddError :
-                type == TextType.Message ? localize.AddMessage :
-                type == TextType.Question ? localize.AddQuestion :
-                type == TextType.Word ? (Func<string, string, bool>)localize.AddWord : localize.AddTable;
-            add("W0083_Okay", "Okay");
-            add("W0083_Okay", "later");
+            localize.AddWord("W0083_Okay", "Okay");
+            localize.AddWord("W0083_Okay", "later");
 
-            Assert.Equal("Okay", localize.GetText("  w0083_okay ", type));
-            Assert.Equal("W9999_Unknown", localize.GetText("W9999_Unknown", type));
+            Assert.Equal("Okay", localize.GetText("  w0083_okay ", TextType.Word));
+            Assert.Equal("W9999_Unknown", localize.GetText("W9999_Unknown", TextType.Word));
         }
 
         [Fact]

@@ -34,8 +34,9 @@ namespace QuariRo.Tests.Program
 
         // Open reads an .etc into the default database, Save writes the database as the XML of the
         // device the software is optimized for; closing writes the default database. After a new
-        // start the default database still holds the instrument, the selection lists and the
-        // profile, and the saved .etc opens with the same objects.
+        // start the default database still holds the instrument, the selection lists, the test
+        // sequences and the profile, and the saved .etc opens with the same objects and measured
+        // values.
         [Fact]
         public void An_etc_file_opened_and_saved_comes_back_with_its_objects_after_a_new_start()
         {
@@ -63,28 +64,15 @@ namespace QuariRo.Tests.Program
             Assert.Empty(DatalogicTests.Tree(engine));
             Assert.Equal("AB123", engine.GetMessgerät(1).Seriennummer);
             Assert.Equal(new[] { "Tom", "Ann" }, engine.GetAuswahlliste((AWLListe)24, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal(2, Assert.Single(engine.ExportPrüfsequenzen().PrüfsequenzenList, s => s.Identnummer == "SEQ-1").Prüfschritte.Count);
             engine.ImportDataFromFile(saved);
             Assert.False(engine.Error, engine.ErrorMessage);
             Assert.Equal(5, tree.Count);
             Assert.Equal(tree, DatalogicTests.Tree(engine));
+            Messung messung = Assert.IsType<Messung>(engine.GetObject(Assert.Single(engine.GetObject("M-1", ObjektTypes.Measurement)).DatabaseID, ObjektTypes.Measurement));
+            Assert.Equal(new[] { "ZLN", "0.42", "Ohm" }, new[] { Assert.Single(messung.MesswerteList).Variable, messung.MesswerteList[0].Value, messung.MesswerteList[0].Unit });
             Assert.Equal("ETC", engine.GetProfileData(settings.SoftwareID).TXT);
         }
 
-        // A measurement saved from an instrument's dialog goes under the object selected: the
-        // parent is marked as having children, so the tree, the export and a copy show it.
-        [Fact]
-        public void A_received_measurement_shows_under_its_object()
-        {
-            DataLogicEngine engine = OpenDefaultDatabase(new ETCSettingsGenerell());
-            var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Customer", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
-            Objekt stromkreis = engine.InsertNewObjekt("S-1", "Circuit", ObjektTypes.Electrical_Circuit, kunde, DeviceID.Profitest_M, ref values);
-
-            engine.ChangeParentStatus(stromkreis, true);
-            engine.InsertObjekt(new Messung("M-1", "Loop"), stromkreis, DeviceID.Profitest_M);
-
-            Assert.False(engine.Error, engine.ErrorMessage);
-            Assert.Equal(new[] { "Kunde K-1", "  Stromkreis S-1", "    Messung M-1" }, DatalogicTests.Tree(engine).Select(l => l.Split('|')[0]));
-        }
     }
 }

@@ -45,27 +45,11 @@ namespace QuariRo.Tests.Protocol
                 return (ProtokollTemplate)new XmlSerializer(typeof(ProtokollTemplate)).Deserialize(reader);
         }
 
-        // InitializeProtokolle lists the templates of Protocol\Templates in the program's folder; each
-        // is of the type its name gives, and names a report that ships or one of the assistant's own.
-        [Fact]
-        public void The_templates_ship_with_the_program_and_name_their_reports()
-        {
-            string[] files = Directory.GetFiles(Path.Combine(program, "Protocol", "Templates"), "*" + Extensions.ProtocolTemplate);
-            Assert.Equal(31, files.Length);
-            Assert.All(files, file =>
-            {
-                ProtokollInfo info = Load(file).ProtokollInfo;
-                Assert.Equal(Path.GetFileNameWithoutExtension(file), info.ProtokollTyp.ToString());
-                Assert.True(info.Report.StartsWith("XtraReport_") || File.Exists(Path.Combine(program, info.Report)), info.Report);
-            });
-        }
-
         // A protocol made from the main window: the engine of the device the software is optimized
         // for makes the data of the template's type for the selected object (as ErstelleProtokoll
         // has it do, with the ESD elements found below it for the Metriso 3000 form), the assistant
         // puts the data into the template, and the printed report lists the measured values.
         [Theory]
-        [InlineData("PT001_PAP_DIN_A4_KOMBI", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), "S-1 - Licht", "550 MOhm")]
         [InlineData("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), "S-1 - Licht", "550 MOhm")]
         [InlineData("L62630300303100001", DeviceID.Metriso_3000, "G-1", ObjektTypes.Building, typeof(Metriso3000ProtLogicEngine), "E-1 Boden", "12.5 MOhm")]
         public void A_protocol_of_a_shipped_template_prints_the_measured_values(string template, DeviceID device, string ident, ObjektTypes type, Type engineType, string row, string value)

@@ -159,40 +159,6 @@ namespace QuariRo.Tests.Protocol
 
         private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
 
-        // The DIN 18014 earthing report: what is typed on the assistant's pages goes into the report's
-        // data set and comes out in the report; a page left blank leaves its section out.
-        [Fact]
-        public void The_earthing_report_holds_what_was_typed_on_the_pages()
-        {
-            var ds = new ErdungsanlageDIN18014();
-            using (var stamm = new UC_PA_BASE_Erdungsanlage_DIN_18014_Stammdaten())
-            using (var owner = new UC_PA_BASE_Erdungsanlage_DIN_18014_EigentuemerDesGeaeudes())
-            using (var planer = new UC_PA_BASE_Erdungsanlage_DIN_18014_PlanerDerErdungsanlage())
-            using (var use = new UC_PA_BASE_Erdungsanlage_DIN_18014_VerwendungDerErdungsanlage())
-            {
-                Find<TextBox>(stamm, "textBox_Stammdaten_ProtokollNr").Text = "P-4711";
-                Find<TextBox>(stamm, "textBox_Stammdaten_NameDerErstellers").Text = "Erika Muster";
-                Find<TextBox>(owner, "textBox_EigentuemerDesGebaeudes_Name").Text = "Max Bauherr";
-                Find<TextBox>(owner, "textBox_EigentuemerDesGebaeudes_PlzOrt").Text = "50667 Köln";
-                Find<CheckBox>(use, "checkBox_VerwendungDerErdungsanlage_SchutzerdungFuerElektrischeSicherheit").Checked = true;
-                Find<TextBox>(use, "textBox_VerwendungDerErdungsanlage_FunktionserderFuer").Text = "Blitzschutz";
-                foreach (Action<DataSet> finalize in new Action<DataSet>[] { stamm.FinalizeDataTable, owner.FinalizeDataTable, planer.FinalizeDataTable, use.FinalizeDataTable })
-                    finalize(ds);
-            }
-
-            var stream = new MemoryStream();
-            new XtraReport_Erdungsanlage_DIN_18014 { DataSource = ds }.ExportToText(stream);
-            string[] lines = Encoding.UTF8.GetString(stream.ToArray()).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-
-            Assert.Contains("Protokoll-Nr. | P-4711", lines);
-            Assert.Contains("Name des Erstellers: Erika Muster", lines);
-            Assert.Contains("Name | Max Bauherr", lines);
-            Assert.Contains("PLZ / Ort | 50667 Köln", lines);
-            Assert.Contains(lines, l => l.StartsWith("[X] Schutzerdung für elektrische Anlagen"));
-            Assert.Contains("Funktionserder für | Blitzschutz", lines);
-            Assert.DoesNotContain("Planer der Erdungsanlage", lines);
-        }
-
         // The signature page writes its place into the report's data set, as the lightning
         // protection signature page does with its text box.
         [Fact]

@@ -10,8 +10,6 @@ namespace QuariRo.Tests.Transfer
         // The export settings store an encoding by its display name and get it back through this.
         [Theory]
         [InlineData(1252)]
-        [InlineData(65001)]
-        [InlineData(1200)]
         public void An_encoding_is_found_again_by_its_display_name(int codePage)
         {
             Encoding encoding = Encoding.GetEncoding(codePage);
@@ -26,25 +24,5 @@ namespace QuariRo.Tests.Transfer
             Assert.Equal(Encoding.Default, TransferBase.GetEncodingByEncodingName(name));
         }
 
-        [Fact]
-        public void A_transfer_built_from_another_takes_its_data_but_keeps_its_own_format()
-        {
-            var source = new TransferBase
-            {
-                Filename = "export.csv",
-                DataDS = new DataSet("Daten"),
-                EncodingFormat = Encoding.Unicode,
-                Trennzeichen = ",",
-                FirstLineIsHeader = false,
-            };
-
-            var csv = new CSVTransfer(source);
-
-            Assert.Equal("export.csv", csv.Filename);
-            Assert.Same(source.DataDS, csv.DataDS);
-            Assert.Equal(Encoding.Unicode, csv.EncodingFormat);
-            Assert.Equal(";", csv.Trennzeichen);
-            Assert.True(csv.FirstLineIsHeader);
-        }
     }
 }

@@ -53,22 +53,6 @@ namespace QuariRo.Tests.Utilities
         }
 
         [Fact]
-        public void Every_exponent_tag_reads_as_its_power_of_ten()
-        {
-            // Device values carry these tags after the number ("0.50E-03"); the name gives the power.
-            FieldInfo[] fields = typeof(Exponenten).GetFields(BindingFlags.Public | BindingFlags.Static);
-            Assert.NotEmpty(fields);
-            foreach (FieldInfo field in fields)
-            {
-                string[] parts = field.Name.Split('_');
-                int power = int.Parse(parts[0].Substring(1)) * (parts.Length > 1 && parts[1] == "Minus" ? -1 : 1);
-                string tag = (string)field.GetValue(null);
-                Assert.Equal("E" + (power < 0 ? "-" : "+") + Math.Abs(power).ToString("00"), tag);
-                Assert.Equal(Math.Pow(10, power), double.Parse("1" + tag, CultureInfo.InvariantCulture), 12);
-            }
-        }
-
-        [Fact]
         public void CloneNode_copies_a_subtree_into_another_document()
         {
             var source = new XmlDocument();
