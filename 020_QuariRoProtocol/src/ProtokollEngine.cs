@@ -462,14 +462,10 @@ namespace QuariRo.Protocol
             {
                 log.Debug(null);
 
-                // A relative report path is read from the program's folder, else as given. If the
-                // report file is missing, nothing is configured and no error is raised. Rendering
-                // the empty LocalReport then fails later.
+                // A relative report path is read from the program's folder. If the report file is
+                // missing, nothing is configured and no error is raised. Rendering the empty
+                // LocalReport then fails later.
                 string report = System.IO.Path.Combine(RelativeDirectories.StartupPath, protokollTemplate.ProtokollInfo.Report);
-                if (!System.IO.File.Exists(report))
-                {
-                    report = protokollTemplate.ProtokollInfo.Report;
-                }
                 if (System.IO.File.Exists(report))
                 {
                     lr.ReportPath = report;

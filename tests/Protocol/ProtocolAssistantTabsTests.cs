@@ -32,40 +32,6 @@ namespace QuariRo.Tests.Protocol
                 return (ProtokollTemplate)new XmlSerializer(typeof(ProtokollTemplate)).Deserialize(reader);
         }
 
-        // A shipped template names its report relative to the program's folder; printed while the
-        // working directory is another folder (the program started from Explorer or elsewhere),
-        // the protocol still finds its report and prints the circuits.
-        [Fact]
-        public void A_protocol_printed_from_another_working_directory_finds_its_report()
-        {
-            ProtokollTemplate pt = Load(Path.Combine(program, "Protocol", "Templates", "PT001_PAP_DIN_A4_KOMBI" + Extensions.ProtocolTemplate));
-            DataTable circuits = pt.DataDS.Tables.Add("Export_Messwerte_PT_SII_STKR_ALL");
-            circuits.Columns.Add("Stromkreis");
-            circuits.Columns.Add("RISO");
-            circuits.Rows.Add("S-1 - Licht", "550 MOhm");
-            pt.ProtokollInfo.UsedTemplate = Path.Combine(dir, "used.prot");
-            pt.ProtokollEngineInfo.Output = Path.Combine(dir, "protocol.pdf");
-            pt.ProtokollEngineInfo.OutputFormat = ExportFormat.PDF;
-            var printer = new ProtokollEngine { ProtokollTemplate = pt };
-            string cwd = Environment.CurrentDirectory, startup = RelativeDirectories.StartupPath;
-            Directory.CreateDirectory(Path.Combine(dir, "elsewhere"));
-            try
-            {
-                // The program's start path is the test host's folder here.
-                RelativeDirectories.StartupPath = program;
-                Environment.CurrentDirectory = Path.Combine(dir, "elsewhere");
-                printer.GenerateProtocol();
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                RelativeDirectories.StartupPath = startup;
-            }
-
-            Assert.False(printer.Error, printer.ErrorMessage);
-            Assert.Contains(File.ReadAllLines(Path.Combine(dir, "protocol.pdf")), l => l.Contains("S-1 - Licht") && l.Contains("550 MOhm"));
-        }
-
         // Every shipped template lists its tabs, and the assistant (LoadControlAllInformation)
         // creates each tab's page from its Controltype: the first type of 020 of that name, made
         // with its parameterless constructor, a BaseUserControl localized from the tab and

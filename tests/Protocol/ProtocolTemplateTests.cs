@@ -83,14 +83,20 @@ namespace QuariRo.Tests.Protocol
             pt.ProtokollEngineInfo.Output = Path.Combine(dir, "protocol.pdf");
             pt.ProtokollEngineInfo.OutputFormat = ExportFormat.PDF;
             var printer = new ProtokollEngine { ProtokollTemplate = pt };
-            string cwd = Environment.CurrentDirectory;
+            string cwd = Environment.CurrentDirectory, startup = RelativeDirectories.StartupPath;
             try
             {
-                // The program runs in its folder, where the template's report path leads.
-                Environment.CurrentDirectory = program;
+                // The template names its report relative to the program's folder (the test host's
+                // folder here), so it is found while the working directory is another folder.
+                RelativeDirectories.StartupPath = program;
+                Environment.CurrentDirectory = dir;
                 printer.GenerateProtocol();
             }
-            finally { Environment.CurrentDirectory = cwd; }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                RelativeDirectories.StartupPath = startup;
+            }
 
             Assert.False(printer.Error, printer.ErrorMessage);
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "protocol.pdf")), l => l.Contains(row) && l.Contains(value));
