@@ -4,8 +4,7 @@ namespace QuariRo.Protocol
     /// The report of several tests of a Secutest S4 protocol (data set SecutestS407010702): the
     /// tests from StartIndex up to StopIndex (exclusive) of the table SEQUENCES. ProtocolController
     /// sets the range, or lets MultiProtocolRangeWindow choose it when there are more than 100 tests.
-    /// Its layout, like the designer half of XtraReportSecutest0407010702Single, is in no file of
-    /// the first commit, so the report prints no bands.
+    /// It has no layout, so the report prints no bands.
     /// </summary>
     public class XtraReportSecutest0407010702Multi : DevExpress.XtraReports.UI.XtraReport
     {
