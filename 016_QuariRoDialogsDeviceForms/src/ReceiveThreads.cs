@@ -104,8 +104,8 @@ namespace QuariRo.Dialogs.DeviceForms
         /// <summary>
         /// Runs until ThreadGetValuesActive is false, and the do-while makes at least one pass.
         /// Each pass reads a value with Commando, raises CreateCSV and then queries the save state.
-        /// ResetChanged is raised only when that reply, with its error code removed, is exactly
-        /// "TRUE".
+        /// SAVE_MEASUREMENT (the tester asks for the measurement to be saved) is raised only when
+        /// that reply, with its error code removed, is exactly "TRUE".
         /// </summary>
         public void StartSeculifeSRThread()
         {
@@ -126,7 +126,7 @@ namespace QuariRo.Dialogs.DeviceForms
                        if (QuariRo.Device.Testdevice.RemoveErrorCode(strReset) == "TRUE")
                         {
                             if(myDelegateDoSomething != null)
-                               myDelegateDoSomething(true, DoSomething.ResetChanged, new object());
+                               myDelegateDoSomething(true, DoSomething.SAVE_MEASUREMENT, new object());
 
                         }
                         

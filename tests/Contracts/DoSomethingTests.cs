@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using QuariRo.Contracts.Enums;
 using QuariRo.Device.Profitest;
+using QuariRo.Device.Seculife;
 using QuariRo.Dialogs.DeviceForms;
 using Xunit;
 
@@ -26,6 +27,28 @@ namespace QuariRo.Tests.Contracts
             threads.StartMesswerteCOMPortThread();
 
             Assert.Equal(new[] { DoSomething.ResetChanged }, sent.ToArray());
+        }
+
+        // The Seculife SR worker turns the tester's save flag into the dialog's save request.
+        [Fact]
+        public void The_Seculife_SR_save_flag_asks_for_a_save_of_the_measurement()
+        {
+            ReceiveThreads threads = new ReceiveThreads();
+            List<DoSomething> sent = new List<DoSomething>();
+            threads.IDevice = new SavingSeculifeSR();
+            threads.DelegateDoSomething = (modus, todo, datas) => sent.Add(todo);
+
+            threads.StartSeculifeSRThread();
+
+            Assert.Equal(new[] { DoSomething.SHOW_MESSWERTE, DoSomething.SAVE_MEASUREMENT }, sent.ToArray());
+        }
+
+        class SavingSeculifeSR : SeculifeSR
+        {
+            public override string SendData(string senddata, bool closeComport = true, bool suspressException = true)
+            {
+                return "0;TRUE";
+            }
         }
 
         class IdleProfitestC : Profitest_C
