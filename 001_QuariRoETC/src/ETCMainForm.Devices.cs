@@ -227,7 +227,8 @@ namespace QuariRo.ETC
         /// <summary>
         /// Saves the instrument's database as a backup file under Transfer\&lt;device&gt;: the
         /// Secutest S5 and the instruments without an update driver through the instrument's
-        /// driver, the others through their update driver (SaveDataFromDevice, XML_GET_ALL).
+        /// driver, the others through their update driver (SaveDataFromDevice, XML_GET_ALL), which
+        /// reads up to the instrument's closing tag.
         /// </summary>
         private void toolSMI_Gerät_Datensicherung_Click(object sender, EventArgs e)
         {
@@ -250,6 +251,7 @@ namespace QuariRo.ETC
                     {
                         update.ComPort = IDevice.ComPort;
                         update.IsUsbConnection = IDevice.IsUsbConnection;
+                        ((Testdevice)update).XmlTag = ((Testdevice)IDevice).XmlTag;
                         update.SaveDataFromDevice();
                         file = update.XMLFile;
                         error = update.Error ? new Exception(update.ErrorMessage) : null;
