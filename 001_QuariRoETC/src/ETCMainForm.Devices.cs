@@ -438,8 +438,8 @@ namespace QuariRo.ETC
         /// </summary>
         private void toolSMI_Auswahllisten_Default_Click(object sender, EventArgs e)
         {
-            string directory = Application.StartupPath + RelativeDirectories.DataSelectionlists + System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
-            string[] files = Directory.Exists(directory) ? Directory.GetFiles(directory, "*" + Extensions.ETCAuswahlliste) : new string[0];
+            string directory;
+            string[] files = GetBuiltInSelectionLists(out directory);
             if (files.Length == 0)
             {
                 ShowErrorMessage(string.Format(Resources.FILE_0_NOT_FOUND, directory));
@@ -454,6 +454,16 @@ namespace QuariRo.ETC
                 }
                 helper.AuswahllistenAktualisieren();
             }
+        }
+
+        /// <summary>
+        /// The files of the built-in selection lists of the current language, none where their
+        /// folder is missing.
+        /// </summary>
+        private static string[] GetBuiltInSelectionLists(out string directory)
+        {
+            directory = Application.StartupPath + RelativeDirectories.DataSelectionlists + System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
+            return Directory.Exists(directory) ? Directory.GetFiles(directory, "*" + Extensions.ETCAuswahlliste) : new string[0];
         }
 
         /// <summary>

@@ -276,8 +276,8 @@ namespace QuariRo.ETC
             {
                 // A new default database gets the built-in selection lists as its initial lists,
                 // as the database of an opened file does.
-                string directory = Application.StartupPath + RelativeDirectories.DataSelectionlists + System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
-                foreach (string liste in Directory.Exists(directory) ? Directory.GetFiles(directory, "*" + Extensions.ETCAuswahlliste) : new string[0])
+                string directory;
+                foreach (string liste in GetBuiltInSelectionLists(out directory))
                 {
                     myDLEngine.ImportAuswahllisten(liste, false, null, true);
                 }
