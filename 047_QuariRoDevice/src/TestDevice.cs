@@ -211,8 +211,8 @@ namespace QuariRo.Device
 		/// </summary>
 		private static IDictionary<DeviceID, Tuple<string, string>> DictVidPid = new Dictionary<DeviceID, Tuple<string, string>>
 		{
-			{ DeviceID.Profitest_SYDANIX, new Tuple<string, string>("PID_0108", "VID_1CD7") },
-			{ DeviceID.Profitest_SYDANIX_Update, new Tuple<string, string>("PID_0109", "VID_1CD7") },
+			{ DeviceID.Profitest_M, new Tuple<string, string>("PID_0108", "VID_1CD7") },
+			{ DeviceID.Profitest_M_Update, new Tuple<string, string>("PID_0109", "VID_1CD7") },
 			{ DeviceID.PROFITEST_XTRA, new Tuple<string, string>("PID_0100", "VID_1C7D") },
 			{ DeviceID.Profitest_XTRA_Var, new Tuple<string, string>("PID_0100", "VID_1CD7") },
 			{ DeviceID.TTT102, new Tuple<string, string>("PID_0102", "VID_1CD7") },
@@ -3057,7 +3057,7 @@ namespace QuariRo.Device
                 // These device types need a minimum firmware. An older version shows a message and
                 // stops before anything is sent. A firmware string that is not a valid version
                 // also stops without a message.
-                if (DeviceID == DeviceID.PROFITEST_XTRA || DeviceID == DeviceID.Profitest_XTRA_Var || DeviceID == DeviceID.Profitest_SYDANIX)
+                if (DeviceID == DeviceID.PROFITEST_XTRA || DeviceID == DeviceID.Profitest_XTRA_Var || DeviceID == DeviceID.Profitest_M)
                 {
                     try
                     {

@@ -14,8 +14,8 @@ namespace QuariRo.Tests.Program
     {
         // The device search (main window, Device > Search) reads Config\config_USBDevices.xml with
         // USBDevices and maps each row, by position, to a USB device: vendor and product id as
-        // 047's Testdevice names them for the instrument (the Profitest M under the ids of its
-        // board, Profitest_SYDANIX), and the DeviceID that GetDeviceID parses from the last column.
+        // 047's Testdevice names them for the instrument (the ids the Profitest M's
+        // firmware update looks up), and the DeviceID that GetDeviceID parses from the last column.
         [Fact]
         public void The_shipped_instrument_table_gives_each_row_its_DeviceID()
         {
@@ -30,9 +30,8 @@ namespace QuariRo.Tests.Program
             {
                 string name = row[3].ToString().Trim();
                 DeviceID id = (DeviceID)getDeviceID.Invoke(usb, new object[] { name });
-                DeviceID named = id == DeviceID.Profitest_M ? DeviceID.Profitest_SYDANIX : id == DeviceID.Profitest_M_Update ? DeviceID.Profitest_SYDANIX_Update : id;
                 Assert.Equal(name, id.ToString());
-                Assert.Equal(Testdevice.GetVID(named) + " " + Testdevice.GetPID(named), row[0].ToString().Trim().ToUpper() + " " + row[1].ToString().Trim().ToUpper());
+                Assert.Equal(Testdevice.GetVID(id) + " " + Testdevice.GetPID(id), row[0].ToString().Trim().ToUpper() + " " + row[1].ToString().Trim().ToUpper());
                 Assert.NotEmpty(row[2].ToString().Trim());
                 found.Add(id);
             }
