@@ -166,6 +166,39 @@ namespace QuariRo.Tests.Data
             Assert.True(protocol.Error);
         }
 
+        // The distributor's details panel (the window's panel for ObjektTypes.Distributor) stores
+        // each dimension as the typed number and the chosen unit (UpdateObject); the window saves
+        // it (Modify), and showing the saved distributor splits number and unit again (SetData).
+        [Fact]
+        public void A_distributor_applied_in_its_details_panel_keeps_the_unit_of_its_dimensions()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            int id = engine.InsertNewObjekt("V-1", "Nord", ObjektTypes.Distributor, kunde, DeviceID.Profitest_M, ref values).DatabaseID;
+            using (var panel = new UC_Details_Verteiler_NEU(null, null))
+            {
+                panel.InitializeUserControl(engine);
+                foreach (string dimension in new[] { "Höhe", "Breite", "Tiefe" })
+                {
+                    var number = (TextBox)panel.Controls.Find("textBox_Verteiler_" + dimension, true).Single();
+                    var unit = (ComboBox)panel.Controls.Find("comboBox_Verteiler_" + dimension + "_Einheit", true).Single();
+                    for (int i = 0; i < unit.Items.Count; i++)
+                    {
+                        panel.ShowData(engine.GetObject(id, ObjektTypes.Distributor));
+                        number.Text = "600";
+                        unit.SelectedIndex = i;
+                        Assert.True(panel.UpdateObject());
+                        Assert.True(engine.Modify(panel.Objekt, id, ObjektTypes.Distributor), engine.ErrorMessage);
+
+                        panel.ShowData(engine.GetObject(id, ObjektTypes.Distributor));
+                        Assert.Equal("600", number.Text);
+                        Assert.Equal(i, unit.SelectedIndex);
+                    }
+                }
+            }
+        }
+
         // The view settings the main window applies show the measurements in the explorer's tree;
         // set off, the tree leaves them out.
         [Theory]

@@ -65,5 +65,36 @@ namespace QuariRo.Tests.Protocol
                 });
             }
         }
+    
+
+        // The Universal protocol's closing page: a month count chosen in its combo sets the next
+        // test date that many months after the end of the test (SetNaechstenPruefterminByMonateCombobox),
+        // and the report's row gets the date of the chosen count (FinalizeDataTable).
+        [Fact]
+        public void A_month_count_chosen_on_the_Universal_page_sets_the_next_test_date()
+        {
+            DateTime before = DateTime.Now;
+            using (var page = new UC_PA_BASE_Universal_Protokollierung())
+            {
+                DateTime after = DateTime.Now;
+                var months = (ComboBox)page.Controls.Find("comboBox_Protokollierung_Monate", true).Single();
+                var next = (DateTimePicker)page.Controls.Find("dateTimePicker_Protokoll_Nächste_Prüfung", true).Single();
+                Assert.Equal(0, months.SelectedIndex);
+                for (int i = months.Items.Count - 1; i >= 0; i--)
+                {
+                    months.SelectedIndex = i;
+                    int n = int.Parse((string)months.Items[i]);
+                    Assert.InRange(next.Value, before.AddMonths(n), after.AddMonths(n));
+                }
+
+                months.SelectedIndex = months.Items.Count - 1;
+                int last = int.Parse((string)months.SelectedItem);
+                DataSet report = new QuariRo.Dataobjects.ProtocolDataSets.ProfitestUniversal();
+                before = DateTime.Now;
+                page.FinalizeDataTable(report);
+                DataRow row = Assert.Single(report.Tables["Protokollierung"].Rows.Cast<DataRow>());
+                Assert.InRange((DateTime)row["Naechster_Pruefungstermin"], before.AddMonths(last), DateTime.Now.AddMonths(last));
+            }
+        }
     }
 }
