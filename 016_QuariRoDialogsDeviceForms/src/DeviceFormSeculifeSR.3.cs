@@ -274,11 +274,11 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 if (variation.ID == "0")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RPE_BigImp));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_RPE_DOSE));
                 }
                 else if (variation.ID == "1")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RPE_SmallImp));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_RPE_FEST));
                 }
 
                 // Unlike the IE and IT paths, a successful start here does not set ret, so this
@@ -343,15 +343,15 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 if (variation.ID == "0")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RINS_Stromversorgung));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_SK1));
                 }
                 else if (variation.ID == "1")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RINS_Messkreis));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_SK2));
                 }
                 else if (variation.ID == "2")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RINS_Spannungsversorgung));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_RINS_FEST));
                 }
 
                 // Unlike the IE and IT paths, a successful start here does not set ret, so this
@@ -415,19 +415,19 @@ namespace QuariRo.Dialogs.DeviceForms
                          "0" + " " +
                          netzSpannung.ID;
 
-                // Variation IDs "0" to "2" map to the limits for L1, L2 and L3. Any other ID
+                // Variation IDs "0" to "2" map to the direct, difference and alternative limits. Any other ID
                 // leaves the limit list empty.
                 if (variation.ID == "0")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IE_L1));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_DIR));
                 }
                 else if (variation.ID == "1")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IE_L2));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_DIF));
                 }
                 else if (variation.ID == "2")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IE_L3));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IE_ALT));
                 }
 
                 if (comboBox_IE_Netzfrequenz.Enabled)
@@ -536,19 +536,19 @@ namespace QuariRo.Dialogs.DeviceForms
                 // leaves myAktuellerGrenzwert empty.
                 if (variation.ID == "0")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IT_Variante1));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DIR));
                 }
                 else if (variation.ID == "1")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IT_Variante2));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DIF));
                 }
                 else if (variation.ID == "2")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IT_Variante3));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_ALT));
                 }
                 else if (variation.ID == "3")
                 {
-                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IT_Variante4));
+                    this.myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IT_DL));
                 }
 
                 if (comboBox_IT_Netzfrequenz.Enabled)

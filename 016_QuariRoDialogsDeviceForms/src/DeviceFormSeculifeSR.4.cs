@@ -60,8 +60,8 @@ namespace QuariRo.Dialogs.DeviceForms
                 // Grenzwert ermitteln
                 if (variation.ID == "0")
                 {   // Variation = Strom
-                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.RINS_Pruefstrom));
-                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.Widerstand));
+                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IP_DIR_AC));
+                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IP_DIR_DC));
                 }
 
                 string ret = string.Empty;
@@ -143,11 +143,11 @@ namespace QuariRo.Dialogs.DeviceForms
                 // Grenzwert ermitteln
                 if (variation.ID == "0")
                 {   // Variation = Strom
-                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IAP_Strom));
+                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IAP_DIR));
                 }
                 else if (variation.ID == "2")
                 {   // Variation = Strom mit 220V%
-                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.IAP_Strom_mit_220_Prozent));
+                    myAktuellerGrenzwert.Add(GetAktuellenGrenzwert(MessGrößenID.SLSR_IAP_ALT));
                 }
 
                 if (comboBox_IAP_Netzfrequenz.Enabled)
