@@ -477,35 +477,35 @@ namespace QuariRo.Dialogs.DeviceForms
       // use different limits.
       if( ( int ) mw.MessartID == ( int ) MessartID.MT_RSLD )
       {
-        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_SL );
+        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_RSLDOSE );
         InitMesswerteRSL( );
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.SOCKET;
       }
       else if( ( int ) mw.MessartID == ( int ) MessartID.MT_RSLF )
       {
-        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RUNw_IxL );
+        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_RSLFEST );
         InitMesswerteRSL( );
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.FIX;
       }
       else if( ( int ) mw.MessartID == ( int ) MessartID.RISO )
       {
-        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.RISO );
+        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_RISO );
         InitMesswerteRISO( );
         result = ShowMesswerteRISO( mw );
         label_Messart.Text = Resources.INSULATION_RESISTANCE;
       }
       else if( ( int ) mw.MessartID == ( int ) MessartID.MT_IBER )
       {
-        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IBER );
+        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_IB );
         InitMesswerteIBER( );
         result = ShowMesswerteIBER( mw );
         label_Messart.Text = Resources.CONTACT_CURRENT;
       }
       else if( ( int ) mw.MessartID == ( int ) MessartID.MT_IDIF )
       {
-        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.IDIF );
+        myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_ID );
         InitMesswerteIDIF( );
         result = ShowMesswerteIDIF( mw );
         label_Messart.Text = Resources.DIFFERENTIAL_CURRENT;

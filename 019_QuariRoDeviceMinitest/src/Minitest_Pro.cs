@@ -337,7 +337,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertRISO = new Messwert();
                                 messwertRISO.Variable = "RISO";
-                                messwertRISO.VariableID = MessGrößenID.RISO;
+                                messwertRISO.VariableID = MessGrößenID.MT_RISO;
                                 messwertRISO.Unit = Einheiten.Ohm;
                                 messwertRISO.UpperToleranz = "0";
                                 messwertRISO.LowerToleranz = "0";
@@ -355,7 +355,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertUISO = new Messwert();
                                 messwertUISO.Variable = "UISO";
-                                messwertUISO.VariableID = MessGrößenID.UISO;
+                                messwertUISO.VariableID = MessGrößenID.MT_UISO;
                                 messwertUISO.Unit = Einheiten.Volt;
                                 messwertUISO.UpperToleranz = "0";
                                 messwertUISO.LowerToleranz = "0";
@@ -385,7 +385,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwertIDIF = new Messwert();
                                 messwertIDIF.Variable = "ID";
-                                messwertIDIF.VariableID = MessGrößenID.ID;
+                                messwertIDIF.VariableID = MessGrößenID.MT_ID;
                                 messwertIDIF.Unit = Einheiten.Ampere;
                                 messwertIDIF.UpperToleranz = "0";
                                 messwertIDIF.LowerToleranz = "0";
@@ -410,7 +410,7 @@ namespace QuariRo.Device.Minitest
                                 //Messwert aus der Messwertvariable auslesen und setzen
                                 Messwert messwert = new Messwert();
                                 messwert.Variable = "IB";
-                                messwert.VariableID = MessGrößenID.IB;
+                                messwert.VariableID = MessGrößenID.MT_IB;
                                 messwert.UpperToleranz = "0";
                                 messwert.LowerToleranz = "0";
                                 messwert.Unit = Einheiten.Ampere;

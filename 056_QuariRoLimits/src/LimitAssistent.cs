@@ -107,7 +107,7 @@ namespace QuariRo.Limits
             gwLimitDevices.Info = "Grenzwerte für Minitest Pro";
 
             Grenzwert grenzwert0 = new Grenzwert();
-            grenzwert0.ID = MessGrößenID.MT_RSL;
+            grenzwert0.ID = MessGrößenID.MT_RSLDOSE;
             grenzwert0.Text = "RSL Dose";
             grenzwert0.Beschreibung = "Schutzleiterwiderstand Prüfdose";
             grenzwert0.Bemerkung = "";

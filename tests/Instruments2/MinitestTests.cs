@@ -1,9 +1,12 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.Device.Minitest;
+using QuariRo.Limits;
 using Xunit;
 
 namespace QuariRo.Tests.Instruments2
@@ -26,6 +29,46 @@ namespace QuariRo.Tests.Instruments2
         public void A_measurement_line_of_fewer_than_seven_fields_gives_no_measurement()
         {
             Assert.Null(Minitest_Pro.GetMessung("1;2;3;RSLD"));
+        }
+
+        // The Minitest forms rate a value against the limit of their instrument's list whose ID is the
+        // value's VariableID (limits are read with the decimal comma of the culture the program runs in).
+        private static bool? Rating(DeviceID device, Messwert value)
+        {
+            Grenzwert limit = LimitAssistent.GenerateListForDevice(device).GrenzwerteAL.Cast<Grenzwert>().FirstOrDefault(g => g.ID == value.VariableID);
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { return limit?.IsValueOK(value.Value, null); }
+            finally { Thread.CurrentThread.CurrentCulture = saved; }
+        }
+
+        // A reading of the Minitest Pro is rated against the Minitest Pro list: RSL at the socket below
+        // 0.3 Ohm, fixed below 1 Ohm, RISO above 2 MOhm, ID below 0.5 A, IB below 0.25 A.
+        [Theory]
+        [InlineData("1;2;3;RSLD;0.123mOh;0.200 A;x", true)]
+        [InlineData("1;2;3;RSLF;1.500Ohm;0.200 A;x", false)]
+        [InlineData("1;2;3;RISO;1.000MOhm; 500 V;x", false)]
+        [InlineData("1;2;3;IDIF;0.250mA;x;x", true)]
+        [InlineData("1;2;3;IBER;0.010mA;x;x", true)]
+        public void A_Pro_reading_is_rated_against_the_Pro_limits(string line, bool ok)
+        {
+            Assert.Equal(ok, Rating(DeviceID.Minitest_Pro, Minitest_Pro.GetMessung(line).MesswerteList[0]));
+        }
+
+        // The Master form rates the first value of each measurement of its memory file against the
+        // Minitest Master list.
+        [Fact]
+        public void Each_measurement_of_a_Master_memory_file_is_rated_against_the_Master_limits()
+        {
+            string record = "00001" + "PUMP 1".PadRight(23) + " " + "1RSLD0.123mOh 0.20 AZ\0\0\0" + "1RISO  500MOhm 500 VZ\0\0\0"
+                + "1IDIF0.750mA\0\0\0" + "1IBER0.010mA";
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, record + "\r\n", Encoding.ASCII);
+            DatabaseDevice db = new Minitest_Master().GenerateDatabase(file);
+            File.Delete(file);
+
+            Assert.Equal(new bool?[] { true, true, true, true }, db.DatabaseAL[0].ObjektAL.Cast<Messung>()
+                .Select(m => Rating(DeviceID.Minitest_Master, m.MesswerteList[0])));
         }
 
         [Fact]
