@@ -313,7 +313,7 @@ namespace QuariRo.Dialogs.DeviceForms
 				// The limit file path depends on the UI culture, so every language has its own
 				// limits. The same expression is used again in AnalyzeDoSomething, and both must
 				// stay identical so that saving writes the file that loading reads.
-				mySettings.GrenzwertFile = Application.StartupPath + RelativeDirectories.DataLimits + CultureManager.ApplicationUICulture.Name + @"\default_limits_" + DeviceID.MINITEST_650 + "_" 
+				mySettings.GrenzwertFile = Application.StartupPath + RelativeDirectories.DataLimits + CultureManager.ApplicationUICulture.Name + @"\default_limits_" + DeviceID.Minitest_Master + "_" 
 										+ CultureManager.ApplicationUICulture.Name + Extensions.Limits;
 				myLimitAssistent = (LimitAssistent)FileOperations.LoadXMLFile(myLimitAssistent, mySettings.GrenzwertFile);
 
@@ -321,7 +321,7 @@ namespace QuariRo.Dialogs.DeviceForms
 				// leere Standardliste für minitest650 erzeugt.
 				if (myLimitAssistent.DeviceLimitsAL.Count == 0 || ((Grenzwerte)myLimitAssistent.DeviceLimitsAL[0]).GrenzwerteAL.Count == 0)
 				{
-					Grenzwerte minitest650List = LimitAssistent.GenerateListForDevice(DeviceID.MINITEST_650);
+					Grenzwerte minitest650List = LimitAssistent.GenerateListForDevice(DeviceID.Minitest_Master);
 					myLimitAssistent.DeviceLimitsAL.Add(minitest650List);
 					existingItem = false;
 				}
@@ -346,7 +346,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
 				if(modus && todo == QuariRo.Contracts.Enums.DoSomething.SaveLimits && datas !=null)
 				{
-					string filename = Application.StartupPath + RelativeDirectories.DataLimits + CultureManager.ApplicationUICulture.Name + @"\default_limits_" + DeviceID.MINITEST_650 + "_" 
+					string filename = Application.StartupPath + RelativeDirectories.DataLimits + CultureManager.ApplicationUICulture.Name + @"\default_limits_" + DeviceID.Minitest_Master + "_" 
 										+ CultureManager.ApplicationUICulture.Name + Extensions.Limits;
 
 					Grenzwerte myGrenzwerteList = (Grenzwerte)datas;
