@@ -27,15 +27,15 @@ namespace QuariRo.Dialogs.DeviceForms
             // name. The path is stored in the settings slot belonging to the current device model.
             if (label_Datei.Tag != null)
             {
-                if (myOptimizedDevice == DeviceID.Secutest)
+                if (myOptimizedDevice == DeviceID.Secutest_PSI)
                 {
                     mySettings.DateiSecutestPSI = label_Datei.Tag.ToString();
                 }
-                else if (myOptimizedDevice == DeviceID.Profitest_M)
+                else if (myOptimizedDevice == DeviceID.Profitest_PSI)
                 {
                     mySettings.DateiProfitestPSI = label_Datei.Tag.ToString();
                 }
-                else if (myOptimizedDevice == DeviceID.Profitest_Light)
+                else if (myOptimizedDevice == DeviceID.Profitest_204)
                 {
                     mySettings.DateiProfitest204 = label_Datei.Tag.ToString();
                 }
@@ -87,19 +87,19 @@ namespace QuariRo.Dialogs.DeviceForms
                 comboBox_comport.SelectedItem = mySettings.SelectedComPort;
             }
 
-            if (myOptimizedDevice == DeviceID.Secutest)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 label_Datei.Tag = mySettings.DateiSecutestPSI;
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiSecutestPSI);
                 myDatei = mySettings.DateiSecutestPSI;
             }
-            else if (myOptimizedDevice == DeviceID.Profitest_M)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 label_Datei.Tag = mySettings.DateiProfitestPSI;
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiProfitestPSI);
                 myDatei = mySettings.DateiProfitestPSI;
             }
-            else if (myOptimizedDevice == DeviceID.Profitest_Light)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 label_Datei.Tag = mySettings.DateiProfitest204;
                 label_Datei.Text = Utilities.FileOperations.GetFileFromDirectoryString(mySettings.DateiProfitest204);
@@ -120,7 +120,7 @@ namespace QuariRo.Dialogs.DeviceForms
             }
 
             #region table
-            if (myOptimizedDevice == DeviceID.Secutest)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
 			{
 				// This builds a default layout with every column of the model's table visible and
 				// no width. It is passed to LoadXMLFile as the starting object, and whatever that
@@ -138,7 +138,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 LoadTabelleLayoutSecutestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest_M)
+			else if (myOptimizedDevice == DeviceID.Profitest_PSI)
 			{
 				mySettings.TabelleLayoutProfitest = new Utilities.TabelleLayout();
 				mySettings.TabelleLayoutProfitest.Name = Utilities.Statics.MDTable.TT34_MessungenProfitestPSI_Short;
@@ -152,7 +152,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
 				LoadTabelleLayoutProfitestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest_Light)
+			else if (myOptimizedDevice == DeviceID.Profitest_204)
 			{
 				mySettings.TabelleLayoutProfitest204 = new Utilities.TabelleLayout();
 				mySettings.TabelleLayoutProfitest204.Name = Utilities.Statics.MDTable.TT55_MessungenProfitest204_Short;
@@ -256,15 +256,15 @@ namespace QuariRo.Dialogs.DeviceForms
         {
             log.Debug(null);
 
-            if (myOptimizedDevice == DeviceID.Secutest)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
 			{
 				SaveTabelleLayoutSecutestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest_M)
+			else if (myOptimizedDevice == DeviceID.Profitest_PSI)
 			{
 				SaveTabelleLayoutProfitestPSI();
 			}
-			else if (myOptimizedDevice == DeviceID.Profitest_Light)
+			else if (myOptimizedDevice == DeviceID.Profitest_204)
 			{
 				SaveTabelleLayoutProfitest204();
 			}
@@ -371,13 +371,14 @@ namespace QuariRo.Dialogs.DeviceForms
                 myThreadParseData.IsBackground = true;
                 myThreadParseData.Start();
             }
-            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Profitest_M)
+            // The Profitest PSI's driver reports the Profitest 204's DeviceID, so it is told by its class.
+            else if (myIDevice is Device.Profitest.ProfitestPSI)
             {
                 myThreadParseData = new System.Threading.Thread(((Device.Profitest.ProfitestPSI)myIDevice).Parse);
                 myThreadParseData.IsBackground = true;
                 myThreadParseData.Start();
             }
-            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Profitest_Light)
+            else if (myIDevice != null && myIDevice.DeviceID == DeviceID.Profitest_204)
             {
                 myThreadParseData = new System.Threading.Thread(((Device.Profitest.Profitest_204)myIDevice).Parse);
                 myThreadParseData.IsBackground = true;
@@ -568,7 +569,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         
                         AddMeasurementsSecutestPSI();
                     }
-                    else if (myIDevice.DeviceID == DeviceID.Profitest_M)
+                    else if (myIDevice is Device.Profitest.ProfitestPSI)
                     {
                         myIdentPSIModul = ((Device.Profitest.ProfitestPSI)myIDevice).IdentPSI;
                         myIdentPrüfgerät = ((Device.Profitest.ProfitestPSI)myIDevice).IdentProfitest;
@@ -587,7 +588,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         AddGrenzwerteProfitestPSI();
                         AddMeasurementsProfitestPSI();
                     }
-                    else if (myIDevice.DeviceID == DeviceID.Profitest_Light)
+                    else if (myIDevice.DeviceID == DeviceID.Profitest_204)
                     {
                         // The 204 and Metriso models have a single ident, so it fills both the
                         // module ident and the tester ident.

@@ -32,7 +32,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             bool visible = true;
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 foreach (var item in mySettings.TabelleLayoutSecutest.TabelleSpaltenLayout)
                 {
@@ -44,7 +44,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 foreach (var item in mySettings.TabelleLayoutProfitest.TabelleSpaltenLayout)
                 {
@@ -56,7 +56,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 foreach (var item in mySettings.TabelleLayoutProfitest204.TabelleSpaltenLayout)
                 {
@@ -68,7 +68,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 foreach (var item in mySettings.TabelleLayoutMetriso5000DPI.TabelleSpaltenLayout)
                 {
@@ -93,7 +93,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             int soTest;
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 int countLayout = mySettings.TabelleLayoutSecutest.TabelleSpaltenLayout.Count;
 
@@ -115,7 +115,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 int countLayout = mySettings.TabelleLayoutProfitest.TabelleSpaltenLayout.Count;
 
@@ -135,7 +135,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 int countLayout = mySettings.TabelleLayoutProfitest204.TabelleSpaltenLayout.Count;
 
@@ -155,7 +155,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 int countLayout = mySettings.TabelleLayoutMetriso5000DPI.TabelleSpaltenLayout.Count;
 
@@ -186,7 +186,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             int width = defaultValue;
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 foreach (var item in mySettings.TabelleLayoutSecutest.TabelleSpaltenLayout)
                 {
@@ -198,7 +198,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 foreach (var item in mySettings.TabelleLayoutProfitest.TabelleSpaltenLayout)
                 {
@@ -210,7 +210,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 foreach (var item in mySettings.TabelleLayoutProfitest204.TabelleSpaltenLayout)
                 {
@@ -222,7 +222,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 }
             }
 
-            else if (myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 foreach (var item in mySettings.TabelleLayoutMetriso5000DPI.TabelleSpaltenLayout)
                 {
@@ -543,7 +543,7 @@ namespace QuariRo.Dialogs.DeviceForms
             // any cell value is read.
             if (mySelectedRow >= 0 && mySelectedRow < dataGridView_Daten.RowCount && e.RowIndex >= 0)
             {
-                if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+                if (myOptimizedDevice == DeviceID.Secutest_PSI)
                 {
                     // For this device the customer and device columns are matched by fixed
                     // position, so reordering columns by drag changes which dialog opens.
@@ -558,7 +558,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         GerätedatenÄndern(modul);
                     }
                 }
-                else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+                else if (myOptimizedDevice == DeviceID.Profitest_PSI)
                 {
                     // Here the value is read before the column is checked, and the target dialog
                     // is chosen by column name, so it does not depend on column order.
@@ -582,7 +582,7 @@ namespace QuariRo.Dialogs.DeviceForms
                         StromkreisdatenÄndern(modul);
                     }
                 }
-                else if (myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI || myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+                else if (myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.Metriso_5000DPI)
                 {
                     // Both of these devices share the same fixed positions: 5 to 8 open customer
                     // data, 3 and 4 open machine data.
@@ -651,25 +651,25 @@ namespace QuariRo.Dialogs.DeviceForms
             List<Messung> messungen = new List<Messung>();
             List<ReportDevice> reportDevices = new List<ReportDevice>();
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 DatenSecutestPSI dsp = GetDataSecutestPSI();
                 messungen = dsp.Messungen;
                 reportDevices = dsp.ReportDevices;
             }
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 DatenProfitestPSI dpp = GetDataProfitestPSI();
                 messungen = dpp.Messungen;
                 reportDevices = dpp.ReportDevices;
             }
-            else if (myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_204)
             {
                 DatenProfitest204 dp = GetDataProfitest204();
                 messungen = dp.Messungen;
                 reportDevices = dp.ReportDevices;
             }
-            else if (myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 DatenMetriso5000DPI dm = GetDataMetriso5000DPI();
                 messungen = dm.Messungen;
@@ -733,22 +733,22 @@ namespace QuariRo.Dialogs.DeviceForms
                         // The wording differs per device: a successful entry reads OK on the
                         // Secutest but NO on the Profitest, a failed one NOT_OK or YES; other
                         // devices get no value.
-                        if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+                        if (myOptimizedDevice == DeviceID.Secutest_PSI)
                         {
                             DataRow[Resources.VALUE] = Resources.OK;
                         }
-                        else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+                        else if (myOptimizedDevice == DeviceID.Profitest_PSI)
                         {
                             DataRow[Resources.VALUE] = Resources.NO;
                         }
                     }
                     else
                     {
-                        if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+                        if (myOptimizedDevice == DeviceID.Secutest_PSI)
                         {
                             DataRow[Resources.VALUE] = Resources.NOT_OK;
                         }
-                        else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI)
+                        else if (myOptimizedDevice == DeviceID.Profitest_PSI)
                         {
                             DataRow[Resources.VALUE] = Resources.YES;
                         }
@@ -831,13 +831,13 @@ namespace QuariRo.Dialogs.DeviceForms
 
             string grenzwert = string.Empty;
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 // Lower and upper limit are joined by a space and trimmed, e.g. lower "0.3" and
                 // empty upper give "0.3".
                 grenzwert = (mw.Lowerlimit + " " + mw.Upperlimit).Trim();
             }
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI || myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI || myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI || myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 grenzwert = Messwert.GetGrenzwert(mw);
             }
@@ -852,13 +852,13 @@ namespace QuariRo.Dialogs.DeviceForms
 
             string messwert = string.Empty;
 
-            if (myOptimizedDevice == DeviceID.TT28_Secutest_PSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 // Secutest values are shown as stored, only trimmed; the other devices format
                 // value and unit together.
                 messwert = mw.Value.Trim();
             }
-            else if (myOptimizedDevice == DeviceID.TT34_Profitest_PSI || myOptimizedDevice == DeviceID.TT38_Messgeraete_ausser_PSI || myOptimizedDevice == DeviceID.TT40_Messgeraete_ausser_PSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI || myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 messwert = Messwert.GetMesswert(mw.Value, mw.Unit);
             }

@@ -218,7 +218,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     if (myOptimizedDevice == DeviceID.Secutest_PSI) DatenAusDateiSecutestPSI(filename);
                     else if (myOptimizedDevice == DeviceID.Profitest_PSI) DatenAusDateiProfitestPSI(filename);
-                    else if (myOptimizedDevice == DeviceID.PROFITEST_204_PSI) DatenAusDateiProfitest204(filename);
+                    else if (myOptimizedDevice == DeviceID.Profitest_204) DatenAusDateiProfitest204(filename);
                     else if (myOptimizedDevice == DeviceID.Metriso_5000DPI) DatenAusDateiMetriso5000DPI(filename);
                 }
             }
@@ -796,7 +796,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     }
                 }
             }
-            else if (myOptimizedDevice == DeviceID.PROFITEST_204_PSI ||
+            else if (myOptimizedDevice == DeviceID.Profitest_204 ||
                     myOptimizedDevice == DeviceID.Metriso_5000DPI)
             {
                 if (myDLEngine != null)

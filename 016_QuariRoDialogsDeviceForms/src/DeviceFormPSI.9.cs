@@ -38,7 +38,7 @@ namespace QuariRo.Dialogs.DeviceForms
                     GerätedatenÄndern( null );
                 else if ( myOptimizedDevice == DeviceID.Profitest_PSI )
                     StromkreisdatenÄndern( null );
-                else if ( myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.PROFITEST_205 )
+                else if ( myOptimizedDevice == DeviceID.Profitest_204 || myOptimizedDevice == DeviceID.Metriso_5000DPI )
                     MaschinendatenÄndern( null );
                 }
             catch ( Exception ex )
@@ -733,7 +733,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 MessungenLöschenProfitestPSI( );
             else if ( myOptimizedDevice == DeviceID.Profitest_204 )
                 MessungenLöschenProfitest204( );
-            else if ( myOptimizedDevice == DeviceID.PROFITEST_205 )
+            else if ( myOptimizedDevice == DeviceID.Metriso_5000DPI )
                 MessungenLöschenMetriso5000DPI( );
             }
 

@@ -242,7 +242,7 @@ namespace QuariRo.Dialogs.DeviceForms
             // Only these four device IDs have a table layout below. For any other ID an error is
             // shown and Close is called, but Load keeps running to its end, so the watcher,
             // settings and layout steps still execute on a form that is closing.
-            if ((myOptimizedDevice != DeviceID.idSecutestPSI) && (myOptimizedDevice != DeviceID.idProfitestMaxx) && (myOptimizedDevice != DeviceID.idProfitestPSI) && (myOptimizedDevice != DeviceID.idProfitest204))
+            if ((myOptimizedDevice != DeviceID.Secutest_PSI) && (myOptimizedDevice != DeviceID.Metriso_5000DPI) && (myOptimizedDevice != DeviceID.Profitest_PSI) && (myOptimizedDevice != DeviceID.Profitest_204))
             {
                 ShowErrorMessage(Resources.NO_TEST_INSTRUMENT_CONNECTED + Environment.NewLine + myOptimizedDevice.ToString());
                 Close();
@@ -258,12 +258,12 @@ namespace QuariRo.Dialogs.DeviceForms
             // controls. Reversing the two calls would show the defaults.
             LoadEinstellungen();
 
-            if (myOptimizedDevice == DeviceID.idSecutestPSI)
+            if (myOptimizedDevice == DeviceID.Secutest_PSI)
             {
                 InitializeDataTableForSecutestPSI();
                 linkLabel_Grenzwerte.Visible = false;
             }
-            else if (myOptimizedDevice == DeviceID.idProfitestPSI)
+            else if (myOptimizedDevice == DeviceID.Profitest_PSI)
             {
                 InitializeDataTableForProfitestPSI();
                 dataGridView_Daten.ColumnHeadersHeight = 30;
@@ -271,8 +271,8 @@ namespace QuariRo.Dialogs.DeviceForms
                 button_Messungen_Gerätedaten.ImageIndex = 2;
                 linkLabel_Grenzwerte.Visible = true;
             }
-            else if ((myOptimizedDevice == DeviceID.idProfitest204) ||
-                     (myOptimizedDevice == DeviceID.idProfitestMaxx))
+            else if ((myOptimizedDevice == DeviceID.Profitest_204) ||
+                     (myOptimizedDevice == DeviceID.Metriso_5000DPI))
             {
                 InitializeDataTableForProfitest204();
                 dataGridView_Daten.ColumnHeadersHeight = 30;

@@ -118,9 +118,9 @@ namespace QuariRo.Dialogs.DeviceForms
             settingsUCDatenimport.DelegateSetModus = DelegateSetModus;
             AddUserControl(settingsUCDatenimport);
 
-            // PSI35 gets residual-current and circuit pages; PSI41 and PSI46 get the machine page;
+            // The Profitest PSI gets residual-current and circuit pages; the 204 and Metriso the machine page;
             // any other model only data import.
-            if (myDeviceID == DeviceID.PSI35)
+            if (myDeviceID == DeviceID.Profitest_PSI)
             {
                 SettingsPSIUCRCD settingsUCRCD = new SettingsPSIUCRCD(PSISettings.RCD);
                 settingsUCRCD.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -136,7 +136,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 settingsUCSTKR.DelegateSetModus = DelegateSetModus;
                 AddUserControl(settingsUCSTKR);
             }
-            else if (myDeviceID == DeviceID.PSI41 || myDeviceID == DeviceID.PSI46)
+            else if (myDeviceID == DeviceID.Profitest_204 || myDeviceID == DeviceID.Metriso_5000DPI)
             {
                 SettingsPSIUCMaschine settingsUCMaschine = new SettingsPSIUCMaschine(PSISettings.Maschine);
                 settingsUCMaschine.Dock = System.Windows.Forms.DockStyle.Fill;
