@@ -58,6 +58,12 @@ namespace QuariRo.ETC
         {
             bool Erfolg = false;
             Objekt Eintrag = null;
+            // Without a step type (the combo has none for most devices) nothing is taken over, as
+            // EingabeCheckMessung and EingabeCheckReport do.
+            if (this.comboBox_Prüfschritt_Art.SelectedItem == null)
+            {
+                return false;
+            }
             // The old step is read before validation. Its Identnummer is kept only if the step
             // type stays the same.
             Objekt OldEintrag = this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex];
@@ -492,8 +498,8 @@ namespace QuariRo.ETC
                 AWL.Size = Auswahllisten.Size;
                 AWL.Version = Auswahllisten.Version;
 
-                // Only the six report lists are copied into the new set. Entries whose ID is not
-                // an integer are skipped.
+                // Only the six report lists that SetReportItems writes are copied into the new
+                // set. Entries whose ID is not an integer are skipped.
                 AWL.Count = 0;
 
                 foreach (var item in Auswahllisten.AuswahllistenAL)
@@ -501,12 +507,12 @@ namespace QuariRo.ETC
                     int Number = 0;
                     if (int.TryParse(((Auswahlliste)item).ID, out Number))
                     {
-                        if ((Number == (int)AWLListe.ReportKontext)
-                            || (Number == (int)AWLListe.ReportMassnahme)
-                            || (Number == (int)AWLListe.ReportPrüfgegenstand)
-                            || (Number == (int)AWLListe.ReportPrüfmittelart)
-                            || (Number == (int)AWLListe.ReportPrüfung)
-                            || (Number == (int)AWLListe.ReportStandort))
+                        if ((Number == (int)AWLListe.REPORT_INFORMATIONEN)
+                            || (Number == (int)AWLListe.REPORT_ERGEBNISSE)
+                            || (Number == (int)AWLListe.DOKUMENTATIONEN)
+                            || (Number == (int)AWLListe.PRUEFERGEBNISSE_DOKU)
+                            || (Number == (int)AWLListe.OPERATOR_DOKU)
+                            || (Number == (int)AWLListe.TECHNIKER_DOKU))
                         {
                             AWL.AuswahllistenAL.Add(item);
                         }
@@ -548,15 +554,14 @@ namespace QuariRo.ETC
             {
                 string SelectedTextFromComboBox = this.comboBox_Gerät.Items[this.comboBox_Gerät.SelectedIndex].ToString();
                 // The device text is matched to a DeviceID name with spaces turned into
-                // underscores. The match uses the position of the name, so this relies on the enum
-                // values being 0, 1, 2 and so on in declaration order.
+                // underscores, and the device is taken by that name (DeviceID's values have gaps).
                 SelectedTextFromComboBox = SelectedTextFromComboBox.Replace(" ", "_");
                 string[] Names = Enum.GetNames(typeof(DeviceID));
                 for (int i = 0; i < Names.Length; i++)
                 {
                     if (SelectedTextFromComboBox == Names[i])
                     {
-                        this.SelectedDevice = (DeviceID)i;
+                        this.SelectedDevice = (DeviceID)Enum.Parse(typeof(DeviceID), Names[i]);
                     }
                 }
 
@@ -579,17 +584,11 @@ namespace QuariRo.ETC
             {
                 if (this.SelectSpecialPrüfseq)
                 {
-                    // i is an index into the full sequence list, but it is used as the combo
-                    // index, which holds only this device's sequences.
-                    for (int i = 0; i < this.Prüfsequenzen.PrüfsequenzenList.Count; i++)
-                    {
-                        if ((this.Prüfsequenzen.PrüfsequenzenList[i].DatabaseID == this.SpecialSEQID)
-                            && (i >= 0)
-                            && (i < this.comboBox_Prüfsequenz.Items.Count))
-                        {
-                            this.comboBox_Prüfsequenz.SelectedIndex = i;
-                        }
-                    }
+                    // The combo holds only this device's sequences, so the chosen sequence is
+                    // found by counting those, as SelectionPrüfsequenzChanged does; without it
+                    // here the first one is selected.
+                    int i = this.Prüfsequenzen.PrüfsequenzenList.Where(item => item.DeviceID == this.SelectedDevice).ToList().FindIndex(item => item.DatabaseID == this.SpecialSEQID);
+                    this.comboBox_Prüfsequenz.SelectedIndex = Math.Max(i, 0);
                 }
                 else
                 {

@@ -129,8 +129,9 @@ namespace QuariRo.ETC {
       Grenzwerte grenzwerte = LimitAssistent.GenerateListForDevice(this.SelectedDevice);
       Grenzwert gw = null;
 
-      // The first entry whose ID matches wins. With no match, the form is left untouched.
-      for (int i = 0; i < grenzwerte.GrenzwerteAL.Count; i++) {
+      // The first entry whose ID matches wins. With no match, or no limits for the device, the
+      // form is left untouched.
+      for (int i = 0; grenzwerte != null && i < grenzwerte.GrenzwerteAL.Count; i++) {
         if (((Grenzwert)grenzwerte.GrenzwerteAL[i]).ID == messgröße) {
           gw = (Grenzwert)grenzwerte.GrenzwerteAL[i];
           break;

@@ -596,11 +596,13 @@ namespace QuariRo.ETC
                     log.DebugFormat("m.ParameterList.Count:{0}", measurement.ParameterList.Count);
                     measurement.ParameterList.ForEach((p) => { log.DebugFormat("p.Selectionlist:{0}", p.Selectionlist); });
                     log.DebugFormat("parameterNode.Attribute(selectionlist).Value:{0}", parameterNode.Attribute("selectionlist").Value);
-                    // Parameters are matched by their selection list text. If the file names a
-                    // list that this measurement type does not have, par is null and the next line
-                    // throws.
+                    // Parameters are matched by their selection list text. A list that this
+                    // measurement type does not have is skipped.
                     Parameter par = measurement.ParameterList.Where(param => param.Selectionlist == parameterNode.Attribute("selectionlist").Value).FirstOrDefault();
-                    par.Value = parameterNode.Attribute("value").Value;
+                    if (null != par)
+                    {
+                        par.Value = parameterNode.Attribute("value").Value;
+                    }
                 }
             }
             return objekt;

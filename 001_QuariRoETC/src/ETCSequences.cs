@@ -164,7 +164,9 @@ namespace QuariRo.ETC {
             // lets the device change fill the sequence list, while the step and parameter flags
             // stay off until later stages set them.
             this.myAllowUpdatingPrüfsequenz = true;
-            this.comboBox_Gerät.SelectedIndex = 0;
+            // A sequence chosen in advance opens under its own device, else the first is selected.
+            Prüfsequenz special = Prüfsequenzen.PrüfsequenzenList.FirstOrDefault(seq => this.SelectSpecialPrüfseq && seq.DatabaseID == this.SpecialSEQID);
+            this.comboBox_Gerät.SelectedIndex = special != null ? this.comboBox_Gerät.Items.IndexOf(((DeviceID)special.DeviceID).ToString().Replace("_", " ")) : 0;
         }
 
 
@@ -355,7 +357,12 @@ namespace QuariRo.ETC {
                 InputDialogText dlg = new InputDialogText(header, mainInstruction, defaultText, btnOK, btnCancel);
                 dlg.ShowDialog();
 
-                if (dlg.ButtonOKClicked) {
+                // A name already held is refused, as the import does: saving keeps one sequence
+                // of each identnumber, name and device.
+                if (dlg.ButtonOKClicked && Prüfsequenzen.PrüfsequenzenList.Any(item => item.Text == dlg.TextBoxText)) {
+                    ShowErrorMessage(QuariRo.ETC.Properties.Resources.ENTRY_ALREADY_EXISTS);
+                }
+                else if (dlg.ButtonOKClicked) {
 
                     AddSequence(dlg.TextBoxText);
                 }
@@ -400,7 +407,10 @@ namespace QuariRo.ETC {
             string btnCancel = QuariRo.ETC.Properties.Resources.CANCEL;
             InputDialogText dlg = new InputDialogText(header, mainInstruction, defaultText, btnOK, btnCancel);
             dlg.ShowDialog();
-            if (dlg.ButtonOKClicked) {
+            if (dlg.ButtonOKClicked && Prüfsequenzen.PrüfsequenzenList.Any(item => item != mySelectedPrüfsequenz && item.Text == dlg.TextBoxText)) {
+                ShowErrorMessage(QuariRo.ETC.Properties.Resources.ENTRY_ALREADY_EXISTS);
+            }
+            else if (dlg.ButtonOKClicked) {
                 this.Speichern = true;
                 mySelectedPrüfsequenz.Text = dlg.TextBoxText;
                 int index = comboBox_Prüfsequenz.SelectedIndex;
@@ -420,7 +430,8 @@ namespace QuariRo.ETC {
         private void button_Prüfsequenz_kopieren_Click(object sender, EventArgs e) {
             if (this.comboBox_Prüfsequenz.Items.Count < maxPrüfsequenzen) {
                 Prüfsequenz item = (Prüfsequenz)mySelectedPrüfsequenz.Clone();
-                item.Text += " (Copy)";
+                // The copy keeps the original's identnumber, so it gets a name no sequence has.
+                while (Prüfsequenzen.PrüfsequenzenList.Any(seq => seq.Text == item.Text)) item.Text += " (Copy)";
                 Prüfsequenzen.PrüfsequenzenList.Add(item);
                 this.comboBox_Prüfsequenz.Items.Add(item.Text);
                 this.comboBox_Prüfsequenz.SelectedIndex = this.comboBox_Prüfsequenz.Items.Count - 1;

@@ -32,9 +32,9 @@ namespace QuariRo.Datalogic
 
         /// <summary>
         /// Writes pick lists and their entries into T024 and T025 for one device. When initial is
-        /// false, lists the device already owns, and lists 25, 26 and 57, are dropped from the
-        /// import, and the rest are refreshed against the stored copy. When initial is true, every
-        /// list with a numeric ID is inserted as new. Entries of a list are cleared only when
+        /// false, lists 25, 26 and 57 are dropped from the import, and so are lists the device
+        /// already owns unless vorherLöschen asks to replace them; the rest are refreshed against
+        /// the stored copy. When initial is true, every list with a numeric ID is inserted as new. Entries of a list are cleared only when
         /// vorherLöschen allows it. A list with no entries at all returns at once without any
         /// database change.
         /// </summary>
@@ -69,7 +69,7 @@ namespace QuariRo.Datalogic
                         // Lists "25", "26" and "57" are always taken out of a non-initial import,
                         // both when the device already owns them and when it does not; the other
                         // lists are removed only when a list with the same ID is already assigned
-                        // to this device.
+                        // to this device and the import does not replace lists (vorherLöschen).
                         if (al.ID == "25" || al.ID == "26" || al.ID == "57")
                         {
                             var parameterAuswahllisten = existingAuswahllisten.Where(eal => eal.ID == "25" || eal.ID == "26" || eal.ID == "57");
@@ -82,7 +82,7 @@ namespace QuariRo.Datalogic
                         else
                         {
                             var found = existingAuswahllisten.Any(eal => eal.ID == al.ID && eal.DeviceId == device.ToString());//found only if assigned
-                            if (found)//remove auswahlliste
+                            if (found && !vorherLöschen)//remove auswahlliste
                                 indicesToRemove.Add(counter);
                         }
                         ++counter;
