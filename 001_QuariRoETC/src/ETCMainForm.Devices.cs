@@ -574,12 +574,26 @@ namespace QuariRo.ETC
 
         private void toolSMI_Hilfe_Inhalt_Click(object sender, EventArgs e)
         {
-            Process.Start(Files.GetKBAString(InstallationRegID.CYTETIA_ETC));
+            HilfeÖffnen(Files.GetKBAString(InstallationRegID.CYTETIA_ETC));
         }
 
         private void toolSMI_Hilfe_Bedienungsanleitung_Click(object sender, EventArgs e)
         {
-            Process.Start(Files.GetBAString(InstallationRegID.CYTETIA_ETC));
+            HilfeÖffnen(Files.GetBAString(InstallationRegID.CYTETIA_ETC));
+        }
+
+        /// <summary>
+        /// Opens the installed help document; a missing one (none where the software is not
+        /// installed) is reported as a missing file.
+        /// </summary>
+        private void HilfeÖffnen(string file)
+        {
+            if (!File.Exists(file))
+            {
+                ShowErrorMessage(string.Format(Resources.FILE_0_NOT_FOUND, file));
+                return;
+            }
+            Process.Start(file);
         }
         #endregion
     }

@@ -147,7 +147,7 @@ namespace QuariRo.ETC
         /// <summary>
         /// Searches the explorer's tree for the text given in SearchWindow (the search button
         /// confirms it, CloseAction) and selects the first object whose text or identnumber holds
-        /// it.
+        /// it (Explorer.FindNode).
         /// </summary>
         private void toolSMI_Suchen_Click(object sender, EventArgs e)
         {
@@ -162,7 +162,7 @@ namespace QuariRo.ETC
                 return;
             }
             string text = window.searchTextBox.Text.Trim();
-            TreeNode node = FindNode(treeView_Explorer.Nodes, text);
+            TreeNode node = Explorer.FindNode(treeView_Explorer.Nodes, text);
             if (node == null)
             {
                 ShowErrorMessage(string.Format(Resources.SEARCH_FOR_0_WAS_NOT_SUCCESSFUL, text));
@@ -170,23 +170,6 @@ namespace QuariRo.ETC
             }
             treeView_Explorer.SelectedNode = node;
             node.EnsureVisible();
-        }
-
-        private static TreeNode FindNode(TreeNodeCollection nodes, string text)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.Text.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0 || node.ToolTipText.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
-                {
-                    return node;
-                }
-                TreeNode found = FindNode(node.Nodes, text);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         /// <summary>

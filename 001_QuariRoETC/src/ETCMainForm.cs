@@ -430,8 +430,8 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Writes the shown object, as its details panel has changed it, to the database. RCDs are
-        /// written here, as DataLogicEngine.Modify leaves them to the main form.
+        /// Writes the shown object, as its details panel has changed it, to the database
+        /// (Explorer.UpdateObjekt) and shows it in its tree node.
         /// </summary>
         public void UpdateObjekt()
         {
@@ -445,31 +445,11 @@ namespace QuariRo.ETC
             {
                 return;
             }
-            Objekt objekt = mySelectedObjekt;
 
-            bool ok;
-            if (objekt is RCD rcd)
-            {
-                Hashtable ht = new Hashtable();
-                ht.Add(MDColumn.T007_RCD_C001_IdentNummer, rcd.Identnummer);
-                ht.Add(MDColumn.T007_RCD_C002_Text, rcd.Text);
-                ht.Add(MDColumn.T007_RCD_C003_IN, rcd.IN);
-                ht.Add(MDColumn.T007_RCD_C004_IDN, rcd.IDN);
-                ht.Add(MDColumn.T007_RCD_C005_Typ, rcd.RCDTyp);
-                ht.Add(MDColumn.T007_RCD_C006_Charakter, rcd.Charakteristik);
-                ht.Add(MDColumn.T007_RCD_C007_Bemerkung, rcd.Bemerkung);
-                ok = myDLEngine.UpdateObjekt(mySelectedDatabaseID, ht, mySelectedType);
-            }
-            else
-            {
-                ok = myDLEngine.Modify(objekt, mySelectedDatabaseID, mySelectedType);
-            }
-
-            if (ok)
+            if (Explorer.UpdateObjekt(myDLEngine, mySelectedObjekt, mySelectedDatabaseID, mySelectedType, treeView_Explorer.SelectedNode))
             {
                 myChanged = true;
                 button_Details_Übernehmen.Enabled = false;
-                treeView_Explorer.SelectedNode.Text = objekt.Text;
             }
             else
             {
@@ -629,9 +609,13 @@ namespace QuariRo.ETC
             ShowResultAndRefresh(parent == null || !myDLEngine.CopyObjekt(mySelectedDatabaseID, mySelectedType, (int)parent.Tag, (ObjektTypes)parent.ImageIndex, myETCSettings.Generell.CopyMesswerte, myETCSettings.Generell.CopyDeviceReport, myETCSettings.Generell.OptimizedForDevice), Resources.COPY_UNSUCCESSFUL);
         }
 
+        /// <summary>
+        /// Edits the table of the selected object's type; the tree then shows what it wrote.
+        /// </summary>
         private void toolSMI_Tabelle_Bearbeiten_Click(object sender, EventArgs e)
         {
-            new ETCTableEditForm(myDLEngine) { Tablename = DataLogicEngine.GetTableNameFromType(mySelectedType) }.ShowDialog();
+            new ETCTableEditForm(myDLEngine) { Tablename = DataLogicEngine.GetTableNameFromType(mySelectedType), ObjektType = mySelectedType }.ShowDialog();
+            ShowResultAndRefresh(false, null);
         }
 
         private void ShowResultAndRefresh(bool error, string message)
@@ -728,30 +712,38 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// Receives the data of the connected instrument: through its 016 dialog where it has one,
-        /// else as the instrument's XML file.
+        /// else as the instrument's XML file. The PSI dialogs open their own port and need no
+        /// connected instrument.
         /// </summary>
         private void toolSB_DatenEmpfangen_Click(object sender, EventArgs e)
         {
-            if (!DeviceConnected())
+            DeviceID device = myETCSettings.Generell.OptimizedForDevice;
+            bool psiDialog = device == DeviceID.Secutest_PSI || device == DeviceID.Secutest || device == DeviceID.Profitest_PSI;
+            if (!psiDialog && !DeviceConnected())
             {
                 return;
             }
-            DeviceID device = myETCSettings.Generell.OptimizedForDevice;
-            IDeviceForm deviceForm = IDevice.DeviceID == DeviceID.Seculife_SR ? new DeviceFormSeculifeSR(IDevice)
-                : IDevice.DeviceID == DeviceID.Minitest_Pro ? new DeviceFormMinitest(IDevice)
-                : IDevice.DeviceID == DeviceID.Minitest_Master || IDevice.DeviceID == DeviceID.Minitest_3P_Master ? (IDeviceForm)new DeviceFormMinitestMaster(IDevice)
+            IDeviceForm deviceForm = IDevice?.DeviceID == DeviceID.Seculife_SR ? new DeviceFormSeculifeSR(IDevice)
+                : IDevice?.DeviceID == DeviceID.Minitest_Pro ? new DeviceFormMinitest(IDevice)
+                : IDevice?.DeviceID == DeviceID.Minitest_Master || IDevice?.DeviceID == DeviceID.Minitest_3P_Master ? (IDeviceForm)new DeviceFormMinitestMaster(IDevice)
                 : null;
+            DeviceFormMinitestMaster master = deviceForm as DeviceFormMinitestMaster;
             if (deviceForm != null)
             {
                 deviceForm.SelectedObjekt = mySelectedObjekt;
                 deviceForm.InitializeControl(myDLEngine);
+                if (master != null && !MinitestDateiEmpfangen(master))
+                {
+                    return;
+                }
                 deviceForm.ShowDialog();
                 if (deviceForm.Speichern)
                 {
                     // The parent is marked as having children, as InsertNewObjekt does, so that
-                    // the tree, the export and a copy show the measurements.
+                    // the tree, the export and a copy show the measurements. The Master's dialog
+                    // holds the devices of its file, each with its measurements.
                     myDLEngine.ChangeParentStatus(deviceForm.SelectedObjekt, true);
-                    foreach (Objekt messung in deviceForm.MessungenAL)
+                    foreach (Objekt messung in master != null ? (IEnumerable)master.GeräteAL : deviceForm.MessungenAL)
                     {
                         myDLEngine.InsertObjekt(messung, deviceForm.SelectedObjekt, device);
                     }
@@ -759,7 +751,7 @@ namespace QuariRo.ETC
                 }
             }
             // The Secutest PSI's driver reports DeviceID.Secutest; its dialog knows it as Secutest_PSI.
-            else if (device == DeviceID.Secutest_PSI || device == DeviceID.Secutest || device == DeviceID.Profitest_PSI)
+            else if (psiDialog)
             {
                 DeviceFormPSI psi = new DeviceFormPSI(device == DeviceID.Secutest ? DeviceID.Secutest_PSI : device) { IDevice = IDevice, DLEngine = myDLEngine, SelectedObjekt = mySelectedObjekt };
                 psi.ShowDialog();
@@ -784,6 +776,33 @@ namespace QuariRo.ETC
                     }
                 }, new ProgressDialogOptions { Label = Resources.RECEIVE_DATA, WindowTitle = Resources.DATATRANSFER });
             }
+        }
+
+        /// <summary>
+        /// Receives the record file of the Minitest Master (or 3P Master) and hands it to its
+        /// dialog, which reads the devices and their measurements from it (AddMeasurements);
+        /// false, after the error is shown, when the instrument sent none.
+        /// </summary>
+        private bool MinitestDateiEmpfangen(DeviceFormMinitestMaster master)
+        {
+            _progressDialog.Execute((progress) =>
+            {
+                if (IdentVomTesterAbrufen(progress))
+                {
+                    string path = GetFullFileNameForReceiveData("DB", Extensions.Text, RelativeDirectories.TransferTesterReceiveDB, false);
+                    IDevice.ReceiveFileFromDevice(MDCommandMinitest.MES_GET_DATA, path, progress);
+                    if (IDevice.Error)
+                    {
+                        Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
+                    }
+                    else
+                    {
+                        master.MinitestFile = path;
+                    }
+                }
+            }, new ProgressDialogOptions { Label = Resources.RECEIVE_DATA, WindowTitle = Resources.DATATRANSFER });
+            master.AddMeasurements();
+            return master.MinitestFile != string.Empty;
         }
 
         /// <summary>

@@ -56,6 +56,11 @@ namespace QuariRo.ETC
         private TableLayoutPanel tableLayoutPanel_Edit_links;
 
         public string Tablename { get; set; }
+        /// <summary>
+        /// The type of the objects in the table Tablename; their changes are written as objects
+        /// of this type.
+        /// </summary>
+        public ObjektTypes ObjektType { get; set; }
         public string SelectedText { get; set; }
         #endregion
 
@@ -159,7 +164,7 @@ namespace QuariRo.ETC
                 // generic load error.
                 if (Tablename != String.Empty)
                 {
-                    DataTable dt = myDLEngine.GetTable(Tablename, true);
+                    DataTable dt = Tabelle.Laden(myDLEngine, Tablename);
                     if (myDLEngine.Error)
                     {
                         rv = false;
@@ -361,15 +366,81 @@ namespace QuariRo.ETC
             ((DataSet)dataGridView.DataSource).Tables[0].Rows.Add(dr);
         }
 
+        /// <summary>
+        /// Deletes the current row and writes it, with the other changes, to the database.
+        /// </summary>
         private void button_Löschen_Click(object sender, EventArgs e)
         {
-
+            if (dataGridView.CurrentRow != null && !dataGridView.CurrentRow.IsNewRow)
+            {
+                dataGridView.Rows.Remove(dataGridView.CurrentRow);
+            }
+            button_Übernehmen_Click(sender, e);
         }
 
 
+        /// <summary>
+        /// Ends the edits of the grid and the edit fields and writes the changed and deleted rows
+        /// to the database (Tabelle.Speichern).
+        /// </summary>
         private void button_Übernehmen_Click(object sender, EventArgs e)
         {
+            DataTable table = ((DataSet)dataGridView.DataSource).Tables[0];
+            dataGridView.EndEdit();
+            BindingContext[dataGridView.DataSource, dataGridView.DataMember].EndCurrentEdit();
+            BindingContext[table].EndCurrentEdit();
+            if (!Tabelle.Speichern(myDLEngine, table, ObjektType))
+            {
+                ShowErrorMessage(Resources.DATA_COULD_NOT_BE_SUCCESSFULLY_SAVED);
+            }
+        }
 
+        /// <summary>
+        /// The table editor's reading and writing steps, a class of its own, which loads without
+        /// the form's base form.
+        /// </summary>
+        public static class Tabelle
+        {
+            /// <summary>
+            /// A copy of the table, holding no changes (the database's rows read as added until it
+            /// is saved), so that the changes made in the editor are the ones written.
+            /// </summary>
+            public static DataTable Laden(DataLogicEngine engine, string tablename)
+            {
+                DataTable table = engine.GetTable(tablename, true);
+                table.AcceptChanges();
+                return table;
+            }
+
+            /// <summary>
+            /// Writes the changed cells of each changed row of the table (a copy of the object
+            /// table of the type) to its object through the data logic engine, as the main window
+            /// writes an object (UpdateObjekt with the object type), and deletes the object of each
+            /// deleted row with all below it, as the window's Delete does. The table then holds no
+            /// changes; new rows, which have no place in the tree, are not written.
+            /// </summary>
+            public static bool Speichern(DataLogicEngine engine, DataTable table, ObjektTypes type)
+            {
+                bool ok = true;
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        ok &= engine.DeleteStruktur((int)row[0, DataRowVersion.Original], type, null);
+                    }
+                    else if (row.RowState == DataRowState.Modified)
+                    {
+                        System.Collections.Hashtable ht = new System.Collections.Hashtable();
+                        foreach (DataColumn column in table.Columns.Cast<DataColumn>().Where(c => !Equals(row[c, DataRowVersion.Original], row[c])))
+                        {
+                            ht.Add(column.ColumnName, row[column]);
+                        }
+                        ok &= engine.UpdateObjekt((int)row[0], ht, type);
+                    }
+                }
+                table.AcceptChanges();
+                return ok;
+            }
         }
 
 

@@ -1266,8 +1266,8 @@ namespace QuariRo.ETC
             comboBox_Verteiler_Breite_Einheit.SelectedIndex = 0;
             comboBox_Verteiler_Höhe_Einheit.SelectedIndex = 0;
             comboBox_Verteiler_Tiefe_Einheit.SelectedIndex = 0;
-            // Values shorter than two characters are not shown at all, and the text box keeps
-            // whatever the previous object left in it.
+            textBox_Verteiler_Höhe.Text = textBox_Verteiler_Breite.Text = textBox_Verteiler_Tiefe.Text = string.Empty;
+            // Values shorter than two characters are not shown at all: the text box stays empty.
             if (verteiler.Höhe.Length >= 2)
             {
                 // The last two characters are taken as the unit and trimmed, so a one-letter unit

@@ -124,6 +124,12 @@ namespace QuariRo.Datalogic
                 }
             }
 
+            // The root has no table of its own: it is not deleted, nor anything below it.
+            if (dictTable.ContainsValue(null))
+            {
+                return false;
+            }
+
             // The progress counter spans the scan of one table and is reset before the removal
             // pass and again for the next type.
             int i = 0;
@@ -197,7 +203,7 @@ namespace QuariRo.Datalogic
 
             myIDB.AcceptChanges();
 
-            // Returns true on every path; failures surface as exceptions.
+            // Returns true once the rows are removed; failures surface as exceptions.
             return true;
         }
 

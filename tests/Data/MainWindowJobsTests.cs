@@ -191,5 +191,43 @@ namespace QuariRo.Tests.Data
                 Objekt.ShowMesswertInTree = false;
             }
         }
+
+        // Edit > Delete with the root selected (it is selected after every refresh) deletes
+        // nothing and answers as a delete that failed; an object is deleted with all below it.
+        [Fact]
+        public void Delete_with_the_root_selected_deletes_nothing()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            engine.InsertNewObjekt("G-1", "Haus", ObjektTypes.Building, kunde, DeviceID.Profitest_M, ref values);
+            TreeNode root = engine.GetTreeViewStruktur(null);
+
+            Assert.False(engine.DeleteStruktur((int)root.Tag, ObjektTypes.Root, null));
+            Assert.Equal(new[] { "Kunde", "  Haus" }, Tree(engine));
+            Assert.True(engine.DeleteStruktur(kunde.DatabaseID, ObjektTypes.Customer, null));
+            Assert.Empty(Tree(engine));
+        }
+
+        // Search selects the first object whose text or identnumber holds the text, never the
+        // root, whose text is the database file's name.
+        [Fact]
+        public void Search_finds_the_object_and_not_the_root()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.Profitest_M, ref values);
+            engine.InsertNewObjekt("V-1", "Default-Verteiler", ObjektTypes.Distributor, kunde, DeviceID.Profitest_M, ref values);
+            // The explorer's tree as InitializeExplorer builds it.
+            TreeNode root = engine.GetTreeViewStruktur(null);
+            root.Text = "DB_Default_de.xml";
+            root.ImageIndex = root.SelectedImageIndex = (int)ObjektTypes.Root;
+            var tree = new TreeView();
+            tree.Nodes.Add(root);
+
+            Assert.Equal("Default-Verteiler", ETCMainForm.Explorer.FindNode(tree.Nodes, "default").Text);
+            Assert.Equal("Kunde", ETCMainForm.Explorer.FindNode(tree.Nodes, "K-1").Text);
+            Assert.Null(ETCMainForm.Explorer.FindNode(tree.Nodes, "xml"));
+        }
     }
 }
