@@ -467,6 +467,8 @@ namespace QuariRo.ETC {
             if (pkt != null)
             {
                 pkt.ProtokollInfo.UsedTemplate = pkt.GetUsedTemplateString(Application.StartupPath + RelativeDirectories.ProtocolUsedTemplates);
+                // The template file is the localization file of the assistant's pages.
+                pkt.ProtokollInfo.Template = fileProtokollTemplate;
                 pkt.DataDS = PLEngine.DataDS;
                 // Parameters are rebuilt from the TT15 table on each call. The logo and signature
                 // entries are appended after them.

@@ -92,7 +92,7 @@ namespace QuariRo.Protocol
             this.dataGridView_Messwerte.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView_Messwerte.FENMETROSelectedColumn = 0;
             this.dataGridView_Messwerte.FENMETROSelectedRow = 0;
-            this.dataGridView_Messwerte.FENMETROTableID = QuariRo.Contracts.Enums.FENMETROTableID.Messwerte;
+            this.dataGridView_Messwerte.FENMETROTableID = QuariRo.Contracts.Enums.FENMETROTableID.Messungen;
             this.dataGridView_Messwerte.Location = new System.Drawing.Point(11, 22);
             this.dataGridView_Messwerte.Name = "dataGridView_Messwerte";
             this.dataGridView_Messwerte.ReadOnly = true;

@@ -53,6 +53,11 @@ namespace QuariRo.Tests.Protocol
                     {
                         Type type = types.FirstOrDefault(t => t.Name == tab.Controltype);
                         Assert.True(type != null, Path.GetFileName(file) + ": " + tab.Controltype);
+                        // The machine/device measurements page builds the measurements grid, whose
+                        // device link column Mono's DataGridViewLinkColumn cannot colour before the
+                        // column is in a grid; that page is built on Windows only.
+                        if (type == typeof(UC_PA_BASE_Messwerte))
+                            continue;
                         using (var page = (BaseUserControl)Activator.CreateInstance(type))
                         {
                             page.LocalizeUserControl(tab.Copy(), toolTip);

@@ -1,11 +1,16 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
+using QuariRo.Dialogs.BaseForms;
+using QuariRo.Localization;
 using QuariRo.Protocol;
 using QuariRo.Tests.Data;
 using QuariRo.Utilities.Statics;
@@ -20,8 +25,8 @@ namespace QuariRo.Tests.Protocol
         // The program's folder: 001's build output, copied beside the tests with its Protocol folder.
         private static readonly string program = AppDomain.CurrentDomain.BaseDirectory;
 
-        // An instrument's file: a circuit with an insulation measurement and an ESD element with a
-        // Metriso 3000 measurement.
+        // An instrument's file: a circuit and a machine with a passed and a failed insulation
+        // measurement each, and an ESD element with a Metriso 3000 measurement.
         private static readonly string Received = $@"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
 <PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
   <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
@@ -29,7 +34,14 @@ namespace QuariRo.Tests.Protocol
     <CUSTOMER dbno=""1"" id=""K-1"" txt=""Stadtwerke""><BUILDING dbno=""2"" id=""G-1"" txt=""Halle"">
       <DISTRIBUTIONCABINET dbno=""3"" id=""V-1"" txt=""Verteiler Nord""><CIRCUIT dbno=""4"" id=""S-1"" txt=""Licht"">
         <MEASUREMENT dbno=""5"" id=""M-1"" txt=""RISO"" type=""RISO"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.RISO}"">
-          <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></CIRCUIT></DISTRIBUTIONCABINET>
+          <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT>
+        <MEASUREMENT dbno=""8"" id=""M-3"" txt=""RISO"" type=""RISO"" testdate=""2024-05-02"" tester=""Tom"" completed=""True"" passed=""False"" measureno=""{(int)MessartID.RISO}"">
+          <RESULT variable=""RISO"" value=""0.2E+06"" unit=""Ohm"" passed=""False"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></CIRCUIT></DISTRIBUTIONCABINET>
+      <MACHINE dbno=""9"" id=""MA-1"" txt=""Presse"">
+        <MEASUREMENT dbno=""10"" id=""M-4"" txt=""RISO"" type=""RISO"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.RISO}"">
+          <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT>
+        <MEASUREMENT dbno=""11"" id=""M-5"" txt=""RISO"" type=""RISO"" testdate=""2024-05-02"" tester=""Tom"" completed=""True"" passed=""False"" measureno=""{(int)MessartID.RISO}"">
+          <RESULT variable=""RISO"" value=""0.2E+06"" unit=""Ohm"" passed=""False"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></MACHINE>
       <ESD dbno=""6"" id=""E-1"" txt=""Boden"">
         <MEASUREMENT dbno=""7"" id=""M-2"" txt=""T"" type=""T"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.T}"">
           <RESULT variable=""RISO"" value=""12.50E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.MessgroesseISOWiderstand}""/></MEASUREMENT></ESD>
@@ -47,12 +59,10 @@ namespace QuariRo.Tests.Protocol
 
         // A protocol made from the main window: the engine of the device the software is optimized
         // for makes the data of the template's type for the selected object (as ErstelleProtokoll
-        // has it do, with the ESD elements found below it for the Metriso 3000 form), the assistant
-        // puts the data into the template, and the printed report lists the measured values.
-        [Theory]
-        [InlineData("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), "S-1 - Licht", "550 MOhm")]
-        [InlineData("L62630300303100001", DeviceID.Metriso_3000, "G-1", ObjektTypes.Building, typeof(Metriso3000ProtLogicEngine), "E-1 Boden", "12.5 MOhm")]
-        public void A_protocol_of_a_shipped_template_prints_the_measured_values(string template, DeviceID device, string ident, ObjektTypes type, Type engineType, string row, string value)
+        // has it do, with the ESD elements found below it for the Metriso 3000 form), and the
+        // assistant puts the data into the template (ShowProtokollAssistent, with the parameters of
+        // the data).
+        private ProtokollTemplate Protocol(string template, DeviceID device, string ident, ObjektTypes type, Type engineType = null)
         {
             var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
@@ -69,7 +79,7 @@ namespace QuariRo.Tests.Protocol
 
             ProtokollTemplate pt = Load(Path.Combine(program, "Protocol", "Templates", template + Extensions.ProtocolTemplate));
             ProtLogicEngine engine = ProtLogicEngine.ForDevice(device, db);
-            Assert.IsType(engineType, engine);
+            Assert.IsType(engineType ?? typeof(ProtLogicEngine), engine);
             engine.DatabaseID = selected.DatabaseID;
             engine.ObjektType = type;
             engine.MyDevice = device;
@@ -79,7 +89,16 @@ namespace QuariRo.Tests.Protocol
             Assert.False(engine.Error, engine.ErrorMessage);
 
             pt.DataDS = engine.DataDS;
+            foreach (DataRow row in pt.DataDS.Tables[MDTable.TT15_Prot_Parameter].Rows)
+                pt.ProtocolParameterList.Add(new ProtokollParameter(row[0].ToString(), row[1].ToString()));
             pt.ProtokollInfo.UsedTemplate = Path.Combine(dir, "used.prot");
+            return pt;
+        }
+
+        // The assistant prints: the protocol engine writes the template's report and saves the used
+        // template.
+        private string Print(ProtokollTemplate pt)
+        {
             pt.ProtokollEngineInfo.Output = Path.Combine(dir, "protocol.pdf");
             pt.ProtokollEngineInfo.OutputFormat = ExportFormat.PDF;
             var printer = new ProtokollEngine { ProtokollTemplate = pt };
@@ -97,9 +116,104 @@ namespace QuariRo.Tests.Protocol
                 Environment.CurrentDirectory = cwd;
                 RelativeDirectories.StartupPath = startup;
             }
-
             Assert.False(printer.Error, printer.ErrorMessage);
-            Assert.Contains(File.ReadAllLines(Path.Combine(dir, "protocol.pdf")), l => l.Contains(row) && l.Contains(value));
+            return File.ReadAllText(Path.Combine(dir, "protocol.pdf"));
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
+
+        // The template's measured-values page (SetDataSet: its data, then the settings with the
+        // view last chosen) shows its table; the user chooses all measured values, which the
+        // settings keep, and the printed report lists every measured value. (The machine/device
+        // page, UC_PA_BASE_Messwerte, cannot be built under Mono: its measurements grid sets the
+        // colours of its device link column before the column is in the grid, which Mono's
+        // DataGridViewLinkColumn does not allow.)
+        [Theory]
+        [InlineData("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), typeof(UC_PA_VDE0100_Messwerte), "S-1 - Licht", "550 MOhm", "0.2 MOhm")]
+        [InlineData("L62630300303100001", DeviceID.Metriso_3000, "G-1", ObjektTypes.Building, typeof(Metriso3000ProtLogicEngine), typeof(UC_PA_VDE0100_Metriso3000_Messwerte), "E-1 Boden", "E-1 Boden", "12.5 MOhm")]
+        public void A_protocol_of_a_shipped_template_prints_the_measured_values(string template, DeviceID device, string ident, ObjektTypes type, Type engineType, Type pageType, string shown, string value1, string value2)
+        {
+            ProtokollTemplate pt = Protocol(template, device, ident, type, engineType);
+            Assert.Contains(pt.TabsAL.Cast<LocalizeControl>(), tab => tab.Controltype == pageType.Name);
+            var settings = new PASettings();
+            using (var form = new Form())
+            {
+                var page = (UC_PA_BASE)Activator.CreateInstance(pageType);
+                form.Controls.Add(page);
+                pageType.GetMethod("SetData", new[] { typeof(DataSet) }).Invoke(page, new object[] { pt.DataDS });
+                pageType.GetMethod("LoadSettings").Invoke(page, new object[] { settings });
+                Assert.Contains(Find<DataGridView>(page, "dataGridView_Messwerte").Rows.Cast<DataGridViewRow>(),
+                    row => row.Cells.Cast<DataGridViewCell>().Any(cell => Convert.ToString(cell.Value).Contains(shown)));
+                Find<RadioButton>(page, "radioButton_Alle_Messwerte").Checked = true;
+            }
+            Assert.True(settings.ShowAlleMesswerte);
+
+            string printed = Print(pt);
+            Assert.Contains(value1, printed);
+            Assert.Contains(value2, printed);
+        }
+
+        // What the user types on the pages and the remark entered on the remarks page: the assistant
+        // makes the pages of the template's tabs (LoadControlAllInformation), and on print copies
+        // each page's controls, as Localize reads them, into the template's controls of the same
+        // name and type (SaveControlsDataOnly); the engine hands them to the report and saves them
+        // with the data in the used template.
+        [Fact]
+        public void What_is_typed_and_remarked_on_the_pages_is_saved_and_printed()
+        {
+            ProtokollTemplate pt = Protocol("PT001_PAP_DIN_A4_KOMBI", DeviceID.default_dev, "V-1", ObjektTypes.Distributor);
+            Type[] types;
+            try { types = typeof(ProtokollTemplate).Assembly.GetTypes(); }
+            // Mono has no WPF, so 020's WPF types do not load here; the pages are among the others.
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            MethodInfo click = typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (var toolTip = new ToolTip())
+            using (var tabs = new TabControl())
+            {
+                foreach (LocalizeControl tab in pt.TabsAL)
+                {
+                    var page = (BaseUserControl)Activator.CreateInstance(types.First(t => t.Name == tab.Controltype));
+                    page.LocalizeUserControl(tab.Copy(), toolTip);
+                    page.LoadUC();
+                    var tabPage = new TabPage(tab.Text);
+                    tabPage.Controls.Add(page);
+                    tabs.TabPages.Add(tabPage);
+                }
+                Find<UC_PA_BASE_Bemerkungen>(tabs, "UC_PA_BASE_Bemerkungen").SetData(pt.DataDS, pt.ProtocolParameterList);
+
+                Find<TextBox>(tabs, "textBox_Stammdaten_Kunde_Name").Text = "Bäckerei Schmitz";
+                Find<CheckBox>(tabs, "checkBox_Prüfung_Grund_1").Checked = true;
+                click.Invoke(Find<Button>(tabs, "button_Bemerkung_Neu"), new object[] { EventArgs.Empty });
+                Find<TextBox>(tabs, "textBox_Bemerkungen_Überschrift").Text = "Mangel";
+                Find<TextBox>(tabs, "textBox_Bemerkungen_Text").Text = "FI fehlt im Bad";
+                click.Invoke(Find<Button>(tabs, "button_Bemerkung_Übernehmen"), new object[] { EventArgs.Empty });
+
+                foreach (TabPage tabPage in tabs.TabPages)
+                {
+                    var localize = new Localize();
+                    localize.GetControls(tabPage.Controls[0], toolTip);
+                    LocalizeControl tab = pt.TabsAL.Cast<LocalizeControl>().First(t => t.Controltype == tabPage.Controls[0].GetType().Name);
+                    foreach (LocalizeControl item in tab.MenuItemAL)
+                    {
+                        LocalizeControl live = localize.ControlAL.Cast<LocalizeControl>().FirstOrDefault(c => c.Name == item.Name && c.Controltype == item.Controltype);
+                        if (live != null)
+                        {
+                            item.Checked = live.Checked;
+                            item.Text = live.Text;
+                        }
+                    }
+                }
+            }
+
+            string[] printed = Print(pt).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Contains("textBox_Stammdaten_Kunde_Name: Bäckerei Schmitz", printed);
+            Assert.Contains("checkBox_Prüfung_Grund_1: X", printed);
+            Assert.Contains(printed, line => line.Contains("Mangel | FI fehlt im Bad"));
+
+            ProtokollTemplate saved = Load(pt.ProtokollInfo.UsedTemplate);
+            Assert.Contains(saved.TabsAL.Cast<LocalizeControl>().SelectMany(tab => tab.MenuItemAL.Cast<LocalizeControl>()),
+                c => c.Name == "textBox_Stammdaten_Kunde_Name" && c.Text == "Bäckerei Schmitz");
+            Assert.Equal("FI fehlt im Bad", saved.DataDS.Tables[MDTable.TT32_Export_Bemerkungstexte].Rows.Cast<DataRow>().Single()["Beschreibung"]);
         }
     }
 }
