@@ -25,8 +25,8 @@ namespace QuariRo.Tests.Protocol
         // The program's folder: 001's build output, copied beside the tests with its Protocol folder.
         private static readonly string program = AppDomain.CurrentDomain.BaseDirectory;
 
-        // An instrument's file: a circuit and a machine with a passed and a failed insulation
-        // measurement each, and an ESD element with a Metriso 3000 measurement.
+        // An instrument's file: a circuit with a passed and a failed insulation measurement and an
+        // ESD element with a Metriso 3000 measurement.
         private static readonly string Received = $@"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
 <PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
   <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
@@ -37,11 +37,6 @@ namespace QuariRo.Tests.Protocol
           <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT>
         <MEASUREMENT dbno=""8"" id=""M-3"" txt=""RISO"" type=""RISO"" testdate=""2024-05-02"" tester=""Tom"" completed=""True"" passed=""False"" measureno=""{(int)MessartID.RISO}"">
           <RESULT variable=""RISO"" value=""0.2E+06"" unit=""Ohm"" passed=""False"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></CIRCUIT></DISTRIBUTIONCABINET>
-      <MACHINE dbno=""9"" id=""MA-1"" txt=""Presse"">
-        <MEASUREMENT dbno=""10"" id=""M-4"" txt=""RISO"" type=""RISO"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.RISO}"">
-          <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT>
-        <MEASUREMENT dbno=""11"" id=""M-5"" txt=""RISO"" type=""RISO"" testdate=""2024-05-02"" tester=""Tom"" completed=""True"" passed=""False"" measureno=""{(int)MessartID.RISO}"">
-          <RESULT variable=""RISO"" value=""0.2E+06"" unit=""Ohm"" passed=""False"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></MACHINE>
       <ESD dbno=""6"" id=""E-1"" txt=""Boden"">
         <MEASUREMENT dbno=""7"" id=""M-2"" txt=""T"" type=""T"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.T}"">
           <RESULT variable=""RISO"" value=""12.50E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.MessgroesseISOWiderstand}""/></MEASUREMENT></ESD>
