@@ -142,7 +142,7 @@ namespace QuariRo.Datalogic
 						if (this.MyDevice == DeviceID.ProfiSafeE540)
 							this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT008_LIST_DATA_IONEN, deviceID, progress);
 						else
-							this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT004_PAP_DIN_A4_ZEILE_PRUEFPLAN, deviceID, progress);
+							this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, GetDatenProtokollTyp(ProtokollTyp.PT004_PAP_DIN_A4_ZEILE_PRUEFPLAN), deviceID, progress);
 						break;
 					case ExportType.Messwerte_Objekte:
                         this.ExportDataSet = GetMesswerteObjekteExport(this.DatabaseID, this.ObjektType, this.MyDevice, progress);
@@ -153,7 +153,7 @@ namespace QuariRo.Datalogic
                         if (this.MyDevice == DeviceID.ProfiSafeE540)
                             this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT007_LIST_DATA_IONEN, deviceID, progress);
                         else
-                            this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, ProtokollTyp.PT003_CSV, deviceID, progress);
+                            this.ExportDataSet = GetProtokollDataSet(this.DatabaseID, this.ObjektType, GetDatenProtokollTyp(ProtokollTyp.PT003_CSV), deviceID, progress);
                         break;
                     case ExportType.Stammdaten:
                         this.ExportDataSet = GetStammdaten(this.DatabaseID, this.ObjektType, this.MyDevice, progress);
