@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
+using QuariRo.Barcode.Libary;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
@@ -100,6 +104,56 @@ namespace QuariRo.Tests.Protocol
 
             Assert.False(printer.Error, printer.ErrorMessage);
             Assert.Contains(File.ReadAllLines(Path.Combine(dir, "protocol.pdf")), l => l.Contains(row) && l.Contains(value));
+        }
+
+        // The barcode assistant (044 BarcodeAssistent.GenerateDocument, below its save dialog) loads
+        // the list template that the program ships in Protocol\Lists, names the report beside it,
+        // hands it the barcode list with each row's image file (GenerateBarcode) and its parameters
+        // (title, column names, hidden columns), and the protocol engine writes the PDF.
+        [Fact]
+        public void A_barcode_list_is_written_as_pdf_from_the_shipped_list_template_and_report()
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
+            var logic = new DataLogicEngine(db);
+            var values = new Dictionary<string, string>();
+            Objekt kunde = logic.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, logic.ExportStartObjekt, DeviceID.default_dev, ref values);
+            logic.InsertNewObjekt("R-0815", "Büro", ObjektTypes.Room, logic.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, DeviceID.default_dev, ref values), DeviceID.default_dev, ref values);
+            var engine = new ProtLogicEngine(db) { DatabaseID = kunde.DatabaseID, ObjektType = ObjektTypes.Customer, ExportType = ExportType.Barcodeliste, ObjektBarcode = ObjektTypes.Room };
+            engine.GenerateExport(null);
+            Assert.False(engine.Error, engine.ErrorMessage);
+            DataTable table = engine.ExportDataSet.Tables[MDTable.TT33_Liste_Barcode];
+            DataRow row = Assert.Single(table.Rows.Cast<DataRow>());
+            string png = Path.Combine(dir, "0000001_R-0815.png");
+            new Barcode.Libary.Barcode { IncludeLabel = true, Alignment = AlignmentPositions.CENTER }
+                .Encode(BarcodeType.CODE128, row[MDColumn.TT33_Liste_Barcode_CC002_ID].ToString(), Color.Black, Color.White, 400, 45).Save(png);
+            row[MDColumn.TT33_Liste_Barcode_CC001_Art] = "Raum";
+            row[MDColumn.TT33_Liste_Barcode_CC005_BarcodeFile] = "file://" + png;
+
+            string lists = Path.Combine(program, "Protocol", "Lists");
+            ProtokollTemplate pt = Load(Path.Combine(lists, "list_template_barcode.prtl"));
+            pt.ProtokollEngineInfo.OutputFormat = ExportFormat.PDF;
+            pt.ProtokollEngineInfo.Output = Path.Combine(dir, "barcodes.pdf");
+            pt.ProtokollInfo.Report = Path.Combine(lists, "report_barcode.rdlc");
+            pt.ProtokollInfo.UsedTemplate = Path.Combine(dir, "used.prot");
+            pt.ProtocolParameterList.Clear();
+            pt.DataDS = engine.ExportDataSet;
+            pt.ProtocolParameterList.Add(new ProtokollParameter(MDParameter.P0014_Berichts_Überschrift, "Barcodeliste"));
+            string[] names = { MDParameter.P0015_DT_01_DC_01_Name, MDParameter.P0016_DT_01_DC_02_Name, MDParameter.P0017_DT_01_DC_03_Name, MDParameter.P0018_DT_01_DC_04_Name, MDParameter.P0019_DT_01_DC_05_Name, MDParameter.P0020_DT_01_DC_06_Name };
+            string[] hidden = { MDParameter.P0039_DT_01_DC_01_Hidden, MDParameter.P0040_DT_01_DC_02_Hidden, MDParameter.P0041_DT_01_DC_03_Hidden, MDParameter.P0042_DT_01_DC_04_Hidden, MDParameter.P0043_DT_01_DC_05_Hidden, MDParameter.P0044_DT_01_DC_06_Hidden };
+            for (int i = 0; i < 6; i++)
+            {
+                pt.ProtocolParameterList.Add(new ProtokollParameter(names[i], table.Columns[i].ColumnName));
+                pt.ProtocolParameterList.Add(new ProtokollParameter(hidden[i], (i == 3).ToString()));
+            }
+            var printer = new ProtokollEngine { ProtokollTemplate = pt };
+            printer.GenerateProtocol();
+
+            Assert.False(printer.Error, printer.ErrorMessage);
+            string[] pdf = File.ReadAllLines(Path.Combine(dir, "barcodes.pdf"));
+            Assert.Contains("berichts_ueberschrift: Barcodeliste", pdf);
+            Assert.Contains("dt_01_dc_04_hidden: True", pdf);
+            Assert.Contains(pdf, l => l.Contains("Raum | R-0815") && l.EndsWith("file://" + png));
         }
     }
 }
