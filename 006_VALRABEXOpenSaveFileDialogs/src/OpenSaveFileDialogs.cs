@@ -703,7 +703,7 @@ namespace VALRABEX.OpenSaveFileDialogs
             #region OPEN
             ofd.InitialDirectory = osid.DatenASCII;
             // CSV is listed first and TXT second, so FilterIndex 1 and 2 below map to them.
-            ofd.Filter = string.Format("{0}|{1}", Properties.Resources.CSV_FILES_AND_EXT, Properties.Resources.TXT_FILES_AND_EXT); 
+            ofd.Filter = string.Format("{0}|{1}|{2}|{3}", Properties.Resources.CSV_FILES_AND_EXT, Properties.Resources.CSV_WILDCARD_FILTER, Properties.Resources.TXT_FILES_AND_EXT, Properties.Resources.TXT_WILDCARD_FILTER); 
             if (FileExtension != null)
             {
                 // FilterIndex counts from 1, and it matches the order in the Filter string above.
@@ -746,7 +746,7 @@ namespace VALRABEX.OpenSaveFileDialogs
             #region SAVE
             sfd.InitialDirectory = osid.DatenASCII;
             // Same order as the open filter, so the same index mapping applies.
-            sfd.Filter = string.Format("{0}|{1}", Properties.Resources.CSV_FILES_AND_EXT, Properties.Resources.TXT_FILES_AND_EXT);
+            sfd.Filter = string.Format("{0}|{1}|{2}|{3}", Properties.Resources.CSV_FILES_AND_EXT, Properties.Resources.CSV_WILDCARD_FILTER, Properties.Resources.TXT_FILES_AND_EXT, Properties.Resources.TXT_WILDCARD_FILTER);
             if (FileExtension != null)
             {
                 // The comparison is ordinal and case-sensitive, so the value must match the

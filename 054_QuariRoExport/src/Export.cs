@@ -169,8 +169,13 @@ namespace QuariRo.Export
         {
             log.Debug(null);
             // WriteSchema stores the column types along with the data, so the file can be read
-            // back into a DataSet with the same structure.
-            DataDS.WriteXml(Filename, XmlWriteMode.WriteSchema);
+            // back into a DataSet with the same structure. The file is written in the chosen
+            // character set, which its XML declaration names.
+            using (System.Xml.XmlTextWriter xw = new System.Xml.XmlTextWriter(Filename, EncodingFormat) { Formatting = System.Xml.Formatting.Indented })
+            {
+                xw.WriteStartDocument(true);
+                DataDS.WriteXml(xw, XmlWriteMode.WriteSchema);
+            }
 
             if (StartWithProgram != "")
             {

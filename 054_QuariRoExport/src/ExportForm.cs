@@ -488,12 +488,17 @@ namespace QuariRo.Export
                 _log.Debug(null);
             }
 
-            // Controls are re-enabled here only for ThreadID.ERROR.
-            if (threadID == QuariRo.Contracts.Enums.ThreadID.ERROR)
+            // The export signals ThreadID.Export when it ends, also after a failure, whose message
+            // is shown before the error flag is reset below.
+            if (threadID == QuariRo.Contracts.Enums.ThreadID.Export)
             {
                 this.SetControls(true);
                 this.button_Abbruch.Enabled = false;
                 this.button_Beenden.Enabled = true;
+                if (this.myExport.Error)
+                {
+                    this.ShowErrorMessage(this.myExport.ErrorMessage);
+                }
             }
             // Sicherheitshalber
             this.myExport.ThreadStop = false;

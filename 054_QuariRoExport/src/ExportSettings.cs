@@ -32,10 +32,22 @@ namespace QuariRo.Export
         /// <summary>
         /// Gibt das Trennzeichen der ascii Datei an
         /// </summary>
+        [XmlIgnore]
         public string Trennzeichen
         {
             get { return myTrennzeichen; }
             set { myTrennzeichen = value; }
+        }
+
+        /// <summary>
+        /// The separator as the settings file keeps it: the tab as "&lt;TAB&gt;", as the ASCII page
+        /// lists it, since a value of only white space is read back from the file as "".
+        /// </summary>
+        [XmlElement("Trennzeichen")]
+        public string TrennzeichenText
+        {
+            get { return myTrennzeichen == "\t" ? "<TAB>" : myTrennzeichen; }
+            set { myTrennzeichen = value == "<TAB>" ? "\t" : value; }
         }
 
         /// <summary>
@@ -134,7 +146,7 @@ namespace QuariRo.Export
             // This default is a type name and is not in the panel's list, so the panel shows it as
             // entry 0.
             myFileEncoding = ((System.Text.Encoding.Default).ToString());
-            myProgramm = "iexplorer.exe";
+            myProgramm = "iexplore.exe";
             myParameter = "";
         }
     }

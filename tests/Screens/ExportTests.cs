@@ -2,6 +2,13 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using System.Text;
+using System.Xml.Serialization;
+using QuariRo.Export;
+using QuariRo.Transfer;
 using QuariRo.Contracts.Enums;
 using Xunit;
 
@@ -72,6 +79,72 @@ namespace QuariRo.Tests.Screens
             export = new QuariRo.Export.Export(new DataSet(), Path.Combine(dir, "x.csv"), ExportFormat.CSV);
             export.StartExport(null);
             Assert.True(export.Error);
+        }
+
+        // The ASCII page stores <TAB> as a tab character and the XML page the chosen character set's
+        // name; the export form keeps them in its settings file (BaseForm.SaveSettings/LoadSettings,
+        // XmlSerializer) and its ASCII and XML buttons hand them, read back at the next start, to
+        // the export.
+        [Fact]
+        public void The_separator_and_character_set_chosen_survive_a_restart_and_reach_the_file()
+        {
+            var settings = new ExportSettings();
+            settings.ExportASCII.Trennzeichen = "\t";
+            settings.ExportXML.FileEncoding = Encoding.UTF32.EncodingName;
+            string config = Path.Combine(dir, "config_ExportForm.xml");
+            var serializer = new XmlSerializer(typeof(ExportSettings));
+            using (var writer = new StreamWriter(config, false)) serializer.Serialize(writer, settings);
+            using (var reader = new StreamReader(config)) settings = (ExportSettings)serializer.Deserialize(reader);
+
+            string csv = Path.Combine(dir, "export.csv");
+            new QuariRo.Export.Export(Measurements(), csv, ExportFormat.CSV) { Trennzeichen = settings.ExportASCII.Trennzeichen }.StartExport(null);
+            Assert.Equal("Nr.\tMesswert\tBemerkung\t", File.ReadLines(csv).First());
+
+            string xml = Path.Combine(dir, "export.xml");
+            var export = new QuariRo.Export.Export(Measurements(), xml, ExportFormat.XML) { EncodingFormat = TransferBase.GetEncodingByEncodingName(settings.ExportXML.FileEncoding) };
+            export.StartExport(null);
+            Assert.False(export.Error, export.ErrorMessage);
+            Assert.Equal(Encoding.UTF32.GetPreamble(), File.ReadAllBytes(xml).Take(4));
+            Assert.Contains("encoding=\"utf-32\"", File.ReadLines(xml).First());
+            var read = new DataSet();
+            read.ReadXml(xml);
+            Assert.Equal("Dose\nKüche", read.Tables["Export Messungen"].Rows[0]["Bemerkung"]);
+        }
+
+        // The save dialog of the ASCII button (006 OpenSaveFileDialog_DatenASCII) as the export form
+        // makes it, with the ASCII page's extension. Its constructor reads Windows' system folder, so
+        // the test makes it without, gives it its dialog and its folder settings file in the test's
+        // folder, and closes the dialog as soon as it shows.
+        private class DatenAscii : VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog_DatenASCII
+        {
+            public SaveFileDialog Dialog { get { return sfd; } set { sfd = value; } }
+        }
+
+        [Fact]
+        public void The_ascii_save_dialog_lists_csv_and_txt_files_and_shows_the_chosen_type()
+        {
+            var dialog = (DatenAscii)FormatterServices.GetUninitializedObject(typeof(DatenAscii));
+            dialog.Dialog = new SaveFileDialog();
+            dialog.FileExtension = "*.txt";
+            FieldInfo settingsFile = typeof(VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog).GetField("xmlFilename", BindingFlags.NonPublic | BindingFlags.Static);
+            object programs = settingsFile.GetValue(null);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.Close(); };
+            try
+            {
+                settingsFile.SetValue(null, Path.Combine(dir, "OpenSaveInitialDirectories.xml"));
+                timer.Start();
+                Assert.False(dialog.SaveFileDialog());
+            }
+            finally
+            {
+                timer.Dispose();
+                settingsFile.SetValue(null, programs);
+            }
+
+            string[] filter = dialog.Dialog.Filter.Split('|');
+            Assert.Equal(new[] { "*.csv", "*.txt" }, filter.Where((part, i) => i % 2 == 1));
+            Assert.Equal("*.txt", filter[2 * dialog.Dialog.FilterIndex - 1]);
         }
     }
 }
