@@ -119,6 +119,8 @@ namespace QuariRo.ETC
             myETCEinstellungen.SelectedIndex = mySelectedIndex;
             myETCEinstellungen.SplitterDistance = splitContainer_UC.SplitterDistance;
 
+            // As OK does, the page values are written into the settings object before saving.
+            SaveUserControlSettings();
             SaveSettings(myETCEinstellungen);
             base.button_Übernehmen_Click(sender, e);
         }
