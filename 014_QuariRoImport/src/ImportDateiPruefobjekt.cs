@@ -330,10 +330,10 @@ namespace QuariRo.Import
                                 myDataSet.Tables[0].Rows.RemoveAt(0);
                             }
 
-                            // At least 16 columns are required; with fewer the table keeps its raw
-                            // column names and only an error is shown, but the dialog still closes
-                            // below.
-                            if (myDataSet.Tables[0].Columns.Count >= 16)
+                            // At least 18 columns are required, one for each name below; with fewer
+                            // the table keeps its raw column names and only an error is shown, but
+                            // the dialog still closes below.
+                            if (myDataSet.Tables[0].Columns.Count >= 18)
                             {
                                 myDataSet.Tables[0].TableName = MDTableImport.Import_T007_Datei_Pruefobjekt;
 
@@ -342,8 +342,7 @@ namespace QuariRo.Import
                                 // Columns are renamed by position: the i-th public static field
                                 // whose name contains IMPORT_T006_DATEI_PRUEFOBJEKT_C names column
                                 // i, so the field order from reflection decides which header lands
-                                // on which column. If more than the table's columns match, the
-                                // indexer throws.
+                                // on which column.
                                 filedInfos.ToList().Where(fi => fi.Name.ToUpper().Contains("IMPORT_T006_DATEI_PRUEFOBJEKT_C")).ToList().ForEach(a =>
                                 {
                                     string block = (string)a.GetValue(null);
