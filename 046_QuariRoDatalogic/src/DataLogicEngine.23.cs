@@ -266,6 +266,30 @@ namespace QuariRo.Datalogic
                 {
                     retValue = ModifyEarthElectrode(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
+                else if (objToChange.Type == ObjektTypes.System)
+                {
+                    retValue = ModifyAnlage(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
+                else if (objToChange.Type == ObjektTypes.Definable)
+                {
+                    retValue = ModifyDefinierbar(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
+                else if (objToChange.Type == ObjektTypes.Area)
+                {
+                    retValue = ModifyFläche(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
+                else if (objToChange.Type == ObjektTypes.Location)
+                {
+                    retValue = ModifyStandort(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
+                else if (objToChange.Type == ObjektTypes.Potential_Equalisation)
+                {
+                    retValue = ModifyPotenzialausgleich(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
+                else if (objToChange.Type == ObjektTypes.Point_Of_Measure)
+                {
+                    retValue = ModifyMesspunkt(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                }
                 else
                 {
                     // A new ObjektTypes value needs its own branch here, or saving it always fails
@@ -293,6 +317,58 @@ namespace QuariRo.Datalogic
             Erder myObj = (Erder)obj;
             htM.Add(MDColumn.T013_Erder_C001_IdentNummer, myObj.Identnummer);
             htM.Add(MDColumn.T013_Erder_C002_Text, myObj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        /// <summary>
+        /// Installations, definable objects, areas, locations, potential equalisations and points
+        /// of measure: their panels edit the identnumber and text.
+        /// </summary>
+        private bool ModifyAnlage(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T010_Anlage_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T010_Anlage_C002_Text, obj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        private bool ModifyDefinierbar(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T029_Definierbar_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T029_Definierbar_C002_Text, obj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        private bool ModifyFläche(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T030_Fläche_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T030_Fläche_C002_Text, obj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        private bool ModifyStandort(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T031_Standort_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T031_Standort_C002_Text, obj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        private bool ModifyPotenzialausgleich(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T032_Potenzialausgleich_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T032_Potenzialausgleich_C002_Text, obj.Text);
+            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
+        }
+
+        private bool ModifyMesspunkt(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        {
+            Hashtable htM = new Hashtable();
+            htM.Add(MDColumn.T033_Messpunkt_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T033_Messpunkt_C002_Text, obj.Text);
             return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
         }
 
