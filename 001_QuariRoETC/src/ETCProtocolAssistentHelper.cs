@@ -577,6 +577,9 @@ namespace QuariRo.ETC {
                     string file = Application.StartupPath + RelativeDirectories.ProtocolTemplates + LanguageManager.GetInstance().ActiveCulture.Name + "\\" + templateFile;
                     log.DebugFormat("file:{0}", file);
                     pkt = ProtokollAssistent.LoadProtokollTemplate(file);
+                    // The layout file is the localization file of the assistant's pages.
+                    if (pkt != null)
+                        pkt.ProtokollInfo.Template = file;
                     pka = new ProtokollAssistent(pkt)
                     {
                         Kunde = DLEngine.GetKunde(databaseID, type),
