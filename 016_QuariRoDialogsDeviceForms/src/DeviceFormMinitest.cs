@@ -489,7 +489,7 @@ namespace QuariRo.Dialogs.DeviceForms
         result = ShowMesswerteRSL( mw );
         label_Messart.Text = Resources.PROTECTIVE_EARTH_RESISTANCE + " " + Resources.FIX;
       }
-      else if( ( int ) mw.MessartID == ( int ) MessartID.RISO )
+      else if( ( int ) mw.MessartID == ( int ) MessartID.MT_RISO )
       {
         myAktuellerGrenzwert = GetAktuellenGrenzwert( MessGrößenID.MT_RISO );
         InitMesswerteRISO( );

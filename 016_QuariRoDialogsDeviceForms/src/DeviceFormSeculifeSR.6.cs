@@ -76,7 +76,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
             // Without an active limit, only a function test can be stored. Every other type is
             // dropped without a message.
-            if ((myAktuellerGrenzwert != null) || (this.GetMessartID(parameterString[1]) == MessartID.Funktionstest))
+            if ((myAktuellerGrenzwert != null) || (this.GetMessartID(parameterString[1]) == MessartID.SLSR_FUNCTEST))
             {
                 // Both replies need more than two fields, and field 1, the measurement type code,
                 // must match. This keeps values and parameters from different measurements from
@@ -96,16 +96,16 @@ namespace QuariRo.Dialogs.DeviceForms
                     myMessung.MesswerteList = this.GetMesswerteList(messung);
                     myMessung.ParameterList = this.GetParameterList(parameterString);
 
-                    if (myMessung.MessartID == MessartID.Ableitstrom__IC_Messverfahre_II)
+                    if (myMessung.MessartID == MessartID.SLSR_IP)
                     {
                         Messung myMessungAC = myMessung.Copy();
                         Messung myMessungDC = myMessung.Copy();
 
                         myMessungAC.Messart = "IP (AC)";
-                        // Only the DC record gets a new MessartID. AddMeasurementToTable uses that
-                        // ID to take the second limit entry, and the AC record keeps the IP ID and
-                        // the first entry.
-                        myMessungDC.MessartID = MessartID.Ableitstrom_IC_DC;
+                        myMessungAC.MessartID = MessartID.SLSR_IP_AC;
+                        // Each record gets the MessartID of its part. AddMeasurementToTable uses the
+                        // DC ID to take the second limit entry; the AC record takes the first.
+                        myMessungDC.MessartID = MessartID.SLSR_IP_DC;
                         myMessungDC.Messart = "IP (DC)";
 
                         myMessungAC.MesswerteList.Clear();
@@ -163,35 +163,35 @@ namespace QuariRo.Dialogs.DeviceForms
 
             if (messart == "RPE")
             {
-                messartID = MessartID.Schutzleiterwiderstand;
+                messartID = MessartID.SLSR_RPE;
             }
             else if (messart == "RINS")
             {
-                messartID = MessartID.Isolationswiderstand;
+                messartID = MessartID.SLSR_RINS;
             }
             else if (messart == "IE")
             {
-                messartID = MessartID.Geräteableitstrom;
+                messartID = MessartID.SLSR_IE;
             }
             else if (messart == "IT")
             {
-                messartID = MessartID.Berührungstrom;
+                messartID = MessartID.SLSR_IT;
             }
             else if (messart == "IP")
             {
-                messartID = MessartID.Ableitstrom__IC_Messverfahre_II;
+                messartID = MessartID.SLSR_IP;
             }
             else if (messart == "IAP")
             {
-                messartID = MessartID.Ableitstrom_Anwendungsteilen;
+                messartID = MessartID.SLSR_IAP;
             }
             else if (messart == "FUNCTEST")
             {
-                messartID = MessartID.Funktionstest;
+                messartID = MessartID.SLSR_FUNCTEST;
             }
             else if (messart == "LINEVOLTAGE")
             {
-                messartID = MessartID.Anlegespannung;
+                messartID = MessartID.SLSR_LINEVOLTAGE;
             }
 
             return messartID;
@@ -247,35 +247,35 @@ namespace QuariRo.Dialogs.DeviceForms
 
             if (messgröße == "R")
             {
-                messWertID = MessGrößenID.CE_Schutzleiterwiderstand;
+                messWertID = MessGrößenID.SLSR_R;
             }
             else if (messgröße == "U")
             {
-                messWertID = MessGrößenID.Folgende_CE_Messspannung;
+                messWertID = MessGrößenID.SLSR_U;
             }
             else if (messgröße == "I")
             {
-                messWertID = MessGrößenID.CE_Messstrom;
+                messWertID = MessGrößenID.SLSR_I;
             }
             else if (messgröße == "IAC")
             {
-                messWertID = MessGrößenID.Netzstromanteil;
+                messWertID = MessGrößenID.SLSR_IAC;
             }
             else if (messgröße == "IDC")
             {
-                messWertID = MessGrößenID.Folgende_CE_Gleichstrom_DC_Anteil;
+                messWertID = MessGrößenID.SLSR_IDC;
             }
             else if (messgröße == "UDC")
             {
-                messWertID = MessGrößenID.CE_Gleichspannungsanteil_DC_Anteil;
+                messWertID = MessGrößenID.SLSR_UDC;
             }
             else if (messgröße == "P")
             {
-                messWertID = MessGrößenID.Netzspannung;
+                messWertID = MessGrößenID.SLSR_P;
             }
             else if (messgröße == "S")
             {
-                messWertID = MessGrößenID.Folgende_CE_Leistung;
+                messWertID = MessGrößenID.SLSR_S;
             }
 
             return messWertID;
@@ -309,8 +309,8 @@ namespace QuariRo.Dialogs.DeviceForms
 
                     // Only the first value is rated against a limit, except for IP, where
                     // positions 3 and 4 are rated. Every other value passes without a check.
-                    if (((i == 2) && (this.GetMessartID(messung[1]) != MessartID.Ableitstrom__IC_Messverfahre_II)) ||
-                        (((i == 3) || (i == 4)) && (this.GetMessartID(messung[1]) == MessartID.Ableitstrom__IC_Messverfahre_II)))
+                    if (((i == 2) && (this.GetMessartID(messung[1]) != MessartID.SLSR_IP)) ||
+                        (((i == 3) || (i == 4)) && (this.GetMessartID(messung[1]) == MessartID.SLSR_IP)))
                     {
                         if ((myAktuellerGrenzwert != null) && (myAktuellerGrenzwert.Count > 0))
                         {
@@ -318,7 +318,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                             // Position 4 of an IP result uses the second limit entry when two
                             // exist, and falls back to the first.
-                            if ((MessartID.Ableitstrom__IC_Messverfahre_II == this.GetMessartID(messung[1])) && (i == 4) && (myAktuellerGrenzwert.Count > 1))
+                            if ((MessartID.SLSR_IP == this.GetMessartID(messung[1])) && (i == 4) && (myAktuellerGrenzwert.Count > 1))
                             {
                                 index = 1;
                             }
@@ -368,7 +368,7 @@ namespace QuariRo.Dialogs.DeviceForms
                             // The raw value string is passed unconverted to the limit check.
                             messwert.Erfolgreich = myAktuellerGrenzwert[index].IsValueOK(messwertString[1], null);
                         }
-                        else if (this.GetMessartID(messung[1]) == MessartID.Funktionstest)
+                        else if (this.GetMessartID(messung[1]) == MessartID.SLSR_FUNCTEST)
                         {
                             messwert.Erfolgreich = true;
                         }
@@ -436,7 +436,7 @@ namespace QuariRo.Dialogs.DeviceForms
             row[3] = messung.Messart;
 
             // Prüfspannung
-            if ((messung.ParameterList.Count > 0) && (messung.MessartID != MessartID.Funktionstest))
+            if ((messung.ParameterList.Count > 0) && (messung.MessartID != MessartID.SLSR_FUNCTEST))
             {
                 Parameter parameter = messung.ParameterList[0];
                 row[4] = parameter.Value;
@@ -453,7 +453,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 // DC rows take their limit text from the second limit entry, matching the rating
                 // in GetMesswerteList.
-                if (messung.MessartID == MessartID.Ableitstrom_IC_DC)
+                if (messung.MessartID == MessartID.SLSR_IP_DC)
                 {
                     index = 1;
                 }

@@ -330,7 +330,7 @@ namespace QuariRo.Device.Minitest
                             #region case "RISO"
 
                             case "RISO":
-                                messung.MessartID = MessartID.RISO;
+                                messung.MessartID = MessartID.MT_RISO;
                                 //Messungsbezeichnung aus der Messwertvariable auslesen und setzen
                                 messung.Text = Properties.Resources.INSULATION_RESISTANCE; ;
 

@@ -105,19 +105,19 @@ namespace QuariRo.Datalogic
                                 // they still count toward pass/fail.
                                 if (Mess.MessartID == Measurements.RPE)
                                 {
-                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.R_PE);
+                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_R);
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC004_RPE, value, true);
                                 }
                                 else if (Mess.MessartID == Measurements.Rins)
                                 {
-                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.R_PE); ;
+                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_R); ;
 
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC005_RINS, value, true);
                                 }
                                 else if (Mess.MessartID == Measurements.IE)
                                 {
-                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.I); ;
-                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.IEin);
+                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_I); ;
+                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_IAC);
                                     // Both values go into the same IE column. How two writes to
                                     // one cell combine depends on AddValueIntoRow.
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC006_IE, value1, true);
@@ -125,36 +125,36 @@ namespace QuariRo.Datalogic
                                 }
                                 else if (Mess.MessartID == Measurements.IT)
                                 {
-                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.I); ;
-                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.IEin); ;
+                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_I); ;
+                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_IAC); ;
 
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC007_IT, value1, true);
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC007_IT, value2, true);
                                 }
                                 else if (Mess.MessartID == Measurements.IpAc)
                                 {
-                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.IEin);
+                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_IAC);
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC008_IP_AC, value, true);
                                 }
                                 else if (Mess.MessartID == Measurements.IpDc)
                                 {
-                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.Ibegrenzung);
+                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_IDC);
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC009_IP_DC, value, true);
                                 }
                                 else if (Mess.MessartID == Measurements.Iap)
                                 {
-                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.IEin);
+                                    string value = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_I);
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC010_IAP, value, true);
                                 }
                                 else if (Mess.MessartID == Measurements.FunctionTest)
                                 {
-                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.U);
-                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.I);
-                                    string value3 = Messwert.GetMesswert(Mess, MessGrößenID.Tibegrenzung);
-                                    string value4 = Messwert.GetMesswert(Mess, MessGrößenID.RPE); ;
+                                    string value1 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_U);
+                                    string value2 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_I);
+                                    string value3 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_P);
+                                    string value4 = Messwert.GetMesswert(Mess, MessGrößenID.SLSR_S); ;
 
                                     // The four values are joined into one cell with " - " between
-                                    // them. The order is U, I, Tibegrenzung, RPE.
+                                    // them. The order is U, I, P, S.
                                     AddValueIntoRow(newrow, MDColumn.TT23_Export_Messwerte_OBJ_CC011_FUNCTIONTEST, value1 + " - " + value2 + " - " + value3 + " - " + value4, true);
                                 }
 
@@ -260,28 +260,28 @@ namespace QuariRo.Datalogic
 
                                 if (Mess.MessartID == Measurements.RSLDose)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.PSI_ST_RSL);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.MT_RSLDOSE);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC004_RSL_Dose, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.RSLFest)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.R);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.MT_RSLFEST);
 
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC005_RSL_Fest, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.RSIsoLeakage)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.RISO);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.MT_RISO);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC006_RISO, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.Differential)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.IDIFF);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.MT_ID);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC007_ID, messValue, true);
                                 }
                                 else if (Mess.MessartID == Measurements.Touch)
                                 {
-                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.IB);
+                                    string messValue = Messwert.GetMesswert(Mess, MessGrößenID.MT_IB);
                                     AddValueIntoRow(newrow, MDColumn.TT26_Export_Messwerte_OBJ_CC008_IB, messValue, true);
                                 }
                             }

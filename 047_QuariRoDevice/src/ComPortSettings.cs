@@ -109,7 +109,8 @@ namespace QuariRo.Device
                 case DeviceID.MINITEST_653:
                     InitializeMinitest();
                     break;
-                case DeviceID.MINITEST_650:
+                case DeviceID.Minitest_3P_Master:
+                case DeviceID.Minitest_Master:
                     InitializeMinitest();
                     break;
                 case DeviceID.SysKon_500:

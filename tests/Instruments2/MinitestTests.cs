@@ -15,7 +15,7 @@ namespace QuariRo.Tests.Instruments2
     {
         [Theory]
         [InlineData("1;2;3;RSLD;0.123mOh;0.200 A;x", MessartID.MT_RSLD, "RSLD=0.123E-03|ISLD=0.200E+00")]
-        [InlineData("1;2;3;RISO;  500MOhm; 500 V;x", MessartID.RISO, "RISO=500E+06|UISO=500E+00")]
+        [InlineData("1;2;3;RISO;  500MOhm; 500 V;x", MessartID.MT_RISO, "RISO=500E+06|UISO=500E+00")]
         [InlineData("1;2;3;IBER;0.010mA;x;x", MessartID.MT_IBER, "IB=0.010E-03")]
         [InlineData("1;2;3;ABCD;x;x;x", MessartID.NO_MEASUREMENT_ID, "")]
         public void A_measurement_line_gives_its_kind_and_values(string line, MessartID kind, string values)
@@ -69,6 +69,14 @@ namespace QuariRo.Tests.Instruments2
 
             Assert.Equal(new bool?[] { true, true, true, true }, db.DatabaseAL[0].ObjektAL.Cast<Messung>()
                 .Select(m => Rating(DeviceID.Minitest_Master, m.MesswerteList[0])));
+        }
+
+        // The Master drivers open their port with the Minitest's settings: 9600 baud, ASCII, 2 s.
+        [Fact]
+        public void The_Master_drivers_open_their_port_with_the_Minitest_settings()
+        {
+            Assert.All(new Minitest_Master[] { new Minitest_Master(), new Minitest_3P_Master() }, m => Assert.Equal(new object[] { 9600, Encoding.ASCII, 2000 },
+                new object[] { m.ComPortSettings.BaudRate, m.ComPortSettings.Encoding, m.ComPortSettings.ReadTimeOut }));
         }
 
         [Fact]
