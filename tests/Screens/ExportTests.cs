@@ -114,7 +114,9 @@ namespace QuariRo.Tests.Screens
         // The save dialog of the ASCII button (006 OpenSaveFileDialog_DatenASCII) as the export form
         // makes it, with the ASCII page's extension. Its constructor reads Windows' system folder, so
         // the test makes it without, gives it its dialog and its folder settings file in the test's
-        // folder, and closes the dialog as soon as it shows.
+        // folder, and closes the dialog as soon as it shows. The filter is built only right before
+        // the dialog shows, so it is shown on a thread of its own, which the test waits for at most
+        // 30 s (a dialog left open fails the test instead of holding the run).
         private class DatenAscii : VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog_DatenASCII
         {
             public SaveFileDialog Dialog { get { return sfd; } set { sfd = value; } }
@@ -128,17 +130,27 @@ namespace QuariRo.Tests.Screens
             dialog.FileExtension = "*.txt";
             FieldInfo settingsFile = typeof(VALRABEX.OpenSaveFileDialogs.OpenSaveFileDialog).GetField("xmlFilename", BindingFlags.NonPublic | BindingFlags.Static);
             object programs = settingsFile.GetValue(null);
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (sender, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.Close(); };
+            object saved = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.Close(); };
+                    timer.Start();
+                    try { saved = dialog.SaveFileDialog(); }
+                    catch (Exception e) { saved = e; }
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
             try
             {
                 settingsFile.SetValue(null, Path.Combine(dir, "OpenSaveInitialDirectories.xml"));
-                timer.Start();
-                Assert.False(dialog.SaveFileDialog());
+                thread.Start();
+                Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "The save dialog was not closed.");
+                Assert.Equal(false, saved);
             }
             finally
             {
-                timer.Dispose();
                 settingsFile.SetValue(null, programs);
             }
 
