@@ -105,12 +105,12 @@ namespace QuariRo.ETC {
             // accepted for any selection. Type L62630100100800002/3 is accepted only when the
             // selection is neither a machine nor a device; for a machine the branch further down
             // switches templates instead.
-            if (pkt != null && ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.SZ_ETC_001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat || SelectedType == ObjektTypes.Secutest700)) ||
-                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303000002 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Apparat)) ||
-                                                                ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003) && (SelectedType != ObjektTypes.Apparat && SelectedType != ObjektTypes.Machine)) ||
+            if (pkt != null && ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.SZ_ETC_001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Device)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Device)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Device)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Device || SelectedType == ObjektTypes.Secutest700)) ||
+                                                                (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303000002 && (SelectedType == ObjektTypes.Machine || SelectedType == ObjektTypes.Device)) ||
+                                                                ((pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800002 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630100100800003) && (SelectedType != ObjektTypes.Device && SelectedType != ObjektTypes.Machine)) ||
                                                                 (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300100001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300300102001) ||
                                                                 IsProtokollOhneObjekttyp(pkt.ProtokollInfo.ProtokollTyp))
                 )
@@ -540,7 +540,7 @@ namespace QuariRo.ETC {
                 pkt.ProtocolParameterList.Add(pp2);
 
 
-                if (type == ObjektTypes.Apparat)
+                if (type == ObjektTypes.Device)
                 {
                     pka.Gerät = (Gerät)DLEngine.GetObject(databaseID, type);
                 }

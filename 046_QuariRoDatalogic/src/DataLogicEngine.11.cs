@@ -458,8 +458,11 @@ namespace QuariRo.Datalogic
                 // surfaces from the enumeration and is caught by the catch above.
                 DeviceID recordDevId = (DeviceID)Enum.Parse(typeof(DeviceID), t[MDColumn.T024_Auswahlliste_C011_DeviceId].ToString());
                 // AlleGeräte accepts every list, and Comet also accepts Secutest lists. Every
-                // other device accepts only lists with exactly its own device ID.
-                ret = DeviceID.AlleGeräte == device || (DeviceID.Comet == device && (DeviceID.Comet == recordDevId || DeviceID.Secutest == recordDevId)) || recordDevId == device;
+                // other device accepts lists with exactly its own device ID and, as GetAuswahlliste
+                // does, a list stored under No_Device_ID (the built-in lists of a new database)
+                // where the device has none of its own with that number.
+                ret = DeviceID.AlleGeräte == device || (DeviceID.Comet == device && (DeviceID.Comet == recordDevId || DeviceID.Secutest == recordDevId)) || recordDevId == device
+                    || (DeviceID.No_Device_ID == recordDevId && !t.Table.AsEnumerable().Any(o => o[MDColumn.T024_Auswahlliste_C001_IdentNummer].Equals(t[MDColumn.T024_Auswahlliste_C001_IdentNummer]) && (DeviceID)Enum.Parse(typeof(DeviceID), o[MDColumn.T024_Auswahlliste_C011_DeviceId].ToString()) == device));
 
                 return ret;
             }

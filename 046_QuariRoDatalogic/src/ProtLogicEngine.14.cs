@@ -337,7 +337,7 @@ namespace QuariRo.Datalogic
 
             #region - - - LoadTableFromDatabase - - -
             dt = GetObjectLT(databaseID, selectedType, dt);
-            dtPTs = GetAllObjectsFromObjectLT(ObjektTypes.Pruefobjekt, dt, null);
+            dtPTs = GetAllObjectsFromObjectLT(ObjektTypes.ReportDevice, dt, null);
 
             // The maximum is one higher than the row count, so the bar never reaches full during
             // the loop and the caller can report the final step.

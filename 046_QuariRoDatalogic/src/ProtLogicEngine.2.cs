@@ -182,9 +182,9 @@ namespace QuariRo.Datalogic
                 {
                     throw new Exception(Properties.Resources.CANCELED_BY_USER);
                 }
-                // mom is the parent Dokumentation object of the report row. It is used without a
-                // null check for the ident, text and type columns.
-                mom = GetParentObject(Convert.ToInt32(r[MDColumn.T034_ReportDevice_C000_ID_DeviceReports]), ObjektTypes.Dokumentation);
+                // mom is the object the device report of the row stands under. It is used without
+                // a null check for the ident, text and type columns.
+                mom = GetParentObject(Convert.ToInt32(r[MDColumn.T034_ReportDevice_C000_ID_DeviceReports]), ObjektTypes.ReportDevice);
 
                 // The type ID is parsed from its string form. A DBNull value becomes an empty
                 // string, and Convert.ToInt32 then throws a FormatException.

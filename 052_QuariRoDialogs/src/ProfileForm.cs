@@ -155,12 +155,14 @@ namespace QuariRo.Dialogs
         private void SaveSettings()
         {
             Profile profile = (Profile)myProfiles.ProfilesAL[myProfiles.SelectedIndex];
-            profile.Root = GetData(ObjektTypes.Root);
-            profile.Kunde = GetData(ObjektTypes.Customer);
-            profile.Gebäude = GetData(ObjektTypes.Building);
-            profile.Verteiler = GetData(ObjektTypes.Distributor);
-            profile.RCD = GetData(ObjektTypes.RCD);
-            profile.Stromkreis = GetData(ObjektTypes.Electrical_Circuit);
+            // The form's seven flags replace the start of each row; the flags of the other types
+            // stay as they were.
+            profile.Root = GetData(ObjektTypes.Root) + profile.Root.Substring(7);
+            profile.Kunde = GetData(ObjektTypes.Customer) + profile.Kunde.Substring(7);
+            profile.Gebäude = GetData(ObjektTypes.Building) + profile.Gebäude.Substring(7);
+            profile.Verteiler = GetData(ObjektTypes.Distributor) + profile.Verteiler.Substring(7);
+            profile.RCD = GetData(ObjektTypes.RCD) + profile.RCD.Substring(7);
+            profile.Stromkreis = GetData(ObjektTypes.Electrical_Circuit) + profile.Stromkreis.Substring(7);
         }
 
         /// <summary>

@@ -186,7 +186,7 @@ namespace QuariRo.Limits
         {
             // This checks the field rather than the parameter. Every caller passes
             // myLimitAssistent, so the two are the same object.
-            if (myLimitAssistent.DeviceLimitsAL.Count > 0)
+            if (myLimitAssistent.DeviceLimitsAL.Count > 0 && !myLimitAssistent.DeviceLimitsAL.Contains(null))
             {
                 tabControl_Grenzwerte.TabPages.Clear();
                 foreach (Grenzwerte limits in limitAssisisten.DeviceLimitsAL)
@@ -203,7 +203,8 @@ namespace QuariRo.Limits
             else
             {
                 ShowErrorMessage(Properties.Resources.NO_DATA);
-                // With no limit sets the dialog closes at once, since the tab controls would
+                // With no limit sets (or none for the device, where GenerateListForDevice gave
+                // null) the dialog closes at once, since the tab controls would
                 // otherwise index an empty tab collection.
                 this.Close();
             }
