@@ -329,7 +329,7 @@ namespace QuariRo.ETC {
 
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.MESSARTEN) {
+        if (id == (int)AWLListe.AWL_GENERELL_MESSUNG) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             itemID = Convert.ToInt32(item.ID);
             if (itemID == (int)messartID) {
@@ -351,7 +351,7 @@ namespace QuariRo.ETC {
       int id;
       foreach (Auswahlliste awl in this.Auswahllisten.AuswahllistenAL) {
         id = Convert.ToInt32(awl.ID);
-        if (id == (int)AWLListe.MESSARTEN) {
+        if (id == (int)AWLListe.AWL_GENERELL_MESSUNG) {
           foreach (AWLEintrag item in awl.AWLEinträgeAL) {
             log.DebugFormat("item.TXT:{0}", item.TXT);
             if (item.TXT == selectedMessart) {

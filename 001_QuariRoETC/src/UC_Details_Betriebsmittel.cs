@@ -178,11 +178,11 @@ namespace QuariRo.ETC
 
 				if (this.comboBox_BM_Art.SelectedItem != null)
 				{
-					this.myDLEngine.SetSelectedIndex(AWLListe.BM_BETRIEBSMITTELART, this.comboBox_BM_Art.SelectedItem.ToString(), DeviceId);
+					this.myDLEngine.SetSelectedIndex(AWLListe.AWL_BM_ART, this.comboBox_BM_Art.SelectedItem.ToString(), DeviceId);
 				}
 				if (this.comboBox_BM_Standort.SelectedItem != null)
 				{
-					this.myDLEngine.SetSelectedIndex(AWLListe.BM_BETRIEBSMITTEL_STANDORT, this.comboBox_BM_Standort.SelectedItem.ToString(), DeviceId);
+					this.myDLEngine.SetSelectedIndex(AWLListe.AWL_LOCATION, this.comboBox_BM_Standort.SelectedItem.ToString(), DeviceId);
 				}
 				return true;
 			}
@@ -289,7 +289,7 @@ namespace QuariRo.ETC
 				//
 				// Betriebsmittelart
 				//
-				IAuswahlliste awl = this.myDLEngine.GetAuswahlliste(AWLListe.BM_BETRIEBSMITTELART, DeviceId, false);
+				IAuswahlliste awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_BM_ART, DeviceId, false);
 
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
@@ -307,7 +307,7 @@ namespace QuariRo.ETC
 				//
 				// Leitungsart
 				//
-				awl = this.myDLEngine.GetAuswahlliste(AWLListe.BM_LEITUNGSART, DeviceId, false);
+				awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
 					this.comboBox_BM_Leitungsart.Invoke(new MethodInvoker(() => this.comboBox_BM_Leitungsart.Items.Add(eintrag.TXT)));
@@ -321,7 +321,7 @@ namespace QuariRo.ETC
 				//
 				// Leiteranzahl
 				//
-				awl = this.myDLEngine.GetAuswahlliste(AWLListe.BM_ADERANZAHL, DeviceId, false);
+				awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERANZAHL, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
 					this.comboBox_BM_Leiteranzahl.Invoke(new MethodInvoker(() => this.comboBox_BM_Leiteranzahl.Items.Add(eintrag.TXT)));
@@ -335,7 +335,7 @@ namespace QuariRo.ETC
 				//
 				// Leiterquerschnitt
 				//
-				awl = this.myDLEngine.GetAuswahlliste(AWLListe.BM_ADERQUERSCHNITT, DeviceId, false);
+				awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_STKR_QUERSCHNITT, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
 					this.comboBox_BM_Querschnitt.Invoke(new MethodInvoker(() => this.comboBox_BM_Querschnitt.Items.Add(eintrag.TXT)));
@@ -349,7 +349,7 @@ namespace QuariRo.ETC
 				//
 				// Standort
 				//
-				awl = this.myDLEngine.GetAuswahlliste(AWLListe.BM_BETRIEBSMITTEL_STANDORT, DeviceId, false);
+				awl = this.myDLEngine.GetAuswahlliste(AWLListe.AWL_LOCATION, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
 					this.comboBox_BM_Standort.Invoke(new MethodInvoker(() => this.comboBox_BM_Standort.Items.Add(eintrag.TXT)));
@@ -359,7 +359,7 @@ namespace QuariRo.ETC
 				// was asked for, as the decimal string of the enum value. If that value were 12,
 				// awl.ID would have to be "12"; any other ID greys out the label, the edit button
 				// and the combo box.
-				if (awl.ID != ((int)AWLListe.BM_BETRIEBSMITTEL_STANDORT).ToString())
+				if (awl.ID != ((int)AWLListe.AWL_LOCATION).ToString())
 				{
 					this.label_BM_Standort.Invoke(new MethodInvoker(() => this.label_BM_Standort.Enabled = false));
 					this.button_BM_Standort_bearbeiten.Invoke(new MethodInvoker(() => this.button_BM_Standort_bearbeiten.Enabled = false));
@@ -709,7 +709,7 @@ namespace QuariRo.ETC
 			try
 			{
 				log.Debug(null);
-				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.BM_BETRIEBSMITTELART);
+				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_BM_ART);
 			}
 			catch (Exception ex)
 			{
@@ -723,7 +723,7 @@ namespace QuariRo.ETC
 			try
 			{
 				log.Debug(null);
-				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.BM_LEITUNGSART);
+				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_STKR_LEITERART);
 			}
 			catch (Exception ex)
 			{
@@ -737,7 +737,7 @@ namespace QuariRo.ETC
 			try
 			{
 				log.Debug(null);
-				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.BM_ADERANZAHL);
+				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_STKR_LEITERANZAHL);
 			}
 			catch (Exception ex)
 			{
@@ -752,7 +752,7 @@ namespace QuariRo.ETC
 			try
 			{
 				log.Debug(null);
-				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.BM_ADERQUERSCHNITT);
+				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_STKR_QUERSCHNITT);
 			}
 			catch (Exception ex)
 			{
@@ -766,7 +766,7 @@ namespace QuariRo.ETC
 			try
 			{
 				log.Debug(null);
-				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.BM_BETRIEBSMITTEL_STANDORT);
+				this.DoSomething(true, QuariRo.Contracts.Enums.DoSomething.Bearbeiten, AWLListe.AWL_LOCATION);
 			}
 			catch (Exception ex)
 			{

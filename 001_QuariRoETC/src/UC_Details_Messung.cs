@@ -191,7 +191,7 @@ namespace QuariRo.ETC
                 log.Debug(null);
 
                 //schreibt den ausgewählten Prüfer an erste Stelle in die AWL
-                myDLEngine.SetSelectedIndex(AWLListe.LIST_INSP, comboBox_Messung_Prüfer.SelectedItem.ToString(), DeviceId);
+                myDLEngine.SetSelectedIndex(AWLListe.AWL_GENERELL_PRUEFER, comboBox_Messung_Prüfer.SelectedItem.ToString(), DeviceId);
                 return true;
             }
             catch (Exception ex)
@@ -286,7 +286,7 @@ namespace QuariRo.ETC
                     this.comboBox_Messung_Prüfer.Items.Clear();
                     this.comboBox_Messung_Bestanden.Items.Clear();
 
-                    IAuswahlliste auswahllisteProofInspec = myDLEngine.GetAuswahlliste(AWLListe.LIST_INSP, DeviceId, false);
+                    IAuswahlliste auswahllisteProofInspec = myDLEngine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceId, false);
 
                     foreach (AWLEintrag entry in auswahllisteProofInspec.AWLEinträgeAL)
                     {
@@ -531,7 +531,7 @@ namespace QuariRo.ETC
 
                 // Opens editing of the inspector pick list; true because no ID is needed, as the
                 // inline comment notes.
-                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.BTN_EDIT, AWLListe.LIST_INSP);//true weil kein ID nötig. Ausnahme für Rahmengeräte in die RD bei device.cs schauen
+                DoSomething(true, QuariRo.Contracts.Enums.DoSomething.BTN_EDIT, AWLListe.AWL_GENERELL_PRUEFER);//true weil kein ID nötig. Ausnahme für Rahmengeräte in die RD bei device.cs schauen
             }
             catch (Exception ex)
             {

@@ -250,7 +250,7 @@ namespace QuariRo.ETC
 				textBox_ReportDevice_Datum.Text = reportDevice.Datum;
 
 				// get index of Art = AWLList.Art
-				ReportTypes reportTypeId = myDLEngine.GetReportTypesID(reportDevice.ReportType, AWLListe.ReportTypeETC, DeviceId);
+				ReportTypes reportTypeId = myDLEngine.GetReportTypesID(reportDevice.ReportType, AWLListe.AWL_BARCODE_REPORT_TYPEN, DeviceId);
 
 				// These report types have no rating, so the label and combo are hidden. Their
 				// items and selection are kept and not cleared.
@@ -360,7 +360,7 @@ namespace QuariRo.ETC
                 }
 
 				// fill Art / container of enum ReportType
-				awl = myDLEngine.GetAuswahlliste(AWLListe.ReportTypeETC, DeviceId, false);
+				awl = myDLEngine.GetAuswahlliste(AWLListe.AWL_BARCODE_REPORT_TYPEN, DeviceId, false);
 				foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 				{
 					// remove Art = Andere Messungen
@@ -643,7 +643,7 @@ namespace QuariRo.ETC
                     string artTxt = comboBox_ReportDevice_Art.SelectedItem.ToString();
                     // The type is looked up by its displayed text, so the list text must match the
                     // database entry.
-                    AWLEintrag awlEntry = myDLEngine.GetAWLItemByTXT(AWLListe.ReportTypeETC, artTxt, DeviceId);
+                    AWLEintrag awlEntry = myDLEngine.GetAWLItemByTXT(AWLListe.AWL_BARCODE_REPORT_TYPEN, artTxt, DeviceId);
                     // These IDs, along with a missing entry or an empty ID, mark types without a
                     // rating. The rating is hidden for them, the same as for the enum check in
                     // SetData.

@@ -315,8 +315,8 @@ namespace QuariRo.Datalogic
                         // Standort
                         NewDataObj.Standort = dr[MDColumnImport.Import_T002_Datei_Betriebsmittel_C025_BM_Standort].ToString().Trim();
 
-                        if (GetAWLItemByTXT(AWLListe.Betriebsmittelart, NewDataObj.Art, device) == null)
-                            AddAuswahlistenItem(AWLListe.Betriebsmittelart, string.Empty, NewDataObj.Art, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_BM_ART, NewDataObj.Art, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_BM_ART, string.Empty, NewDataObj.Art, device);
 
                         if (GetAWLItemByTXT(AWLListe.AWL_STKR_LEITERART, NewDataObj.Leitungsart, device) == null)
                             AddAuswahlistenItem(AWLListe.AWL_STKR_LEITERART, string.Empty, NewDataObj.Leitungsart, device);
@@ -327,8 +327,8 @@ namespace QuariRo.Datalogic
                         if (GetAWLItemByTXT(AWLListe.AWL_STKR_QUERSCHNITT, NewDataObj.Leiterquerschnitt, device) == null)
                             AddAuswahlistenItem(AWLListe.AWL_STKR_QUERSCHNITT, string.Empty, NewDataObj.Leiterquerschnitt, device);
 
-                        if (GetAWLItemByTXT(AWLListe.Standort_des_Betriebsmittels, NewDataObj.Standort, device) == null)
-                            AddAuswahlistenItem(AWLListe.Standort_des_Betriebsmittels, string.Empty, NewDataObj.Standort, device);
+                        if (GetAWLItemByTXT(AWLListe.AWL_LOCATION, NewDataObj.Standort, device) == null)
+                            AddAuswahlistenItem(AWLListe.AWL_LOCATION, string.Empty, NewDataObj.Standort, device);
                     }
                     // Commits the pick list additions for this row.
                     myIDB.AcceptChanges();

@@ -338,7 +338,7 @@ namespace QuariRo.Datalogic
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_IN"))
                     values.Add(childType.ToString().ToUpper() + "_IN", GetSelectedItemTxt(AWLListe.AWL_RCD_I_N, r.IN, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_RCDTyp"))
-                    values.Add(childType.ToString().ToUpper() + "_RCDTyp", GetSelectedItemTxt(AWLListe.RCD_Typ, r.RCDTyp, device));
+                    values.Add(childType.ToString().ToUpper() + "_RCDTyp", GetSelectedItemTxt(AWLListe.AWL_RCD_TYP, r.RCDTyp, device));
 
                 //Auf die ersten Einträge initialisieren
                 r.Charakteristik = values[childType.ToString().ToUpper() + "_Charakteristik"];
@@ -385,10 +385,10 @@ namespace QuariRo.Datalogic
             {
                 Betriebsmittel b = new Betriebsmittel(childIdent.Trim(), childText.Trim());
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Art"))
-                    values.Add(childType.ToString().ToUpper() + "_Art", GetSelectedItemTxt(AWLListe.Art, b.Art, device));
+                    values.Add(childType.ToString().ToUpper() + "_Art", GetSelectedItemTxt(AWLListe.AWL_BM_ART, b.Art, device));
                 if (!values.ContainsKey(childType.ToString().ToUpper() + "_Standort"))
                     values.Add(childType.ToString().ToUpper() + "_Standort", 
-                        GetSelectedItemTxt(AWLListe.Messung_Standort, b.Standort, device));
+                        GetSelectedItemTxt(AWLListe.AWL_LOCATION, b.Standort, device));
 
                 //Auf die ersten Einträge initialisieren
                 b.Art = values[childType.ToString().ToUpper() + "_Art"];

@@ -341,11 +341,11 @@ namespace QuariRo.Datalogic
 
         // Each list is fetched separately. A missing device or list gives null rather than an
         // exception.
-        Auswahlliste awlArt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Betriebsmittel);
+        Auswahlliste awlArt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_BM_ART);
         Auswahlliste awlLeitungsart = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERART);
         Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_QUERSCHNITT);
         Auswahlliste awlAderanzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERANZAHL);
-        Auswahlliste awlStandort = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Standortangaben);
+        Auswahlliste awlStandort = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_LOCATION);
 
         ht.Add(MDColumn.T009_Betriebsmittel_C004_Typ, GetAWLValueOrDefault(awlArt, betriebsmittel.Art));
         ht.Add(MDColumn.T009_Betriebsmittel_C005_Leitungsart, GetAWLValueOrDefault(awlLeitungsart, betriebsmittel.Leitungsart));

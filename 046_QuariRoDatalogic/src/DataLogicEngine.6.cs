@@ -75,7 +75,7 @@ namespace QuariRo.Datalogic
                 // The lookup writes the resolved id back onto the caller's ReportDevice, so after
                 // this call the object no longer carries UNDEFINED and a later save of the same
                 // object skips the lookup.
-                childObj.ReportTypeID = GetReportTypesID(childObj.ReportType, AWLListe.Report, device);
+                childObj.ReportTypeID = GetReportTypesID(childObj.ReportType, AWLListe.AWL_BARCODE_REPORT_TYPEN, device);
             }
 
             // This must come after the lookup above, so the stored type id is the resolved one

@@ -339,7 +339,7 @@ namespace QuariRo.Datalogic
             if ((int)reportdevice.ReportTypeID == 999)//Eintrag kommt NICHT von outfile
             {
                 ReportTypes reporttypesID = ReportTypes.NoReportTypeID;
-                reporttypesID = GetReportTypesID(reportdevice.ReportType, AWLListe.Reporttype, device);
+                reporttypesID = GetReportTypesID(reportdevice.ReportType, AWLListe.AWL_BARCODE_REPORT_TYPEN, device);
                 reportdevice.ReportTypeID = reporttypesID;
             }
             hashtable.Add(MDColumn.T034_ReportDevice_C004_TypeID, reportdevice.ReportTypeID);

@@ -186,8 +186,8 @@ namespace QuariRo.Datalogic
                 // come from the device's selection lists. All four lists are read before the row
                 // is built.
                 Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_I_N);
-                Auswahlliste awlIDN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AC_IDN);
-                Auswahlliste awlTyp = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.RCD_Typ_RCD);
+                Auswahlliste awlIDN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_I_DELTA_N);
+                Auswahlliste awlTyp = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_TYP);
                 Auswahlliste awlChar = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_RCD_CHARAKTERISTIK);
 
                 myht.Add(Statics.MDColumn.T007_RCD_C001_IdentNummer, tempobj.Identnummer);
@@ -313,11 +313,11 @@ namespace QuariRo.Datalogic
 
                 // For a circuit, the characteristic, cable type, cross-section, core count and
                 // rated current are each constrained by their own selection list.
-                Auswahlliste awlCharakter = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.Char);
-                Auswahlliste awlLLArt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.LL_Art);
-                Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.LL_Querschnitt);
-                Auswahlliste awlAnzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.LL_Adernanzahl);
-                Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AC_MAX_IN);
+                Auswahlliste awlCharakter = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_CHARAKTERISTIK);
+                Auswahlliste awlLLArt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERART);
+                Auswahlliste awlQuerschnitt = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_QUERSCHNITT);
+                Auswahlliste awlAnzahl = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_LEITERANZAHL);
+                Auswahlliste awlIN = GetAuswahllisteFromXMLDevice(iXMLDevice, AWLListe.AWL_STKR_I_N);
 
                 // The selection lists are read before this cast. A wrong object type therefore
                 // still costs the list lookups before the cast fails.

@@ -32,12 +32,12 @@ namespace QuariRo.Datalogic
             List<string> listOfPrüfer = new List<string>();
             //Liste der angeschlossenen Prüfgeräte anhand TestdeviceIdentID bei Prüfung!     
             // localisieren von Enums und IDs aus Table AWL-Liste
-            string txt_ID141 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL25_FunctionGroupAddOn, 141, device)).TXT;  // Widerstand R
-            string txt_ID4 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL26_Function, 4, device)).TXT; //R	Widerstand Messung
-            string txt_ID3343 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL25_FunctionGroupAddOn, 3343, device)).TXT;  // !PM 4-Leiter DC
-            string txt_ID43 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL26_Function, 43, device)).TXT;
-            string txt_ID3344 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL25_FunctionGroupAddOn, 3344, device)).TXT;  // !PM ZSI
-            string txt_ID48 = ((ID_TXT)GetAWLItemByID(AWLListe.AWLL26_Function, 48, device)).TXT; //Z_IK	Schleifenimpedanz
+            string txt_ID141 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 141, device)).TXT;  // Widerstand R
+            string txt_ID4 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 4, device)).TXT; //R	Widerstand Messung
+            string txt_ID3343 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3343, device)).TXT;  // !PM 4-Leiter DC
+            string txt_ID43 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 43, device)).TXT;
+            string txt_ID3344 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3344, device)).TXT;  // !PM ZSI
+            string txt_ID48 = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 48, device)).TXT; //Z_IK	Schleifenimpedanz
             foreach (Messung messung in messungen)
             {
                 // Contains keeps each instrument ID once while keeping the order of first

@@ -84,14 +84,14 @@ namespace QuariRo.Datalogic
             // These texts are looked up per device and used as match keys for the
             // worst-measurement search, so they must equal the mode and kind texts stored on the
             // measurements.
-            String erdungsWiderstand = ((ID_TXT)GetAWLItemByID(AWLListe.AWL025_Messmode, 141, device)).TXT;
-            String testVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL026_Messart, 4, device)).TXT;
+            String erdungsWiderstand = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 141, device)).TXT;
+            String testVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 4, device)).TXT;
 
-            String insulationResistance = ((ID_TXT)GetAWLItemByID(AWLListe.AWL025_Messmode, 3343, device)).TXT;
-            String insulationVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL026_Messart, 43, device)).TXT;
+            String insulationResistance = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3343, device)).TXT;
+            String insulationVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 43, device)).TXT;
 
-            String intactVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL025_Messmode, 3344, device)).TXT;
-            String intactMeasurement = ((ID_TXT)GetAWLItemByID(AWLListe.AWL026_Messart, 48, device)).TXT;
+            String intactVoltage = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3344, device)).TXT;
+            String intactMeasurement = ((ID_TXT)GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 48, device)).TXT;
 
             // Each lookup finds the worst measurement whose mode and kind match the looked-up
             // texts, judged against NOT_OK; the result can be null when no measurement matches.
@@ -361,7 +361,7 @@ namespace QuariRo.Datalogic
                     throw new Exception(Resources.CANCELED_BY_USER);
                 }
 
-                ReportTypes report = GetReportTypesID(drParentObject[MDColumn.T034_ReportDevice_C003_Type].ToString(), AWLListe.AWL057_ReportTyp, device);
+                ReportTypes report = GetReportTypesID(drParentObject[MDColumn.T034_ReportDevice_C003_Type].ToString(), AWLListe.AWL_BARCODE_REPORT_TYPEN, device);
 
                 DataRow drDoku = dtDoku.NewRow();
                 // The counter was already increased by the progress step, so subtracting one gives

@@ -82,7 +82,7 @@ namespace QuariRo.Datalogic
                         // The cached texts are device-specific names from the lookup list for this
                         // device. Measurement types and measured values are matched on these
                         // texts, not on the enum IDs.
-                        messungCache.Add(mes, GetAWLItemByID(Contracts.Enums.AWLListe.MessartenListe, (int)mes, device).TXT);
+                        messungCache.Add(mes, GetAWLItemByID(Contracts.Enums.AWLListe.AWL_GENERELL_MESSUNG, (int)mes, device).TXT);
                     }
                 }
                 if (messgroessenCache.Count == 0)

@@ -83,52 +83,52 @@ namespace QuariRo.Datalogic
                 {
                     {
                         MessartID.LpeLxPE,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.LpeLxPE,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.LpeLxPE,
                             device).TXT
                     },
                     {
                         MessartID.LpeLxPEUba,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.LpeLxPEUba,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.LpeLxPEUba,
                             device).TXT
                     },
                     {
                         MessartID.IKLpeLx,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.IKLpeLx,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.IKLpeLx,
                             device).TXT
                     },
                     {
                         MessartID.ZpeZlxPEmessung,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.ZpeZlxPEmessung,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.ZpeZlxPEmessung,
                             device).TXT
                     },
                     {
                         MessartID.ZpeZlxPE,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.ZpeZlxPE,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.ZpeZlxPE,
                             device).TXT
                     },
                     {
                         MessartID.UAloopIDN,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.UAloopIDN,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.UAloopIDN,
                             device).TXT
                     },
                     {
                         MessartID.UAtTAloopIDN,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.UAtTAloopIDN,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.UAtTAloopIDN,
                             device).TXT
                     },
                     {
                         MessartID.IFloopIDN,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.IFloopIDN,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.IFloopIDN,
                             device).TXT
                     },
                     {
                         MessartID.IFloopIDNfreig,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.IFloopIDNfreig,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.IFloopIDNfreig,
                             device).TXT
                     },
                     {
                         MessartID.UAloopIDNfreig,
-                        GetAWLItemByID(AWLListe.IPA_RNL_Messarten, (int)MessartID.UAloopIDNfreig,
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, (int)MessartID.UAloopIDNfreig,
                             device).TXT
                     }
                 };

@@ -83,67 +83,67 @@ namespace QuariRo.Datalogic
                     // element 0 is compared below.
                     string[] RvarsASPANNUNGRPE =
                         {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 130, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 130, device).TXT
                         };
                     string[] RvarsASTUFFELOW =
                         {
-                        GetAWLItemByID(AWLListe.FE12_Result, 62, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 62, device).TXT
                         };
                     string[] RvarsASISOLIERUNG =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 129, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 129, device).TXT
                     };
                     string[] RvarsASISOLIERUNGRISO =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 40, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 40, device).TXT
                     };
                     string[] Uvars =
                         {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 3352, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3352, device).TXT
                         };
                     string[] UvarsASADCURAMP =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 41, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 41, device).TXT
                     };
                     string[] RvarsASSCLEISTUNG =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 142, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 142, device).TXT
                     };
                     string[] RLOvars =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 10, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 10, device).TXT
                     };
                     string[] RvarsASISOLIERUNGRPESPANNUNG =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 148, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 148, device).TXT
                     };
                     string[] UvarsASVLTUL =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 55, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 55, device).TXT
                     };
                     string[] Uvars2 =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 3352, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 3352, device).TXT
                     };
                     string[] UvarsASADCURAMP2 =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 41, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 41, device).TXT
                     };
                     string[] UvarsASISOLIERUNGRISOISO =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 303, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 303, device).TXT
                     };
                     string[] UvarsASPRIMFAKTOR =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 65, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 65, device).TXT
                     };
                     string[] UvarsMANUISO =
                     {
-                        GetAWLItemByID(AWLListe.FE11_Field_Device, 304, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSUNG, 304, device).TXT
                     };
                     string[] UvarsASDYNAMIKAR =
                     {
-                        GetAWLItemByID(AWLListe.FE12_Result, 66, device).TXT
+                        GetAWLItemByID(AWLListe.AWL_GENERELL_MESSGROESSEN, 66, device).TXT
                     };
 
                     // For each pair of variable lists, GetSchlechtesteMessung chooses one

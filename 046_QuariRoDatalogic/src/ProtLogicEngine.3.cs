@@ -275,8 +275,8 @@ namespace QuariRo.Datalogic
 
                         if (RISO != string.Empty)
                         {
-                            var auswahlliste = this.GetAuswahlliste(AWLListe.RISO_Leiter, device);
-                            var leiter = GetLeiterID(Parameter.GetValue(row1, auswahlliste.TXT), AWLListe.RISO_Leiter, device);
+                            var auswahlliste = this.GetAuswahlliste(AWLListe.AWL_RISO_LEITER, device);
+                            var leiter = GetLeiterID(Parameter.GetValue(row1, auswahlliste.TXT), AWLListe.AWL_RISO_LEITER, device);
                             var columnName = GetColumsName(leiter, row1.MessartID, MessGrößenID.RISO);
                             AddValueIntoRow(objektRow, columnName, RISO, true);
                         }
@@ -300,8 +300,8 @@ namespace QuariRo.Datalogic
                     else if ((int)row1.MessartID == (int)Messarten.RISO_R)
                     {
                         var RISO_R = Messwert.GetMesswert(row1, MessGrößenID.RISO_R);
-                        var auswahlliste = this.GetAuswahlliste(AWLListe.RISO_Leiter, device);
-                        var leiter = GetLeiterID(Parameter.GetValue(row1, auswahlliste.TXT), AWLListe.RISO_Leiter, device);
+                        var auswahlliste = this.GetAuswahlliste(AWLListe.AWL_RISO_LEITER, device);
+                        var leiter = GetLeiterID(Parameter.GetValue(row1, auswahlliste.TXT), AWLListe.AWL_RISO_LEITER, device);
                         var columnName = GetColumsName(leiter, row1.MessartID, MessGrößenID.RISO_R);
                         AddValueIntoRow(objektRow, columnName, RISO_R, true);
                     }
@@ -372,7 +372,7 @@ namespace QuariRo.Datalogic
                     else if ((int)row1.MessartID == (int)Messarten.ZLN_dU)
                     {
                         var zln_dU = Messwert.GetMesswert(row1, MessGrößenID.ZLN_dU);
-                        var auswahlliste = this.GetAuswahlliste(AWLListe.Leiter_ZLN_dU, device);
+                        var auswahlliste = this.GetAuswahlliste(AWLListe.AWL_STKR_DU_LEITER, device);
                         var columnName = (MDColumn.TT22_Export_Messwerte_OBJ_CC031_ZLN_dU + " " + Parameter.GetValue(row1, auswahlliste.TXT)).Trim();
                         if (!messwerteObjekteTable.Columns.Contains(columnName))
                         {
@@ -384,7 +384,7 @@ namespace QuariRo.Datalogic
                     {
                         var zln_I = Messwert.GetMesswert(row1, MessGrößenID.ZLN_IK);
                         var zln_Z = Messwert.GetMesswert(row1, MessGrößenID.ZLN_ZLN);
-                        var auswahlliste = this.GetAuswahlliste(AWLListe.Leiter_ZLN_I, device);
+                        var auswahlliste = this.GetAuswahlliste(AWLListe.AWL_STKR_ZLN_LEITER, device);
                         var columnName_I = (MDColumn.TT22_Export_Messwerte_OBJ_CC029_ZLN_IK + " " + Parameter.GetValue(row1, auswahlliste.TXT)).Trim();
                         var columnName_Z = (MDColumn.TT22_Export_Messwerte_OBJ_CC030_ZLN_ZLN + " " + Parameter.GetValue(row1, auswahlliste.TXT)).Trim();
                         if (!messwerteObjekteTable.Columns.Contains(columnName_I))

@@ -380,7 +380,7 @@ namespace QuariRo.Datalogic
             subElementTable.Columns.Add(Column);
 
             // Standorte aus AWL holen
-            DataContracts.IAuswahlliste Std = GetAuswahlliste(AWLListe.Standort_64, device, false);
+            DataContracts.IAuswahlliste Std = GetAuswahlliste(AWLListe.AWL_LOCATION, device, false);
             // One column is added for each location text in the selection list, and duplicate
             // texts get only one column. Every one of these columns is first marked for cleanup.
             foreach (AWLEintrag standort in Std.AWLEinträgeAL)
@@ -399,7 +399,7 @@ namespace QuariRo.Datalogic
             subElementTable.Columns.Add(Column);
 
             // Zeile je Betriebsmitteltyp aus der AWL
-            DataContracts.IAuswahlliste al = GetAuswahlliste(AWLListe.Betriebsmittel_46, device, false);
+            DataContracts.IAuswahlliste al = GetAuswahlliste(AWLListe.AWL_BM_ART, device, false);
             // Rows come in selection-list order, one for each equipment type. Column 0 holds the
             // type text that items are matched against.
             foreach (AWLEintrag eintrag in al.AWLEinträgeAL)

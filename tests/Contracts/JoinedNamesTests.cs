@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using QuariRo.Contracts.Enums;
+using QuariRo.Database;
+using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
+using QuariRo.ETC;
+using QuariRo.Tests.Data;
+using QuariRo.Utilities.Statics;
+using Xunit;
+
+namespace QuariRo.Tests.Contracts
+{
+    // Names appended to 045 for a selection list the first commit already names: what a details
+    // panel or an instrument's lists put into the list under its first-commit number is what the
+    // engines read back (on a new default database with the window's optimized device).
+    [Collection("Data statics")]
+    public class JoinedNamesTests : TempFolder
+    {
+        [Fact]
+        public void The_engines_read_the_lists_the_panels_and_instruments_fill()
+        {
+            DeviceID device = new ETCSettingsGenerell().OptimizedForDevice;
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "DB_Default_de.xml")));
+            var engine = new DataLogicEngine(db) { MyDevice = device, XMLDeviceID = device };
+            SendeEmpfang.InsertETCProfile(db);
+            foreach (string liste in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "de"), "*" + Extensions.ETCAuswahlliste))
+            {
+                engine.ImportAuswahllisten(liste, false, null, true);
+            }
+            // The RCD types and the equipment types and locations, as the selection-list editor's
+            // Save stores them.
+            var lists = new Auswahllisten();
+            foreach (var list in new[] {
+                new { Id = AWLListe.AWL_RCD_TYP, Items = new[] { "AC", "A", "B" } },
+                new { Id = AWLListe.AWL_BM_ART, Items = new[] { "Bohrmaschine", "Leiter" } },
+                new { Id = AWLListe.AWL_LOCATION, Items = new[] { "Werkstatt", "Keller" } },
+            })
+            {
+                var awl = new Auswahlliste { ID = ((int)list.Id).ToString(), TXT = list.Id.ToString(), Info = "", Editable = true, Count = list.Items.Length };
+                for (int i = 0; i < list.Items.Length; i++) awl.AWLEinträgeAL.Add(new AWLEintrag(i.ToString(), list.Items[i]));
+                lists.AuswahllistenAL.Add(awl);
+            }
+            engine.ImportAuswahllisten(lists, device, true, true, false, null);
+            // The report types (list 57) come with the instrument's lists.
+            var reportTypes = new Auswahllisten();
+            var typen = new Auswahlliste { ID = ((int)AWLListe.AWL_BARCODE_REPORT_TYPEN).ToString(), TXT = "Report", Info = "", Editable = false, Count = 3 };
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Fehler).ToString(), "Fehler"));
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Hinweis).ToString(), "Hinweis"));
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Pruefung).ToString(), "Prüfung"));
+            reportTypes.AuswahllistenAL.Add(typen);
+            engine.ImportAuswahllisten(reportTypes, device, false, false, true, null);
+
+            // The RCD and equipment panels keep the chosen entry as the list's selection; a new
+            // RCD or equipment starts with it.
+            Assert.True(engine.SetSelectedIndex(AWLListe.AWL_RCD_TYP, RCDTypen.B.ToString(), device));
+            Assert.True(engine.SetSelectedIndex(AWLListe.AWL_BM_ART, "Leiter", device));
+            Assert.True(engine.SetSelectedIndex(AWLListe.AWL_LOCATION, "Keller", device));
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
+            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, device, ref values);
+            Objekt verteiler = engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, gebäude, device, ref values);
+            var rcd = (RCD)engine.InsertNewObjekt("FI-1", "FI", ObjektTypes.RCD, verteiler, device, ref values);
+            var betriebsmittel = (Betriebsmittel)engine.InsertNewObjekt("BM-1", "Stehleiter", ObjektTypes.Electrical_Equipment, verteiler, device, ref values);
+            Assert.Equal(new[] { "B", "Leiter", "Keller" }, new[] { rcd.RCDTyp, betriebsmittel.Art, betriebsmittel.Standort });
+
+            // A device report typed "Prüfung" is a test report on the protocol's device-reports page.
+            Objekt stromkreis = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, device, ref values);
+            Objekt report = engine.InsertNewObjekt("R-1", "Kabel geprüft", ObjektTypes.ReportDevice, stromkreis, device, ref values);
+            Assert.True(engine.UpdateObjekt(report.DatabaseID, new Hashtable { { MDColumn.T034_ReportDevice_C003_Type, "Prüfung" } }, ObjektTypes.ReportDevice), engine.ErrorMessage);
+            ProtLogicEngine protocol = ProtLogicEngine.ForDevice(device, db);
+            protocol.DatabaseID = verteiler.DatabaseID;
+            protocol.ObjektType = ObjektTypes.Distributor;
+            protocol.MyDevice = device;
+            protocol.ProtokollType = ProtokollTyp.PT001_PAP_DIN_A4_KOMBI;
+            protocol.GenerateProtokoll();
+            Assert.False(protocol.Error, protocol.ErrorMessage);
+            DataRow row = Assert.Single(protocol.DataDS.Tables[MDTable.TT31_Export_DeviceReports].Rows.Cast<DataRow>());
+            Assert.Equal(ReportTypes.Pruefung.ToString(), row[MDColumn.TT31_Export_ReportDevice_CC003_Art]);
+        }
+    }
+}
