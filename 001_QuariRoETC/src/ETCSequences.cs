@@ -184,13 +184,13 @@ namespace QuariRo.ETC {
                 case DeviceID.MC_MT420:
                 case DeviceID.GT_MC61:
                 case DeviceID.GT_MC61_I:
-                    List<IAWLEintrag> ALs = GetAuswahlliste(AWLListe.AWL_11_Parameter).AWLEinträgeAL;
+                    List<IAWLEintrag> ALs = GetAuswahlliste(AWLListe.AWL_BARCODE_REPORT_TYPEN).AWLEinträgeAL;
                     if (ALs != null) {
                         foreach (AWLEintrag item in ALs) {
                             int ID = Convert.ToInt32(item.ID);
-                            // Only the parameter entries with IDs 1, 3, 4 and 5 are taken, in the
-                            // order of the selection list. After them come the device's
-                            // measurement types, already sorted.
+                            // Only the report types with IDs 1, 3, 4 and 5 (Hinweis, Besichtigung,
+                            // Erprobung, Protokollierung) are taken, in the order of the selection
+                            // list. After them come the device's measurement types, already sorted.
                             if (ID == 3 ||
                                 ID == 4 ||
                                 ID == 1 ||
@@ -219,7 +219,7 @@ namespace QuariRo.ETC {
             List<string> retValue = new List<string>();
             string MEAS = QuariRo.ETC.Properties.Resources.MEASUREMENT;
             if (deviceID == DeviceID.No_Device_ID) {
-                foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_12_VARIETÄTEN).AWLEinträgeAL) {
+                foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_GENERELL_MESSUNG).AWLEinträgeAL) {
                     int ID = Convert.ToInt32(item.ID);
                     switch (ID) {
                         case 3335://R-ISO/RCD
@@ -259,7 +259,7 @@ namespace QuariRo.ETC {
                     case DeviceID.MC_MT420:
                     case DeviceID.GT_MC61:
                     case DeviceID.GT_MC61_I:
-                        foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_12_VARIETÄTEN).AWLEinträgeAL) {
+                        foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_GENERELL_MESSUNG).AWLEinträgeAL) {
                             int ID = Convert.ToInt32(item.ID);
                             if (ID == 3003 ||
                                 ID == 3004 ||
@@ -271,7 +271,7 @@ namespace QuariRo.ETC {
                         }
                         break;
                     case DeviceID.MC_MT300:
-                        foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_12_VARIETÄTEN).AWLEinträgeAL) {
+                        foreach (AWLEintrag item in GetAuswahlliste(AWLListe.AWL_GENERELL_MESSUNG).AWLEinträgeAL) {
                             int ID = Convert.ToInt32(item.ID);
                             if (ID == 3108 ||
                                 ID == 3107 ||
