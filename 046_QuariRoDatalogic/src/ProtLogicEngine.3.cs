@@ -84,6 +84,9 @@ namespace QuariRo.Datalogic
                 case QuariRo.Contracts.Enums.DeviceID.Secutest_PSI:
                     result.Tables.Add(GetMesswerteObjekteExportSecutestPSI(databaseID, selectedType, progress));
                     break;
+                case QuariRo.Contracts.Enums.DeviceID.Minitest_Pro:
+                case QuariRo.Contracts.Enums.DeviceID.Minitest_Master:
+                case QuariRo.Contracts.Enums.DeviceID.Minitest_3P_Master:
                 case QuariRo.Contracts.Enums.DeviceID.Minitest_Memco3:
                     result.Tables.Add(GetMesswerteObjekteExportMinitest(databaseID, selectedType, progress));
                     break;

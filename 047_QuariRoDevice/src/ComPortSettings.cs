@@ -94,6 +94,7 @@ namespace QuariRo.Device
                 case DeviceID.SECUTEST_SII:
                     InitializeSecutest();
                     break;
+                case DeviceID.Secutest:
                 case DeviceID.Secutest_PSI:
                     InitializeSecutestPSI();
                     break;

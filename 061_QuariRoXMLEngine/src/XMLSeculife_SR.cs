@@ -138,9 +138,9 @@ namespace QuariRo.XMLEngine
                     Objekt tempObjekt1 = this.GetObjekt(node);
                     if (tempObjekt1 != null && tempObjekt != null)
                     {
-                        // A combined AC/DC insulation measurement is stored as two records, one AC
+                        // A combined AC/DC IP measurement (SLSR_IP) is stored as two records, one AC
                         // and one DC, each a copy of the original with its own value list.
-                        if (tempObjekt1.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt1).MessartID) == MessartID.Isolation_I_P_Wechsel)
+                        if (tempObjekt1.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt1).MessartID) == MessartID.SLSR_IP)
                         {
 
                             com.Messung tempM1 = ((com.Messung)tempObjekt1).Copy();
@@ -165,9 +165,9 @@ namespace QuariRo.XMLEngine
                             }
                             // Type ID and display name are reassigned after copying, so the
                             // combined type never reaches the parent.
-                            tempM1.MessartID = MessartID.Isolation_I_P_ACL3;
+                            tempM1.MessartID = MessartID.SLSR_IP_AC;
                             tempM1.Messart = "IP (AC)";
-                            tempM2.MessartID = MessartID.Isolation_I_P_DCL3;
+                            tempM2.MessartID = MessartID.SLSR_IP_DC;
                             tempM2.Messart = "IP (DC)";
                             tempObjekt.Add(tempM1);
                             tempObjekt.Add(tempM2);
@@ -231,7 +231,7 @@ namespace QuariRo.XMLEngine
                     // Same AC/DC split as in GetObjekt, repeated here because a combined
                     // measurement can sit directly at the top level, where GetObjekt has no parent
                     // to attach it to.
-                    if (tempObjekt.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt).MessartID) == MessartID.Isolation_I_P_Wechsel)
+                    if (tempObjekt.Type == ObjektTypes.Measurement && ((MessartID)((com.Messung)tempObjekt).MessartID) == MessartID.SLSR_IP)
                     {
 
                         com.Messung tempM1 = ((com.Messung)tempObjekt).Copy();
@@ -249,9 +249,9 @@ namespace QuariRo.XMLEngine
                             tempM2.MesswerteList.Add(((com.Messung)tempObjekt).MesswerteList[0]);
                             tempM2.MesswerteList.Add(((com.Messung)tempObjekt).MesswerteList[3]);
                         }
-                        tempM1.MessartID = MessartID.Isolation_I_P_ACL3;
+                        tempM1.MessartID = MessartID.SLSR_IP_AC;
                         tempM1.Messart = "IP (AC)";
-                        tempM2.MessartID = MessartID.Isolation_I_P_DCL3;
+                        tempM2.MessartID = MessartID.SLSR_IP_DC;
                         tempM2.Messart = "IP (DC)";
                         this.Database.Add(tempM1);
                         this.Database.Add(tempM2);

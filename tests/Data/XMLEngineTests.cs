@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using QuariRo.Contracts.Enums;
 using QuariRo.Dataobjects;
 using QuariRo.XMLEngine;
@@ -86,6 +87,26 @@ namespace QuariRo.Tests.Data
             while (!(node is Messung)) node = node.ObjektAL[0];
             Assert.IsType(child, kunde.ObjektAL[0]);
             Assert.Equal(value, Assert.Single(((Messung)node).MesswerteList).Value);
+        }
+
+        // A Seculife SR file's combined IP record (SLSR_IP: I, IAC, IDC, U) is read as the SR
+        // dialog saves it, an AC and a DC record each with its own reading first, under a device
+        // and at the top level alike.
+        [Fact]
+        public void A_Seculife_SR_IP_record_is_read_as_its_AC_and_DC_records()
+        {
+            const string ip = @"<MEASUREMENT id=""IP"" type=""IP"" measureid=""SLSR_IP""><RESULT value=""20E-06""/><RESULT value=""15E-06""/>
+              <RESULT value=""5E-06""/><RESULT value=""230E+00""/></MEASUREMENT>";
+            Engine engine = Parse(@"<SECULIFE_SR version=""1.0""><DATABASE><CUSTOMER id=""K-1""><DEVICE id=""G-1"">" + ip
+                + "</DEVICE></CUSTOMER>" + ip + "</DATABASE></SECULIFE_SR>");
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            var top = engine.IXMLDevice.Database.DatabaseAL;
+            foreach (var records in new[] { top[0].ObjektAL[0].ObjektAL.Cast<Messung>(), top.OfType<Messung>() })
+            {
+                Assert.Equal(new[] { "SLSR_IP_AC 15E-06 20E-06 230E+00", "SLSR_IP_DC 5E-06 20E-06 230E+00" },
+                    records.Select(m => m.MessartID + " " + string.Join(" ", m.MesswerteList.Select(v => v.Value))));
+            }
         }
 
         // An unknown root ends quietly without a reader; a known root without content, or a file
