@@ -15,9 +15,9 @@ using Xunit;
 
 namespace QuariRo.Tests.Contracts
 {
-    // Names appended to 045 for a selection list the first commit already names: what a details
-    // panel or an instrument's lists put into the list under its first-commit number is what the
-    // engines read back (on a new default database with the window's optimized device).
+    // A selection list that 045 names twice is read under the number it is filled under: what a
+    // details panel or an instrument's lists put into the list is what the engines read back (on a
+    // new default database with the window's optimized device).
     [Collection("Data statics")]
     public class JoinedNamesTests : TempFolder
     {
