@@ -266,29 +266,14 @@ namespace QuariRo.Datalogic
                 {
                     retValue = ModifyEarthElectrode(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
-                else if (objToChange.Type == ObjektTypes.System)
+                else if (objToChange.Type == ObjektTypes.System
+                    || objToChange.Type == ObjektTypes.Definable
+                    || objToChange.Type == ObjektTypes.Area
+                    || objToChange.Type == ObjektTypes.Location
+                    || objToChange.Type == ObjektTypes.Potential_Equalisation
+                    || objToChange.Type == ObjektTypes.Point_Of_Measure)
                 {
-                    retValue = ModifyAnlage(objToChange, mySelectedDatabaseID, mySelectedType, progress);
-                }
-                else if (objToChange.Type == ObjektTypes.Definable)
-                {
-                    retValue = ModifyDefinierbar(objToChange, mySelectedDatabaseID, mySelectedType, progress);
-                }
-                else if (objToChange.Type == ObjektTypes.Area)
-                {
-                    retValue = ModifyFläche(objToChange, mySelectedDatabaseID, mySelectedType, progress);
-                }
-                else if (objToChange.Type == ObjektTypes.Location)
-                {
-                    retValue = ModifyStandort(objToChange, mySelectedDatabaseID, mySelectedType, progress);
-                }
-                else if (objToChange.Type == ObjektTypes.Potential_Equalisation)
-                {
-                    retValue = ModifyPotenzialausgleich(objToChange, mySelectedDatabaseID, mySelectedType, progress);
-                }
-                else if (objToChange.Type == ObjektTypes.Point_Of_Measure)
-                {
-                    retValue = ModifyMesspunkt(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                    retValue = ModifyIdentnummerText(objToChange, mySelectedDatabaseID, mySelectedType, progress);
                 }
                 else
                 {
@@ -322,53 +307,14 @@ namespace QuariRo.Datalogic
 
         /// <summary>
         /// Installations, definable objects, areas, locations, potential equalisations and points
-        /// of measure: their panels edit the identnumber and text.
+        /// of measure: their panels edit the identnumber and text, whose columns are named alike in
+        /// every object table.
         /// </summary>
-        private bool ModifyAnlage(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
+        private bool ModifyIdentnummerText(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
         {
             Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T010_Anlage_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T010_Anlage_C002_Text, obj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        private bool ModifyDefinierbar(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T029_Definierbar_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T029_Definierbar_C002_Text, obj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        private bool ModifyFläche(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T030_Fläche_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T030_Fläche_C002_Text, obj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        private bool ModifyStandort(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T031_Standort_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T031_Standort_C002_Text, obj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        private bool ModifyPotenzialausgleich(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T032_Potenzialausgleich_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T032_Potenzialausgleich_C002_Text, obj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        private bool ModifyMesspunkt(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T033_Messpunkt_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T033_Messpunkt_C002_Text, obj.Text);
+            htM.Add(MDColumn.T001_Kunde_C001_IdentNummer, obj.Identnummer);
+            htM.Add(MDColumn.T001_Kunde_C002_Text, obj.Text);
             return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
         }
 
