@@ -43,28 +43,6 @@ namespace QuariRo.Tests.Program
             return engine;
         }
 
-        // A protocol of objects entered by hand into a new default database.
-        [Fact]
-        public void A_protocol_of_a_new_default_database_finds_its_selection_lists()
-        {
-            var engine = NewDefaultDatabase();
-            var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, settings.OptimizedForDevice, ref values);
-            Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, settings.OptimizedForDevice, ref values);
-            Objekt verteiler = engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, gebäude, settings.OptimizedForDevice, ref values);
-            engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, settings.OptimizedForDevice, ref values);
-            Assert.False(engine.Error, engine.ErrorMessage);
-
-            ProtLogicEngine protocol = ProtLogicEngine.ForDevice(settings.OptimizedForDevice, db);
-            protocol.DatabaseID = verteiler.DatabaseID;
-            protocol.ObjektType = ObjektTypes.Distributor;
-            protocol.MyDevice = settings.OptimizedForDevice;
-            protocol.ProtokollType = ProtokollTyp.PT001_PAP_DIN_A4_KOMBI;
-            protocol.GenerateProtokoll();
-
-            Assert.False(protocol.Error, protocol.ErrorMessage);
-        }
-
         // Extras > Export > Device reports (ExportType.Devicereports) of a customer lists the device
         // reports below it, each with the object it stands under.
         [Fact]
@@ -89,8 +67,9 @@ namespace QuariRo.Tests.Program
                 row[MDColumn.TT18_ReportDevice_03_Pruefung_CC000_Ident], row[MDColumn.TT18_ReportDevice_03_Pruefung_CC001_Text], row[MDColumn.TT18_ReportDevice_03_Pruefung_CC003_DokuText] });
         }
 
-        // A protocol of a distributor (PT001) lists the device reports of its circuits on its
-        // device-reports page (the engine's TT31 table).
+        // A protocol (PT001) of a distributor entered by hand into a new default database finds its
+        // selection lists and lists the device reports of its circuits on its device-reports page
+        // (the engine's TT31 table).
         [Fact]
         public void A_protocol_lists_the_device_reports_of_the_circuits()
         {
