@@ -26,13 +26,7 @@ namespace QuariRo.Tests.Contracts
         {
             DeviceID device = new ETCSettingsGenerell().OptimizedForDevice;
             var db = new DBXML();
-            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "DB_Default_de.xml")));
-            var engine = new DataLogicEngine(db) { MyDevice = device, XMLDeviceID = device };
-            SendeEmpfang.InsertETCProfile(db);
-            foreach (string liste in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "de"), "*" + Extensions.ETCAuswahlliste))
-            {
-                engine.ImportAuswahllisten(liste, false, null, true);
-            }
+            var engine = QuariRo.Tests.Program.NewInstallationTests.NewDefaultDatabase(db, Path.Combine(dir, "DB_Default_de.xml"), device);
             // The RCD types and the equipment types and locations, as the selection-list editor's
             // Save stores them.
             var lists = new Auswahllisten();

@@ -28,14 +28,8 @@ namespace QuariRo.Tests.Program
         // built-in selection lists.
         private DataLogicEngine NewDefaultDatabase()
         {
-            var db = new DBXML();
-            Assert.True(db.ConnectToDatabase(Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml")));
-            var engine = new DataLogicEngine(db) { MyDevice = device, XMLDeviceID = device, ETCObjVisible = new ETCSettings().Objekte.GetETCObjVisible() };
-            SendeEmpfang.InsertETCProfile(db);
-            foreach (string liste in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "de"), "*" + Extensions.ETCAuswahlliste))
-            {
-                engine.ImportAuswahllisten(liste, false, null, true);
-            }
+            DataLogicEngine engine = NewInstallationTests.NewDefaultDatabase(new DBXML(), Path.Combine(dir, Guid.NewGuid().ToString("N") + ".xml"), device);
+            engine.ETCObjVisible = new ETCSettings().Objekte.GetETCObjVisible();
             return engine;
         }
 

@@ -29,18 +29,23 @@ namespace QuariRo.Tests.Program
         // A new default database, opened as the window's OpenDatabase does: a database without a
         // profile gets the ETC profile and the built-in selection lists of the language (here "de")
         // as its initial lists.
-        private DataLogicEngine NewDefaultDatabase()
+        internal static DataLogicEngine NewDefaultDatabase(DBXML db, string file, DeviceID device)
         {
-            db = new DBXML();
-            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "DB_Default_de.xml")));
-            var engine = new DataLogicEngine(db) { MyDevice = settings.OptimizedForDevice, XMLDeviceID = settings.OptimizedForDevice };
-            Assert.True(string.IsNullOrEmpty(engine.GetProfileData(settings.SoftwareID).ID));
+            Assert.True(db.ConnectToDatabase(file));
+            var engine = new DataLogicEngine(db) { MyDevice = device, XMLDeviceID = device };
+            Assert.True(string.IsNullOrEmpty(engine.GetProfileData(new ETCSettingsGenerell().SoftwareID).ID));
             SendeEmpfang.InsertETCProfile(db);
             foreach (string liste in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "de"), "*" + Extensions.ETCAuswahlliste))
             {
                 engine.ImportAuswahllisten(liste, false, null, true);
             }
             return engine;
+        }
+
+        private DataLogicEngine NewDefaultDatabase()
+        {
+            db = new DBXML();
+            return NewDefaultDatabase(db, Path.Combine(dir, "DB_Default_de.xml"), settings.OptimizedForDevice);
         }
 
         // Extras > Export > Device reports (ExportType.Devicereports) of a customer lists the device
