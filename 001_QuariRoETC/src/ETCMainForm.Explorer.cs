@@ -20,9 +20,12 @@ namespace QuariRo.ETC
             /// <summary>
             /// Writes the object, as its details panel has changed it, to the database and shows it
             /// in its tree node as the tree does. RCDs are written here, as DataLogicEngine.Modify
-            /// leaves them to the main form; for the other types Modify writes all but the
-            /// identnumber and text, which are written as for RCDs (the column names are the same in
-            /// every object table).
+            /// leaves them to the main form. For a level and an earth electrode Modify writes the
+            /// fields of the panel with the identnumber and text; for installations, definable
+            /// objects, areas, locations, potential equalisations and points of measure, whose
+            /// panels edit only these two, it writes nothing; for the other types it writes all but
+            /// these two. The identnumber and text are then written as for RCDs (the column names
+            /// are the same in every object table).
             /// </summary>
             public static bool UpdateObjekt(DataLogicEngine engine, Objekt objekt, int databaseID, ObjektTypes type, TreeNode node)
             {

@@ -273,7 +273,9 @@ namespace QuariRo.Datalogic
                     || objToChange.Type == ObjektTypes.Potential_Equalisation
                     || objToChange.Type == ObjektTypes.Point_Of_Measure)
                 {
-                    retValue = ModifyIdentnummerText(objToChange, mySelectedDatabaseID, mySelectedType, progress);
+                    // Their panels edit only the identnumber and text, which the main window
+                    // writes (ETCMainForm.Explorer.UpdateObjekt).
+                    retValue = true;
                 }
                 else
                 {
@@ -302,19 +304,6 @@ namespace QuariRo.Datalogic
             Erder myObj = (Erder)obj;
             htM.Add(MDColumn.T013_Erder_C001_IdentNummer, myObj.Identnummer);
             htM.Add(MDColumn.T013_Erder_C002_Text, myObj.Text);
-            return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
-        }
-
-        /// <summary>
-        /// Installations, definable objects, areas, locations, potential equalisations and points
-        /// of measure: their panels edit the identnumber and text, whose columns are named alike in
-        /// every object table.
-        /// </summary>
-        private bool ModifyIdentnummerText(Objekt obj, Int32 mySelectedDatabaseID, ObjektTypes mySelectedType, IProgress<IProgressInfo> progress = null)
-        {
-            Hashtable htM = new Hashtable();
-            htM.Add(MDColumn.T001_Kunde_C001_IdentNummer, obj.Identnummer);
-            htM.Add(MDColumn.T001_Kunde_C002_Text, obj.Text);
             return UpdateObjekt(mySelectedDatabaseID, htM, mySelectedType, progress);
         }
 

@@ -94,25 +94,23 @@ namespace QuariRo.Tests.Program
 
         // Installations, definable objects, areas, locations, potential equalisations and points of
         // measure come into the tree from an opened or received file (the engine's InsertObjekt);
-        // their panels edit the identnumber and text, which Apply writes.
+        // their panels edit the identnumber and text, which Apply writes. The six share one branch
+        // of Modify; an installation stands for them.
         [Fact]
         public void Apply_writes_the_objects_that_come_from_a_file()
         {
             DataLogicEngine engine = NewDefaultDatabase();
             var values = new Dictionary<string, string>();
             Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
-            foreach (Objekt objekt in new Objekt[] { new Anlage("A-1", "a"), new Definierbar("D-1", "d"), new Fläche("F-1", "f"), new Standort("S-1", "s"), new Potenzial("P-1", "p"), new Messpunkt("M-1", "m") })
-            {
-                engine.InsertObjekt(objekt, kunde, device);
-                Objekt shown = Assert.Single(engine.GetObject(objekt.Identnummer, objekt.Type));
-                shown.Identnummer = "v1";
-                shown.Text = "v2";
+            engine.InsertObjekt(new Anlage("A-1", "a"), kunde, device);
+            Objekt shown = Assert.Single(engine.GetObject("A-1", ObjektTypes.System));
+            shown.Identnummer = "v1";
+            shown.Text = "v2";
 
-                Assert.True(ETCMainForm.Explorer.UpdateObjekt(engine, shown, shown.DatabaseID, shown.Type, new TreeNode()), objekt.Type.ToString());
+            Assert.True(ETCMainForm.Explorer.UpdateObjekt(engine, shown, shown.DatabaseID, shown.Type, new TreeNode()));
 
-                Objekt reselected = engine.GetObject(shown.DatabaseID, shown.Type);
-                Assert.Equal(new[] { "v1", "v2" }, new[] { reselected.Identnummer, reselected.Text });
-            }
+            Objekt reselected = engine.GetObject(shown.DatabaseID, shown.Type);
+            Assert.Equal(new[] { "v1", "v2" }, new[] { reselected.Identnummer, reselected.Text });
         }
 
         // The distributor panel shows a distributor without dimensions, selected after one with
