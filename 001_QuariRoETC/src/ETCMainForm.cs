@@ -615,7 +615,7 @@ namespace QuariRo.ETC
         private void toolSMI_Tabelle_Bearbeiten_Click(object sender, EventArgs e)
         {
             new ETCTableEditForm(myDLEngine) { Tablename = DataLogicEngine.GetTableNameFromType(mySelectedType), ObjektType = mySelectedType }.ShowDialog();
-            ShowResultAndRefresh(false, null);
+            InitializeExplorer();
         }
 
         private void ShowResultAndRefresh(bool error, string message)
