@@ -743,9 +743,9 @@ namespace QuariRo.ETC
                     // the tree, the export and a copy show the measurements. The Master's dialog
                     // holds the devices of its file, each with its measurements.
                     myDLEngine.ChangeParentStatus(deviceForm.SelectedObjekt, true);
-                    foreach (Objekt messung in master != null ? (IEnumerable)master.GeräteAL : deviceForm.MessungenAL)
+                    foreach (Objekt objekt in master != null ? (IEnumerable)master.GeräteAL : deviceForm.MessungenAL)
                     {
-                        myDLEngine.InsertObjekt(messung, deviceForm.SelectedObjekt, device);
+                        myDLEngine.InsertObjekt(objekt, deviceForm.SelectedObjekt, device);
                     }
                     ShowResultAndRefresh(myDLEngine.Error, myDLEngine.ErrorMessage);
                 }
@@ -766,12 +766,10 @@ namespace QuariRo.ETC
             {
                 _progressDialog.Execute((progress) =>
                 {
-                    if (IdentVomTesterAbrufen(progress))
+                    string path = DateiEmpfangen(MDCommandProfitest.XML_GET_ALL, Extensions.XML, progress);
+                    if (path != null)
                     {
-                        string path = GetFullFileNameForReceiveData("DB", Extensions.XML, RelativeDirectories.TransferTesterReceiveDB, false);
                         myETCSettings.Directory.LetzteReceiveDBDatei = path;
-                        IDevice.XMLFile = path;
-                        IDevice.ReceiveFileFromDevice(MDCommandProfitest.XML_GET_ALL, path, progress);
                         ThreadFinishedDatenEmpfangeXMLDatei(progress);
                     }
                 }, new ProgressDialogOptions { Label = Resources.RECEIVE_DATA, WindowTitle = Resources.DATATRANSFER });
@@ -787,22 +785,36 @@ namespace QuariRo.ETC
         {
             _progressDialog.Execute((progress) =>
             {
-                if (IdentVomTesterAbrufen(progress))
+                string path = DateiEmpfangen(MDCommandMinitest.MES_GET_DATA, Extensions.Text, progress);
+                if (path != null)
                 {
-                    string path = GetFullFileNameForReceiveData("DB", Extensions.Text, RelativeDirectories.TransferTesterReceiveDB, false);
-                    IDevice.ReceiveFileFromDevice(MDCommandMinitest.MES_GET_DATA, path, progress);
-                    if (IDevice.Error)
-                    {
-                        Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
-                    }
-                    else
-                    {
-                        master.MinitestFile = path;
-                    }
+                    master.MinitestFile = path;
                 }
             }, new ProgressDialogOptions { Label = Resources.RECEIVE_DATA, WindowTitle = Resources.DATATRANSFER });
             master.AddMeasurements();
             return master.MinitestFile != string.Empty;
+        }
+
+        /// <summary>
+        /// Asks the instrument for its identity and receives the file the command asks for
+        /// (GetFullFileNameForReceiveData, "DB" in TransferTesterReceiveDB); the file's path, or
+        /// null after the error is shown.
+        /// </summary>
+        private string DateiEmpfangen(string command, string ext, IProgress<IProgressInfo> progress)
+        {
+            if (!IdentVomTesterAbrufen(progress))
+            {
+                return null;
+            }
+            string path = GetFullFileNameForReceiveData("DB", ext, RelativeDirectories.TransferTesterReceiveDB, false);
+            IDevice.XMLFile = path;
+            IDevice.ReceiveFileFromDevice(command, path, progress);
+            if (IDevice.Error)
+            {
+                Invoke(new MethodInvoker(() => ShowErrorMessage(IDevice.ErrorMessage)));
+                return null;
+            }
+            return path;
         }
 
         /// <summary>
