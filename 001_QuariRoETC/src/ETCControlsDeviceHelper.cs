@@ -88,10 +88,6 @@ namespace QuariRo.ETC
             {
                 cd = new ControlsProfitest204(true);
             }
-            else if (idevice.DeviceID == DeviceID.Profitest_PSI)
-            {
-                cd = new ControlsProfitestPSI(true);
-            }
             else if (idevice.DeviceID == DeviceID.Secustar_FM)
             {
                 cd = new ControlsSecustarFM(true);
