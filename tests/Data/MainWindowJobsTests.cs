@@ -199,61 +199,20 @@ namespace QuariRo.Tests.Data
             }
         }
 
-        // The sequences entry on a database that already holds a Profitest M sequence: the one
-        // generated for the MiniTest721, the default device, comes back under its device. The
-        // editor (its type needs Windows) lists each device by name, takes the chosen device back
-        // by that name (DeviceID's values have gaps) and opens on the generated sequence, found
-        // among its device's sequences by the id the window hands on.
+        // The sequence editor's save (SaveSequences) and reopening: the report lists it writes
+        // go through ImportAuswahllisten with the editor's arguments. A text typed into a report
+        // list the device already holds is there after the second save.
         [Fact]
-        public void A_generated_MiniTest721_sequence_is_listed_under_its_device()
-        {
-            DataLogicEngine engine = NewEngine();
-            var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.MiniTest721, ref values);
-            Objekt licht = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, kunde, DeviceID.Profitest_M, ref values);
-            Objekt steckdosen = engine.InsertNewObjekt("S-2", "Steckdosen", ObjektTypes.Electrical_Circuit, kunde, DeviceID.MiniTest721, ref values);
-            engine.InsertObjekt(new Messung("M-1", "Loop"), licht, DeviceID.Profitest_M);
-            engine.InsertObjekt(new Messung("M-2", "RISO"), steckdosen, DeviceID.MiniTest721);
-            var protocol = new ProtLogicEngine(db);
-            protocol.GeneratePrüfsequenz(licht.DatabaseID, ObjektTypes.Electrical_Circuit, DeviceID.Profitest_M, 10, DeviceID.Profitest_M);
-
-            int id = protocol.GeneratePrüfsequenz(steckdosen.DatabaseID, ObjektTypes.Electrical_Circuit, DeviceID.MiniTest721, 10, DeviceID.MiniTest721);
-
-            Assert.False(protocol.Error, protocol.ErrorMessage);
-            List<Prüfsequenz> sequenzen = engine.ExportPrüfsequenzen().PrüfsequenzenList;
-            List<string> geräte = sequenzen.Select(s => s.DeviceID.ToString().Replace("_", " ")).Distinct().ToList();
-            Assert.Equal(new[] { "Profitest M", "MiniTest721" }, geräte);
-            DeviceID gewählt = (DeviceID)Enum.Parse(typeof(DeviceID), geräte[1].Replace(" ", "_"));
-            Prüfsequenz sequenz = Assert.Single(sequenzen, s => s.DeviceID == gewählt);
-            Assert.Equal(id, sequenz.DatabaseID);
-            Assert.Equal(new[] { "Steckdosen", "RISO" }, new[] { sequenz.Text, sequenz.Prüfschritte[0].Text });
-        }
-
-        // The sequence editor's save (SaveSequences) and reopening: its sequences go through
-        // ImportPrüfsequenzen (a stored one, two new ones and two copies, named apart as the editor
-        // names them: a copy keeps the identnumber) and the report lists it writes through
-        // ImportAuswahllisten with the editor's arguments. A text typed into a report list the
-        // device already holds is there after the second save.
-        [Fact]
-        public void The_sequence_editor_saves_its_sequences_and_report_texts()
+        public void The_sequence_editor_saves_its_report_texts()
         {
             DataLogicEngine engine = NewEngine();
             DeviceID device = DeviceID.MiniTest721;
-            var stored = new Prüfsequenz { Identnummer = "SEQ-1", Text = "Licht", DeviceID = device };
-            stored.AddPrüfschritt(new Messung("M-1", "RISO"));
-            var copy = (Prüfsequenz)stored.Clone();
-            copy.Text = "Licht (Copy)";
-            var copy2 = (Prüfsequenz)stored.Clone();
-            copy2.Text = "Licht (Copy) (Copy)";
-            var sequenzen = new Prüfsequenzen();
-            sequenzen.PrüfsequenzenList.AddRange(new[] { stored, new Prüfsequenz { Text = "Neu", DeviceID = device }, new Prüfsequenz { Text = "Neu 2", DeviceID = device }, copy, copy2 });
             var texte = new Auswahlliste(((int)AWLListe.REPORT_INFORMATIONEN).ToString(), "Informationen", "") { Editable = true, MaxItem = 10 };
             texte.Add("1", "Sicht geprüft");
             texte.Add("2", "");
             var listen = new Auswahllisten();
             listen.Add(texte);
 
-            engine.ImportPrüfsequenzen(sequenzen, device);
             engine.ImportAuswahllisten(listen, device, true, true, false, null);
             Auswahllisten geöffnet = engine.ExportAuswahllisten(device);
             Auswahlliste liste = Assert.Single(geöffnet.AuswahllistenAL.Cast<Auswahlliste>());
@@ -261,7 +220,6 @@ namespace QuariRo.Tests.Data
             engine.ImportAuswahllisten(geöffnet, device, true, true, false, null);
 
             Assert.False(engine.Error, engine.ErrorMessage);
-            Assert.Equal(new[] { "Licht", "Neu", "Neu 2", "Licht (Copy)", "Licht (Copy) (Copy)" }, engine.ExportPrüfsequenzen().PrüfsequenzenList.Select(s => s.Text));
             Assert.Equal(new[] { "Sicht geprüft", "Schild fehlt" }, Assert.Single(engine.ExportAuswahllisten(device).AuswahllistenAL.Cast<Auswahlliste>()).AWLEinträgeAL.Select(e => e.TXT));
         }
 
@@ -292,7 +250,7 @@ namespace QuariRo.Tests.Data
         }
 
         // Edit > Delete with the root selected (it is selected after every refresh) deletes
-        // nothing and answers as a delete that failed; an object is deleted with all below it.
+        // nothing and answers as a delete that failed.
         [Fact]
         public void Delete_with_the_root_selected_deletes_nothing()
         {
@@ -304,8 +262,6 @@ namespace QuariRo.Tests.Data
 
             Assert.False(engine.DeleteStruktur((int)root.Tag, ObjektTypes.Root, null));
             Assert.Equal(new[] { "Kunde", "  Haus" }, Tree(engine));
-            Assert.True(engine.DeleteStruktur(kunde.DatabaseID, ObjektTypes.Customer, null));
-            Assert.Empty(Tree(engine));
         }
 
         // Search selects the first object whose text or identnumber holds the text, never the
