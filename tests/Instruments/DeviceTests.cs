@@ -62,6 +62,8 @@ namespace QuariRo.Tests.Instruments
         [InlineData(DeviceID.SecutestS5, false, 28800, 500, 5, 1000, 65001)]
         [InlineData(DeviceID.Profitest_VDE, true, 28800, 1000, 0, 0, -1)]
         [InlineData(DeviceID.Profitest_VDE, false, 28800, 60000, 0, 0, -1)]
+        [InlineData(DeviceID.Minitest_Master, false, 9600, 2000, 0, 0, 20127)]
+        [InlineData(DeviceID.Secutest, false, 9600, 2000, 0, 0, 437)]
         public void Each_model_gets_its_port_settings(DeviceID device, bool bluetooth, int baud, int timeout, int sendDelay, int receiveDelay, int codePage)
         {
             var s = new ComPortSettings(device, bluetooth);

@@ -71,14 +71,6 @@ namespace QuariRo.Tests.Instruments2
                 .Select(m => Rating(DeviceID.Minitest_Master, m.MesswerteList[0])));
         }
 
-        // The Master drivers open their port with the Minitest's settings: 9600 baud, ASCII, 2 s.
-        [Fact]
-        public void The_Master_drivers_open_their_port_with_the_Minitest_settings()
-        {
-            Assert.All(new Minitest_Master[] { new Minitest_Master(), new Minitest_3P_Master() }, m => Assert.Equal(new object[] { 9600, Encoding.ASCII, 2000 },
-                new object[] { m.ComPortSettings.BaudRate, m.ComPortSettings.Encoding, m.ComPortSettings.ReadTimeOut }));
-        }
-
         [Fact]
         public void A_Master_memory_file_gives_one_device_per_record_with_its_measurements()
         {

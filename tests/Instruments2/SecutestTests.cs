@@ -66,15 +66,6 @@ namespace QuariRo.Tests.Instruments2
             Assert.Equal(7, d.ReportDevices.Count); // six visual checks and the standard
         }
 
-        // Both Secutest drivers report DeviceID.Secutest and open their port with the Secutest
-        // PSI's settings: 9600 baud, code page 437, 2 s.
-        [Fact]
-        public void The_Secutest_drivers_open_their_port_with_the_PSI_settings()
-        {
-            Assert.All(new SecutestPSI[] { new SecutestPSI(), new Secutest() }, d => Assert.Equal(new object[] { 9600, 437, 2000 },
-                new object[] { d.ComPortSettings.BaudRate, d.ComPortSettings.Encoding.CodePage, d.ComPortSettings.ReadTimeOut }));
-        }
-
         [Fact]
         public void A_record_of_the_old_29_field_layout_is_kept_but_reported_as_error()
         {
