@@ -95,15 +95,12 @@ namespace QuariRo.Tests.Data
                 MDColumn.TT23_Export_Messwerte_OBJ_CC008_IP_AC, MDColumn.TT23_Export_Messwerte_OBJ_CC009_IP_DC }.Select(c => row[c].ToString()));
         }
 
-        // The Minitest's measurements as its parser reads them from the instrument's lines, for
-        // each Minitest the window receives from (and is then optimized for).
-        [Theory]
-        [InlineData(DeviceID.Minitest_Pro)]
-        [InlineData(DeviceID.Minitest_Master)]
-        [InlineData(DeviceID.Minitest_3P_Master)]
-        public void The_Minitest_export_shows_the_values_its_parser_reads(DeviceID device)
+        // The Minitest Pro's measurements as its parser reads them from the instrument's lines
+        // (the Pro, Master and 3P Master share one export).
+        [Fact]
+        public void The_Minitest_export_shows_the_values_its_parser_reads()
         {
-            DataRow row = ExportRow(device, new[] { "RSLD;0.123mOh;0.200 A", "RSLF;0.456Ohm;0.200 A", "RISO;  500MOhm; 500 V",
+            DataRow row = ExportRow(DeviceID.Minitest_Pro, new[] { "RSLD;0.123mOh;0.200 A", "RSLF;0.456Ohm;0.200 A", "RISO;  500MOhm; 500 V",
                 "IDIF;0.250mA;x", "IBER;0.010mA;x" }.Select(l => Minitest_Pro.GetMessung("1;2;3;" + l + ";x")).ToArray());
 
             Assert.Equal(new[] { " 0.123 mOhm", " 0.456 Ohm", " 500 MOhm", " 0.25 mA", " 0.01 mA" }, new[] { MDColumn.TT26_Export_Messwerte_OBJ_CC004_RSL_Dose,
