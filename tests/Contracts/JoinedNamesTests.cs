@@ -1,23 +1,19 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
-using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
 using QuariRo.ETC;
 using QuariRo.Tests.Data;
-using QuariRo.Utilities.Statics;
 using Xunit;
 
 namespace QuariRo.Tests.Contracts
 {
     // A selection list that 045 names twice is read under the number it is filled under: what a
-    // details panel or an instrument's lists put into the list is what the engines read back (on a
-    // new default database with the window's optimized device).
+    // details panel puts into the list is what the engines read back (on a new default database
+    // with the window's optimized device).
     [Collection("Data statics")]
     public class JoinedNamesTests : TempFolder
     {
@@ -41,14 +37,6 @@ namespace QuariRo.Tests.Contracts
                 lists.AuswahllistenAL.Add(awl);
             }
             engine.ImportAuswahllisten(lists, device, true, true, false, null);
-            // The report types (list 57) come with the instrument's lists.
-            var reportTypes = new Auswahllisten();
-            var typen = new Auswahlliste { ID = ((int)AWLListe.AWL_BARCODE_REPORT_TYPEN).ToString(), TXT = "Report", Info = "", Editable = false, Count = 3 };
-            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Fehler).ToString(), "Fehler"));
-            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Hinweis).ToString(), "Hinweis"));
-            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Pruefung).ToString(), "Prüfung"));
-            reportTypes.AuswahllistenAL.Add(typen);
-            engine.ImportAuswahllisten(reportTypes, device, false, false, true, null);
 
             // The RCD and equipment panels keep the chosen entry as the list's selection; a new
             // RCD or equipment starts with it.
@@ -62,20 +50,6 @@ namespace QuariRo.Tests.Contracts
             var rcd = (RCD)engine.InsertNewObjekt("FI-1", "FI", ObjektTypes.RCD, verteiler, device, ref values);
             var betriebsmittel = (Betriebsmittel)engine.InsertNewObjekt("BM-1", "Stehleiter", ObjektTypes.Electrical_Equipment, verteiler, device, ref values);
             Assert.Equal(new[] { "B", "Leiter", "Keller" }, new[] { rcd.RCDTyp, betriebsmittel.Art, betriebsmittel.Standort });
-
-            // A device report typed "Prüfung" is a test report on the protocol's device-reports page.
-            Objekt stromkreis = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, device, ref values);
-            Objekt report = engine.InsertNewObjekt("R-1", "Kabel geprüft", ObjektTypes.ReportDevice, stromkreis, device, ref values);
-            Assert.True(engine.UpdateObjekt(report.DatabaseID, new Hashtable { { MDColumn.T034_ReportDevice_C003_Type, "Prüfung" } }, ObjektTypes.ReportDevice), engine.ErrorMessage);
-            ProtLogicEngine protocol = ProtLogicEngine.ForDevice(device, db);
-            protocol.DatabaseID = verteiler.DatabaseID;
-            protocol.ObjektType = ObjektTypes.Distributor;
-            protocol.MyDevice = device;
-            protocol.ProtokollType = ProtokollTyp.PT001_PAP_DIN_A4_KOMBI;
-            protocol.GenerateProtokoll();
-            Assert.False(protocol.Error, protocol.ErrorMessage);
-            DataRow row = Assert.Single(protocol.DataDS.Tables[MDTable.TT31_Export_DeviceReports].Rows.Cast<DataRow>());
-            Assert.Equal(ReportTypes.Pruefung.ToString(), row[MDColumn.TT31_Export_ReportDevice_CC003_Art]);
         }
     }
 }

@@ -74,17 +74,26 @@ namespace QuariRo.Tests.Program
 
         // A protocol (PT001) of a distributor entered by hand into a new default database finds its
         // selection lists and lists the device reports of its circuits on its device-reports page
-        // (the engine's TT31 table).
+        // (the engine's TT31 table), each with the kind its type names in the report types (list
+        // 57, which comes with the instrument's lists).
         [Fact]
         public void A_protocol_lists_the_device_reports_of_the_circuits()
         {
             var engine = NewDefaultDatabase();
+            var reportTypes = new Auswahllisten();
+            var typen = new Auswahlliste { ID = ((int)AWLListe.AWL_BARCODE_REPORT_TYPEN).ToString(), TXT = "Report", Info = "", Editable = false, Count = 3 };
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Fehler).ToString(), "Fehler"));
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Hinweis).ToString(), "Hinweis"));
+            typen.AWLEinträgeAL.Add(new AWLEintrag(((int)ReportTypes.Pruefung).ToString(), "Prüfung"));
+            reportTypes.AuswahllistenAL.Add(typen);
+            engine.ImportAuswahllisten(reportTypes, settings.OptimizedForDevice, false, false, true, null);
             var values = new Dictionary<string, string>();
             Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, settings.OptimizedForDevice, ref values);
             Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, settings.OptimizedForDevice, ref values);
             Objekt verteiler = engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, gebäude, settings.OptimizedForDevice, ref values);
             Objekt stromkreis = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, settings.OptimizedForDevice, ref values);
-            engine.InsertNewObjekt("R-1", "FI fehlt im Bad", ObjektTypes.ReportDevice, stromkreis, settings.OptimizedForDevice, ref values);
+            Objekt report = engine.InsertNewObjekt("R-1", "FI fehlt im Bad", ObjektTypes.ReportDevice, stromkreis, settings.OptimizedForDevice, ref values);
+            Assert.True(engine.UpdateObjekt(report.DatabaseID, new System.Collections.Hashtable { { MDColumn.T034_ReportDevice_C003_Type, "Prüfung" } }, ObjektTypes.ReportDevice), engine.ErrorMessage);
 
             ProtLogicEngine protocol = ProtLogicEngine.ForDevice(settings.OptimizedForDevice, db);
             protocol.DatabaseID = verteiler.DatabaseID;
@@ -95,7 +104,8 @@ namespace QuariRo.Tests.Program
 
             Assert.False(protocol.Error, protocol.ErrorMessage);
             DataRow row = Assert.Single(protocol.DataDS.Tables[MDTable.TT31_Export_DeviceReports].Rows.Cast<DataRow>());
-            Assert.Equal("FI fehlt im Bad", row[MDColumn.TT31_Export_ReportDevice_CC002_Dokumentationstext]);
+            Assert.Equal(new[] { "FI fehlt im Bad", ReportTypes.Pruefung.ToString() }, new[] {
+                row[MDColumn.TT31_Export_ReportDevice_CC002_Dokumentationstext], row[MDColumn.TT31_Export_ReportDevice_CC003_Art] });
         }
 
         // The selection-list editor, its Save, File > Save and the sequence editor take the lists of
