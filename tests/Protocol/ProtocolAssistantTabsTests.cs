@@ -70,7 +70,6 @@ namespace QuariRo.Tests.Protocol
                 });
             }
         }
-    
 
         // The Universal protocol's closing page: a month count chosen in its combo sets the next
         // test date that many months after the end of the test (SetNaechstenPruefterminByMonateCombobox),

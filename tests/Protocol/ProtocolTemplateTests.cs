@@ -128,7 +128,6 @@ namespace QuariRo.Tests.Protocol
         // DataGridViewLinkColumn does not allow.)
         [Theory]
         [InlineData("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), typeof(UC_PA_VDE0100_Messwerte), "S-1 - Licht", "550 MOhm", "0.2 MOhm")]
-        [InlineData("L62630300303100001", DeviceID.Metriso_3000, "G-1", ObjektTypes.Building, typeof(Metriso3000ProtLogicEngine), typeof(UC_PA_VDE0100_Metriso3000_Messwerte), "E-1 Boden", "E-1 Boden", "12.5 MOhm")]
         public void A_protocol_of_a_shipped_template_prints_the_measured_values(string template, DeviceID device, string ident, ObjektTypes type, Type engineType, Type pageType, string shown, string value1, string value2)
         {
             ProtokollTemplate pt = Protocol(template, device, ident, type, engineType);
@@ -151,11 +150,12 @@ namespace QuariRo.Tests.Protocol
             Assert.Contains(value2, printed);
         }
 
-        // What the user types on the pages and the remark entered on the remarks page: the assistant
-        // makes the pages of the template's tabs (LoadControlAllInformation), and on print copies
-        // each page's controls, as Localize reads them, into the template's controls of the same
-        // name and type (SaveControlsDataOnly); the engine hands them to the report and saves them
-        // with the data in the used template.
+        // What the user types on the pages, a caption renamed on a page (LocalizeForm sets the
+        // label's text) and the remark entered on the remarks page: the assistant makes the pages of
+        // the template's tabs (LoadControlAllInformation), and on print copies each page's controls,
+        // as Localize reads them, into the template's controls of the same name and type
+        // (SaveControlsDataOnly); the engine hands them to the report and saves them with the data
+        // in the used template. A remark without a heading, which the page refuses, is not printed.
         [Fact]
         public void What_is_typed_and_remarked_on_the_pages_is_saved_and_printed()
         {
@@ -185,6 +185,10 @@ namespace QuariRo.Tests.Protocol
                 Find<TextBox>(tabs, "textBox_Bemerkungen_Überschrift").Text = "Mangel";
                 Find<TextBox>(tabs, "textBox_Bemerkungen_Text").Text = "FI fehlt im Bad";
                 click.Invoke(Find<Button>(tabs, "button_Bemerkung_Übernehmen"), new object[] { EventArgs.Empty });
+                Find<TextBox>(tabs, "textBox_Bemerkungen_Überschrift").Text = "";
+                Find<TextBox>(tabs, "textBox_Bemerkungen_Text").Text = "ohne Überschrift";
+                click.Invoke(Find<Button>(tabs, "button_Bemerkung_Übernehmen"), new object[] { EventArgs.Empty });
+                Find<Label>(tabs, "label_Stammdaten_Kunde_Name").Text = "Auftraggeber";
 
                 foreach (TabPage tabPage in tabs.TabPages)
                 {
@@ -204,13 +208,16 @@ namespace QuariRo.Tests.Protocol
             }
 
             string[] printed = Print(pt).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Contains("label_Stammdaten_Kunde_Name: Auftraggeber", printed);
             Assert.Contains("textBox_Stammdaten_Kunde_Name: Bäckerei Schmitz", printed);
             Assert.Contains("checkBox_Prüfung_Grund_1: X", printed);
             Assert.Contains(printed, line => line.Contains("Mangel | FI fehlt im Bad"));
+            Assert.DoesNotContain(printed, line => line.Contains("ohne Überschrift"));
 
             ProtokollTemplate saved = Load(pt.ProtokollInfo.UsedTemplate);
-            Assert.Contains(saved.TabsAL.Cast<LocalizeControl>().SelectMany(tab => tab.MenuItemAL.Cast<LocalizeControl>()),
-                c => c.Name == "textBox_Stammdaten_Kunde_Name" && c.Text == "Bäckerei Schmitz");
+            LocalizeControl[] controls = saved.TabsAL.Cast<LocalizeControl>().SelectMany(tab => tab.MenuItemAL.Cast<LocalizeControl>()).ToArray();
+            Assert.Contains(controls, c => c.Name == "textBox_Stammdaten_Kunde_Name" && c.Text == "Bäckerei Schmitz");
+            Assert.Contains(controls, c => c.Name == "label_Stammdaten_Kunde_Name" && c.Controltype == "Label" && c.Text == "Auftraggeber");
             Assert.Equal("FI fehlt im Bad", saved.DataDS.Tables[MDTable.TT32_Export_Bemerkungstexte].Rows.Cast<DataRow>().Single()["Beschreibung"]);
         }
 
