@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -164,7 +165,10 @@ namespace QuariRo.ETC
                 // generic load error.
                 if (Tablename != String.Empty)
                 {
-                    DataTable dt = Tabelle.Laden(myDLEngine, Tablename);
+                    // The copy's rows read as added until accepted; accepted, the table holds
+                    // only the changes made in the editor, which Tabelle.Speichern writes.
+                    DataTable dt = myDLEngine.GetTable(Tablename, true);
+                    dt.AcceptChanges();
                     if (myDLEngine.Error)
                     {
                         rv = false;
@@ -396,22 +400,11 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// The table editor's reading and writing steps, a class of its own, which loads without
-        /// the form's base form.
+        /// The table editor's writing step, a class of its own, which loads without the form's
+        /// base form.
         /// </summary>
         public static class Tabelle
         {
-            /// <summary>
-            /// A copy of the table, holding no changes (the database's rows read as added until it
-            /// is saved), so that the changes made in the editor are the ones written.
-            /// </summary>
-            public static DataTable Laden(DataLogicEngine engine, string tablename)
-            {
-                DataTable table = engine.GetTable(tablename, true);
-                table.AcceptChanges();
-                return table;
-            }
-
             /// <summary>
             /// Writes the changed cells of each changed row of the table (a copy of the object
             /// table of the type) to its object through the data logic engine, as the main window
@@ -430,7 +423,7 @@ namespace QuariRo.ETC
                     }
                     else if (row.RowState == DataRowState.Modified)
                     {
-                        System.Collections.Hashtable ht = new System.Collections.Hashtable();
+                        Hashtable ht = new Hashtable();
                         foreach (DataColumn column in table.Columns.Cast<DataColumn>().Where(c => !Equals(row[c, DataRowVersion.Original], row[c])))
                         {
                             ht.Add(column.ColumnName, row[column]);
