@@ -613,7 +613,7 @@ namespace QuariRo.Device.Profitest
             messwert2.VariableID = MessGrößenID.UISO;
             m.MesswerteList.Add(messwert2);
 
-            Parameter param = new Parameter("RISO - Leiter", leiter, AWLListe.RISO_Leiter);
+            Parameter param = new Parameter("RISO - Leiter", leiter, AWLListe.AWL_RISO_LEITER);
             m.ParameterList.Add(param);
 
             return m;
