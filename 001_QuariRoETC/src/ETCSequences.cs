@@ -431,7 +431,9 @@ namespace QuariRo.ETC {
             if (this.comboBox_Prüfsequenz.Items.Count < maxPrüfsequenzen) {
                 Prüfsequenz item = (Prüfsequenz)mySelectedPrüfsequenz.Clone();
                 // The copy keeps the original's identnumber, so it gets a name no sequence has.
-                while (Prüfsequenzen.PrüfsequenzenList.Any(seq => seq.Text == item.Text)) item.Text += " (Copy)";
+                while (Prüfsequenzen.PrüfsequenzenList.Any(seq => seq.Text == item.Text)) {
+                    item.Text += " (Copy)";
+                }
                 Prüfsequenzen.PrüfsequenzenList.Add(item);
                 this.comboBox_Prüfsequenz.Items.Add(item.Text);
                 this.comboBox_Prüfsequenz.SelectedIndex = this.comboBox_Prüfsequenz.Items.Count - 1;

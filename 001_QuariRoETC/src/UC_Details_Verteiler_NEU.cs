@@ -1266,7 +1266,9 @@ namespace QuariRo.ETC
             comboBox_Verteiler_Breite_Einheit.SelectedIndex = 0;
             comboBox_Verteiler_Höhe_Einheit.SelectedIndex = 0;
             comboBox_Verteiler_Tiefe_Einheit.SelectedIndex = 0;
-            textBox_Verteiler_Höhe.Text = textBox_Verteiler_Breite.Text = textBox_Verteiler_Tiefe.Text = string.Empty;
+            textBox_Verteiler_Höhe.Text = string.Empty;
+            textBox_Verteiler_Breite.Text = string.Empty;
+            textBox_Verteiler_Tiefe.Text = string.Empty;
             // Values shorter than two characters are not shown at all: the text box stays empty.
             if (verteiler.Höhe.Length >= 2)
             {
