@@ -371,7 +371,8 @@ namespace QuariRo.Dialogs.DeviceForms
                 myThreadParseData.IsBackground = true;
                 myThreadParseData.Start();
             }
-            // The Profitest PSI's driver reports the Profitest 204's DeviceID, so it is told by its class.
+            // The Profitest PSI's driver reports the Profitest 204's DeviceID, so it is told
+            // by its class.
             else if (myIDevice is Device.Profitest.ProfitestPSI)
             {
                 myThreadParseData = new System.Threading.Thread(((Device.Profitest.ProfitestPSI)myIDevice).Parse);

@@ -415,7 +415,8 @@ namespace QuariRo.Dialogs.DeviceForms
                          "0" + " " +
                          netzSpannung.ID;
 
-                // Variation IDs "0" to "2" map to the direct, difference and alternative limits. Any other ID
+                // Variation IDs "0" to "2" map to the direct, difference and alternative limits.
+                // Any other ID
                 // leaves the limit list empty.
                 if (variation.ID == "0")
                 {

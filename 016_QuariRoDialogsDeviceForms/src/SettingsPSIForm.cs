@@ -118,7 +118,8 @@ namespace QuariRo.Dialogs.DeviceForms
             settingsUCDatenimport.DelegateSetModus = DelegateSetModus;
             AddUserControl(settingsUCDatenimport);
 
-            // The Profitest PSI gets residual-current and circuit pages; the 204 and Metriso the machine page;
+            // The Profitest PSI gets residual-current and circuit pages;
+            // the 204 and Metriso the machine page;
             // any other model only data import.
             if (myDeviceID == DeviceID.Profitest_PSI)
             {

@@ -34,7 +34,8 @@ namespace QuariRo.Datalogic
         /// Writes pick lists and their entries into T024 and T025 for one device. When initial is
         /// false, lists 25, 26 and 57 are dropped from the import, and so are lists the device
         /// already owns unless vorherLöschen asks to replace them; the rest are refreshed against
-        /// the stored copy. When initial is true, every list with a numeric ID is inserted as new. Entries of a list are cleared only when
+        /// the stored copy. When initial is true, every list with a numeric ID is inserted as new.
+        /// Entries of a list are cleared only when
         /// vorherLöschen allows it. A list with no entries at all returns at once without any
         /// database change.
         /// </summary>
@@ -161,12 +162,14 @@ namespace QuariRo.Datalogic
                         if (vorherLöschen)
                         {
                             // Read-only lists are always eligible for clearing. Editable lists are
-                            // eligible only when deleteEditable is set. DeviceID.No_Device_ID overrides
+                            // eligible only when deleteEditable is set.
+                            // DeviceID.No_Device_ID overrides
                             // both rules.
                             if ((!c_al.Editable) || (c_al.Editable && deleteEditable == true) || device == DeviceID.No_Device_ID)
                             {
                                 // Lists 25, 26 and 57 keep their entries for a real device. Under
-                                // DeviceID.No_Device_ID, 25 and 26 go to the add-only branch below instead
+                                // DeviceID.No_Device_ID, 25 and 26 go to the add-only branch
+                                // below instead
                                 // of being cleared.
                                 if (((auswahlliste.ID != "25") && auswahlliste.ID != "26" && (auswahlliste.ID != "57")) || device == DeviceID.No_Device_ID)
                                 {
