@@ -152,7 +152,9 @@ namespace QuariRo.Tests.Program
             Objekt k1 = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
             Objekt k2 = engine.InsertNewObjekt("K-2", "Alt", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
             engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, k2, device, ref values);
-            DataTable table = ETCTableEditForm.Tabelle.Laden(engine, DataLogicEngine.GetTableNameFromType(ObjektTypes.Customer));
+            // The form loads the table as LoadDataTable does.
+            DataTable table = engine.GetTable(DataLogicEngine.GetTableNameFromType(ObjektTypes.Customer), true);
+            table.AcceptChanges();
             DataRow[] rows = table.Rows.Cast<DataRow>().ToArray();
             rows.Single(r => (int)r[0] == k1.DatabaseID)[MDColumn.T001_Kunde_C007_Nachname] = "Muster";
             rows.Single(r => (int)r[0] == k1.DatabaseID)[MDColumn.T001_Kunde_C002_Text] = "Neu";
