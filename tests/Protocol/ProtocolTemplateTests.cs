@@ -28,8 +28,7 @@ namespace QuariRo.Tests.Protocol
         // The program's folder: 001's build output, copied beside the tests with its Protocol folder.
         private static readonly string program = AppDomain.CurrentDomain.BaseDirectory;
 
-        // An instrument's file: a circuit with a passed and a failed insulation measurement and an
-        // ESD element with a Metriso 3000 measurement.
+        // An instrument's file: a circuit with a passed and a failed insulation measurement.
         private static readonly string Received = $@"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
 <PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
   <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
@@ -40,9 +39,6 @@ namespace QuariRo.Tests.Protocol
           <RESULT variable=""RISO"" value=""550.0E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT>
         <MEASUREMENT dbno=""8"" id=""M-3"" txt=""RISO"" type=""RISO"" testdate=""2024-05-02"" tester=""Tom"" completed=""True"" passed=""False"" measureno=""{(int)MessartID.RISO}"">
           <RESULT variable=""RISO"" value=""0.2E+06"" unit=""Ohm"" passed=""False"" resultno=""{(int)MessGrößenID.RISO}""/></MEASUREMENT></CIRCUIT></DISTRIBUTIONCABINET>
-      <ESD dbno=""6"" id=""E-1"" txt=""Boden"">
-        <MEASUREMENT dbno=""7"" id=""M-2"" txt=""T"" type=""T"" testdate=""2024-05-01"" tester=""Tom"" completed=""True"" passed=""True"" measureno=""{(int)MessartID.T}"">
-          <RESULT variable=""RISO"" value=""12.50E+06"" unit=""Ohm"" passed=""True"" resultno=""{(int)MessGrößenID.MessgroesseISOWiderstand}""/></MEASUREMENT></ESD>
     </BUILDING></CUSTOMER>
   </DATABASE>
 </PROFITEST_M>";
@@ -57,10 +53,9 @@ namespace QuariRo.Tests.Protocol
 
         // A protocol made from the main window: the engine of the device the software is optimized
         // for makes the data of the template's type for the selected object (as ErstelleProtokoll
-        // has it do, with the ESD elements found below it for the Metriso 3000 form), and the
-        // assistant puts the data into the template (ShowProtokollAssistent, with the parameters of
-        // the data).
-        private ProtokollTemplate Protocol(string template, DeviceID device, string ident, ObjektTypes type, Type engineType = null)
+        // has it do), and the assistant puts the data into the template (ShowProtokollAssistent,
+        // with the parameters of the data).
+        private ProtokollTemplate Protocol(string template, DeviceID device, string ident, ObjektTypes type)
         {
             var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "db.xml")));
@@ -77,12 +72,11 @@ namespace QuariRo.Tests.Protocol
 
             ProtokollTemplate pt = Load(Path.Combine(program, "Protocol", "Templates", template + Extensions.ProtocolTemplate));
             ProtLogicEngine engine = ProtLogicEngine.ForDevice(device, db);
-            Assert.IsType(engineType ?? typeof(ProtLogicEngine), engine);
+            Assert.IsType<ProtLogicEngine>(engine);
             engine.DatabaseID = selected.DatabaseID;
             engine.ObjektType = type;
             engine.MyDevice = device;
             engine.ProtokollType = pt.ProtokollInfo.ProtokollTyp;
-            engine.Vorauswahl = engine.ProtokollType == ProtokollTyp.L62630300303100001 ? engine.GetEsdElementsMetriso3000(selected.DatabaseID, type) : null;
             engine.GenerateProtokoll();
             Assert.False(engine.Error, engine.ErrorMessage);
 
@@ -126,28 +120,27 @@ namespace QuariRo.Tests.Protocol
         // page, UC_PA_BASE_Messwerte, cannot be built under Mono: its measurements grid sets the
         // colours of its device link column before the column is in the grid, which Mono's
         // DataGridViewLinkColumn does not allow.)
-        [Theory]
-        [InlineData("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor, typeof(ProtLogicEngine), typeof(UC_PA_VDE0100_Messwerte), "S-1 - Licht", "550 MOhm", "0.2 MOhm")]
-        public void A_protocol_of_a_shipped_template_prints_the_measured_values(string template, DeviceID device, string ident, ObjektTypes type, Type engineType, Type pageType, string shown, string value1, string value2)
+        [Fact]
+        public void A_protocol_of_a_shipped_template_prints_the_measured_values()
         {
-            ProtokollTemplate pt = Protocol(template, device, ident, type, engineType);
-            Assert.Contains(pt.TabsAL.Cast<LocalizeControl>(), tab => tab.Controltype == pageType.Name);
+            ProtokollTemplate pt = Protocol("L62630100100800002", DeviceID.default_dev, "V-1", ObjektTypes.Distributor);
+            Assert.Contains(pt.TabsAL.Cast<LocalizeControl>(), tab => tab.Controltype == nameof(UC_PA_VDE0100_Messwerte));
             var settings = new PASettings();
             using (var form = new Form())
             {
-                var page = (UC_PA_BASE)Activator.CreateInstance(pageType);
+                var page = new UC_PA_VDE0100_Messwerte();
                 form.Controls.Add(page);
-                pageType.GetMethod("SetData", new[] { typeof(DataSet) }).Invoke(page, new object[] { pt.DataDS });
-                pageType.GetMethod("LoadSettings").Invoke(page, new object[] { settings });
+                page.SetData(pt.DataDS);
+                page.LoadSettings(settings);
                 Assert.Contains(Find<DataGridView>(page, "dataGridView_Messwerte").Rows.Cast<DataGridViewRow>(),
-                    row => row.Cells.Cast<DataGridViewCell>().Any(cell => Convert.ToString(cell.Value).Contains(shown)));
+                    row => row.Cells.Cast<DataGridViewCell>().Any(cell => Convert.ToString(cell.Value).Contains("S-1 - Licht")));
                 Find<RadioButton>(page, "radioButton_Alle_Messwerte").Checked = true;
             }
             Assert.True(settings.ShowAlleMesswerte);
 
             string printed = Print(pt);
-            Assert.Contains(value1, printed);
-            Assert.Contains(value2, printed);
+            Assert.Contains("550 MOhm", printed);
+            Assert.Contains("0.2 MOhm", printed);
         }
 
         // What the user types on the pages, a caption renamed on a page (LocalizeForm sets the
