@@ -256,17 +256,17 @@ namespace QuariRo.ETC
 
         public bool ToolSMIGeraetDatenMWSendenVisible
         {
-            get { return true; }
+            get { return false; }
         }
 
         public bool ToolSMIGeraetDatenMWSendenEnabled
         {
-            get { return true; }
+            get { return false; }
         }
 
         public bool ToolSMIGeraetDatenSendenEnabled
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
