@@ -35,15 +35,15 @@ namespace QuariRo.ETC
             // Profitest Master
             else if (idevice.DeviceID == DeviceID.Profitest_M)
             {
-                // Both Profitest Master variants are given the device's order number. Only this
-                // branch tolerates a missing Ident.
+                // Both Profitest Master variants are given the device's order number. Both
+                // branches tolerate a missing Ident.
                 cd = new ControlsProfitestM(true, idevice?.Ident?.OrderNummer);
             }
             // Profitest204 Master
             else if (idevice.DeviceID == DeviceID.PROFITEST_204578M)
             {
-                // Here Ident is dereferenced without a null check.
-                cd = new ControlsProfitestM(true, idevice.Ident.OrderNummer);
+                // Here a missing Ident also yields a null order number.
+                cd = new ControlsProfitestM(true, idevice.Ident?.OrderNummer);
             }
             // Minitest Standard
             else if (idevice.DeviceID == DeviceID.Minitest_Pro)
