@@ -514,8 +514,8 @@ namespace QuariRo.ETC {
                 if (progress != null)
                     progress.Report(new ProgressInfo(4, 2, Resources.PROTOCOL_ASSISTANT_WILL_BE_CREATED));
 
-                // The signature resource is copied to signature.bmp in the temp folder, but the
-                // parameter added below still carries the original name. FileMode.OpenOrCreate
+                // The signature resource is copied to signature.bmp in the temp folder, and the
+                // parameter added below points to that copy. FileMode.OpenOrCreate
                 // does not truncate, so a longer old file keeps its trailing bytes.
                 string signatureFileName = auftragnehmer.SignatureFilename;
                 if (signatureFileName.StartsWith("Properties.Resources."))
@@ -530,6 +530,7 @@ namespace QuariRo.ETC {
                         fileStream.Write(streamArray, 0, streamArray.Length);
                         fileStream.Flush();
                         fileStream.Close();
+                        signatureFileName = "file://" + Path.Combine(Path.GetTempPath(), "signature.bmp");
                     }
                     catch (Exception ex) { log.Error(ex); }
                 }
