@@ -478,9 +478,9 @@ namespace QuariRo.ETC {
                     // the step count of the newly selected sequence.
                     if (i - 1 >= 0) {
                         this.comboBox_Prüfsequenz.SelectedIndex = i - 1;
-                        // This rebuild expects the label to already end with a "(n/m)" counter.
-                        // Everything from the last "(" on is replaced.
-                        label_Prüfschritt.Text = label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                        // If the label ends with a "(n/m)" counter, everything from the last "("
+                        // on is replaced.
+                        label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
                     }
                     else {
                         if (this.comboBox_Prüfsequenz.Items.Count > 0) {
@@ -489,7 +489,7 @@ namespace QuariRo.ETC {
                             button_Prüfsequenz_löschen.Enabled = true;
                             button_Prüfsequenz_ändern.Enabled = true;
                             button_Prüfschritt_neu.Enabled = true;
-                            label_Prüfschritt.Text = label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                            label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
                         }
                         else {
                             button_Prüfsequenz_kopieren.Enabled = false;
@@ -505,7 +505,7 @@ namespace QuariRo.ETC {
                             button_Prüfschritt_neu.Enabled = false;
                             button_Up.Enabled = false;
                             button_Down.Enabled = false;
-                            label_Prüfschritt.Text = label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")).Trim() + " (0/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                            label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (0/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
                         }
                     }
                 }
