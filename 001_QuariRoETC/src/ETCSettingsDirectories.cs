@@ -77,6 +77,7 @@ namespace QuariRo.ETC
             this.myLetzteSendEMAIL = String.Empty;
 
             this.LetzteVerwendeteDatei = String.Empty;
+            this.myLetzteVerwendeteDateien = new List<String>();
             this.FileToLoad = String.Empty;
 
             this.myDatabaseFile = String.Empty;
