@@ -181,8 +181,8 @@ namespace QuariRo.ETC
                         DataSet ds = new DataSet();
                         ds.Tables.Add(dt);
 
-                        // The grid is bound through a DataSet, and GenerateEditFields and
-                        // button_Neu_Click cast DataSource back to DataSet and use Tables[0].
+                        // The grid is bound through a DataSet, and button_Neu_Click and
+                        // button_Übernehmen_Click cast DataSource back to DataSet and use Tables[0].
                         dataGridView.DataSource = ds;
                         dataGridView.DataMember = dt.TableName;
 
@@ -244,8 +244,8 @@ namespace QuariRo.ETC
                     txt.Dock = DockStyle.Fill;
                     // The binding uses the header text as the column name, so headers must stay
                     // equal to the DataTable column names.
-                    txt.DataBindings.Add("Text", ((DataSet)dataGridView.DataSource).Tables[0],
-                        dataGridView.Columns[i].HeaderText);
+                    txt.DataBindings.Add("Text", dataGridView.DataSource,
+                        dataGridView.DataMember + "." + dataGridView.Columns[i].HeaderText);
 
                     if (i_row % 2 == 1)
                     {
