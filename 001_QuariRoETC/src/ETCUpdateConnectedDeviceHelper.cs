@@ -398,6 +398,8 @@ namespace QuariRo.ETC
                 }
                 else if (usbDev.DeviceID == DeviceID.Metriso_2000_2nd_Generation_xxx_D_PI || usbDev.DeviceID == DeviceID.Metriso_2000_2nd_generation_PI)
                 {
+                    if (anyconnected) { tooManyConnected = true; break; }
+
                     connectedDevice = string.Format("{0} {1} {2}", usbDev.ShowAs, "(Metriso 2000)", Resources.CONNECTED);
 
                     this.ETCMainForm.IDevice = new Metriso2000(DelegateThreadFinished);
