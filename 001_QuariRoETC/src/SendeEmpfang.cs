@@ -660,9 +660,13 @@ namespace QuariRo.ETC
                 }
                 catch (Exception exc)
                 {
-                    // Exceptions are only logged. returnCode keeps its last value, which is 500
-                    // after a failed XML check.
+                    // Exceptions are logged and reported as 205. returnCode keeps 500 after a
+                    // failed XML check.
                     log.Error(exc);
+                    if (returnCode == 0)
+                    {
+                        returnCode = 205;
+                    }
                 }
                 finally
                 {
@@ -1157,11 +1161,11 @@ namespace QuariRo.ETC
                     }
                 }
 
-                // Everything from the first '.' on is replaced by ".xml". For example,
-                // "run.v2.dat" gives "run.xml", and "run" gives "run.xml".
-                string xmlDatei = (((QuariRo.Device.Testdevice)secutest).XMLFile.Contains(".")) ?
-                   (((QuariRo.Device.Testdevice)secutest).XMLFile.Substring(0, ((QuariRo.Device.Testdevice)secutest).XMLFile.IndexOf(".")) + ".xml") :
-                   (((QuariRo.Device.Testdevice)secutest).XMLFile + ".xml");
+                // Everything from the first '.' in the file name on is replaced by ".xml". For
+                // example, "run.v2.dat" gives "run.xml", and "run" gives "run.xml".
+                string xmlQuelle = ((QuariRo.Device.Testdevice)secutest).XMLFile;
+                int punkt = xmlQuelle.IndexOf('.', xmlQuelle.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+                string xmlDatei = (punkt >= 0) ? (xmlQuelle.Substring(0, punkt) + ".xml") : (xmlQuelle + ".xml");
 
                 database.ExportDataToFile(xmlDatei, XMLFileID.ESLEASyS4, myIDevice.DeviceID, myIDevice != null ? myIDevice.Ident : null);
             }
