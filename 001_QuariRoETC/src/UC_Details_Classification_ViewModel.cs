@@ -55,6 +55,9 @@ namespace QuariRo.ETC
         }
 
         private Classification org;
+        private string orgName;
+        private string orgValue;
+        private string orgClassificationType;
         public UC_Details_Classification UC_Details_Classification { get; set; }
         /// <summary>
         /// The order matters. Assign org first, because the setters write into it. Then copy the
@@ -65,6 +68,9 @@ namespace QuariRo.ETC
         public void InitWithObjekt(Classification classification)
         {
             org = classification;
+            orgName = classification.Name;
+            orgValue = classification.Value;
+            orgClassificationType = classification.ClassificationType;
 
             Name = classification.Name;
             Value = classification.Value;
@@ -84,9 +90,11 @@ namespace QuariRo.ETC
 
         public void Reset()
         {
-            Name = org.Name;
-            Value = org.Value;
-            ClassificationType = org.ClassificationType;
+            Name = orgName;
+            Value = orgValue;
+            ClassificationType = orgClassificationType;
+            if (UC_Details_Classification.DelegateSetModus != null)
+                UC_Details_Classification.DelegateSetModus(false);
         }
     }
 }
