@@ -129,6 +129,7 @@ namespace QuariRo.ETC
             }
         }
         private Ebene org;
+        private string[] original;
         public UC_Details_Ebene UC_Details_Ebene { get; set; }
         /// <summary>
         /// Assign org before the setters, since they write into it. The eight assignments below
@@ -139,6 +140,7 @@ namespace QuariRo.ETC
         public void InitWithObjekt(Ebene ebene)
         {
             org = ebene;
+            original = new[] { ebene.Identnummer, ebene.Text, ebene.Address, ebene.City, ebene.Zip, ebene.Country, ebene.Area, ebene.Bemerkung };
             Identnummer = ebene.Identnummer;
             Text = ebene.Text;
             Address = ebene.Address;
@@ -150,18 +152,21 @@ namespace QuariRo.ETC
             UC_Details_Ebene.DelegateSetModus(false);
         }
         /// <summary>
-        /// Runs every setter again, so each field raises change notification and flags an edit.
+        /// Runs every setter again with the values captured at load, so each field raises change
+        /// notification; the modus flag is cleared at the end.
         /// </summary>
         public void Reset()
         {
-            Identnummer = org.Identnummer;
-            Text = org.Text;
-            Address = org.Address;
-            City = org.City;
-            Zip = org.Zip;
-            Country = org.Country;
-            Area = org.Area;
-            Notice = org.Bemerkung;
+            Identnummer = original[0];
+            Text = original[1];
+            Address = original[2];
+            City = original[3];
+            Zip = original[4];
+            Country = original[5];
+            Area = original[6];
+            Notice = original[7];
+            if (UC_Details_Ebene.DelegateSetModus != null)
+                UC_Details_Ebene.DelegateSetModus(false);
         }
     }
 }
