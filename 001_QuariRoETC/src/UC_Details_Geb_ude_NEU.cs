@@ -140,7 +140,32 @@ namespace QuariRo.ETC
         {
             myDLEngine = dlEngine;// 2013-05-15
             DeviceId = deviceId;
+            qe = true;
+            object evu = comboBox_Gebäude_EVU.SelectedItem;
+            object frequenz = comboBox_Gebäude_Frequenz.SelectedItem;
+            object spannung = comboBox_Gebäude_Spannung.SelectedItem;
+            object netzform = comboBox_Gebäude_Netzform.SelectedItem;
             FillComboboxen();
+            if (Objekt != null)
+            {
+                RestoreSelection(comboBox_Gebäude_EVU, evu);
+                RestoreSelection(comboBox_Gebäude_Frequenz, frequenz);
+                RestoreSelection(comboBox_Gebäude_Spannung, spannung);
+                RestoreSelection(comboBox_Gebäude_Netzform, netzform);
+            }
+            qe = false;
+        }
+
+        /// <summary>
+        /// Selects the given entry again after a refill, adding it when the list no longer has it.
+        /// </summary>
+        private void RestoreSelection(ComboBox comboBox, object item)
+        {
+            if (item == null)
+                return;
+            if (!comboBox.Items.Contains(item))
+                comboBox.Items.Add(item);
+            comboBox.SelectedItem = item;
         }
 
         /// <summary>
