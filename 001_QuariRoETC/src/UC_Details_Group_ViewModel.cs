@@ -10,6 +10,8 @@ namespace QuariRo.ETC
     public class UC_Details_Group_ViewModel : NotificationObject
     {
         private Gruppe org;
+        private string originalIdentnummer;
+        private string originalText;
         private string identnummer;
         public string Identnummer
         {
@@ -51,6 +53,8 @@ namespace QuariRo.ETC
         public void InitWithObjekt(Gruppe gruppe)
         {
             org = gruppe;
+            originalIdentnummer = gruppe.Identnummer;
+            originalText = gruppe.Text;
 
             Identnummer = gruppe.Identnummer;
             Text = gruppe.Text;
@@ -59,8 +63,11 @@ namespace QuariRo.ETC
 
         public void Reset()
         {
-            Identnummer = org.Identnummer;
-            Text = org.Text;
+            Identnummer = originalIdentnummer;
+            Text = originalText;
+
+            if (UC_Details_Group.DelegateSetModus != null)
+                UC_Details_Group.DelegateSetModus(false);
         }
     }
 }
