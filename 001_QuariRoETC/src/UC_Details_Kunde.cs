@@ -124,7 +124,7 @@ namespace QuariRo.ETC
         {
             try
             {
-                log.Debug("ShowData:" + objekt.ToString());
+                log.Debug("ShowData:" + objekt);
 
                 // The qe flag marks a programmatic fill. While it is true, the TextChanged
                 // handlers skip SetButton, so loading a record does not count as a user edit. It
@@ -135,8 +135,8 @@ namespace QuariRo.ETC
                 // back into this same instance.
                 this.Objekt = objekt;
 
-                this.textBox_Kunde_Ident.Text         = objekt.Identnummer;
-                this.textBox_Kunde_Text.Text          = objekt.Text;
+                this.textBox_Kunde_Ident.Text         = objekt != null ? objekt.Identnummer : string.Empty;
+                this.textBox_Kunde_Text.Text          = objekt != null ? objekt.Text : string.Empty;
 
                 this.SetData(objekt);
 
