@@ -237,6 +237,7 @@ namespace QuariRo.ETC
         }
 
         private Limit org;
+        private string[] orgValues;
         /// <summary>
         /// Order matters: org is assigned first because the setters below write back into it. The
         /// final call is not null-checked, unlike the setters, so a control built with a null
@@ -245,6 +246,8 @@ namespace QuariRo.ETC
         public void InitWithObjekt(Limit limit)
         {
             this.org = limit;
+            this.orgValues = new string[] { limit.Text, limit.Condition, limit.LimitValue, limit.Range,
+                                            limit.LimitType, limit.Si, limit.Precision };
 
             // Writing each value back into the same object leaves the Limit unchanged.
             this.Text = this.org.Text;
@@ -257,18 +260,20 @@ namespace QuariRo.ETC
             this.UC_Details_Limit.DelegateSetModus(false);
         }
         /// <summary>
-        /// Since the setters have already written every edit into org, this reassigns the current
-        /// values rather than restoring earlier ones, and reports the item as modified.
+        /// Since the setters have already written every edit into org, this restores the values
+        /// captured by InitWithObjekt and reports the item as unmodified.
         /// </summary>
         public void Reset()
         {
-            this.Text = this.org.Text;
-            this.Condition = this.org.Condition;
-            this.LimitValue = this.org.LimitValue;
-            this.Range = this.org.Range;
-            this.MyType = this.org.LimitType;
-            this.Si = this.org.Si;
-            this.Precision = this.org.Precision;
+            this.Text = this.orgValues[0];
+            this.Condition = this.orgValues[1];
+            this.LimitValue = this.orgValues[2];
+            this.Range = this.orgValues[3];
+            this.MyType = this.orgValues[4];
+            this.Si = this.orgValues[5];
+            this.Precision = this.orgValues[6];
+            if (this.UC_Details_Limit.DelegateSetModus != null)
+                this.UC_Details_Limit.DelegateSetModus(false);
         }
     }
 }
