@@ -20,6 +20,7 @@ namespace QuariRo.ETC
         private string rsign;
 
         private MValue org;
+        private string[] orgValues;
 
         #region constructor
         public UC_Details_MValue UC_Details_MValue { get; set; }
@@ -164,6 +165,7 @@ namespace QuariRo.ETC
         public void InitWithObjekt(MValue mValue)
         {
             org = mValue;
+            orgValues = new[] { mValue.Name, mValue.Value, mValue.Unit, mValue.Erfolgreich, mValue.BmuApplicable, mValue.UrefApplicable, mValue.Main, mValue.Si, mValue.Precision, mValue.Rsign };
 
             Name = mValue.Name;
             Value = mValue.Value;
@@ -184,16 +186,18 @@ namespace QuariRo.ETC
         /// </summary>
         public void Reset()
         {
-            Name = org.Name;
-            Value = org.Value;
-            Unit = org.Unit;
-            Erfolgreich = org.Erfolgreich;
-            Bmu = org.BmuApplicable;
-            Uref = org.UrefApplicable;
-            Main = org.Main;
-            Si = org.Si;
-            Precision = org.Precision;
-            Rsign = org.Rsign;
+            Name = orgValues[0];
+            Value = orgValues[1];
+            Unit = orgValues[2];
+            Erfolgreich = orgValues[3];
+            Bmu = orgValues[4];
+            Uref = orgValues[5];
+            Main = orgValues[6];
+            Si = orgValues[7];
+            Precision = orgValues[8];
+            Rsign = orgValues[9];
+
+            if (UC_Details_MValue.DelegateSetModus != null) UC_Details_MValue.DelegateSetModus(false);
         }
         #endregion
     }
