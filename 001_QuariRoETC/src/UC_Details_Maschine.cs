@@ -126,7 +126,7 @@ namespace QuariRo.ETC
 
         /// <summary>
         /// Copies the trimmed text fields and the five selections back into the record, which must
-        /// be a Maschine. Returns false when any pick list is empty.
+        /// be a Maschine. Returns false when any pick list has no selection.
         /// </summary>
         public override bool UpdateObject()
         {
@@ -138,15 +138,15 @@ namespace QuariRo.ETC
                 this.Objekt.Text = this.textBox_Maschine_Text.Text.Trim();
                 this.Objekt.Identnummer = this.textBox_Maschine_Ident.Text.Trim();
 
-                // Writing to the record needs all five pick lists to be non-empty; if any one is
-                // empty, none of the five fields are written, while Text and Identnummer above
+                // Writing to the record needs all five pick lists to have a selection; if any one
+                // has none, none of the five fields are written, while Text and Identnummer above
                 // have already been taken over. The caller then gets false, with myErrorMessage
                 // set to OBJECT_COULD_NOT_BE_CHANGED.
-                if (this.comboBox_Maschine_I_N.Items.Count > 0 &&
-                    this.comboBox_Maschine_Charakteristik.Items.Count > 0 &&
-                    this.comboBox_Maschine_Leiterart.Items.Count > 0 &&
-                    this.comboBox_Maschine_Querschnitt.Items.Count > 0 &&
-                    this.comboBox_Maschine_Leiteranzahl.Items.Count > 0)
+                if (this.comboBox_Maschine_I_N.SelectedItem != null &&
+                    this.comboBox_Maschine_Charakteristik.SelectedItem != null &&
+                    this.comboBox_Maschine_Leiterart.SelectedItem != null &&
+                    this.comboBox_Maschine_Querschnitt.SelectedItem != null &&
+                    this.comboBox_Maschine_Leiteranzahl.SelectedItem != null)
                 {
                     ((Maschine)this.Objekt).IN = this.comboBox_Maschine_I_N.SelectedItem.ToString().Trim();
                     ((Maschine)this.Objekt).Charakteristik = this.comboBox_Maschine_Charakteristik.SelectedItem.ToString().Trim();
