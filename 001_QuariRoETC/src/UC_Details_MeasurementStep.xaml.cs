@@ -232,8 +232,8 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// The loader may store a translated value here, and this setter writes it into org.Text,
-        /// so the step's text is replaced by the translation as soon as it is shown.
+        /// The loader stores a translated value in the field directly, so org.Text keeps its
+        /// original text; this setter writes edited values into org.Text.
         /// </summary>
         public string Text
         {
@@ -287,7 +287,8 @@ namespace QuariRo.ETC
             this.Dauer = measurementStep.Dauer;
             this.StepType = measurementStep.StepType;
             this.MeasurementType = measurementStep.MeasurementType;
-            this.Text = (funktionTranslations != null && funktionTranslations.Count > 0 && measurementStep.Text != null && funktionTranslations.ContainsKey(measurementStep.Text)) ? funktionTranslations[measurementStep.Text] : measurementStep.Text;
+            this.text = (funktionTranslations != null && funktionTranslations.Count > 0 && measurementStep.Text != null && funktionTranslations.ContainsKey(measurementStep.Text)) ? funktionTranslations[measurementStep.Text] : measurementStep.Text;
+            RaisePropertyChanged(() => Text);
             this.Comment = measurementStep.Bemerkung;
             // Resets the modified state that the setters above reported. It is not null-checked,
             // unlike the setters.
@@ -295,8 +296,8 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Funktion comes back untranslated here, unlike InitWithObjekt. Text already holds any
-        /// translation written during loading. The setters report the item as modified.
+        /// Funktion comes back untranslated here, unlike InitWithObjekt. Text likewise comes back
+        /// untranslated. The setters report the item as modified.
         /// </summary>
         public void Reset()
         {
