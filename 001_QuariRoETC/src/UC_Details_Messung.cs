@@ -148,10 +148,10 @@ namespace QuariRo.ETC
                 ((Messung)Objekt).Messart = this.textBox_Messung_Art.Text.Trim();
                 ((Messung)Objekt).Datum = this.textBox_Messung_Datum.Text.Trim();
 
-                // An empty inspector list means no inspector can be stored; the other fields are
-                // still written to the object, but false is returned with an error message for the
+                // Without a selected inspector none can be stored; the other fields are still
+                // written to the object, but false is returned with an error message for the
                 // caller.
-                if (this.comboBox_Messung_Prüfer.Items.Count > 0)
+                if (this.comboBox_Messung_Prüfer.SelectedItem != null)
                 {
                     ((Messung)Objekt).Prüfer = this.comboBox_Messung_Prüfer.SelectedItem.ToString().Trim();
                 }

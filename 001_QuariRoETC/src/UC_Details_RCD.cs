@@ -127,8 +127,8 @@ namespace QuariRo.ETC
         /// <summary>
         /// Copies the trimmed identifier and description into the shown object, then copies the
         /// four selected list values into it. It returns false and sets the error message when any
-        /// of the four lists is empty; in that case the identifier and description have already
-        /// been written to the object.
+        /// of the four lists has no selection; in that case the identifier and description have
+        /// already been written to the object.
         /// </summary>
         public override bool UpdateObject()
         {
@@ -142,7 +142,7 @@ namespace QuariRo.ETC
                 Objekt.Identnummer = textBox_RCD_Ident.Text.Trim();
 
                 // hier die Eigenschaften an der RCD setzen
-                if ((comboBox_RCD_Charakteristik.Items.Count > 0) && (comboBox_RCD_I_d_N.Items.Count > 0) && (comboBox_RCD_I_N.Items.Count > 0) && (comboBox_RCD_Type.Items.Count > 0))
+                if ((comboBox_RCD_Charakteristik.SelectedItem != null) && (comboBox_RCD_I_d_N.SelectedItem != null) && (comboBox_RCD_I_N.SelectedItem != null) && (comboBox_RCD_Type.SelectedItem != null))
                 {
                     ((RCD)Objekt).Charakteristik = comboBox_RCD_Charakteristik.SelectedItem.ToString().Trim();
                     ((RCD)Objekt).IDN = comboBox_RCD_I_d_N.SelectedItem.ToString().Trim();
@@ -200,7 +200,11 @@ namespace QuariRo.ETC
 
                 this.myDLEngine = dlEngine;
                 this.DeviceId = deviceId;
+                qe = true;
                 FillComboboxen();
+                if (Objekt != null)
+                    SetData(Objekt);
+                qe = false;
             }
             catch (Exception exc)
             {

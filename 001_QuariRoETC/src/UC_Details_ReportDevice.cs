@@ -155,10 +155,10 @@ namespace QuariRo.ETC
                 Objekt.Identnummer = textBox_ReportDevice_Ident.Text.Trim();
                 ((ReportDevice)Objekt).Datum = textBox_ReportDevice_Datum.Text.Trim();
 
-                // An empty inspector list makes the update fail with myErrorMessage set. The text,
+                // No selected inspector makes the update fail with myErrorMessage set. The text,
                 // ident and date have already been written to Objekt by then, and the rest is
                 // still written.
-                if (comboBox_ReportDevice_Prüfer.Items.Count > 0)
+                if (comboBox_ReportDevice_Prüfer.SelectedItem != null)
                 {
                     ((ReportDevice)Objekt).Prüfer = comboBox_ReportDevice_Prüfer.SelectedItem.ToString().Trim();
                 }
