@@ -224,8 +224,44 @@ namespace QuariRo.ETC
                 // The engine and device are stored first, because FillComboboxen reads both.
                 myDLEngine = dlEngine;
                 DeviceId = deviceId;
+
+                object pruefer = null;
+                object art = null;
+                Invoke((MethodInvoker)delegate
+                {
+                    pruefer = comboBox_ReportDevice_Prüfer.SelectedItem;
+                    art = comboBox_ReportDevice_Art.SelectedItem;
+                });
+
+                qe = true;
 				
                 FillComboboxen();
+
+                // keep the inspector and type of the shown object selected
+                if (Objekt != null)
+                {
+                    Invoke((MethodInvoker)delegate
+                    {
+                        if (pruefer != null)
+                        {
+                            if (!comboBox_ReportDevice_Prüfer.Items.Contains(pruefer))
+                            {
+                                comboBox_ReportDevice_Prüfer.Items.Add(pruefer);
+                            }
+                            comboBox_ReportDevice_Prüfer.SelectedItem = pruefer;
+                        }
+                        if (art != null)
+                        {
+                            if (!comboBox_ReportDevice_Art.Items.Contains(art))
+                            {
+                                comboBox_ReportDevice_Art.Items.Add(art);
+                            }
+                            comboBox_ReportDevice_Art.SelectedItem = art;
+                        }
+                    });
+                }
+
+                qe = false;
 			}
 			catch(Exception a)
 			{
