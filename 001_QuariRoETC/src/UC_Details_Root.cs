@@ -24,6 +24,7 @@ namespace QuariRo.ETC
             try
             {
                 InitializeComponent();
+                Initialize();
 
                 DelegateSetModus = delegateSetModus;
                 DelegateDoSomething = delegateDoSomething;
