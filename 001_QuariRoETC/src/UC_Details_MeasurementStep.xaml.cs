@@ -265,6 +265,7 @@ namespace QuariRo.ETC
         }
 
         private MeasurementStep org;
+        private string[] orgValues;
 
 
 
@@ -277,6 +278,7 @@ namespace QuariRo.ETC
             Dictionary<string, string> funktionTranslations = GetTranslationDictionary();
 
             this.org = measurementStep;
+            this.orgValues = new[] { measurementStep.Erfolgreich, measurementStep.Zubehoer, measurementStep.Nr, measurementStep.Dauer, measurementStep.StepType, measurementStep.MeasurementType, measurementStep.Text, measurementStep.Bemerkung };
             this.Erfolgreich = measurementStep.Erfolgreich;
             this.Zubehoer = measurementStep.Zubehoer;
             // A translation is used only for a non-null key present in the table. For example,
@@ -296,20 +298,23 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Funktion comes back untranslated here, unlike InitWithObjekt. Text likewise comes back
-        /// untranslated. The setters report the item as modified.
+        /// Restores the values InitWithObjekt loaded, since the setters have already written the
+        /// edits into org, and reports the item as unmodified. Funktion and Text come back
+        /// untranslated here, unlike InitWithObjekt.
         /// </summary>
         public void Reset()
         {
-            this.Erfolgreich = this.org.Erfolgreich;
-            this.Zubehoer = this.org.Zubehoer;
+            this.Erfolgreich = this.orgValues[0];
+            this.Zubehoer = this.orgValues[1];
             this.Funktion = this.org.Funktion;
-            this.Nr = this.org.Nr;
-            this.Dauer = this.org.Dauer;
-            this.StepType = this.org.StepType;
-            this.MeasurementType = this.org.MeasurementType;
-            this.Text = this.org.Text;
-            this.Comment = this.org.Bemerkung;
+            this.Nr = this.orgValues[2];
+            this.Dauer = this.orgValues[3];
+            this.StepType = this.orgValues[4];
+            this.MeasurementType = this.orgValues[5];
+            this.Text = this.orgValues[6];
+            this.Comment = this.orgValues[7];
+            if (this.UC_Details_MeasurementStep.DelegateSetModus != null)
+                this.UC_Details_MeasurementStep.DelegateSetModus(false);
         }
 
         /// <summary>

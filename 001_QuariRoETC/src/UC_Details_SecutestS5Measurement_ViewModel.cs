@@ -21,6 +21,8 @@ namespace QuariRo.ETC
         public string time;
 
         private SecutestS5Measurement org;
+        private string savedErfolgreich2, savedMeasurementType, savedSequenceName, savedUlpeRef, savedSequenceMode;
+        private string savedAuthorisation, savedBmu, savedPruefer, savedDatum;
         private static readonly ILog log = LogManager.GetLogger(typeof(UC_Details_SecutestS5Measurement_ViewModel));
 
         #region constructor
@@ -149,6 +151,9 @@ namespace QuariRo.ETC
                 catch (FormatException)
                 {
                 }
+                catch (ArgumentNullException)
+                {
+                }
                 org.Datum = value;
                 RaisePropertyChanged(() => Time);
                 if (UC_Details_SecutestS5Measurement.DelegateSetModus != null) UC_Details_SecutestS5Measurement.DelegateSetModus(true);
@@ -163,6 +168,15 @@ namespace QuariRo.ETC
         public void InitWithObjekt(SecutestS5Measurement ss5m)
         {
             org = ss5m;
+            savedErfolgreich2 = ss5m.Erfolgreich2;
+            savedMeasurementType = ss5m.MeasurementType;
+            savedSequenceName = ss5m.SequenceName;
+            savedUlpeRef = ss5m.UlpeRef;
+            savedSequenceMode = ss5m.SequenceMode;
+            savedAuthorisation = ss5m.Authorisation;
+            savedBmu = ss5m.Bmu;
+            savedPruefer = ss5m.Pruefer;
+            savedDatum = ss5m.Datum;
             Erfolgreich2 = ss5m.Erfolgreich2;
             MeasurementType = ss5m.MeasurementType;
             SequenceName = ss5m.SequenceName;
@@ -176,20 +190,21 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// The values are re-read from org through the setters. Each setter writes to org again and
-        /// signals DelegateSetModus(true).
+        /// The values loaded in InitWithObjekt are written back through the setters, which write
+        /// them to org again; the object is then marked as unchanged.
         /// </summary>
         public void Reset()
         {
-            Erfolgreich2 = org.Erfolgreich2;
-            MeasurementType = org.MeasurementType;
-            SequenceName = org.SequenceName;
-            UlpeRef = org.UlpeRef;
-            SequenceMode = org.SequenceMode;
-            Authorisation = org.Authorisation;
-            Tester = org.Pruefer;
-            Time = org.Datum;
-            Bmu = org.Bmu;
+            Erfolgreich2 = savedErfolgreich2;
+            MeasurementType = savedMeasurementType;
+            SequenceName = savedSequenceName;
+            UlpeRef = savedUlpeRef;
+            SequenceMode = savedSequenceMode;
+            Authorisation = savedAuthorisation;
+            Tester = savedPruefer;
+            Time = savedDatum;
+            Bmu = savedBmu;
+            if (UC_Details_SecutestS5Measurement.DelegateSetModus != null) UC_Details_SecutestS5Measurement.DelegateSetModus(false);
         }
         #endregion
     }

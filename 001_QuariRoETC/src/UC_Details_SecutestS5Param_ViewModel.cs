@@ -19,6 +19,8 @@ namespace QuariRo.ETC
          /// any setter runs.
          /// </summary>
          SecutestS5Param org;
+         string[] orgValues;
+         int orgSi;
 
          string paramType;
          public string ParamType
@@ -176,6 +178,8 @@ namespace QuariRo.ETC
          {
              // Must come first, because the setters below write into org.
              org = secutestS5Param;
+             orgValues = new[] { secutestS5Param.ParamType, ((Objekt)secutestS5Param).Text, secutestS5Param.Value, secutestS5Param.Value_str, secutestS5Param.Unit, secutestS5Param.Index, secutestS5Param.Precision };
+             orgSi = secutestS5Param.Si;
              ParamType = secutestS5Param.ParamType;
              Text = ((Objekt)secutestS5Param).Text;
              Value =  secutestS5Param.Value;
@@ -191,19 +195,24 @@ namespace QuariRo.ETC
          }
          
          /// <summary>
-         /// Reassigns every property from org; since org already holds the edits, this rewrites the
-         /// same values and reports a change for each.
+         /// Reassigns every property from the values InitWithObjekt loaded, since org already holds
+         /// the edits, and then marks the object as unchanged.
          /// </summary>
          public void Reset()
          {
-             ParamType = org.ParamType;
-             Text = ((Objekt)org).Text;
-             Value = org.Value;
-             ValueStr = org.Value_str;
-             Unit = org.Unit;
-             Index = org.Index;
-             Si = org.Si;
-             Precision = org.Precision;
+             ParamType = orgValues[0];
+             Text = orgValues[1];
+             Value = orgValues[2];
+             ValueStr = orgValues[3];
+             Unit = orgValues[4];
+             Index = orgValues[5];
+             Si = orgSi;
+             Precision = orgValues[6];
+
+             if (UC_Details_SecutestS5Param.DelegateSetModus != null)
+             {
+                 UC_Details_SecutestS5Param.DelegateSetModus(false);
+             }
          }
     }
 }

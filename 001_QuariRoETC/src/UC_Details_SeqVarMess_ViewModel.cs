@@ -119,6 +119,7 @@ namespace QuariRo.ETC
         /// The record being edited; fields are written into it directly, not into a copy.
         /// </summary>
         private SeqVarMess org;
+        private string[] orgValues;
         public SeqVarMess Org
         {
             get { return this.org; }
@@ -139,6 +140,7 @@ namespace QuariRo.ETC
         public void InitWithObjekt(SeqVarMess SeqVarMess)
         {
             this.org = SeqVarMess;
+            this.orgValues = new[] { SeqVarMess.Name, SeqVarMess.Value, SeqVarMess.Value_str, SeqVarMess.Unit, SeqVarMess.Si, SeqVarMess.Precision, SeqVarMess.SeqVarMessType };
             this.Name = SeqVarMess.Name;
             this.Value = SeqVarMess.Value;
             this.ValueStr = SeqVarMess.Value_str;
@@ -154,19 +156,20 @@ namespace QuariRo.ETC
 
         #region Reset
         /// <summary>
-        /// Copies each field from org back through the setters. Because the setters write into org
-        /// as well, this shows the record's current values; each assignment also sends
-        /// DelegateSetModus(true), and nothing resets the flag to false afterwards.
+        /// Copies the values InitWithObjekt loaded back through the setters, which write them into
+        /// org again, and then resets the modified flag to false.
         /// </summary>
         public void Reset()
         {
-            this.Name = org.Name;
-            this.Value = org.Value;
-            this.ValueStr = org.Value_str;
-            this.Unit = org.Unit;
-            this.Si = org.Si;
-            this.Precision = org.Precision;
-            this.SeqVarMessType = org.SeqVarMessType;
+            this.Name = this.orgValues[0];
+            this.Value = this.orgValues[1];
+            this.ValueStr = this.orgValues[2];
+            this.Unit = this.orgValues[3];
+            this.Si = this.orgValues[4];
+            this.Precision = this.orgValues[5];
+            this.SeqVarMessType = this.orgValues[6];
+            if (this.UC_Details_SeqVarMess.DelegateSetModus != null)
+                this.UC_Details_SeqVarMess.DelegateSetModus(false);
         }
         #endregion
     }

@@ -18,6 +18,7 @@ namespace QuariRo.ETC
          /// before any property is set.
          /// </summary>
          SeqVar org;
+         string[] orgValues;
   
          string name;
          public string Name
@@ -159,6 +160,7 @@ namespace QuariRo.ETC
          {
              // Must come first, because the setters below write into org.
              org = seqVar;
+             orgValues = new[] { seqVar.Name, seqVar.Value, seqVar.Value_str, seqVar.Unit, seqVar.Si, seqVar.Precision, seqVar.SeqVarType };
              Name = seqVar.Name;
              Value =  seqVar.Value;
              ValueStr = seqVar.Value_str;
@@ -188,16 +190,23 @@ namespace QuariRo.ETC
          }
 
          /// <summary>
-         /// Reassigns Name, Value, Unit, Si and Precision from org, reporting a change for each;
-         /// ValueStr and SeqVarType are not touched.
+         /// Reassigns every field from the values InitWithObjekt loaded, since org already holds
+         /// the edits, and then marks the object as unchanged.
          /// </summary>
          public void Reset()
          {
-             Name = org.Name;
-             Value = org.Value;
-             Unit = org.Unit;
-             Si = org.Si;
-             Precision = org.Precision;
+             Name = orgValues[0];
+             Value = orgValues[1];
+             ValueStr = orgValues[2];
+             Unit = orgValues[3];
+             Si = orgValues[4];
+             Precision = orgValues[5];
+             SeqVarType = orgValues[6];
+
+             if (UC_Details_SeqVar.DelegateSetModus != null)
+             {
+                 UC_Details_SeqVar.DelegateSetModus(false);
+             }
          }
     }
 }
