@@ -191,7 +191,10 @@ namespace QuariRo.ETC
 
              // Must stay last: the setters above have each reported true, and this false marks the
              // freshly loaded object as unchanged.
-             UC_Details_SecutestS5Param.DelegateSetModus(false);
+             if (UC_Details_SecutestS5Param.DelegateSetModus != null)
+             {
+                 UC_Details_SecutestS5Param.DelegateSetModus(false);
+             }
          }
          
          /// <summary>
