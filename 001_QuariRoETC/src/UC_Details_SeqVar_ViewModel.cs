@@ -171,7 +171,10 @@ namespace QuariRo.ETC
 
              // Must stay last: the setters above have each reported true, and this false marks the
              // freshly loaded object as unchanged.
-             UC_Details_SeqVar.DelegateSetModus(false);
+             if (UC_Details_SeqVar.DelegateSetModus != null)
+             {
+                 UC_Details_SeqVar.DelegateSetModus(false);
+             }
          }
 
          /// <summary>
