@@ -207,7 +207,13 @@ namespace QuariRo.ETC
 				this.myDLEngine = dlEngine;
 				this.DeviceId = deviceId;
 
+				this.qe = true;
 				this.FillComboboxen();
+				if (this.Objekt != null)
+				{
+					this.SetData(this.Objekt);
+				}
+				this.qe = false;
 			}
 			catch (Exception ex)
 			{

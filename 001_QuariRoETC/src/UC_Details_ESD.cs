@@ -315,7 +315,13 @@ namespace QuariRo.ETC
                 log.Debug(null);
                 this.myDLEngine = dlEngine;
                 this.DeviceId = deviceId;
+                qe = true;
                 this.FillComboboxen();
+                if (this.Objekt != null)
+                {
+                    SetData(this.Objekt);
+                }
+                qe = false;
             }
             catch (Exception ex)
             {

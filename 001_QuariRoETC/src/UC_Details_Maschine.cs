@@ -210,7 +210,13 @@ namespace QuariRo.ETC
 
                 this.myDLEngine = dlEngine;
                 this.DeviceId = deviceId;
+                m_queueProcessing = true;
                 FillComboboxen();
+                if (this.Objekt != null)
+                {
+                    SetData(this.Objekt);
+                }
+                m_queueProcessing = false;
             }
             catch (Exception ex)
             {

@@ -211,7 +211,13 @@ namespace QuariRo.ETC
                 // the inspector list.
                 myDLEngine = dlEngine;
                 DeviceId = deviceId;
+                qe = true;
                 FillComboboxen();
+                if (Objekt != null)
+                {
+                    SetData(Objekt);
+                }
+                qe = false;
             }
             catch (Exception ex)
             {

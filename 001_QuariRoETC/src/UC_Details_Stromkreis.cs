@@ -154,14 +154,14 @@ namespace QuariRo.ETC
                 // Both text fields are trimmed, so leading and trailing blanks are never stored.
                 Objekt.Text = textBox_STKR_Text.Text.Trim();
                 Objekt.Identnummer = textBox_STKR_Ident.Text.Trim();
-                // Saving needs at least one entry in every list; otherwise the error text is set
+                // Saving needs a selected entry in every list; otherwise the error text is set
                 // and false is returned. Text and Identnummer are written above before this check,
                 // so they change on the object even when false is returned.
-                if ((comboBox_STKR_I_N.Items.Count > 0) &&
-                    (comboBox_STKR_Charakteristik.Items.Count > 0) &&
-                    (comboBox_STKR_Leiterart.Items.Count > 0) &&
-                    (comboBox_STKR_Querschnitt.Items.Count > 0) &&
-                    (comboBox_STKR_Leiteranzahl.Items.Count > 0))
+                if ((comboBox_STKR_I_N.SelectedItem != null) &&
+                    (comboBox_STKR_Charakteristik.SelectedItem != null) &&
+                    (comboBox_STKR_Leiterart.SelectedItem != null) &&
+                    (comboBox_STKR_Querschnitt.SelectedItem != null) &&
+                    (comboBox_STKR_Leiteranzahl.SelectedItem != null))
                 {
                     ((Stromkreis)Objekt).IN = comboBox_STKR_I_N.SelectedItem.ToString().Trim();
                     ((Stromkreis)Objekt).Charakteristik = comboBox_STKR_Charakteristik.SelectedItem.ToString().Trim();
@@ -223,7 +223,13 @@ namespace QuariRo.ETC
                 myDLEngine = dlEngine;
                 DeviceId = deviceId;
 
+                qe = true;
                 FillComboboxen();
+                if (Objekt != null)
+                {
+                    SetData(Objekt);
+                }
+                qe = false;
             }
             catch (Exception ex)
             {

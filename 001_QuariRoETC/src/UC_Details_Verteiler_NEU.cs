@@ -1072,14 +1072,19 @@ namespace QuariRo.ETC
 		}
 
         /// <summary>
-        /// Replaces the engine and device and reloads every list. qe is not set here, so the
-        /// SelectedIndex assignments in FillComboboxen can enable the save buttons.
+        /// Replaces the engine and device and reloads every list. qe is set meanwhile, so the
+        /// SelectedIndex assignments in FillComboboxen do not enable the save buttons, and the
+        /// shown object's values are selected again.
         /// </summary>
         public override void UpdateAuswahllisten(DataLogicEngine dlEngine, DeviceID deviceId) {
 
 			myDLEngine = dlEngine;
 			DeviceId = deviceId;
+			qe = true;
 			FillComboboxen();
+			if (Objekt != null)
+				SetData(Objekt);
+			qe = false;
 		}
 
 		#endregion
