@@ -388,6 +388,8 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 		{
 			// A norm change reloads the active sequence from its file, so ActiveFile needs a path
 			// at that point.
+			if (ActiveSequence == null)
+				return;
 			ReloadSequence(ActiveSequence.ActiveFile.FullFilePath);
 		}
 
@@ -397,20 +399,23 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 
 		private void DeleteLastMeasurepoint()
 		{
-			// The three collections are trimmed together only when none of them is empty, so they
-			// keep the same count of points.
+			// The last result is removed together with all of its values, so the three
+			// collections stay in step.
 			QuariRo.WPF.Helper.DispatcherService.Dispatch(() =>
 			{
-				if (_measureData.Count <= 0)
-					return;
 				if (_measureResults.Count <= 0)
 					return;
-				if (_mainMeasureData.Count <= 0)
-					return;
 
-				_measureData.RemoveAt(_measureData.Count - 1);
+				var last = _measureResults[_measureResults.Count - 1];
 				_measureResults.RemoveAt(_measureResults.Count - 1);
-				_mainMeasureData.RemoveAt(_mainMeasureData.Count - 1);
+				if (last.Values == null)
+					return;
+				foreach (QuariRo.Contracts.Values.IMeasureValue value in last.Values)
+				{
+					_measureData.Remove(value);
+					if (value.IsMainValue)
+						_mainMeasureData.Remove(value);
+				}
 			});
 			RaisePropertyChanged(() => MeasureData);
 			RaisePropertyChanged(() => MeasureResults);
@@ -675,6 +680,8 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 					_syncObject.Reset();
 					SaveSequence();
 					_syncObject.WaitOne();
+					if (SaveCanceled)
+						return;
 
 					// The reload worker sets _syncObjectReload on completion, so the run only
 					// begins once ActiveSequence is the freshly loaded instance.
@@ -837,9 +844,18 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 			var worker = new BackgroundWorker();
 			worker.DoWork += (o, ea) =>
 			{
-				// CheckForSaving may start a save in the background. _syncObject is reset right
-				// after it, so this wait only ends on OK or Cancel in the open dialog.
-				CheckForSaving();
+				// CheckForSaving may start a save in the background, which is awaited first; a
+				// cancelled save keeps the current sequence. _syncObject is then reset, so this
+				// wait only ends on OK or Cancel in the open dialog.
+				if (CheckForSaving())
+				{
+					_syncObject.WaitOne();
+					if (SaveCanceled)
+					{
+						ea.Cancel = true;
+						return;
+					}
+				}
 				_syncObject.Reset();
 				OpenSequenceWindowState = WindowState.Open;
 				_syncObject.WaitOne();
@@ -848,7 +864,7 @@ namespace QuariRo.TestSequenceEditor.ViewModel
 			{
 				// A null selection means the open dialog was cancelled, and the current sequence
 				// stays loaded.
-				if (SelectedSequence == null)
+				if (ea.Cancelled || SelectedSequence == null)
 					return;
 
 				ReloadSequence(SelectedSequence.FullFilePath);
