@@ -191,6 +191,7 @@ namespace QuariRo.TestSequenceEditor.ViewModel
             catch (Exception ex)
             {
               log.Error(ex);
+              throw;
             }
           }
           InitWorkflowShellBar(designer);
