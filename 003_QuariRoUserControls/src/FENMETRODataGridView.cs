@@ -1572,12 +1572,6 @@ namespace QuariRo.UserControls
             {
                 for (int i = 0; i < cnt; i++)
                 {
-                    // Visibility is applied by position before any reordering at this index. It
-                    // takes effect on the column that sits at index i at that moment.
-                    if (Columns[i].Visible != visible[i])
-                    {
-                        Columns[i].Visible = visible[i];
-                    }
                     if (Columns[i].HeaderText != headertext[i])
                     {
                         // The column whose header matches is moved to index i, as a clone inserted
@@ -1592,6 +1586,12 @@ namespace QuariRo.UserControls
                                 Columns.Insert(i, (DataGridViewColumn)tmp);
                             }
                         }
+                    }
+                    // Visibility is applied by position after any reordering at this index. It
+                    // takes effect on the column that sits at index i at that moment.
+                    if (Columns[i].Visible != visible[i])
+                    {
+                        Columns[i].Visible = visible[i];
                     }
                 }
             }
@@ -1672,7 +1672,7 @@ namespace QuariRo.UserControls
                     log.DebugFormat("DEBUG Sprache fehlt in QuariRo.UserControls - Schlüssel: {0}", col.Name.Replace("_", " ").ToUpper());
                 }
 
-                col.HeaderText = resStr;
+                col.HeaderText = resStr ?? col.HeaderText;
             }
         }
 
