@@ -37,8 +37,8 @@ namespace VALRABEX.OpenSaveFileDialogs
         /// <returns>OpenSaveInitialDirectories</returns>
         protected OpenSaveInitialDirectories ReadFromXML()
         {
-            // Stays null if reading or parsing fails below, so callers get null rather than
-            // defaults in that case.
+            // Set to defaults if reading or parsing fails below, so callers get defaults rather
+            // than null in that case.
             OpenSaveInitialDirectories osid = null;
             // On first use an XML file with default directories is written, so the read step below
             // always has a file to parse.
@@ -72,12 +72,13 @@ namespace VALRABEX.OpenSaveFileDialogs
                     // parsed without expanding DTDs or loading external resources.
                     XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
                     // Parsing errors are only logged by the catch below, and the method then
-                    // returns null.
+                    // returns defaults.
                     osid = (OpenSaveInitialDirectories)deser.Deserialize(XmlReader.Create(reader, settings));
                 }
                 catch (Exception ex)
                 {
                     log.Error(ex);
+                    osid = new OpenSaveInitialDirectories();
                 }
                 finally
                 {
@@ -297,7 +298,7 @@ namespace VALRABEX.OpenSaveFileDialogs
             sfd.Filter += "|" + Properties.Resources.EXCEL_FILES + "|" + Properties.Resources.XLS_EXT +
                         "|" + Properties.Resources.EXCEL_2007_FILES + "|" + Properties.Resources.XLSX_EXT +
                         "|" + Properties.Resources.CSV_FILES + "|" + Properties.Resources.CSV_WILDCARD_FILTER;
-            sfd.Filter = OpenSaveFileDialogFilter.PDF_FILES;
+            sfd.Filter += "|" + OpenSaveFileDialogFilter.PDF_FILES;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 string s = sfd.FileName;
