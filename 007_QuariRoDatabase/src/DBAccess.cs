@@ -90,6 +90,11 @@ namespace QuariRo.Database
                 {
                     myError = true;
                     myErrorMessage = ex.Message.ToString();
+                    if (myAccess != null)
+                    {
+                        try { myAccess.Quit(AcQuitOption.acQuitSaveNone); }
+                        catch (Exception) { }
+                    }
                     myAccess = null;
                 }
             }
@@ -189,9 +194,9 @@ namespace QuariRo.Database
             }
             catch (Exception ex)
             {
-                // Errors while reading leave myError false; only the message records the failure,
-                // and the partly filled table is still returned.
-                myError = false;
+                // Errors while reading set myError and record the message, and the partly filled
+                // table is still returned.
+                myError = true;
                 myErrorMessage = ex.Message.ToString();
             }
 

@@ -117,8 +117,8 @@ namespace QuariRo.Database
                             access.CurrentDb().OpenRecordset(x, RecordsetTypeEnum.dbOpenSnapshot);
                         }
                     }
-                    // Skipped when an exception is thrown above, so after a failure the database
-                    // stays open in the Access instance.
+                    // Skipped when an exception is thrown above; the catch then quits the Access
+                    // instance.
                     if (access != null)
                     {
                         access.CloseCurrentDatabase();
@@ -128,6 +128,11 @@ namespace QuariRo.Database
                 {
                     myError = true;
                     myErrorMessage = ex.Message.ToString();
+                    if (access != null)
+                    {
+                        try { access.Quit(AcQuitOption.acQuitSaveNone); }
+                        catch (Exception) { }
+                    }
                 }
             }
             else
