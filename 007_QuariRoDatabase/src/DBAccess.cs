@@ -231,15 +231,13 @@ namespace QuariRo.Database
                 }
                 else
                 {
-                    // Without a connection the result is null and myError stays false, so callers
-                    // must check for null rather than the error flag.
-                    myError = false;
+                    myError = true;
                     myErrorMessage = Properties.Resources.NO_CONNECTION_TO_THE_DATABASE;
                 }
             }
             catch (Exception ex)
             {
-                myError = false;
+                myError = true;
                 myErrorMessage = ex.Message.ToString();
             }
 

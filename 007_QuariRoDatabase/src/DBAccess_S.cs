@@ -208,15 +208,15 @@ namespace QuariRo.Database
                 }
                 else
                 {
-                    // Error stays false on this path and in the catch, so callers see only
-                    // ErrorMessage and an empty table, never an Error flag.
-                    myError = false;
+                    // Error is set on this path and in the catch, so callers see the Error flag
+                    // and ErrorMessage along with an empty table.
+                    myError = true;
                     myErrorMessage = Properties.Resources.NO_CONNECTION_TO_THE_DATABASE;
                 }
             }
             catch (Exception ex)
             {
-                myError = false;
+                myError = true;
                 myErrorMessage = ex.Message.ToString();
             }
             if (!copy)
@@ -272,13 +272,13 @@ namespace QuariRo.Database
                 }
                 else
                 {
-                    myError = false;
+                    myError = true;
                     myErrorMessage = Properties.Resources.NO_CONNECTION_TO_THE_DATABASE;
                 }
             }
             catch (Exception ex)
             {
-                myError = false;
+                myError = true;
                 myErrorMessage = ex.Message.ToString();
             }
             return tableNames;
@@ -311,13 +311,13 @@ namespace QuariRo.Database
                 }
                 else
                 {
-                    myError = false;
+                    myError = true;
                     myErrorMessage = Properties.Resources.NO_CONNECTION_TO_THE_DATABASE;
                 }
             }
             catch (Exception ex)
             {
-                myError = false;
+                myError = true;
                 myErrorMessage = ex.Message.ToString();
             }
             return columnNames;
