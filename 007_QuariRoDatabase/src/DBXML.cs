@@ -237,6 +237,7 @@ namespace QuariRo.Database
                 // Commits the cleared tables and the new ObjectType rows in one step, so nothing
                 // is left in the Added or Deleted state.
                 AcceptChanges();
+                returnValue = true;
             }
             catch ( Exception e )
             {
@@ -1908,6 +1909,7 @@ namespace QuariRo.Database
                 {
                     this.myXMLDataBase.Tables.Remove( table );
                     this.myXMLDataBase.Tables.Add( newTable );
+                    returnValue = true;
                 }
                 else
                 {
@@ -2010,7 +2012,7 @@ namespace QuariRo.Database
                             isRightRow = false;
                             foreach ( DictionaryEntry dictionaryEntry in hashTable )
                             {
-                                if ( row[ dictionaryEntry.Key.ToString() ] != dictionaryEntry.Value )
+                                if ( row[ dictionaryEntry.Key.ToString() ].ToString() == dictionaryEntry.Value.ToString() )
                                 {
                                     isRightRow = true;
                                     break;
