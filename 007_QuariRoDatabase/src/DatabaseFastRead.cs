@@ -680,13 +680,16 @@ namespace QuariRo.Database
             Dictionary<int, List<Verification>> dictVerification = new Dictionary<int, List<Verification>>();
             DTLT_Verification.Rows.Cast<DataRow>().AsQueryable().ToList().ForEach(d0 =>
             {
+                if (d0.RowState == DataRowState.Deleted)
+                    return;
+
                 int messungId = Convert.ToInt32(d0[MDColumn.T028_LT_Verification_C000_ID_Messung]);
                 int verificationID = Convert.ToInt32(d0[MDColumn.T028_LT_Verification_C001_ID_Verification]);
 
                 // Every matching verification row creates a new object, so a verification linked
                 // to two measurements appears as two separate instances.
                 DTVerifications.Rows.Cast<DataRow>().
-                     Where(dr => Convert.ToInt32(dr[MDColumn.T027_Verification_C000_ID_Verification]) == verificationID).
+                     Where(dr => dr.RowState != DataRowState.Deleted && Convert.ToInt32(dr[MDColumn.T027_Verification_C000_ID_Verification]) == verificationID).
                      ToList().
                      ForEach(drVerification =>
                      {
