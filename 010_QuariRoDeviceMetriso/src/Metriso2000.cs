@@ -460,14 +460,14 @@ namespace QuariRo.Device.Metriso
             catch (Exception e)
             {
 				// Save-and-convert runs here because the loop above only ends through an
-				// exception. Error is still set at the end with that exception's message.
+				// exception. Error is set at the end unless the read timed out after data arrived.
 				XMLMetriso_2000 xmlConvert = new XMLMetriso_2000();
 				xmlConvert.Ident = Ident;
 				xmlConvert.Tester = Tester;
 				xmlConvert.XMLFile = fullFileName;
 
 				int bytePos = 0;
-                for(int i = 0; i < byteList.Count;i++)
+                for(int i = 0; i < byteList.Count - 1;i++)
                 {
 	                if(	byteList[i]   == 145 && 
 	                   	byteList[i+1] == 0)
@@ -476,7 +476,7 @@ namespace QuariRo.Device.Metriso
 		                break;
 	                   }
                 }
-                while (byteList[byteList.Count-1] == 0)
+                while (byteList.Count > 0 && byteList[byteList.Count-1] == 0)
                 {
 	                byteList.RemoveAt(byteList.Count-1);
                 }
@@ -517,6 +517,8 @@ namespace QuariRo.Device.Metriso
                 	.FirstOrDefault() as AssemblyFileVersionAttribute).Version;
                 xmlConvert.Header = header;
 				xmlConvert.ConvertToXML(b);
+                if (e is TimeoutException && byteList.Count > 0)
+                    return;
                 
                 Error = true;
                 ErrorMessage = e.Message;
