@@ -396,8 +396,11 @@ namespace QuariRo.Device.Metriso
                 }
                 converter.ConvertToXML(paramList);
 
-                base.Error = true;
-                base.ErrorMessage = ex.Message;
+                if (!(ex is TimeoutException) || byteList.Count == 0)
+                {
+                    base.Error = true;
+                    base.ErrorMessage = ex.Message;
+                }
 
             }
             finally
