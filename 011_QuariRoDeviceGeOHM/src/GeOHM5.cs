@@ -51,9 +51,13 @@ namespace QuariRo.Device.GeOHM
 
                 // receive answer
                 byteData = new byte[8]; //"R Bereich" --> 8 Zeichen
-                // SerialPort.Read can return fewer than 8 bytes, and the count is not checked, so
-                // unfilled positions stay zero.
-                SerialPort.Read(byteData, 0, 8);
+                // SerialPort.Read can return fewer than 8 bytes, so it is repeated until all 8
+                // have arrived.
+                int bytesRead = 0;
+                while (bytesRead < 8)
+                {
+                    bytesRead += SerialPort.Read(byteData, bytesRead, 8 - bytesRead);
+                }
                 strResponse = FileOperations.ConvertBytesToString(byteData);
             }
             catch (System.Exception exc)
