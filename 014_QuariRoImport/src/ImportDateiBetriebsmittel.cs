@@ -201,8 +201,8 @@ namespace QuariRo.Import
                 }
                 else
                 {
-                    // myDataSet is assigned before validation, so even a rejected table stays
-                    // reachable through the DataSet property.
+                    // myDataSet is assigned before validation and is cleared again when the
+                    // column check rejects the table.
                     myDataSet = myImport.DataDS;
 
                     // Tables[0] is the only table used; any further tables the import produces are
@@ -261,6 +261,7 @@ namespace QuariRo.Import
                         else
                         {
                             ShowErrorMessage(QuariRo.Import.Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            myDataSet = null;
                         }
                     }
                     else

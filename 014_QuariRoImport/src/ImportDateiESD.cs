@@ -262,10 +262,9 @@ namespace QuariRo.Import
                         }
                         else
                         {
-                            // A table with fewer than nine columns keeps its original names and is
-                            // still left in DataSet after this message. Callers cannot tell it
-                            // apart from a good import by looking at DataSet alone.
+                            // A table with fewer than nine columns is not handed to the caller.
                             ShowErrorMessage(Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            myDataSet = null;
                         }
                     }
                     else

@@ -324,8 +324,8 @@ namespace QuariRo.Import
                                 // Columns are mapped by position, not by header text: the first 26
                                 // columns must come in exactly the order renamed below. A file
                                 // with more than 26 columns is accepted and the extra columns keep
-                                // their original names; fewer than 26 shows an error and leaves
-                                // the table unnamed.
+                                // their original names; fewer than 26 shows an error and clears
+                                // the data set.
                                 if (this.myDataSet.Tables[0].Columns.Count >= 26)
                                 {
                                     this.myDataSet.Tables[0].TableName = MDTableImport.Import_T003_Datei_Maschinen;
@@ -360,9 +360,8 @@ namespace QuariRo.Import
                                 }
                                 else
                                 {
-                                    // With too few columns the data set is kept but its table and
-                                    // columns keep the names from the file.
                                     this.ShowErrorMessage(Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                                    this.myDataSet = null;
                                 }
                             }
                             else

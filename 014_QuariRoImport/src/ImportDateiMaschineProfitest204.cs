@@ -251,8 +251,8 @@ namespace QuariRo.Import
                             myDataSet.Tables[0].Rows.RemoveAt(0);
 
                         // Only the first 13 columns are renamed and any extra columns keep their
-                        // original names. A table with fewer than 13 columns is reported and left
-                        // unrenamed, but the dialog still closes and DataSet still holds it.
+                        // original names. A table with fewer than 13 columns is reported and
+                        // DataSet is cleared; the dialog still closes.
                         if (myDataSet.Tables[0].Columns.Count >= 13)
                         {
                             // The columns are renamed by position, so the file must list them in
@@ -276,6 +276,7 @@ namespace QuariRo.Import
                         else
                         {
                             ShowErrorMessage(Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            myDataSet = null;
                         }
                     }
                     else

@@ -331,8 +331,8 @@ namespace QuariRo.Import
                             }
 
                             // At least 18 columns are required, one for each name below; with fewer
-                            // the table keeps its raw column names and only an error is shown, but
-                            // the dialog still closes below.
+                            // an error is shown and DataSet is cleared, and the dialog still closes
+                            // below.
                             if (myDataSet.Tables[0].Columns.Count >= 18)
                             {
                                 myDataSet.Tables[0].TableName = MDTableImport.Import_T007_Datei_Pruefobjekt;
@@ -356,7 +356,11 @@ namespace QuariRo.Import
                                     i++;
                                 });
                             }
-                            else ShowErrorMessage(Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            else
+                            {
+                                ShowErrorMessage(Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                                myDataSet = null;
+                            }
                         }
                         else
                         {
@@ -366,7 +370,7 @@ namespace QuariRo.Import
                 }
                 // The dialog closes on every thread ID, not only on the conversion message, and
                 // also after an error message; callers read DataSet afterwards and may find it
-                // null or unrenamed.
+                // null or without tables.
                 this.Close();
                 return base.AnalyzeThreadID(threadID);
             }

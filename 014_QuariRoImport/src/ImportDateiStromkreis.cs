@@ -199,7 +199,7 @@ namespace QuariRo.Import
 
                         // The 19-column minimum matches the 19 names assigned below, one per
                         // position 0 to 18; extra columns keep their original names, and a shorter
-                        // table is reported and left unnamed.
+                        // table is reported and DataSet is cleared.
                         if (DataSet.Tables[0].Columns.Count >= 19)
                         {
                             DataSet.Tables[0].TableName = MDTableImport.Import_T001_Datei_Stromkreis;
@@ -226,6 +226,7 @@ namespace QuariRo.Import
                         else
                         {
                             ShowErrorMessage(Properties.Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            DataSet = null;
                         }
                     }
                     else
@@ -236,8 +237,8 @@ namespace QuariRo.Import
             }
 
             // The form closes on every import outcome, success or error, so the caller reads
-            // DataSet after closing and must treat a null DataSet or one with unrenamed columns as
-            // a failed import.
+            // DataSet after closing and must treat a null DataSet or one without tables as a failed
+            // import.
             Close();
             return base.AnalyzeThreadID(threadID);
         }
