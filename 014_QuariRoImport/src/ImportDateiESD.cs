@@ -204,6 +204,7 @@ namespace QuariRo.Import
             catch (Exception e)
             {
                 log.Error(e);
+                ShowErrorMessage(e.Message);
             }
         }
 
