@@ -291,6 +291,7 @@ namespace QuariRo.Import
                         else
                         {
                             ShowErrorMessage(Resources.THE_NUMBERS_OF_COLUMNS_IS_NOT_CORRECT);
+                            myDataSet = null;
                         }
                     } else
                     {
