@@ -352,7 +352,8 @@ namespace QuariRo.Import
                                     // becomes "SERIAL_NO_A_1". GetString returns null when the key
                                     // is missing, so that column gets no localized name.
                                     block = Properties.Resources.ResourceManager.GetString(block.ToUpper().Replace(" ", "_").Replace("-", "_").Replace(".", "").Replace(",", "")); 
-                                    myDataSet.Tables[0].Columns[i].ColumnName = block;
+                                    if (!string.IsNullOrEmpty(block))
+                                        myDataSet.Tables[0].Columns[i].ColumnName = block;
                                     i++;
                                 });
                             }
