@@ -137,9 +137,8 @@ namespace QuariRo.Import
             comboBox_VerbindenSpalte2.EndUpdate();
 
             comboBox_VerbindenSpalte1.SelectedIndex = 0;
-            // Requires the table to have at least two columns. With fewer, setting this index
-            // throws ArgumentOutOfRangeException.
-            comboBox_VerbindenSpalte2.SelectedIndex = 1;
+            // Selects the second column; a table with a single column selects that column here too.
+            comboBox_VerbindenSpalte2.SelectedIndex = Math.Min(1, comboBox_VerbindenSpalte2.Items.Count - 1);
             comboBox_VerbindenTrennzeichen.SelectedIndex = 0;
         }
 
