@@ -282,9 +282,9 @@ namespace QuariRo.Localization
             myNameSpaceDirectory = Path.Combine(Application.StartupPath, RelativeDirectories.Localization);
             string helpString = nameSpace.Replace(".", "\\");
             myNameSpaceDirectory += @"\" + helpString + @"\" + NameSpaceClass;
-            // The file name is built only when this directory does not yet exist, and only when a
-            // LocalizeInfo is set. Otherwise Filename keeps its value.
-            if (!Directory.Exists(NameSpaceDirectory))
+            // The file name is built when this directory does not yet exist or no file name is set
+            // yet, and only when a LocalizeInfo is set. Otherwise Filename keeps its value.
+            if (!Directory.Exists(NameSpaceDirectory) || string.IsNullOrEmpty(myFilename))
             {
                 SetLocalizeFile();
             }
@@ -2006,6 +2006,7 @@ namespace QuariRo.Localization
                         myControlAL.Add(lc);
                     }
                 }
+                help = true;
             }
             else
             {
@@ -2097,7 +2098,7 @@ namespace QuariRo.Localization
                                     // two parts, the first part equals the current list id, and
                                     // the line is that LISTITEM.
                                     string[] ids = r[0].ToString().Split(new string[] { " - " }, StringSplitOptions.None);
-                                    if (ids.Length == 2 && ids[0] == selId && datei.Contains(@"<LISTITEM id=""" + ids[1]))
+                                    if (ids.Length == 2 && ids[0] == selId && datei.Contains(@"<LISTITEM id=""" + ids[1] + @""""))
                                     {
                                         string olditem = datei.Substring(datei.IndexOf("txt") + 5);
                                         olditem = olditem.Substring(0, olditem.IndexOf("\""));
@@ -2187,8 +2188,8 @@ namespace QuariRo.Localization
                             {
                                 string id = r[0].ToString();
                                 // Rows with an empty id are skipped. A line matches when it
-                                // contains id="<row id>.
-                                if (datei.Contains("id=\"" + id) && id != string.Empty)
+                                // contains id="<row id>".
+                                if (datei.Contains("id=\"" + id + "\"") && id != string.Empty)
                                 {
                                     string oldtext = datei.Substring(datei.IndexOf("txt") + 5);
                                     oldtext = oldtext.Substring(0, oldtext.IndexOf("\""));
@@ -2484,7 +2485,7 @@ namespace QuariRo.Localization
                                 #endregion Words
                             }
                             {
-                                if (word > 2)
+                                if (dsQuelle.Tables[MDTable.TT29_Lokalisierung_Table].Rows.Count > 2)
                                 {
                                     #region Tables
 
@@ -2611,9 +2612,8 @@ namespace QuariRo.Localization
                         control.Translateable = neuesControl.Translateable;
                     }
                 }
-                // The recursion reads MenuItemAL.Count, so every entry visited needs a non-null
-                // MenuItemAL.
-                if (control.MenuItemAL.Count > 0)
+                // The recursion runs only for entries whose MenuItemAL exists and is not empty.
+                if (control.MenuItemAL != null && control.MenuItemAL.Count > 0)
                 {
                     if (UpdateControl(neuesControl, control.MenuItemAL, updateText, updateEigenschaften))
                     {
@@ -2639,7 +2639,7 @@ namespace QuariRo.Localization
                     c.Text = neuerText;
                     return true;
                 }
-                if (c.MenuItemAL.Count > 0)
+                if (c.MenuItemAL != null && c.MenuItemAL.Count > 0)
                 {
                     if (UpdateControl(control, c.MenuItemAL, neuerText))
                     {
@@ -2665,7 +2665,7 @@ namespace QuariRo.Localization
                     c.Visible = visible;
                     return true;
                 }
-                if (c.MenuItemAL.Count > 0)
+                if (c.MenuItemAL != null && c.MenuItemAL.Count > 0)
                 {
                     if (UpdateControl(control, c.MenuItemAL, visible))
                     {
