@@ -95,9 +95,13 @@ namespace QuariRo.Localization
                 throw new Exception("Fehlerhafte Angabe der Sprache!");
 
             // Language and country are parsed separately, so a mixed code such as "de-AT" yields
-            // German with the default country GreatBritain. SetLanguage then receives a pair that
-            // has no matching branch.
-            SetLanguage(GetLanguageID(languageString), GetCountryID(languageString));
+            // German with the default country GreatBritain. A pair that has no matching branch
+            // falls back to the single listed region of the language.
+            LanguageID lang = GetLanguageID(languageString);
+            CountryID country = GetCountryID(languageString);
+            if (GetName(lang, country).Length == 0)
+                country = GetCountryID(GetName(lang));
+            SetLanguage(lang, country);
         }
 
         #endregion
