@@ -369,7 +369,7 @@ namespace QuariRo.Dialogs.DeviceForms
             if (myLimitAssistent.DeviceLimitsAL.Count == 0 || ((Grenzwerte)myLimitAssistent.DeviceLimitsAL[0]).GrenzwerteAL.Count == 0)
             {
                 Grenzwerte gs = LimitAssistent.GenerateListForDevice(this.myIDevice.DeviceID);
-                myLimitAssistent.DeviceLimitsAL.Add(gs);
+                myLimitAssistent.DeviceLimitsAL.Insert(0, gs);
                 reloadData = false;
             }
 

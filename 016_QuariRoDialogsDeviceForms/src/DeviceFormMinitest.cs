@@ -361,7 +361,7 @@ namespace QuariRo.Dialogs.DeviceForms
       if( myLimitAssistent.DeviceLimitsAL.Count == 0 || ( ( Grenzwerte ) myLimitAssistent.DeviceLimitsAL[ 0 ] ).GrenzwerteAL.Count == 0 )
       {
         Grenzwerte tmpDevice = LimitAssistent.GenerateListForDevice( myIDevice.DeviceID );
-        myLimitAssistent.DeviceLimitsAL.Add( tmpDevice );
+        myLimitAssistent.DeviceLimitsAL.Insert( 0, tmpDevice );
         result = false;
       }
 
