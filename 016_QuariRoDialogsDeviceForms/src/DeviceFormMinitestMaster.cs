@@ -322,7 +322,14 @@ namespace QuariRo.Dialogs.DeviceForms
 				if (myLimitAssistent.DeviceLimitsAL.Count == 0 || ((Grenzwerte)myLimitAssistent.DeviceLimitsAL[0]).GrenzwerteAL.Count == 0)
 				{
 					Grenzwerte minitest650List = LimitAssistent.GenerateListForDevice(DeviceID.Minitest_Master);
-					myLimitAssistent.DeviceLimitsAL.Add(minitest650List);
+					if (myLimitAssistent.DeviceLimitsAL.Count == 0)
+					{
+						myLimitAssistent.DeviceLimitsAL.Add(minitest650List);
+					}
+					else
+					{
+						myLimitAssistent.DeviceLimitsAL[0] = minitest650List;
+					}
 					existingItem = false;
 				}
 
