@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using QuariRo.Contracts;
 using QuariRo.Datalogic;
@@ -141,15 +142,15 @@ namespace QuariRo.Dialogs.DeviceForms
 
                         List<object> parameterListe = null;
                         
-                        if (messwert.VariableID == MessGrößenID.AL_RCD)
+                        if (messwert.VariableID == MessGrößenID.AL_RCD && wertRCD != null)
                         {
                             parameterListe = GetParamList(wertRCD, datensatz.Stromkreis, datensatz.RCD);
                         }
-                        else if (messwert.VariableID == MessGrößenID.R_ISO)
+                        else if (messwert.VariableID == MessGrößenID.R_ISO && wertSTKR != null)
                         {
                             parameterListe = GetParamList(wertSTKR, datensatz.Stromkreis, datensatz.RCD);
                         }
-                        else if (messwert.VariableID == MessGrößenID.R_LOOP_L)
+                        else if (messwert.VariableID == MessGrößenID.R_LOOP_L && wertAL != null)
                         {
                             parameterListe = GetParamList(wertAL, datensatz.Stromkreis, datensatz.RCD);
                         }
@@ -202,7 +203,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 // empty.
                 String sIDN = rcd.IDN.Replace("m", "").Replace("A", "").Replace(",", ".");
 
-                if (double.TryParse(sIDN, out IdN))
+                if (double.TryParse(sIDN, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out IdN))
                 {
                     paramListe.Add(IdN);
                     paramListe.Add(myDLEngine.GetRCDCharakteristik(rcd.Charakteristik, DeviceID.Secutest_PSI));
@@ -231,7 +232,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 // "500", or UN fails to parse and no parameters are added.
                 string sUN = gw.Param2.Replace("V", "");// gegebenfalls in Einheit bekommen
 
-                if (double.TryParse(sIN, out IN) && double.TryParse(sUN, out UN))
+                if (double.TryParse(sIN, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out IN) && double.TryParse(sUN, out UN))
                 {
                     try
                     {
