@@ -310,7 +310,7 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 // Drag event coordinates are in screen space and are turned into client
                 // coordinates before the hit test.
-                var point = PointToClient(new Point(e.X, e.Y));
+                var point = dataGridView_Daten.PointToClient(new Point(e.X, e.Y));
 
                 if (myDragDropType == 0)
                 {
@@ -342,8 +342,12 @@ namespace QuariRo.Dialogs.DeviceForms
                             // it.
                             dataGridView_Daten.Columns.Insert(myDragDropTargetIndex, new DataGridViewColumn(myDragDropColumn.CellTemplate));
                             dataGridView_Daten.Columns[myDragDropTargetIndex].HeaderCell = myDragDropColumn.HeaderCell;
+                            dataGridView_Daten.Columns[myDragDropTargetIndex].Name = myDragDropColumn.Name;
                             dataGridView_Daten.Columns[myDragDropTargetIndex].Selected = true;
-                            dataGridView_Daten.CurrentCell = dataGridView_Daten[myDragDropTargetIndex, 0];
+                            if (dataGridView_Daten.RowCount > 0)
+                            {
+                                dataGridView_Daten.CurrentCell = dataGridView_Daten[myDragDropTargetIndex, 0];
+                            }
 
                             // Only non-null values are written back, so cells that were empty stay
                             // at the new column's default.
@@ -377,7 +381,7 @@ namespace QuariRo.Dialogs.DeviceForms
 
                 if (myDragDropType == 0)
                 {
-                    var point = PointToClient(new Point(e.X, e.Y));
+                    var point = dataGridView_Daten.PointToClient(new Point(e.X, e.Y));
 
                     int columnIndex = dataGridView_Daten.HitTest(point.X, point.Y).ColumnIndex;
 
@@ -562,7 +566,7 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     // Here the value is read before the column is checked, and the target dialog
                     // is chosen by column name, so it does not depend on column order.
-                    modul = dataGridView_Daten.Rows[mySelectedRow].Cells[e.ColumnIndex].Value.ToString();
+                    modul = Convert.ToString(dataGridView_Daten.Rows[mySelectedRow].Cells[e.ColumnIndex].Value);
 
                     if (dataGridView_Daten.Columns[e.ColumnIndex].Name == MDColumn.TT34_Profitest_PSI_CC003_Kunde)
                     {
