@@ -302,12 +302,21 @@ namespace QuariRo.Dialogs.DeviceForms
                     {
                     DatenSecutestPSI _data = GetDataSecutestPSI( selectedIds[ i ] );
                     string _geraeteID = _data.Gerät.Identnummer;
-                    // Every selected row is given the object returned by the dialog. With a
-                    // multi-selection each row then gets back its own Identnummer, so a common
-                    // edit never merges different devices into one id.
-                    _data.Gerät = ( Gerät )_dlgStandard3.SelectedObjekt;
+                    // A single selection takes the object returned by the dialog. With a
+                    // multi-selection each row gets its own copy of the edited fields and keeps its
+                    // own Identnummer, so a common edit never merges different devices into one id.
+                    Gerät _selectedGerät = ( Gerät )_dlgStandard3.SelectedObjekt;
+                    _data.Gerät = _multiSelect ? new Gerät( ) : _selectedGerät;
                     if ( _multiSelect )
+                        {
                         _data.Gerät.Identnummer = _geraeteID;
+                        _data.Gerät.Text = _selectedGerät.Text;
+                        _data.Gerät.ModellTyp = _selectedGerät.ModellTyp;
+                        _data.Gerät.Hersteller = _selectedGerät.Hersteller;
+                        _data.Gerät.Schutzklasse = _selectedGerät.Schutzklasse;
+                        _data.Gerät.AnwendungsTeil = _selectedGerät.AnwendungsTeil;
+                        _data.Gerät.Bemerkung = _selectedGerät.Bemerkung;
+                        }
 
                     // Daten in der Datentabelle aktualisieren
                     foreach ( DataGridViewRow row in dataGridView_Daten.Rows )
@@ -496,13 +505,24 @@ namespace QuariRo.Dialogs.DeviceForms
                     DatenProfitestPSI _data = GetDataProfitestPSI( _selectedIDs[ i ] );
                     string _rcdID = _data.RCD.Identnummer;
                     string _stromkreisID = _data.Stromkreis.Identnummer;
-                    _data.RCD = ( RCD )_dlg.SelectedRCD;
-                    _data.Stromkreis = ( Stromkreis )_dlg.SelectedSTKR;
+                    RCD _selectedRCD = ( RCD )_dlg.SelectedRCD;
+                    Stromkreis _selectedSTKR = ( Stromkreis )_dlg.SelectedSTKR;
+                    _data.RCD = _multiSelect ? new RCD( ) : _selectedRCD;
+                    _data.Stromkreis = _multiSelect ? new Stromkreis( ) : _selectedSTKR;
                     if ( _multiSelect )
                         {
                         //bleibt wie es ist
                         _data.RCD.Identnummer = _data.RCD.Text = _rcdID;
                         _data.Stromkreis.Identnummer = _data.Stromkreis.Text = _stromkreisID;
+                        _data.RCD.RCDTyp = _selectedRCD.RCDTyp;
+                        _data.RCD.Charakteristik = _selectedRCD.Charakteristik;
+                        _data.RCD.IDN = _selectedRCD.IDN;
+                        _data.RCD.IN = _selectedRCD.IN;
+                        _data.Stromkreis.Leitungsart = _selectedSTKR.Leitungsart;
+                        _data.Stromkreis.Leiterquerschnitt = _selectedSTKR.Leiterquerschnitt;
+                        _data.Stromkreis.Aderanzahl = _selectedSTKR.Aderanzahl;
+                        _data.Stromkreis.IN = _selectedSTKR.IN;
+                        _data.Stromkreis.Charakteristik = _selectedSTKR.Charakteristik;
                         }
                     // Daten in der Datentabelle aktualisieren
                     foreach ( DataGridViewRow row in dataGridView_Daten.Rows )
