@@ -176,9 +176,13 @@ namespace QuariRo.Dialogs.DeviceForms {
             myLimitAssistent = (LimitAssistent)FileOperations.LoadXMLFile(myLimitAssistent, mySettings.GrenzwertFile);
 
             // The first device entry must exist and hold at least one limit. Otherwise the
-            // generated Seculife SR list is appended.
-            if (myLimitAssistent.DeviceLimitsAL.Count == 0 || ((Grenzwerte)myLimitAssistent.DeviceLimitsAL[0]).GrenzwerteAL.Count == 0) {
+            // generated Seculife SR list is used as that first entry.
+            if (myLimitAssistent.DeviceLimitsAL.Count == 0) {
                 myLimitAssistent.DeviceLimitsAL.Add(LimitAssistent.GenerateListForSeculifeSR());
+                fileNotFound = false;
+            }
+            else if (((Grenzwerte)myLimitAssistent.DeviceLimitsAL[0]).GrenzwerteAL.Count == 0) {
+                myLimitAssistent.DeviceLimitsAL[0] = LimitAssistent.GenerateListForSeculifeSR();
                 fileNotFound = false;
             }
             ((UC_Grenzwerte)tabPage_Grenzwerte.Controls[0]).Grenzwerte = (Grenzwerte)myLimitAssistent.DeviceLimitsAL[0];
@@ -236,7 +240,11 @@ namespace QuariRo.Dialogs.DeviceForms {
             mySkalierungsFaktor = faktor;
             Byte[] neuezahlen = BildOperations.Skalieren(myBildArray, myPixelWidthBase, myPixelHeightBase, mySkalierungsFaktor);
             myAktuellesBMP = BildOperations.ConvertByteArrayToBMP(neuezahlen, myPixelWidthBase * mySkalierungsFaktor, myPixelHeightBase * mySkalierungsFaktor);
-            pictureBox_Screen.Image = Image.FromHbitmap(myAktuellesBMP.GetHbitmap());
+            Image altesBild = pictureBox_Screen.Image;
+            pictureBox_Screen.Image = new Bitmap(myAktuellesBMP);
+            if (altesBild != null && altesBild != pictureBox_Screen.ErrorImage) {
+                altesBild.Dispose();
+            }
         }
 
         #endregion Methoden
