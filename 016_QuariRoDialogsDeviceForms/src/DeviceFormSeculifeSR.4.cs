@@ -504,12 +504,16 @@ namespace QuariRo.Dialogs.DeviceForms
                 // back to IDLE afterwards or later sends time out.
                 myReceiveThread.State = ReceiveThreads.States.VonAußen;
 
-                // Because the state is reset only after this returns, an exception here leaves the
-                // receive thread in VonAußen and every later SendData waits 3000 ms and sends
-                // nothing.
-                ret = myIDevice.SendData(befehl, true, true);
-
-                myReceiveThread.State = ReceiveThreads.States.IDLE;
+                // The state is reset in the finally block, so an exception here still returns the
+                // receive thread to IDLE.
+                try
+                {
+                    ret = myIDevice.SendData(befehl, true, true);
+                }
+                finally
+                {
+                    myReceiveThread.State = ReceiveThreads.States.IDLE;
+                }
 
                 log.Info("Empfangen:" + ret);
             }
