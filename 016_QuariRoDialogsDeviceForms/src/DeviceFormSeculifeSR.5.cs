@@ -391,9 +391,9 @@ namespace QuariRo.Dialogs.DeviceForms
       if (variation == SeculifeVariationen.Variante4)
       {
         label_MW01.Text = "IE";
-        label_MW02.Text = "IE (AC)";
-        label_MW03.Text = "IE (DC)";
-        label_MW04.Text = "UE";
+        label_MW02.Text = "UE";
+        label_MW03.Text = "IE (AC)";
+        label_MW04.Text = "IE (DC)";
         label_MW03_Value.Visible = true;
         label_MW04_Value.Visible = true;
         label_MW03.Visible = true;
@@ -433,9 +433,9 @@ namespace QuariRo.Dialogs.DeviceForms
       if (variation == SeculifeVariationen.Variante4)
       {
         label_MW01.Text = "IT";
-        label_MW02.Text = "IT (AC)";
-        label_MW03.Text = "IT (DC)";
-        label_MW04.Text = "UT";
+        label_MW02.Text = "UT";
+        label_MW03.Text = "IT (AC)";
+        label_MW04.Text = "IT (DC)";
         label_MW03_Value.Visible = true;
         label_MW04_Value.Visible = true;
         label_MW03.Visible = true;
@@ -444,8 +444,8 @@ namespace QuariRo.Dialogs.DeviceForms
       else if (variation == SeculifeVariationen.Variante1)
       {
         label_MW01.Text = "IT";
-        label_MW02.Text = "IT (AC)";
-        label_MW03.Text = "IT (DC)";
+        label_MW02.Text = "UT";
+        label_MW03.Text = "IT (AC)";
         label_MW03_Value.Visible = true;
         label_MW03.Visible = true;
       }
