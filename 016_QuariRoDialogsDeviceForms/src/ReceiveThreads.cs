@@ -17,7 +17,8 @@ namespace QuariRo.Dialogs.DeviceForms
 {
     /// <summary>
     /// The workers share one State field as a simple lock, so only one request is on the serial
-    /// line at a time. The field is read and written without synchronisation, and the Active flags
+    /// line at a time. Taking the field from IDLE is done under a lock; otherwise it is read and
+    /// written without synchronisation, and the Active flags
     /// are plain fields that another thread clears to stop a loop.
     /// </summary>
     public class ReceiveThreads
@@ -40,6 +41,7 @@ namespace QuariRo.Dialogs.DeviceForms
         private string myMesswert = string.Empty;
         private string myCommando = string.Empty;
         private IDevice myIDevice;
+        private readonly object myStateLock = new object();
         #endregion 
         #region Public
         
@@ -101,6 +103,17 @@ namespace QuariRo.Dialogs.DeviceForms
 
 
         }
+
+        private bool TryTakeLine(States newState)
+        {
+            lock (myStateLock)
+            {
+                if (myState != States.IDLE)
+                    return false;
+                myState = newState;
+                return true;
+            }
+        }
         /// <summary>
         /// Runs until ThreadGetValuesActive is false, and the do-while makes at least one pass.
         /// Each pass reads a value with Commando, raises CreateCSV and then queries the save state.
@@ -113,9 +126,8 @@ namespace QuariRo.Dialogs.DeviceForms
             {
                 do
                 {
-                    if (myState == States.IDLE)
+                    if (TryTakeLine(States.Messwerte))
                     {
-                        myState = States.Messwerte;
 
 
                         myMesswert = myIDevice.SendData(myCommando, true, true);
@@ -191,9 +203,8 @@ namespace QuariRo.Dialogs.DeviceForms
                         Thread.Sleep(100);
                     }
 
-                    if (myState == States.IDLE)
+                    if (TryTakeLine(States.Display))
                     {
-                        myState = States.Display;
 
                         myDisplayContent = myIDevice.GetDisplayContent((object)QuariRo.Utilities.Statics.MDCommandSeculifeSR.DSP_GET_SCREEN, true);
 
@@ -313,11 +324,11 @@ namespace QuariRo.Dialogs.DeviceForms
                             myIDevice.GetDeviceIdentData(null);
                             break;
                         }
-                        // A "METRISO C" reply creates no device. The scan therefore restarts over
-                        // all ports and keeps looping.
+                        // A "METRISO C" reply creates no device. The scan therefore moves on to
+                        // the next port.
                         if (strTest.ToUpper().Contains("METRISO C"))
                         {
-                            break;
+                            continue;
                         }
                         if (strTest.ToUpper().Contains("SECUTEST"))
                         {
