@@ -717,10 +717,10 @@ namespace QuariRo.Dataobjects
                     measureValueStruct.UnitExponentString = msMeasureUnit;
 
                     double iVal = 0;
-                    // The number is parsed with the invariant culture, where '.' is the decimal
-                    // separator. It is then written back in the current culture. If parsing fails,
-                    // Value becomes empty while Sign and the unit prefix are kept.
-                    bool sucess = double.TryParse(stringVal, NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out iVal);
+                    // A decimal comma is turned into '.', and the number is parsed with the
+                    // invariant culture. It is then written back in the current culture. If
+                    // parsing fails, Value becomes empty while Sign and the unit prefix are kept.
+                    bool sucess = double.TryParse(stringVal.Replace(",", "."), NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out iVal);
                     measureValueStruct.Value = sucess ? iVal.ToString(CultureInfo.CurrentCulture) : string.Empty;
                 }
             }
@@ -948,7 +948,7 @@ namespace QuariRo.Dataobjects
 
                 if (MesswertBewertungsID.Gleich == bewertung)
                 {
-                    if (dmw == dGrenzwert && mw.Equals("") && gw.Equals(""))
+                    if (dmw == dGrenzwert)
                     {
                         result = true;
                     }
