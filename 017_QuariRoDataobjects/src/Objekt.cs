@@ -466,7 +466,7 @@ namespace QuariRo.Dataobjects
                     myHasChildren = false;
                 }
 
-				return false;
+				return true;
 			}
 
 			#endregion
@@ -513,7 +513,7 @@ namespace QuariRo.Dataobjects
                 {
                     myHasChildren = false;
                 }
-				return false;
+				return true;
 			}
 
 			#endregion
