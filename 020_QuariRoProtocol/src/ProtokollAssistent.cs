@@ -45,8 +45,9 @@ namespace QuariRo.Protocol
         public ProtokollTemplate ProtokollTemplate { get; set; }
 
         /// <summary>
-        /// Sets the new-format template and recomputes the visibility of the create, save and send
-        /// buttons and the mail flag from it.
+        /// Sets the new-format template. The field is assigned first, so every assignment hides the
+        /// create, save and send buttons (a new-format report is shown through the preview and
+        /// ProtocolController) and sets the mail flag.
         /// </summary>
         public ProtocolTemplateNew ProtocolTemplateNew { get { return this.protocolTemplateNew; } set { this.protocolTemplateNew = value; button_Protokoll_erstellen.Visible = (ProtocolTemplateNew != value); button_VorlageSpeichern.Visible = (ProtocolTemplateNew != value); button_Protokoll_Senden.Visible = (ProtocolTemplateNew != value); SEND_PER_MAIL = (ProtocolTemplateNew == value); } }
         public QuariRo.Datalogic.DataLogicEngine DLEngine { get; set; }
@@ -109,12 +110,12 @@ namespace QuariRo.Protocol
         public ProtokollAssistent(string fileProtocolTemplate, DataSet data)
             : this()
         {
-            // Same object as Datas at first. It serves as the source that Datas is restored from
+            // A copy of the data passed in. It serves as the source that Datas is restored from
             // after a preview.
             log.Debug(null);
             LoadFileName = fileProtocolTemplate;
             Datas = data;
-            DatasOrg = data;
+            DatasOrg = data == null ? null : data.DeepClone();
             ProtokollTemplate = ProtokollAssistent.LoadProtokollTemplate(LoadFileName);
         }
 
@@ -127,7 +128,7 @@ namespace QuariRo.Protocol
             log.Debug(null);
             ProtokollTemplate = protocolTemplate;
             Datas = data;
-            DatasOrg = data;
+            DatasOrg = data == null ? null : data.DeepClone();
         }
         #endregion
 
@@ -651,17 +652,39 @@ namespace QuariRo.Protocol
                         else
                         {
                             this.ShowErrorMessage(QuariRo.Protocol.Properties.Resources.NO_OUTPUT_FORMAT_HAS_BEEN_SPECIFIED);
+                            RestoreBemerkungstexte();
                             return;
                         }
                         GenerateProtokoll(selectedFile, selectedOutputFormat);
                     }
+                    else
+                    {
+                        RestoreBemerkungstexte();
+                    }
                     this.StartTimerProgressBarAusblenden(4000);
+                }
+                else
+                {
+                    RestoreBemerkungstexte();
                 }
             }
             catch (Exception ex)
             {
                 log.Error(ex);
                 MessageBox.Show(ex.Message, QuariRo.Protocol.Properties.Resources.ERROR);
+            }
+        }
+
+        private void RestoreBemerkungstexte()
+        {
+            if (bemerkungstexteBackup != null && bemerkungstexteBackup.Rows.Count > 0)
+            {
+                DataTable table = this.ProtokollTemplate.DataDS.Tables[Utilities.Statics.MDTable.TT32_Export_Bemerkungstexte];
+                table.Rows.Clear();
+                foreach (DataRow dataRow in bemerkungstexteBackup.Rows)
+                {
+                    table.Rows.Add(dataRow.ItemArray);
+                }
             }
         }
 
@@ -851,11 +874,15 @@ namespace QuariRo.Protocol
                     // DataSet (master data) survives the switch to the new layout.
                     ProtokollTemplate templatePortOld = (ProtokollTemplate)this.ProtokollTemplate.Clone();
                     //Neue Vorlage laden
-                    ProtokollTemplate = ProtokollAssistent.LoadProtokollTemplate(LoadFileName);
-                    // Stammdaten setzen im DataSet setzen
-                    ProtokollTemplate.DataDS = templatePortOld.DataDS;
-                    // Assistenten mit ProtokollTemplate befüllen
-                    LoadControlAllInformation();
+                    ProtokollTemplate loadedTemplate = ProtokollAssistent.LoadProtokollTemplate(LoadFileName);
+                    if (loadedTemplate != null)
+                    {
+                        ProtokollTemplate = loadedTemplate;
+                        // Stammdaten setzen im DataSet setzen
+                        ProtokollTemplate.DataDS = templatePortOld.DataDS;
+                        // Assistenten mit ProtokollTemplate befüllen
+                        LoadControlAllInformation();
+                    }
                 }
                 ShowTemplateNameOnForm();
                 this.StartTimerProgressBarAusblenden(2500);
