@@ -211,6 +211,7 @@ namespace QuariRo.Protocol
                 if (myMultiProtokollTemplates != null)
                 {
                     int count = myMultiProtokollTemplates.Count;
+                    bool anyError = false;
 					// The count is read once before the loop, so the list must not change while
 					// the loop runs.
 					for (int i = 0; i < count; i++)
@@ -220,9 +221,17 @@ namespace QuariRo.Protocol
                         myProtokollTemplate = (ProtokollTemplate) myMultiProtokollTemplates[i];
 
                        // A failure inside SaveProtocol is caught there and only sets the error
-                       // flag, so the loop goes on with the next template. The flag keeps the
-                       // value set by the last template.
-                       SaveProtocol(myProtokollTemplate);
+                       // flag, so the loop goes on with the next template. The flag is set again
+                       // after the loop if any template failed.
+                       if (SaveProtocol(myProtokollTemplate))
+                       {
+                           anyError = true;
+                       }
+                    }
+
+                    if (anyError)
+                    {
+                        myError = true;
                     }
                 }
                 else
@@ -631,13 +640,12 @@ namespace QuariRo.Protocol
                     {
                         alRP.Add(new ReportParameter(param.ID, param.Value));
                     }
+                }
 
-                    // Inside the loop "hidden" is added once per stored parameter. With three
-                    // parameters it appears three times, and with an empty list it is never set.
-                    if (reportParams.Contains("hidden"))
-                    {
-                        alRP.Add(new ReportParameter("hidden", "True"));
-                    }
+                // "hidden" is added once, whatever the number of stored parameters.
+                if (reportParams.Contains("hidden"))
+                {
+                    alRP.Add(new ReportParameter("hidden", "True"));
                 }
 
                 if (alRP.Count > 0)
