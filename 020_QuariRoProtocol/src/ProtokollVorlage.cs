@@ -109,6 +109,10 @@ namespace QuariRo.Protocol
                     // Each template file is loaded only to read its display text, and the list
                     // shows that text, not the file name.
                     myTempTemplate = ProtokollAssistent.LoadProtokollTemplate(x);
+                    if (myTempTemplate == null)
+                    {
+                        myTempTemplate = new ProtokollTemplate();
+                    }
                     this.listBox_Main.Items.Add(myTempTemplate.ProtokollInfo.Text);
                 }
 
@@ -155,9 +159,8 @@ namespace QuariRo.Protocol
                     String myMessage = Resources.SHOULD_THE_REPORT_TEMPLATE_BE_PERMANENTLY_DELETED;
                     if (MessageBox.Show(myMessage, Resources.DELETE, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        // The file deleted is the one at the selected index, not necessarily the
-                        // one whose text was typed.
-                        int i = this.listBox_Main.SelectedIndex;
+                        // The file deleted is the one whose text was typed.
+                        int i = this.listBox_Main.Items.IndexOf(myTextToSave);
                         this.listBox_Main.Items.RemoveAt(i);
                         File.Delete(this.myAllVorlagen[i]);
                         // The list and file array are rebuilt after the deletion, so their indices
