@@ -320,6 +320,7 @@ namespace QuariRo.Protocol
 
             this.DataSet.Tables["COMMENTS"].Rows.InsertAt(dr1, index - 1);
             this.DataSet.Tables["COMMENTS"].Rows.InsertAt(dr2, index);
+            this.DataSet.AcceptChanges();
 
             this.UC_Secutest_Comments.listbox.ItemsSource = null;
             this.UC_Secutest_Comments.listbox.ItemsSource = this.DataSet.Tables["COMMENTS"].Rows;
@@ -347,6 +348,7 @@ namespace QuariRo.Protocol
 
             this.DataSet.Tables["COMMENTS"].Rows.InsertAt(dr2, index);
             this.DataSet.Tables["COMMENTS"].Rows.InsertAt(dr1, index + 1);
+            this.DataSet.AcceptChanges();
 
             this.UC_Secutest_Comments.listbox.ItemsSource = null;
             this.UC_Secutest_Comments.listbox.ItemsSource = this.DataSet.Tables["COMMENTS"].Rows;
@@ -379,7 +381,8 @@ namespace QuariRo.Protocol
             this.ImageEdit = btKeinBild;
             // Clears the stored image directly on the row, ahead of Apply. The placeholder is
             // shown in the editor in its place.
-            this.DataRow["IMAGE"] = null;
+            if (this.DataRow != null)
+                this.DataRow["IMAGE"] = null;
             this.ApplyEnabled = true;
         }
 
