@@ -202,6 +202,7 @@ namespace QuariRo.Protocol
 						// Save as file
 						string pathDestination = pathSource.Substring(0, pathSource.LastIndexOf(".")) + "-etc" + pathSource.Substring(pathSource.LastIndexOf("."));
 						bmp.Save(pathDestination);
+						bmp.Dispose();
 
 						// Save to DS
 						myDS.Tables[MDTable.TT32_Export_Bemerkungstexte].Rows[index][MDColumn.TT32_Export_Bemerkungstexte_CC003_Bild] = "file://" + pathDestination;
@@ -211,6 +212,8 @@ namespace QuariRo.Protocol
 						// Save to DS
 						myDS.Tables[MDTable.TT32_Export_Bemerkungstexte].Rows[index][MDColumn.TT32_Export_Bemerkungstexte_CC003_Bild] = "file://" + pathSource;
 					}
+
+					image.Dispose();
 				}
 
 				// The list item is removed and reinserted because setting the item text in place

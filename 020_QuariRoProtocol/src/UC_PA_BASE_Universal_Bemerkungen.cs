@@ -141,6 +141,7 @@ namespace QuariRo.Protocol
                             }
                             var newFilename = imagePath.Substring(0, imagePath.LastIndexOf(".")) + "-etc" + imagePath.Substring(imagePath.LastIndexOf("."));
                             bmp.Save(newFilename);
+                            bmp.Dispose();
                             bemerkungenList[selIdx].ImagePath = "file://" + newFilename;
                             bemerkungenList[selIdx].Image = File.ReadAllBytes(newFilename);
                         }
@@ -149,6 +150,7 @@ namespace QuariRo.Protocol
                             bemerkungenList[selIdx].ImagePath = "file://" + imagePath;
                             bemerkungenList[selIdx].Image = File.ReadAllBytes(imagePath);
                         }
+                        img.Dispose();
                     }
                     listBox_Bemerkungen_Liste.Items.RemoveAt(selIdx);
                     listBox_Bemerkungen_Liste.Items.Insert(selIdx, textBox_Bemerkungen_Überschrift.Text.Trim());
