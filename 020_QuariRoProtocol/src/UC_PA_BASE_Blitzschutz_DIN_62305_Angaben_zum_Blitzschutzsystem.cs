@@ -47,9 +47,8 @@ namespace QuariRo.Protocol
 
         #region implement IFinalizeDataTable
         /// <summary>
-        /// Fills the report tables from the current control state. Fangeinrichtungen is cleared
-        /// first, so repeated calls do not pile up rows there. The other tables are not cleared
-        /// here and get one more row on each call.
+        /// Fills the report tables from the current control state. Every table is cleared
+        /// first, so repeated calls do not pile up rows.
         /// </summary>
         public void FinalizeDataTable(DataSet dataSet)
         {
@@ -73,6 +72,12 @@ namespace QuariRo.Protocol
 
                 // clear rows before adding new ones
                 dsProtocol._7_Fangeinrichtungen.Rows.Clear();
+                dsProtocol._7_Ableitungseinrichtungen.Rows.Clear();
+                dsProtocol._7_Erdungsanlage.Rows.Clear();
+                dsProtocol._7_Trennungsabstand.Rows.Clear();
+                dsProtocol._7_Blitzschutz_Potentialausgleich_zu_metallenen_Installationen.Rows.Clear();
+                dsProtocol._7_Blitzschutz_Potentialausgleich_zu_energietechnischen_Installationen.Rows.Clear();
+                dsProtocol._7_Blitzschutz_Potentialausgleich_zu_informationstechnischen_Installationen.Rows.Clear();
 
 
                 // multilingual
