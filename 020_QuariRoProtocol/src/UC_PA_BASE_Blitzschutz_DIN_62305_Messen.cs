@@ -48,6 +48,7 @@ namespace QuariRo.Protocol
                 // rows from the current controls instead of appending duplicates to rows from an
                 // earlier call.
                 ds._10_1_Messen_I.Rows.Clear();
+                ds._10_1_Messen_Ib.Rows.Clear();
 
                 /// get checkboxes and textboxes collection
                 List<Tuple<CheckBox, CheckBox, CheckBox, TextBox>> controlsCollection = new List<Tuple<CheckBox, CheckBox, CheckBox, TextBox>>();
