@@ -626,7 +626,7 @@ namespace QuariRo.Protocol
                 else
                 {
                     checkBox_andere1_Nein.Enabled = true;
-                    checkBox_andere1_Ja.Enabled = false;
+                    checkBox_andere1_Ja.Enabled = true;
                 }
             }
             catch (Exception ex) { log.Error(ex); System.Windows.Forms.MessageBox.Show(ex.Message, Resources.ERROR); }
@@ -646,7 +646,7 @@ namespace QuariRo.Protocol
                 }
                 else
                 {
-                    checkBox_andere1_Nein.Enabled = false;
+                    checkBox_andere1_Nein.Enabled = true;
                     checkBox_andere1_Ja.Enabled = true;
                     textBox_checkBox_Ja_Nein_andere1.Enabled = false;
                 }
@@ -682,9 +682,6 @@ namespace QuariRo.Protocol
                     checkBox_Erdungsanlage_alle_Erdanschluesse.Checked = false;
                     checkBox_Erdungsanlage_Korrosion.Checked = false;
                     checkBox_andere1.Checked = false;
-                    // Unchecking the outer heading also clears checkBox_andere, which sits in the
-                    // last row of the inner group.
-                    checkBox_andere.Checked = false;
 
                     checkBox_Befestigung_aller_Leitungen_und_Systembauteile_Ja.Checked = false;
                     checkBox_Befestigung_aller_Leitungen_und_Systembauteile_Nein.Checked = false;
@@ -2083,7 +2080,7 @@ namespace QuariRo.Protocol
             resources.ApplyResources(this.checkBox_andere, "checkBox_andere");
             this.checkBox_andere.Name = "checkBox_andere";
             this.checkBox_andere.UseVisualStyleBackColor = true;
-            this.checkBox_andere.CheckedChanged += new System.EventHandler(this.checkBox_andere_CheckedChanged_1);
+            this.checkBox_andere.CheckedChanged += new System.EventHandler(this.checkBox_andere_CheckedChanged);
             // 
             // textBox_andere
             // 
