@@ -216,6 +216,9 @@ namespace QuariRo.Protocol
             if (ds.Unterschrift.Rows.Count == 1)
             {
                 this.textBox_Unterschrift_Ort.Text = (string)ds.Unterschrift.Rows[0][ds.Unterschrift.OrtColumn];
+                DateTime datum;
+                if (DateTime.TryParse(Convert.ToString(ds.Unterschrift.Rows[0]["Datum"]), out datum))
+                    this.dateTimePicker1.Value = datum;
                 byte[] blob1 = (byte[])ds.Unterschrift.Rows[0][ds.Unterschrift.Unterschrift_des_PruefersColumn];
                 byte[] blob2 = (byte[])ds.Unterschrift.Rows[0][ds.Unterschrift.FirmenlogoColumn];
 
