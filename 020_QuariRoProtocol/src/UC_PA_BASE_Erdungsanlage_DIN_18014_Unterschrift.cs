@@ -153,8 +153,10 @@ namespace QuariRo.Protocol
                 dialog.Filter = "Bitmap|*.bmp|JPEG|*.jpg";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // Only the picture box changes; the chosen file is not copied to
-                    // unterschrift.bmp, so FinalizeDataTable will not save it.
+                    // The chosen file is copied to unterschrift.bmp, so FinalizeDataTable saves it.
+                    string filename = Path.Combine(Path.GetTempPath(), "unterschrift.bmp");
+                    if (!string.Equals(Path.GetFullPath(dialog.FileName), Path.GetFullPath(filename), StringComparison.OrdinalIgnoreCase))
+                        File.Copy(dialog.FileName, filename, true);
                     this.pictureBox_Unterschrift_Pruefer.ImageLocation = dialog.FileName;
                 }
             }
@@ -174,6 +176,9 @@ namespace QuariRo.Protocol
                 dialog.Filter = "Bitmap|*.bmp|JPEG|*.jpg";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
+                    string filename = Path.Combine(Path.GetTempPath(), "companylogo.bmp");
+                    if (!string.Equals(Path.GetFullPath(dialog.FileName), Path.GetFullPath(filename), StringComparison.OrdinalIgnoreCase))
+                        File.Copy(dialog.FileName, filename, true);
                     this.pictureBox_Unterschrift_Firmenlogo.ImageLocation = dialog.FileName;
                 }
             }
