@@ -354,7 +354,8 @@ namespace QuariRo.Protocol
                 string value = myTableMWSchl;
                 foreach (DataGridViewRow row in dataGridView_Messwerte.SelectedRows)
                 {
-                    rows.Add(row.Index);
+                    DataRow dataRow = ((DataRowView)row.DataBoundItem).Row;
+                    rows.Add(dataRow.Table.Rows.IndexOf(dataRow));
                 }
                 // The sort is needed for the index shift in the removal loop below. SelectedRows
                 // is not in row order.
