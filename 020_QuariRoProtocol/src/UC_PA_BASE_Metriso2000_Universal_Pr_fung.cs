@@ -69,6 +69,7 @@ namespace QuariRo.Protocol
                 this.durchgefuehrtNach = value;
 
                 textBox_Prüfung_Durchgeführt_Nach_6.Text = value;
+                checkBox_Prüfung_Durchgeführt_Nach_6.Checked = !string.IsNullOrEmpty(value);
             }
         }
 
