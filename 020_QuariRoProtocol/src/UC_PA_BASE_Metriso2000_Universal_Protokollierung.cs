@@ -513,10 +513,10 @@ namespace QuariRo.Protocol
                 bool initializeSuccess = transfer.InitializeOutlookConnection();
                 if (initializeSuccess)
                 {
-                    // The appointment starts at 08:00 only if the picker value has a midnight time
-                    // part. Values copied from the end of the test keep their time of day, and the
-                    // 8 hours are added to it.
-                    DateTime begin = dateTimePicker_Protokoll_Nächste_Prüfung.Value.AddHours(8);
+                    // The appointment starts at 08:00 on the picked day. The time of day held by
+                    // the picker value, for example one copied from the end of the test, is
+                    // dropped before the 8 hours are added.
+                    DateTime begin = dateTimePicker_Protokoll_Nächste_Prüfung.Value.Date.AddHours(8);
                     DateTime end = begin.AddHours(1);
                     string subject = Properties.Resources.RETEST;
                     string location = string.Empty;

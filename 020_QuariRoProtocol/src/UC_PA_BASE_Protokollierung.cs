@@ -493,10 +493,9 @@ namespace QuariRo.Protocol
 
             if (connected)
             {
-                // Eight hours are added to the picker value. That value carries the time of day of
-                // pruefungBeendet, so only a midnight value gives an 08:00 start. The appointment
-                // lasts one hour.
-                DateTime start = dateTimePicker_Protokoll_Nächste_Prüfung.Value.AddHours(8);
+                // The appointment starts at 08:00 on the picked day; the time of day the picker value
+                // carries from pruefungBeendet is dropped. The appointment lasts one hour.
+                DateTime start = dateTimePicker_Protokoll_Nächste_Prüfung.Value.Date.AddHours(8);
                 DateTime end = start.AddHours(1);
                 string subject = Properties.Resources.RETEST;
                 string text = string.Empty;
