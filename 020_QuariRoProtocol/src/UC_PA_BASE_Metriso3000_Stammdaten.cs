@@ -217,9 +217,10 @@ namespace QuariRo.Protocol
             int index = this.comboBox_Stammdaten_Kunde.SelectedIndex;
             if (index >= 0 && myKunden != null)
             {
-                if (index < myKunden.Length)
+                Objekt[] kundenListe = myKunden.Where(o => o.Type == Contracts.Enums.ObjektTypes.Customer).ToArray();
+                if (index < kundenListe.Length)
                 {
-                    Objekt obj = myKunden[index];
+                    Objekt obj = kundenListe[index];
                     // An entry of any other type leaves the text boxes unchanged.
                     if (obj.Type == Contracts.Enums.ObjektTypes.Customer)
                     {
@@ -402,7 +403,7 @@ namespace QuariRo.Protocol
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.Name = "textBox_Stammdaten_Auftragnehmer_Prüfer";
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.Size = new System.Drawing.Size(412, 74);
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.TabIndex = 11;
-            this.textBox_Stammdaten_Auftragnehmer_Prüfer.Text = "c\r\nd\r\nd\r\nf\r\n";
+            this.textBox_Stammdaten_Auftragnehmer_Prüfer.Text = "";
             // 
             // tableLayoutPanel_Stammdaten_Main
             // 
