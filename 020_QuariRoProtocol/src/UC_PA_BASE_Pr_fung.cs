@@ -665,6 +665,7 @@ namespace QuariRo.Protocol
                         else if (this.label_Prüfung_Grund_2.Text == strText) this.checkBox_Prüfung_Grund_2.Checked = blnErfuellt;
                         else if (this.label_Prüfung_Grund_3.Text == strText) this.checkBox_Prüfung_Grund_3.Checked = blnErfuellt;
                         else if (this.label_Prüfung_Grund_4.Text == strText) this.checkBox_Prüfung_Grund_4.Checked = blnErfuellt;
+                        else if (this.label_Prüfung_Grund_5.Text == strText) this.checkBox_Prüfung_Grund_5.Checked = blnErfuellt;
                         else
                         {
                             // Any text that matches none of the fixed labels is treated as a
