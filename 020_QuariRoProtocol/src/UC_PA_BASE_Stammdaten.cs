@@ -107,8 +107,8 @@ namespace QuariRo.Protocol
 
 
             // Contractor data is applied only when all four contractor fields are blank. The
-            // inspector field counts too, so text placed there by FillDataPrüfer or the designer
-            // stops this block.
+            // inspector field counts too, so text placed there by FillDataPrüfer stops this
+            // block.
             if (an != null
                 && textBox_Stammdaten_Auftragnehmer_Anschrift.Text.Trim() == string.Empty
                 && textBox_Stammdaten_Auftragnehmer_Prüfer.Text.Trim() == string.Empty
@@ -306,10 +306,9 @@ namespace QuariRo.Protocol
         private void comboBox_Stammdaten_Kunde_SelectedIndexChanged(object sender, EventArgs e)
         {
             log.Debug(null);
-            // The combo index is used directly as an index into myKunden. Combo items and array
-            // entries must stay in the same order, one to one, or the wrong customer's data is
-            // shown.
-            int tmp = comboBox_Stammdaten_Kunde.SelectedIndex;
+            // The combo holds only Customer objects, so its index is mapped to the matching
+            // customer entry in myKunden before the array is read.
+            int tmp = GetKundenArrayIndex(comboBox_Stammdaten_Kunde.SelectedIndex);
             // The bounds and null checks cover three cases: no selection (-1), a list reset by
             // LoadKunden, and a combo holding more items than the array.
             if (tmp >= 0
@@ -329,6 +328,19 @@ namespace QuariRo.Protocol
                     textBox_Stammdaten_KundenNR.Text = k.Identnummer;
                 }
             }
+        }
+
+        private int GetKundenArrayIndex(int comboIndex)
+        {
+            if (comboIndex < 0 || myKunden == null)
+                return -1;
+            int n = -1;
+            for (int i = 0; i < myKunden.Length; i++)
+            {
+                if (myKunden[i].Type == Contracts.Enums.ObjektTypes.Customer && ++n == comboIndex)
+                    return i;
+            }
+            return -1;
         }
         #endregion
 
@@ -641,7 +653,7 @@ namespace QuariRo.Protocol
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.Name = "textBox_Stammdaten_Auftragnehmer_Prüfer";
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.Size = new System.Drawing.Size(301, 74);
             this.textBox_Stammdaten_Auftragnehmer_Prüfer.TabIndex = 11;
-            this.textBox_Stammdaten_Auftragnehmer_Prüfer.Text = "c\r\nd\r\nd\r\nf\r\n";
+            this.textBox_Stammdaten_Auftragnehmer_Prüfer.Text = "";
 
             this.textBox_Stammdaten_Auftragnehmer_Anschrift.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox_Stammdaten_Auftragnehmer_Anschrift.Location = new System.Drawing.Point(112, 61);
