@@ -321,11 +321,11 @@ namespace QuariRo.Protocol
                     bemerkungenList.Clear();
                     foreach(DataRow dr in ds.Tables[0].Rows)
                     {
-                        var image = (byte[])dr["Image"];
-                        var imagePath = (string)dr["ImagePath"];
+                        var image = dr["Image"] as byte[];
+                        var imagePath = dr["ImagePath"] as string;
                         var headline = (string)dr["Headline"];
                         var text = (string)dr["Text"];
-                        if (image != null && image.Count() > 0)
+                        if (image != null && image.Count() > 0 && imagePath != null)
                         {
                             var restorePath = imagePath.Replace("file://", "");
                             if (IsRestorableImagePath(restorePath))
