@@ -429,7 +429,7 @@ namespace QuariRo.Protocol
                         for (int i = 0; i < dataGridView1.Rows[e.RowIndex].Cells.Count; i++)
                         {
                             if (i != e.ColumnIndex && dataGridView1.Rows[e.RowIndex].Cells[i] is DataGridViewCheckBoxCell &&
-                                (bool)dataGridView1.Rows[e.RowIndex].Cells[i].Value)
+                                ((dataGridView1.Rows[e.RowIndex].Cells[i].Value as bool?) ?? false))
                             {
                                 log.DebugFormat("uncheck gemacht [{0};{1}]=>{2}", e.RowIndex, i, false);
                                 dataGridView1.Rows[e.RowIndex].Cells[i].Value = false;
@@ -519,7 +519,7 @@ namespace QuariRo.Protocol
                 {
                     e.Row.Cells[0].Value = radioButton_Besichtigung_Alles_OK.Checked;
                     e.Row.Cells[1].Value = radioButton_Besichtigung_Alles_Nicht_OK.Checked;
-                    e.Row.Cells[2].Value = radioButton_Besichtigung_Enfällt;
+                    e.Row.Cells[2].Value = radioButton_Besichtigung_Enfällt.Checked;
                 }
             }
             catch (Exception ex)
