@@ -536,7 +536,7 @@ namespace QuariRo.Protocol
                             if (rowcount != e.ColumnIndex)
                             {
                                 if (this.dataGridView1.Rows[e.RowIndex].Cells[rowcount] is DataGridViewCheckBoxCell &&
-                                    (bool)this.dataGridView1.Rows[e.RowIndex].Cells[rowcount].Value == true)
+                                    true.Equals(this.dataGridView1.Rows[e.RowIndex].Cells[rowcount].Value))
                                 {
                                     this.dataGridView1.Rows[e.RowIndex].Cells[rowcount].Value = false;
                                 }
@@ -640,14 +640,14 @@ namespace QuariRo.Protocol
         {
             try
             {
-                bool tmp1 = (bool)e.Row.Cells[0].Value;
-                bool tmp2 = (bool)e.Row.Cells[1].Value;
-                bool tmp3 = (bool)e.Row.Cells[2].Value;
+                bool tmp1 = e.Row.Cells[0].Value as bool? ?? false;
+                bool tmp2 = e.Row.Cells[1].Value as bool? ?? false;
+                bool tmp3 = e.Row.Cells[2].Value as bool? ?? false;
                 if (!tmp1 && !tmp2 && !tmp3)
                 {
                     e.Row.Cells[0].Value = this.radioButton_Erprobung_Alles_OK.Checked;
                     e.Row.Cells[1].Value = this.radioButton_Erprobung_Alles_Nicht_OK.Checked;
-                    e.Row.Cells[2].Value = this.radioButton_Erprobung_Enfällt;
+                    e.Row.Cells[2].Value = this.radioButton_Erprobung_Enfällt.Checked;
                 }
             }
             catch (Exception ex)
