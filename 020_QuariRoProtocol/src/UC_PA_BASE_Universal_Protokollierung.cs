@@ -158,8 +158,20 @@ namespace QuariRo.Protocol
 
                 // MinDate is set before Value so the value is not rejected as too early. This
                 // stops the next inspection from being dated before the current one ended.
-                this.dateTimePicker_Protokoll_Nächste_Prüfung.MinDate = this.pruefungBeendet;
-                this.dateTimePicker_Protokoll_Nächste_Prüfung.Value = this.pruefungBeendet;
+                myUpdateDateTimePicker = true;
+                try
+                {
+                    this.dateTimePicker_Protokoll_Nächste_Prüfung.MinDate = this.pruefungBeendet;
+                    this.dateTimePicker_Protokoll_Nächste_Prüfung.Value = this.pruefungBeendet;
+                }
+                finally
+                {
+                    myUpdateDateTimePicker = false;
+                }
+                if (this.radioButton_Protokollierung.Checked)
+                {
+                    SetNaechstenPruefterminByMonateCombobox();
+                }
             }
             catch (Exception ex)
             {
@@ -435,10 +447,9 @@ namespace QuariRo.Protocol
 
                 if (setTermin)
                 {
-                    // The appointment starts at 08:00 only when the picker's time part is
-                    // midnight. Otherwise the 8 hours are added to the stored time. It lasts one
+                    // The appointment starts at 08:00 on the picked day. It lasts one
                     // hour.
-                    DateTime terminstart = this.dateTimePicker_Protokoll_Nächste_Prüfung.Value.AddHours(8);
+                    DateTime terminstart = this.dateTimePicker_Protokoll_Nächste_Prüfung.Value.Date.AddHours(8);
                     DateTime terminstop = terminstart.AddHours(1);
 
                     string TerminAufgabe = Properties.Resources.RETEST;
