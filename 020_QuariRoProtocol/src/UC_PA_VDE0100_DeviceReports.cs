@@ -85,9 +85,9 @@ namespace QuariRo.Protocol
                         dataGridView_DeviceReports.Columns[i].HeaderText = before;
                     }
 
-                    // The rename runs after binding, so it renames the DataTable column shared
-                    // with every other user of this data set, not just the grid header.
-                    myDS.Tables[MDTable.TT31_Export_DeviceReports].Columns[0].ColumnName = "Nr";
+                    // The rename runs after binding and touches only the grid header; the DataTable
+                    // column shared with every other user of this data set keeps its name.
+                    dataGridView_DeviceReports.Columns[0].HeaderText = "Nr";
                 }
             }
             catch (Exception ex)
