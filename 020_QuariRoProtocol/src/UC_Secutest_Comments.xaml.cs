@@ -80,6 +80,7 @@ namespace QuariRo.Protocol
                     var bmp = new System.Drawing.Bitmap(files[0]);
                     (this.Resources["vm"] as SecutestCommentsViewModel).ImageWidth = (int)Math.Min(imageColumn.ActualWidth, bmp.Width);
                     (this.Resources["vm"] as SecutestCommentsViewModel).ImageHeight = (int)Math.Min(imageRow.ActualHeight, bmp.Height);
+                    bmp.Dispose();
 
                     (this.Resources["vm"] as SecutestCommentsViewModel).ImageEdit = File.ReadAllBytes(files[0]);
 
