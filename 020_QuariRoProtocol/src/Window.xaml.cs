@@ -119,10 +119,11 @@ namespace QuariRo.Protocol
 
             set
             {
-                // Only text box 6 is filled from this value, and its check box is left as it was.
-                // The text therefore reaches the record only if the user ticks box 6.
+                // Only text box 6 is filled from this value, and its check box is ticked when the
+                // value is not empty, so the text reaches the record when it is saved.
                 durchgefuehrtNach = value;
                 textBox_Prüfung_Durchgeführt_Nach_6.Text = value;
+                checkBox_Prüfung_Durchgeführt_Nach_6.Checked = !string.IsNullOrEmpty(value);
             }
         }
 
