@@ -69,6 +69,8 @@ namespace QuariRo.Device.Secustore
             myRekalibrierungsDatum = string.Empty;
 
             InitializeComPort();
+            try
+            {
 
             log.Info("Hersteller abrufen gestartet");
             if (progress != null)
@@ -124,7 +126,11 @@ namespace QuariRo.Device.Secustore
                 myFirmware = myHardware = hardFirm[4];
             }
 
-            CloseComPort();
+            }
+            finally
+            {
+                CloseComPort();
+            }
         } // GetIdentFromDevice() }
 
         /// <summary>
