@@ -77,10 +77,10 @@ namespace GalviLin.Flasher.SydaNix
                 m_log.Debug("SendUpdateFileAsync");
                 var index = 0;
                 var page = Device.Device.PID;
-                // The padded copy holds whole pages; cnt uses the unpadded length, so with a page
-                // size of 32 and 100 bytes, cnt is 3.
+                // The padded copy holds whole pages; cnt counts a final partial page too, so with
+                // a page size of 32 and 100 bytes, cnt is 4.
                 var fileData = data.AddPadding(Device.Device.BasePageSize);
-                var cnt = (int)data.Length / Device.Device.BasePageSize;
+                var cnt = ((int)data.Length + Device.Device.BasePageSize - 1) / Device.Device.BasePageSize;
                 // Above 200 pages, 9 extra pages are sent.
                 if (cnt > 200) cnt += 9;
                 var remainingByte = (int)data.Length;
