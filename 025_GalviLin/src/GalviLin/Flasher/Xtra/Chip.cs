@@ -35,9 +35,9 @@ namespace GalviLin.Flasher.Xtra
             long verifyLen      = dataToVerifyLen;
             int offsetRead      = 0;
 
-            // Any tail of 20 bytes or less is never read back. For example, 0x105 bytes with a
-            // read block size of 0x100 compares one block of 0x100 and skips the last 5 bytes.
-            while( verifyLen > 20 ) // make it bigger for more speed e.g. : 0x10000
+            // Any tail shorter than a block is read back as a final short block. For example, 0x105
+            // bytes with a read block size of 0x100 compares one block of 0x100 and then the last 5 bytes.
+            while( verifyLen > 0 ) // make it bigger for more speed e.g. : 0x10000
             {
                 // Each block is limited to getMaxReadBlockSize bytes, so one read never asks the
                 // device for more than it can return.
@@ -48,7 +48,7 @@ namespace GalviLin.Flasher.Xtra
                 // verifyData.
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, address, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
 
                 var readResult = ReadBytes( address, (int)verifyData.Length, 0, 0x10, ReadTimeout );
 
@@ -136,7 +136,7 @@ namespace GalviLin.Flasher.Xtra
                 Byte[] verifyData = new Byte[lenToVerify];
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, address, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
 
                 var readResult = await ReadBytesAsync( address, (int)verifyData.Length, 0, 0x10, ReadTimeout);
 
@@ -174,15 +174,15 @@ namespace GalviLin.Flasher.Xtra
 				offsetRead = offsetRead + verifyData.Length;
 			}
 
-            // Any final 10 bytes or less are not compared. For example, a remainder of 25 bytes
-            // checks two chunks of 10 and skips the last 5.
-            while ( verifyLen > 10 ) // make it bigger for more speed e.g. : 0x10000
+            // The final bytes are compared in chunks of at most 10. For example, a remainder of 25 bytes
+            // checks two chunks of 10 and then the last 5.
+            while ( verifyLen > 0 ) // make it bigger for more speed e.g. : 0x10000
             {
                 int lenToVerify = (int)( verifyLen < 10 ? verifyLen : 10 );
                 Byte[] verifyData = new Byte[lenToVerify];
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, address, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
 
                 // No ReadTimeout is passed here, unlike in the block loop, so the read uses
                 // whatever default ReadBytesAsync applies.
