@@ -81,7 +81,7 @@ namespace CYTETIA.Device.Flasher
             {
                 // Each sibling subtree is deserialized on its own as one Chip; anything that does
                 // not come out as a Chip is skipped, not added.
-                Chip chip = XmlSerializer.FromTypes(new[] { typeof(Chip) })[0].Deserialize(reader.ReadSubtree()) as Chip;
+                Chip chip = new XmlSerializer(typeof(Chip)).Deserialize(reader.ReadSubtree()) as Chip;
                 if (chip != null)
                 {
                     Add(chip);

@@ -87,7 +87,7 @@ namespace CYTETIA.Device.Flasher
                 // name "a.fli.xml" becomes "a0200003.fli.xml".
                 flasherXmlFilename = flasherXmlFilename.Replace(".fli", Version.Replace(".", "") + ".fli");
 
-                chips = XmlSerializer.FromTypes(new[] { typeof(Chips) })[0].Deserialize(new MemoryStream(Device.FileSystem.FileRead(flasherXmlFilename))) as Chips;
+                chips = new XmlSerializer(typeof(Chips)).Deserialize(new MemoryStream(Device.FileSystem.FileRead(flasherXmlFilename))) as Chips;
             }
             else
             {

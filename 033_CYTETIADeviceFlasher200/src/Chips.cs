@@ -103,7 +103,7 @@ namespace CYTETIA.Device.Flasher2_0_0
                 var type = new Type[] { typeof(Chip) };
                 // Each Chips element is read as its own subtree and deserialised as a Chip;
                 // anything that does not yield a Chip is skipped.
-                Chip chip = XmlSerializer.FromTypes(type)[0].Deserialize(reader.ReadSubtree()) as Chip;
+                Chip chip = new XmlSerializer(type[0]).Deserialize(reader.ReadSubtree()) as Chip;
                 if (chip != null)
                     Add(chip);
             } while (reader.ReadToNextSibling("Chips"));

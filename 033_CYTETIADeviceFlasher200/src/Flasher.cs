@@ -94,7 +94,7 @@ namespace CYTETIA.Device.Flasher2_0_0
 
 
             var types = new Type[] { typeof(Chips) };
-            Chips chips = XmlSerializer.FromTypes(types)[0].Deserialize(new StringReader(result)) as Chips;
+            Chips chips = new XmlSerializer(types[0]).Deserialize(new StringReader(result)) as Chips;
 
             // Deserialisation leaves Device unset, so it is assigned here before any chip is
             // looked up and initialised.

@@ -42,7 +42,7 @@ namespace GalviLin.Flasher.Xtra
                 types[0] = typeof( Chip );
                 // Deserialize moves the reader past the element, which is what lets the loop
                 // condition see the next sibling.
-                var chip = (Chip)XmlSerializer.FromTypes( types )[0].Deserialize( reader );
+                var chip = (Chip)new XmlSerializer( types[0] ).Deserialize( reader );
                 if ( chip != null ) { Add( chip ); }
             } while ( reader.IsStartElement( _xmlElement ) );
         }
