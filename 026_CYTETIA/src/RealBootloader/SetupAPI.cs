@@ -175,7 +175,7 @@ namespace RealBootloader
             try
             {
                 uint dataType;
-                uint buffSize = 64;
+                uint buffSize = 0;
                 // pBuff starts at zero, so the first call only reports the needed size in
                 // buffSize. Each retry allocates twice that size and passes the reported size. For
                 // example, a reported 30 allocates 60 bytes, and the next call succeeds with
@@ -366,10 +366,10 @@ namespace RealBootloader
         }
 
         /// <summary>
-        /// Pack = 1 removes padding between fields, which changes the marshaled size used for
-        /// cbSize.
+        /// Default field alignment matches the native layout, which sets the marshaled size used
+        /// for cbSize.
         /// </summary>
-        [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
         private struct SP_DEVINSTALL_PARAMS
         {
             public uint cbSize;
@@ -1030,6 +1030,15 @@ namespace RealBootloader
                 return SetupAPI.getDeviceRegistryPropertyValue(Singleton.HandleToDeviceInformationSet, ref deviceInformationData, code);
             }
 
+            private static string ToPropertyString(object value)
+            {
+                var values = value as string[];
+                if (values != null) return string.Join(",", values);
+                var bytes = value as byte[];
+                if (bytes != null) return BitConverter.ToString(bytes);
+                return value == null ? null : value.ToString();
+            }
+
 
             /// <summary>
             /// Retrieves the device description.
@@ -1104,12 +1113,12 @@ namespace RealBootloader
             /// <summary>
             /// Retrieves the upper filters.
             /// </summary>
-            public string UpperFilters { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_UPPERFILTERS); } }
+            public string UpperFilters { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_UPPERFILTERS)); } }
 
             /// <summary>
             /// Retrieves the lower filters.
             /// </summary>
-            public string LowerFilters { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_LOWERFILTERS); } }
+            public string LowerFilters { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_LOWERFILTERS)); } }
 
             /// <summary>
             /// Retrieves the bustype GUID.
@@ -1134,22 +1143,22 @@ namespace RealBootloader
             /// <summary>
             /// Retrieves the security information.
             /// </summary>
-            public string Security { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_SECURITY); } }
+            public string Security { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_SECURITY)); } }
 
             /// <summary>
             /// Retrieves the device type.
             /// </summary>
-            public string DeviceType { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_DEVTYPE); } }
+            public string DeviceType { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_DEVTYPE)); } }
 
             /// <summary>
             /// Retrieves the exclusive access value.
             /// </summary>
-            public string ExclusiveAccess { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_EXCLUSIVE); } }
+            public string ExclusiveAccess { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_EXCLUSIVE)); } }
 
             /// <summary>
             /// Retrieves the device characteristics.
             /// </summary>
-            public string DeviceCharacteristics { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_CHARACTERISTICS); } }
+            public string DeviceCharacteristics { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_CHARACTERISTICS)); } }
 
             /// <summary>
             /// Retrieves the device address.
@@ -1179,7 +1188,7 @@ namespace RealBootloader
             /// <summary>
             /// Retrieves the removal policy override.
             /// </summary>
-            public string RemovalPolicyOverride { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_REMOVAL_POLICY_OVERRIDE); } }
+            public string RemovalPolicyOverride { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_REMOVAL_POLICY_OVERRIDE)); } }
 
             /// <summary>
             /// Retrieves the device install state.
@@ -1213,7 +1222,7 @@ namespace RealBootloader
             /// <summary>
             /// Retrieves the device location paths.
             /// </summary>
-            public string DeviceLocationPaths { get { return (string)GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_LOCATION_PATHS); } }
+            public string DeviceLocationPaths { get { return ToPropertyString(GetDeviceRegistryPropertyValue(SPDRP_CODE.SPDRP_LOCATION_PATHS)); } }
 
             /// <summary>
             /// Reads one property as text; of a list (such as the hardware ids) the first entry,
