@@ -126,9 +126,10 @@ namespace CYTETIA.Device
 
                         // Each pass sends only the text after the last space of the following line
                         // as a command.
-                        while( reader.Read() >= 4 )
+                        string line;
+                        while( (line = reader.ReadLine()) != null )
                         {
-                            this.Communication.SendCommand(reader.ReadLine().Split(' ').Last());
+                            this.Communication.SendCommand(line.Split(' ').Last());
                         }
                     }
                     finally
@@ -239,9 +240,11 @@ namespace CYTETIA.Device
 
                 Version version = GetSQLFileVersion(databasePath);
                 // An unreadable version in the device copy means a required app is missing.
-                // Throwing here leaves the temp file in place.
+                // The temp file is deleted and the boot mode restored before throwing.
                 if (version == Constants.VersionParser(Strings.ResourceManager.GetString("emptyVersion")))
                 {
+                    File.Delete(databasePath);
+                    Communication.RestoreBootMode(bootConfig);
                     throw new Exception(Strings.ResourceManager.GetString("smarTestAppNeeed"));
                 }
 
@@ -251,6 +254,7 @@ namespace CYTETIA.Device
                 Version empty = GetSQLFileVersion(fileName);
                 if (empty == Constants.VersionParser(Strings.ResourceManager.GetString("emptyVersion")))
                 {
+                    Communication.RestoreBootMode(bootConfig);
                     throw new Exception(Strings.ResourceManager.GetString("corruptFile"));
                 }
 
