@@ -25,13 +25,12 @@ namespace CYTETIA.Device.FileSystem
             // Device is assigned before the name parsing, so it is already set if parsing throws.
             this.Device = device;
 
-            // The directory string must contain PathSeperatorChar, otherwise LastIndexOf returns
-            // -1 and Substring throws. The cut keeps the separator itself, so "a/b/c" gives a Name
-            // of "/c".
-            this.Name = directory.Substring(directory.LastIndexOf(PathSeperatorChar.ToString(), StringComparison.Ordinal)).Trim().TrimEnd(PathSeperatorChar);
-            // Name must still contain a separator here, or Substring throws again. For "/c" the
-            // result is also "/c".
-            this.FullName = this.Name.Substring(this.Name.LastIndexOf(PathSeperatorChar.ToString(), StringComparison.Ordinal));
+            // A trailing separator is dropped first and the cut starts after the last separator,
+            // so "a/b/c" gives a Name of "c"; a path without a separator is taken whole.
+            string trimmed = directory.Trim().TrimEnd(PathSeperatorChar);
+            this.Name = trimmed.Substring(trimmed.LastIndexOf(PathSeperatorChar.ToString(), StringComparison.Ordinal) + 1);
+            // FullName keeps the full directory path.
+            this.FullName = directory;
         }
         #endregion Constructor
 
