@@ -30,7 +30,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
                     string shortName = name;
                     if (name.EndsWith("/"))
                     {
-                        shortName = name.Substring(0, name.Length - 4);
+                        shortName = name.Substring(0, name.Length - 1);
                     }
                     // Comparison is exact and case-sensitive.
                     return this.OfType<EmbeddedDirectoryInfo>().Where(x => x.DirectoryName == shortName).FirstOrDefault();
