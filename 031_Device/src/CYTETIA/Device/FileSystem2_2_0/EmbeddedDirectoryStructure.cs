@@ -147,6 +147,20 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 {
                     dir.DeliverType($"{DirectoryName} [ '_directories' from {dir.DirectoryName} ]");
                     IEmbeddedDirectoryInfo target = ((IList<IEmbeddedDirectoryInfo>)_directories).AddUnique(dir);
+                    if (target.Files == null)
+                    {
+                        target.Files = new EmbeddedFileList();
+                    }
+
+                    if (dir.FilesIntern != null)
+                    {
+                        foreach (EmbeddedFileInfo files in dir.FilesIntern)
+                        {
+                            files.DeliverType($"{dir.DirectoryName} [ 'FilesIntern' to {files.DirectoryName} ]");
+                            files.Device = dir.Device;
+                            ((IList<IEmbeddedFileInfo>)target.Files).AddUnique(files);
+                        }
+                    }
                     this.AddDirectories(dir, target);
                    
                 }
@@ -307,7 +321,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 _fileList = new EmbeddedFileList();
             }
 
-            if (this.FilesIntern == null)
+            if (directory == null && this.FilesIntern == null)
             {
                 return;
             }
