@@ -80,7 +80,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
             {
                 try
                 {
-                    XmlSerializer objSerializer = XmlSerializer.FromTypes(new Type[] { typeof(Volume) })[0];
+                    XmlSerializer objSerializer = new XmlSerializer(typeof(Volume));
                     Volume volume = (Volume)objSerializer.Deserialize(reader);
                     if (volume != null)
                     {
