@@ -48,7 +48,7 @@ namespace CYTETIA.Device.Launcher
         {
             // Only a non-null cached value skips the device query. When the reply is null or
             // empty, nothing is cached and the next call asks again. When the reply fails, its
-            // value is cached.
+            // value is returned without being cached.
             if (bootloader == null)
             {
                 IReply reply = Device.Ask(Commands.GetMainBootloader);
@@ -70,7 +70,7 @@ namespace CYTETIA.Device.Launcher
                 }
                 else
                 {
-                    bootloader = reply.GetValue();
+                    return reply.GetValue();
                 }
             }
             return bootloader;
@@ -194,7 +194,15 @@ namespace CYTETIA.Device.Launcher
             if (reply.Success)
             {
                 var fileWithFolder = reply.GetValue();
-                CheckBootFile(fileWithFolder);
+                var cachedBootloader = bootloader;
+                try
+                {
+                    CheckBootFile(fileWithFolder);
+                }
+                finally
+                {
+                    bootloader = cachedBootloader;
+                }
 
                 // These length checks let short replies (only the prefix, or only part of it) come
                 // back trimmed as far as possible instead of throwing.
@@ -218,7 +226,15 @@ namespace CYTETIA.Device.Launcher
             if (reply.Success)
             {
                 var fileWithFolder = reply.GetValue();
-                CheckBootFile(fileWithFolder);
+                var cachedBootloader = bootloader;
+                try
+                {
+                    CheckBootFile(fileWithFolder);
+                }
+                finally
+                {
+                    bootloader = cachedBootloader;
+                }
 
                 string filesString = fileWithFolder.Substring(
                     ControlChars.Registry.Length + ControlChars.Quotation.Length);
@@ -366,9 +382,8 @@ namespace CYTETIA.Device.Launcher
                     throw new InvalidOperationException();
                 }
 
-                // A reply without the Null token is treated as an error code and thrown. Note that
-                // IndexOf returns -1 in this branch.
-                throw new ArgumentException(int.Parse(replyValue.Substring(0, replyValue.IndexOf(ControlChars.Null, StringComparison.Ordinal))).ToString());
+                // A reply without the Null token is treated as an error code and thrown.
+                throw new ArgumentException(int.Parse(replyValue).ToString());
             }
 
             return false;
