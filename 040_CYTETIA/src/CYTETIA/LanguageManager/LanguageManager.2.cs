@@ -318,6 +318,7 @@ namespace CYTETIA.LanguageManager
 
         public static _LanguageSelectorViewModel GetInstance(ResourceManager resourceManager)
         {
+            _languageManager = LanguageManager.GetInstance(resourceManager);
             return _instance ?? ( _instance = new _LanguageSelectorViewModel());
         }
 

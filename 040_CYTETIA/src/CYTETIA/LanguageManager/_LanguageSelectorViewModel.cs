@@ -108,6 +108,7 @@ namespace CYTETIA.LanguageManager
         public static _LanguageSelectorViewModel GetInstance(ResourceManager resourceManager)
         {
             // Lazily creates the one shared instance. Every later call returns that same object.
+            _LanguageSelectorViewModel.languageManager = LanguageManager.GetInstance(resourceManager);
             if (_LanguageSelectorViewModel.languageSelectorViewModel == null)
             {
                 _LanguageSelectorViewModel.languageSelectorViewModel = new _LanguageSelectorViewModel();
