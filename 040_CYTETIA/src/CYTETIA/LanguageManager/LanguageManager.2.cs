@@ -122,6 +122,8 @@ namespace CYTETIA.LanguageManager
                     }
 
                     var selectorResult = LanguageSelector.ShowDialog();
+                    // A closed window cannot be shown again, so the next prompt creates a new one.
+                    _languageSelector = null;
                     // ShowDialog returns a nullable bool; both null and false count as cancelled,
                     // and AbortAction must be set before this path runs.
                     if (selectorResult != null && selectorResult.Value)

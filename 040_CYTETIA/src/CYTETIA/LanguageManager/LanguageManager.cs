@@ -242,7 +242,11 @@ namespace CYTETIA.LanguageManager
                     {
                         this.LanguageSelector.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
                     }
-                    if (this.LanguageSelector.ShowDialog() == true)
+                    bool? dialogResult = this.LanguageSelector.ShowDialog();
+
+                    // A closed window cannot be shown again, so the next prompt creates a new one.
+                    this.languageSelector = null;
+                    if (dialogResult == true)
                     {
                         // OnOk already assigned ActiveCulture while the dialog was open. Here
                         // value equals the field, so the check below returns without firing the
