@@ -44,7 +44,6 @@ namespace CYTETIA.LanguageManager
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             base.OnClosing(e);
-            e.Cancel = true;
         }
 
     }
