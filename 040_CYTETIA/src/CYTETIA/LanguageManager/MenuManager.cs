@@ -149,7 +149,7 @@ namespace CYTETIA.LanguageManager
                     .ToList();
 
                 // If there's already items (the fake one), remove them
-                if (LanguageMenuItem.DropDownItems.Count > 1)
+                if (LanguageMenuItem.DropDownItems.Count > 0)
                 {
                     foreach (LanguageMenuItem item in menuItems)
                     {
