@@ -293,9 +293,8 @@ namespace CYTETIA.Core.Device
                         try
                         {
                             // Keeps reading while bytes arrive, until 40 s pass with no new byte;
-                            // an empty stream keeps the loop running with no time limit.
-                            while (SerialPort.BytesToRead > 0 || readSelfTime.ElapsedMilliseconds < ReadTimeout
-                                   || stream.Length == 0)
+                            // with no reply at all the loop also ends after 40 s.
+                            while (SerialPort.BytesToRead > 0 || readSelfTime.ElapsedMilliseconds < ReadTimeout)
                             {
                                 if (SerialPort.BytesToRead > 0)
                                 {
@@ -320,7 +319,7 @@ namespace CYTETIA.Core.Device
                             }
 
                             // Overwrites the placeholder buffer; if every attempt fails, the
-                            // 1024-byte zero buffer is what is returned.
+                            // last error is thrown instead.
                             result = stream.ToArray();
                         }
                         catch (Exception readS_ex)
@@ -330,6 +329,9 @@ namespace CYTETIA.Core.Device
                             i += 500;
                         }
                     } while (e != null && i < 4000);
+
+                    if (e != null)
+                        throw e;
                 });
 
                 await t;
