@@ -70,9 +70,8 @@ namespace CYTETIA.Core.MoFiles
             // The gettext header is the entry with an empty msgid. The indexer must have that key,
             // otherwise this throws.
             var moFileHeader = moFileParser.FileDictionary[""].Replace("\r", "");
-            // Each of the first and last characters is removed. A header of fewer than two
-            // characters throws here.
-            moFileHeader = moFileHeader.Substring(1, moFileHeader.Length - 2); // remove entry begin & end markers
+            // The last character is removed. An empty header throws here.
+            moFileHeader = moFileHeader.Substring(0, moFileHeader.Length - 1); // remove entry end marker
             var newlines = new[] { '\n' };
             foreach (string headerPart in moFileHeader.Split(newlines).ToList())
             {
