@@ -8,6 +8,7 @@ public class ProgressInfo : IProgressInfo, IEquatable<ProgressInfo>
     public ProgressInfo(long maximum, long value, string text = "", bool isIndeterminate = false)
     {
         Text = text;
+        IsIndeterminate = isIndeterminate;
 
         // Indeterminate mode zeroes both counts and ignores the passed value and maximum.
         if (isIndeterminate)
