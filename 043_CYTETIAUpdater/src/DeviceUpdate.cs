@@ -188,13 +188,13 @@ namespace CYTETIA.Updater
           {
             // "$DATE" is five characters, and the +6 also skips the character that follows it.
             // Example: "X$DATE:0412$Y" gives dateIndex 1 and endIndex 11, so the result is the 4
-            // characters between them, "0412". If there is no closing "$", everything after
-            // "$DATE" is kept.
+            // characters between them, "0412". If there is no closing "$", the text up to and
+            // including "$DATE" is kept.
             identification = identification.Substring(dateIndex + 6, endIndex - dateIndex - 6);
           }
           else
           {
-            identification = identification.Substring(dateIndex + 5);
+            identification = identification.Substring(0, dateIndex + 5);
           }
         }
       }
@@ -222,9 +222,9 @@ namespace CYTETIA.Updater
 
       // The identification is marked with "$DATE" before any file is deleted or copied. If the
       // update stops partway, the stored value still carries the mark. A later run that has no
-      // named firmware strips the mark at the end. This line throws if the device reported no
+      // named firmware strips the mark at the end. No mark is set if the device reported no
       // identification.
-      if (!identification.Contains("$DATE"))
+      if (identification != null && !identification.Contains("$DATE"))
       {
         string markedIdentification = identification + "$DATE";
         Device.Parameters.SetValue<string>(KnownParameter.Device_Firmware_Identification, markedIdentification);
@@ -264,7 +264,7 @@ namespace CYTETIA.Updater
         Device.Parameters.SetValue<long>(KnownParameter.Device_Firmware_Build, (long)updateData.Firmware.Version.Build);
         identification = name;
       }
-      else if (identification.Contains("$DATE"))
+      else if (identification != null && identification.Contains("$DATE"))
       {
         identification = identification.Replace("$DATE", "");
         Device.Parameters.SetValue<string>(KnownParameter.Device_Firmware_Identification, identification);
