@@ -28,7 +28,10 @@ namespace CYTETIA.Updater
             // create packagelist file
             var files = Directory.EnumerateFiles ( this.Options.GetPath (), "*", SearchOption.AllDirectories );
 
-            this.Options.DevicePath = this.Options.DevicePath + @"\";
+            if (this.Options.DevicePath?.EndsWith ( @"\", StringComparison.Ordinal ) != true)
+            {
+                this.Options.DevicePath = this.Options.DevicePath + @"\";
+            }
 
             var firmwareInformation = new FirmwareInformation();
 
