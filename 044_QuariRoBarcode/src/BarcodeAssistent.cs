@@ -1005,7 +1005,10 @@ namespace QuariRo.Barcode
                         myPLEngine.GenerateExport(null);
 
                         // Phase 2, Barcode erzeugen
-                        GenerateBarcode(myPLEngine.ExportDataSet, barcodeType, radioButton_IdentnummerChecked, comboBox_ListeSelectedItem, null);
+                        if (!myPLEngine.Error && myPLEngine.ExportDataSet.Tables.Contains(MDTable.TT33_Liste_Barcode))
+                        {
+                            GenerateBarcode(myPLEngine.ExportDataSet, barcodeType, radioButton_IdentnummerChecked, comboBox_ListeSelectedItem, null);
+                        }
 
                         // Phase 3, Liste erzeugen
                         ThreadFinishedGenerateExport();
