@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 using QuariRo.Contracts.DataLogic;
@@ -120,10 +121,9 @@ namespace QuariRo.Datalogic
                             else if (auswertungRest.Contains("A"))
                                 auswertungRest = auswertungRest.Substring(0, auswertungRest.Length - 1);
 
-                            // TryParse without a culture uses the current culture. The comma was
-                            // replaced by a dot beforehand, so on a culture with a decimal comma
-                            // "1,5" may not parse as 1.5.
-                            if (double.TryParse(auswertungRest, out auswertung))
+                            // TryParse uses the invariant culture. The comma was replaced by a dot
+                            // beforehand, so "1,5" parses as 1.5 on every culture.
+                            if (double.TryParse(auswertungRest, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out auswertung))
                             {
                                 // In the ampere case the new list item gets the bare number as ID
                                 // and the number with "A" as text. Example: "16" gets ID "16" and
@@ -239,7 +239,7 @@ namespace QuariRo.Datalogic
                             else if (auswertungRest.Contains("A"))
                                 auswertungRest = auswertungRest.Substring(0, auswertungRest.Length - 1);
 
-                            if (double.TryParse(auswertungRest, out auswertung))
+                            if (double.TryParse(auswertungRest, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out auswertung))
                             {
                                 string newID = auswertung.ToString();
                                 string newTXT = auswertung.ToString() + "A";
