@@ -445,9 +445,10 @@ namespace QuariRo.Datalogic
             }
             catch (Exception ex)
             {
-                // Any failure is only logged. The lists collected so far are returned, so a
-                // partial result can reach the file without Error being set.
+                // Any failure is logged and passed on to the caller, so no partial result is
+                // returned.
                 log.Error(ex);
+                throw;
             }
             return awls;
 
