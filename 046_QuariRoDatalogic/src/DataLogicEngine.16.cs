@@ -35,7 +35,7 @@ namespace QuariRo.Datalogic
                 // so callers cannot tell a missing record from an empty one by null.
                 if (Table.Rows.Count > 0)
                 {
-                    sVM.DatabaseID = Convert.ToInt32(Table.Rows[0][MDColumn.T042_SIGHTCHECK_C000_ID_SIGHT_CHECK]);
+                    sVM.DatabaseID = Convert.ToInt32(Table.Rows[0][MDColumn.T048_SEQVARMESS_C000_SEQVARMESS]);
                     // Identification number and text use the shared column names, so every table
                     // read here must expose columns under those same names.
                     sVM.Identnummer = Table.Rows[0][MDColumn.T001_Kunde_C001_IdentNummer].ToString();
