@@ -398,15 +398,11 @@ namespace QuariRo.Datalogic
                 // with the pick-list defaults used in the else branch.
                 if (parentObj.Type == ObjektTypes.Electrical_Circuit)
                 {
-                    // Because of the ContainsKey guard, the first Stromkreis parent seen with this
-                    // dictionary supplies the values for every later device inserted with it, even
-                    // under a different circuit.
-                    if (!values.ContainsKey(childType.ToString().ToUpper() + "_SKAderanzahl"))
-                        values.Add(childType.ToString().ToUpper() + "_SKAderanzahl", ((Stromkreis)parentObj).Aderanzahl);
-                    if (!values.ContainsKey(childType.ToString().ToUpper() + "_SKLeiterquerschnitt"))
-                        values.Add(childType.ToString().ToUpper() + "_SKLeiterquerschnitt", ((Stromkreis)parentObj).Leiterquerschnitt);
-                    if (!values.ContainsKey(childType.ToString().ToUpper() + "_SKLeitungsart"))
-                        values.Add(childType.ToString().ToUpper() + "_SKLeitungsart", ((Stromkreis)parentObj).Leitungsart);
+                    // The _SK... entries are refreshed from the current Stromkreis parent on every
+                    // call, so each device gets the values of its own circuit.
+                    values[childType.ToString().ToUpper() + "_SKAderanzahl"] = ((Stromkreis)parentObj).Aderanzahl;
+                    values[childType.ToString().ToUpper() + "_SKLeiterquerschnitt"] = ((Stromkreis)parentObj).Leiterquerschnitt;
+                    values[childType.ToString().ToUpper() + "_SKLeitungsart"] = ((Stromkreis)parentObj).Leitungsart;
 
                     b.Aderanzahl = values[childType.ToString().ToUpper() + "_SKAderanzahl"];
                     b.Leiterquerschnitt = values[childType.ToString().ToUpper() + "_SKLeiterquerschnitt"];
