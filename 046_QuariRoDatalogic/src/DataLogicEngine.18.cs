@@ -320,13 +320,13 @@ namespace QuariRo.Datalogic
             log.Info("Lösche Prüfsequenz in DB: " + prüfsequenzID);
             bool deleted = false;
             bool deletedSteps = false;
-            bool deletedResult = false;
-            // Each flag keeps only the last delete of its kind, so a sequence without a
-            // measurement step or without a report step leaves deletedMessung or deletedReport
-            // false and the method returns false even when every present row was removed.
-            bool deletedParameter = false;
-            bool deletedMessung = false;
-            bool deletedReport = false;
+            bool deletedResult = true;
+            // Each flag keeps only the last delete of its kind; a kind with no step in the
+            // sequence leaves its flag true, so a missing measurement or report step does not
+            // make the method return false.
+            bool deletedParameter = true;
+            bool deletedMessung = true;
+            bool deletedReport = true;
      
             Hashtable hashValues = new Hashtable();
             hashValues.Add(MDColumn.T036_Prüfsequenzen_C000_ID_Sequence, prüfsequenzID);
