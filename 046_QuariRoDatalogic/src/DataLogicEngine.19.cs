@@ -163,6 +163,7 @@ namespace QuariRo.Datalogic
                         if ((int)dr[string.Format("ID_{0}", dtt.TableName)] == to.Id && (string)dr[MDColumn.T001_Kunde_C001_IdentNummer] == to.Ident)
                         {
                             drtl.Add(dr);
+                            break;
                         }
                     }
                 }
