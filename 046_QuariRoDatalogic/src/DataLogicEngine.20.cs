@@ -32,9 +32,9 @@ namespace QuariRo.Datalogic
                     // as a string. For example, list value 12 matches "12". The device column
                     // holds the enum name from device.ToString().
                     var query = from myRow in EnumerableTable_Auswahlliste
-                                where (string)myRow[MDColumn.T024_Auswahlliste_C011_DeviceId] == device.ToString()
+                                where myRow.RowState != DataRowState.Deleted
+                                && (string)myRow[MDColumn.T024_Auswahlliste_C011_DeviceId] == device.ToString()
                                 && (string)myRow[MDColumn.T024_Auswahlliste_C001_IdentNummer] == ((int)awlNummer).ToString()
-                                && myRow.RowState != DataRowState.Deleted
                                 select myRow;
                     // The list must match both device and ident number exactly once. With zero or
                     // several matches, the lookup falls back to the ident number alone, for any
@@ -84,11 +84,12 @@ namespace QuariRo.Datalogic
                     }
                     else
                     {
-                        // This fallback query has no device or row-state condition, so it can pick
+                        // This fallback query has no device condition, so it can pick
                         // up a row belonging to another device.
                         string key = ((int)awlNummer).ToString();
                         query = from m in EnumerableTable_Auswahlliste
-                                where (string)m[MDColumn.T024_Auswahlliste_C001_IdentNummer] == key
+                                where m.RowState != DataRowState.Deleted
+                                && (string)m[MDColumn.T024_Auswahlliste_C001_IdentNummer] == key
                                 select m;
                     }
                     // Only the first matching row is used, because the loop returns on its first
@@ -170,8 +171,8 @@ namespace QuariRo.Datalogic
                 var EnumerableTable_Auswahlliste = myTable_Auswahlliste.AsEnumerable();
                 var EnumerableTable_AuswahllisteEintrag = myTable_AuswahllisteEintrag.AsEnumerable();
                 var query = from myRow in EnumerableTable_Auswahlliste
-                            where (string)myRow[MDColumn.T024_Auswahlliste_C011_DeviceId] == device.ToString()
-                            && myRow.RowState != DataRowState.Deleted
+                            where myRow.RowState != DataRowState.Deleted
+                            && (string)myRow[MDColumn.T024_Auswahlliste_C011_DeviceId] == device.ToString()
                             select myRow;
 
                 // No match gives an empty list without setting Error.
