@@ -230,18 +230,18 @@ namespace QuariRo.Datalogic
         {
           Hashtable htv = new Hashtable();
 
-          // The verification variable ID is looked up and cached in dictAWLMessungenID using
-          // GetMessgrößenID, not in dictAWLMessgrößenID. Every verification goes through this
+          // The verification variable ID is looked up with GetMessgrößenID and cached in
+          // dictAWLMessgrößenID. Every verification goes through this
           // lookup; there is no 3333 check here.
-          if (DataLogicEngine.dictAWLMessungenID.ContainsKey(verification.Variable))
+          if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(verification.Variable))
           {
-            htv.Add(MDColumn.T027_Verification_C001_ID_Variable, DataLogicEngine.dictAWLMessungenID[verification.Variable]);
+            htv.Add(MDColumn.T027_Verification_C001_ID_Variable, DataLogicEngine.dictAWLMessgrößenID[verification.Variable]);
           }
           else
           {
             int MessgrößenID = (int)this.GetMessgrößenID(verification.Variable, device);
             htv.Add(MDColumn.T027_Verification_C001_ID_Variable, MessgrößenID);
-            DataLogicEngine.dictAWLMessungenID.Add(verification.Variable, MessgrößenID);
+            DataLogicEngine.dictAWLMessgrößenID.Add(verification.Variable, MessgrößenID);
 
           }
 
