@@ -393,7 +393,7 @@ public partial class DataLogicEngine : DataLogicEngineBase, QuariRo.Contracts.Da
           if (this.GetAWLItemByTXT(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_N, r.IN, device) == null)
           { double iN = 0d; string textIN = r.IN.Replace(",", "."); bool isMilli = true; if (textIN.Contains("mA"))
             {textIN = textIN.Substring(0, textIN.Length - 2); isMilli = false;} else if (textIN.Contains("A")) textIN = textIN.Substring(0, textIN.Length - 1);
-                    if (double.TryParse(textIN, out iN))
+                    if (double.TryParse(textIN, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out iN))
             { string key = iN.ToString();
                       string txt = iN.ToString() + "A";if (!isMilli){key = (iN / 1000d).ToString() + "A"; txt = (iN / 1000d).ToString() + "A";}
                       this.AddAuswahlistenItem(QuariRo.Contracts.Enums.AWLListe.AWL_RCD_I_N, key, txt, device);
