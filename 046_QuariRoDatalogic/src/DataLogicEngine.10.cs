@@ -464,15 +464,15 @@ namespace QuariRo.Datalogic
                             throw new Exception(string.Format("Messpunkt {0} unbekannt für Id {1} und Bezeichnung {2}", esdMP, id, text));
                     }
 
-                    // Empty values take the list's selected entry. The count check only guards the
-                    // upper bound; the lower bound of SelectedIndex is not checked here.
-                    if (string.IsNullOrEmpty(esdKlasse) && esdClassAWL.AWLEinträgeAL.Count > esdClassAWL.SelectedIndex)
+                    // Empty values take the list's selected entry; a list without a selection
+                    // (SelectedIndex -1) or with an index past its entries leaves them empty.
+                    if (string.IsNullOrEmpty(esdKlasse) && esdClassAWL.SelectedIndex >= 0 && esdClassAWL.AWLEinträgeAL.Count > esdClassAWL.SelectedIndex)
                         esdKlasse = esdClassAWL.AWLEinträgeAL[esdClassAWL.SelectedIndex].TXT;
 
-                    if (string.IsNullOrEmpty(esdTyp) && esdTypAWL.AWLEinträgeAL.Count > esdTypAWL.SelectedIndex)
+                    if (string.IsNullOrEmpty(esdTyp) && esdTypAWL.SelectedIndex >= 0 && esdTypAWL.AWLEinträgeAL.Count > esdTypAWL.SelectedIndex)
                         esdTyp = esdTypAWL.AWLEinträgeAL[esdTypAWL.SelectedIndex].TXT;
 
-                    if (string.IsNullOrEmpty(esdMP) && esdMPAWL.AWLEinträgeAL.Count > esdMPAWL.SelectedIndex)
+                    if (string.IsNullOrEmpty(esdMP) && esdMPAWL.SelectedIndex >= 0 && esdMPAWL.AWLEinträgeAL.Count > esdMPAWL.SelectedIndex)
                         esdMP = esdMPAWL.AWLEinträgeAL[esdMPAWL.SelectedIndex].ID;
 
                     // The ESD checks above run even for rows with empty ID and text, so an unknown

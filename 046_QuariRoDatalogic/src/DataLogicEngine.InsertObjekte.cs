@@ -253,7 +253,7 @@ namespace QuariRo.Datalogic
                         // replacement. For example, with 3 entries and SelectedIndex 1, entry 1 is
                         // used. With SelectedIndex 5, the index is past the end, so entry 0 is
                         // used instead.
-                        if (Convert.ToInt32(awl.SelectedIndex) < awl.AWLEinträgeAL.Count)
+                        if (Convert.ToInt32(awl.SelectedIndex) >= 0 && Convert.ToInt32(awl.SelectedIndex) < awl.AWLEinträgeAL.Count)
                         {
                             returnValue = awl.AWLEinträgeAL[awl.SelectedIndex].TXT;
                         }
