@@ -284,11 +284,12 @@ namespace QuariRo.Datalogic
                 }
 
                 // Changes are committed only after the whole import returns. Because that import
-                // catches its own exceptions, the commit also runs after a failed import.
+                // catches its own exceptions, its Error flag decides whether the commit runs.
                 ImportDataFromFile(Filename, progress);
 
                 //Save changes to database
-                myIDB.AcceptChanges();
+                if (!Error)
+                    myIDB.AcceptChanges();
             }
             catch (Exception ex)
             {
@@ -416,8 +417,10 @@ namespace QuariRo.Datalogic
 
                     IncreaseProgress(progress, progressInfo, Resources.IMPORTING_SELECTION_LISTS);
 
-                    // The file's own selection lists are imported after the built-in ones and
-                    // without clearing, so both sets end up in the tables.
+                    // The file's own selection lists are imported after the built-in ones with
+                    // vorherLöschen set, so a list the file carries is refreshed from the file
+                    // instead of being skipped as one the device already owns; the built-in lists
+                    // the file lacks are kept.
                     ImportAuswahllisten(xmlEngine.IXMLDevice.Auswahllisten, xmlEngine.IXMLDevice.Header.DeviceID, true, false, false, null);
 
 
