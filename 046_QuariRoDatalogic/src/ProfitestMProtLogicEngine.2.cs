@@ -132,13 +132,12 @@ namespace QuariRo.Datalogic
                 if (databaseID != 0 && type != 0)
                 {
                     var t=new Tuple<int, int>(databaseID, type);
-                    // Find returns null when no edge has this parent. The null is queued anyway,
-                    // and reading act's fields in the loop would then throw, which the outer catch
-                    // logs and rethrows.
-                    var nextChild = listDtObjectClass.Find(l => l.ID_OBJECT_PARENT == t.Item1 && l.ID_OBJECT_PARENT_TYPE == t.Item2);
+                    // FindAll returns every direct child edge of the selected node; when there is
+                    // none, the queue stays empty and the walk is skipped.
+                    var nextChild = listDtObjectClass.FindAll(l => l.ID_OBJECT_PARENT == t.Item1 && l.ID_OBJECT_PARENT_TYPE == t.Item2);
 
                     var listDtObjectClass2 = new List<DtObjectClass>();
-                    listDtObjectClass2.Add(nextChild);
+                    listDtObjectClass2.AddRange(nextChild);
                     // Breadth-first walk from the selected node. Each dequeued edge adds its child
                     // key to the included set, and that child's own edges are queued. There is no
                     // visited check, so a cycle in the link table would never end.
