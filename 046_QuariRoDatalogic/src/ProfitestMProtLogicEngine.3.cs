@@ -42,10 +42,9 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery0:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    // The debug logging reads MesswerteList[0] with no null check. An entry with
-                    // an empty list throws here, which aborts the group even though the loop below
-                    // would skip that entry.
-                    xQuery0.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    // The debug logging skips entries with a null or empty value list, as the loop
+                    // below does.
+                    xQuery0.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery0)
                     {
                         // An entry with a null or empty value list yields null and is ignored
@@ -93,7 +92,7 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery0b:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    xQuery0b.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    xQuery0b.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery0b)
                     {
                         string s = (mPrime.MesswerteList == null || mPrime.MesswerteList.Count == 0) ? null : mPrime.MesswerteList[0].Value;
@@ -129,7 +128,7 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery1:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    xQuery1.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    xQuery1.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery1)
                     {
                         string s = (mPrime.MesswerteList == null || mPrime.MesswerteList.Count == 0) ? null : mPrime.MesswerteList[0].Value;
@@ -165,7 +164,7 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery1b:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    xQuery1b.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    xQuery1b.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery1b)
                     {
                         string s = (mPrime.MesswerteList == null || mPrime.MesswerteList.Count == 0) ? null : mPrime.MesswerteList[0].Value;
@@ -201,7 +200,7 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery2:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    xQuery2.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    xQuery2.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery2)
                     {
                         string s = (mPrime.MesswerteList == null || mPrime.MesswerteList.Count == 0) ? null : mPrime.MesswerteList[0].Value;
@@ -235,7 +234,7 @@ namespace QuariRo.Datalogic
                     log.Debug("xQuery2b:");
                     //test to see if string parsing works
                     double.Parse(m.MesswerteList[0].Value.Replace(",", ".").Replace("<", "").Replace(">", ""), System.Globalization.CultureInfo.InvariantCulture);
-                    xQuery2b.ForEach(x => { log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
+                    xQuery2b.ForEach(x => { if (x.MesswerteList != null && x.MesswerteList.Count > 0) log.DebugFormat("Value:{0}", x.MesswerteList[0].Value); });
                     foreach (Messung mPrime in xQuery2b)
                     {
                         string s = (mPrime.MesswerteList == null || mPrime.MesswerteList.Count == 0) ? null : mPrime.MesswerteList[0].Value;
@@ -538,13 +537,19 @@ namespace QuariRo.Datalogic
 
                 if (lst != null && lst.Count > 0)
                 {
+                    bool textHandled = false;
                     foreach (var doc in lst)
                     {
-                        // The first text or image child ends this level's walk through the return
-                        // below. Siblings that follow it are not visited, and the preceding
-                        // siblings were already handled.
+                        // Only the first text or image child at this level is handled below.
+                        // Later text or image children are skipped, and other siblings are still
+                        // walked.
                         if (doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Textelement || doc.ID_OBJECT_CHILD_TYPE == (int)ObjektTypes.Bild)
                         {
+                            if (textHandled)
+                            {
+                                continue;
+                            }
+                            textHandled = true;
                             // This checks whether a headline equal to the parent's path already
                             // exists, so the parent is not added twice when it holds text or image
                             // children.
@@ -579,7 +584,7 @@ namespace QuariRo.Datalogic
                                     protocolObjectListElements.Add(new ProtocolObjectListElement(currentString, oldDoc));
                                 }
                             }
-                            return;
+                            continue;
                         }
 
                         // The separator is added only after the first segment, so top-level
