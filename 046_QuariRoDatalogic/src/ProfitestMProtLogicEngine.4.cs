@@ -211,12 +211,12 @@ namespace QuariRo.Datalogic
                                      // earthing resistance still yields a row.
                                      ds.Erdungsanlage.AddErdungsanlageRow(doErder: m
                                                                                    .ParameterList
-                                                                                   .Where(pm => Convert.ToInt32(pm.MessGrößeID) == (int) MessGrößenID.R_Erde)
+                                                                                   .Where(pm => pm.MessGrößeID == MessGrößenID.R_Erde.ToString())
                                                                                    .DefaultIfEmpty(new Parameter {Wert = "n.a.", MessGröße = "R_E"})
                                                                                    .First().Wert,
                                                                           messwert:
                                                                               m.MesswerteList
-                                                                               .Where(mv => Convert.ToInt32(mv.MessGrößeID) == (int) MessGrößenID.R_Erde)
+                                                                               .Where(mv => mv.MessGrößeID == MessGrößenID.R_Erde.ToString())
                                                                                .DefaultIfEmpty(new Messwert
                                                                                                {
                                                                                                    Messwert1 = "n.a.",
@@ -227,7 +227,7 @@ namespace QuariRo.Datalogic
                                                                                                }).First().Messwert1,
                                                                           einheit:
                                                                               m.MesswerteList
-                                                                               .Where(mv => Convert.ToInt32(mv.MessGrößeID) == (int) MessGrößenID.R_Erde)
+                                                                               .Where(mv => mv.MessGrößeID == MessGrößenID.R_Erde.ToString())
                                                                                .DefaultIfEmpty(new Messwert
                                                                                                {
                                                                                                    Einheit = "-",
