@@ -89,15 +89,13 @@ namespace QuariRo.Datalogic {
         linearStructure.Add(a);
       }
 
-      // For a nonzero ID and type, walk the tree breadth first from the first row whose parent
+      // For a nonzero ID and type, walk the tree breadth first from the rows whose parent
       // matches that pair. Each visited row adds its child key, so the result holds every
       // descendant reachable from that parent. cache works as a FIFO queue: items are taken from
       // the front and children appended at the back.
       if (databaseID != 0 && type != 0) {
         var t = new Tuple<int, int>(databaseID, type);
-        var firstParent = linearStructure.Find(x => x.ID_OBJECT_PARENT == t.Item1 && x.ID_OBJECT_PARENT_TYPE == t.Item2);
-        var cache = new List<DtObjectClass>();
-        cache.Add(firstParent);
+        var cache = linearStructure.FindAll(x => x.ID_OBJECT_PARENT == t.Item1 && x.ID_OBJECT_PARENT_TYPE == t.Item2);
         while (cache.Count > 0) {
           var parent = cache[0];
           log.DebugFormat("*** {0} {1} {2} {3} - {4} {5} {6} {7}", parent.ID_OBJECT_PARENT, parent.ID_OBJECT_PARENT_TYPE, parent.OBJECT_PARENT_IDENT, parent.OBJECT_PARENT_TEXT, parent.ID_OBJECT_CHILD, parent.ID_OBJECT_CHILD_TYPE, parent.OBJECT_CHILD_IDENT, parent.OBJECT_CHILD_TEXT);
