@@ -139,6 +139,11 @@ namespace QuariRo.Datalogic
                 var mwInsertedListSchlColl = from DataColumn dc in dtSchlechtesteMesswerteView.Columns
                                          where !mwInsertedListSchl.Contains(dc.ColumnName)
                                          select dc;
+                foreach (DataColumn dc in mwInsertedListColl) { dr[dc] = dr[dc] + Environment.NewLine; }
+                if (worst)
+                {
+                    foreach (DataColumn dc in mwInsertedListSchlColl) { drsch[dc] = drsch[dc] + Environment.NewLine; }
+                }
 
             }
         }
