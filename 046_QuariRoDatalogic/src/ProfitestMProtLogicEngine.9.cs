@@ -26,7 +26,7 @@ using CYTETIA.Core.Messages;
 
 namespace QuariRo.Datalogic
 {
-    public class ProfitestMProtLogicEngine : ProtLogicEngine
+    public partial class ProfitestMProtLogicEngine : ProtLogicEngine
     {
         private sealed class VerificationRow
         {
