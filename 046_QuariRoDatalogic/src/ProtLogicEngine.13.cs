@@ -73,18 +73,19 @@ namespace QuariRo.Datalogic
             Messung schlechtesteMessungR = Messung.GetSchlechtesteMessung(messungen, txt_ID141, txt_ID4, MesswertBewertungsID._3_Bad);
             Messung schlechtesteMessungZsi = Messung.GetSchlechtesteMessung(messungen, txt_ID3343, txt_ID43, MesswertBewertungsID._3_Bad);
             Messung schlechtesteMessungZik = Messung.GetSchlechtesteMessung(messungen, txt_ID3344, txt_ID48, MesswertBewertungsID._3_Bad);
-            // The worst R result is merged with the worst ZSI result, so the earth resistance row
-            // may come from a ZSI measurement. The ZIK result found above is not merged here.
+            // The worst R result is merged with the worst ZSI and ZIK results, so the earth
+            // resistance row may come from a ZSI or ZIK measurement.
             schlechtesteMessungR = Messung.GetSchlechtesteMessung(schlechtesteMessungR, schlechtesteMessungZsi);
-            // When no measurement in either group is rated bad, no earth resistance row is written
+            schlechtesteMessungR = Messung.GetSchlechtesteMessung(schlechtesteMessungR, schlechtesteMessungZik);
+            // When no measurement in any group is rated bad, no earth resistance row is written
             // at all, so the report must cope with P0001 being absent.
             if (schlechtesteMessungR != null)
             {
                 DataRow newParameterRowBackground = Paramatertable.NewRow();
                 newParameterRowBackground[MDColumn.TT15_Prot_Parameter_CC0000_Paramter] = MDParameter.P0001_Erdungswiderstand;
                 // The value is read with the R function label even when the chosen measurement
-                // came from the ZSI group, so what GetMesswert returns for a ZSI measurement
-                // decides what is printed.
+                // came from the ZSI or ZIK group, so what GetMesswert returns for such a
+                // measurement decides what is printed.
                 newParameterRowBackground[MDColumn.TT15_Prot_Parameter_CC0001_Wert] = Messwert.GetMesswert(schlechtesteMessungR, txt_ID4);
 
                 Paramatertable.Rows.Add(newParameterRowBackground);

@@ -99,9 +99,10 @@ namespace QuariRo.Datalogic
             Messung schlechtesteMessungIsolationsWiderstand = Messung.GetSchlechtesteMessung(messungs, insulationResistance, insulationVoltage, MesswertBewertungsID.NOT_OK);
             Messung schlechtesteMessungIntakterSchutzleiter = Messung.GetSchlechtesteMessung(messungs, intactVoltage, intactMeasurement, MesswertBewertungsID.NOT_OK);
 
-            // Only the earth-resistance and insulation-resistance worst results are merged; the
-            // protective-conductor result computed above never reaches the parameter table.
+            // The earth-resistance, insulation-resistance and protective-conductor worst results
+            // are merged into one.
             schlechtesteMessungErdungsWiderstand = Messung.GetSchlechtesteMessung(schlechtesteMessungErdungsWiderstand, schlechtesteMessungIsolationsWiderstand);
+            schlechtesteMessungErdungsWiderstand = Messung.GetSchlechtesteMessung(schlechtesteMessungErdungsWiderstand, schlechtesteMessungIntakterSchutzleiter);
 
             #region allgemeine Protokoll-Parameter    
 
@@ -116,7 +117,7 @@ namespace QuariRo.Datalogic
 
                 drProtParameter[MDColumn.TT15_Prot_Parameter_CC0000_Paramter] = MDParameter.P0001_Erdungswiderstand;
                 // The value is read through the earth test voltage kind text, even when the merged
-                // worst measurement came from the insulation group.
+                // worst measurement came from the insulation or protective-conductor group.
                 drProtParameter[MDColumn.TT15_Prot_Parameter_CC0001_Wert] = Messwert.GetMesswert(schlechtesteMessungErdungsWiderstand, testVoltage);
 
                 dt.Rows.Add(drProtParameter);
