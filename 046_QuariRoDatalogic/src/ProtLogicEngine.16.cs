@@ -128,7 +128,7 @@ namespace QuariRo.Datalogic
                     {
                         if (messgroesseZS_IK.Contains(wert.Variable))
                         {
-                            insRow[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC009_RISO] = Messwert.GetMesswert(wert.Value, wert.Unit) + GetEigenenMessungsText(messZSIK, false);
+                            insRow[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC007_ZS_IK] = Messwert.GetMesswert(wert.Value, wert.Unit) + GetEigenenMessungsText(messZSIK, false);
                             // Every matching value overwrites the same column, so the last match
                             // in MesswerteList is shown. Each match also ANDs the measurement's
                             // Erfolgreich flag into the row result.
@@ -194,7 +194,7 @@ namespace QuariRo.Datalogic
                         // own text, if it has one.
                         istr = string.Empty;
                     }
-                    insRow[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC007_ZS_IK] = istr + GetEigenenMessungsText(messRISO, false);
+                    insRow[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC009_RISO] = istr + GetEigenenMessungsText(messRISO, false);
                     prot_bestanden &= messRISO.Erfolgreich;
                 }
 
