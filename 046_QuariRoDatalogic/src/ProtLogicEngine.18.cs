@@ -334,7 +334,7 @@ namespace QuariRo.Datalogic
                                 r2 = Messwert.GetMesswert(m, MessGrößenID.R1);
                                 u2 = Messwert.GetMesswert(m, MessGrößenID.U1);
                                 r1 = Messwert.GetMesswert(m, MessGrößenID.R60);
-                                u1 = Messwert.GetMesswert(m, MessGrößenID.U1);
+                                u1 = Messwert.GetMesswert(m, MessGrößenID.U2);
 
                                 // The PI branch writes "---" into the DAR column. That non-empty
                                 // text alone satisfies the check before the pass result, so
@@ -361,7 +361,7 @@ namespace QuariRo.Datalogic
                                 r2 = Messwert.GetMesswert(m, MessGrößenID.R1);
                                 u2 = Messwert.GetMesswert(m, MessGrößenID.U1);
                                 r1 = Messwert.GetMesswert(m, MessGrößenID.R60);
-                                u1 = Messwert.GetMesswert(m, MessGrößenID.U1);
+                                u1 = Messwert.GetMesswert(m, MessGrößenID.U2);
 
                                 // The DAR branch likewise puts "---" into PI. If both a PI and a
                                 // DAR reading are present, the later one in the array decides

@@ -259,7 +259,7 @@ namespace QuariRo.Datalogic
                     {
                         foreach(Messwert mw in messungRvarsISOLIERUNGISO.MesswerteList)
                         {
-                            if(Uvars[0] == mw.Variable)
+                            if(UvarsASADCURAMP[0] == mw.Variable)
                             {
                                 drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC011_UISO] = Messwert.GetMesswert(mw.Value, mw.Unit);
 
@@ -294,9 +294,12 @@ namespace QuariRo.Datalogic
                         }
                     }
 
-                    // The pass column is only filled when one of these two columns holds text.
+                    // The pass column is only filled when one of these columns holds text.
                     // Otherwise it stays empty rather than showing NO.
-                    if(drow[MDColumn.TT22_Export_Messwerte_OBJ_CC074_R].ToString() != string.Empty || drow[MDColumn.TT22_Export_Messwerte_OBJ_CC075_U].ToString() != string.Empty)
+                    if(drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC007_R].ToString() != string.Empty || drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC008_RLO].ToString() != string.Empty ||
+                        drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC009_RISO].ToString() != string.Empty || drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC010_U].ToString() != string.Empty ||
+                        drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC011_UISO].ToString() != string.Empty || drow[MDColumn.TT22_Export_Messwerte_OBJ_CC082_PI].ToString() != string.Empty ||
+                        drow[MDColumn.TT22_Export_Messwerte_OBJ_CC083_DAR].ToString() != string.Empty || drow[MDColumn.TT22_Export_Messwerte_OBJ_CC076_URAMP].ToString() != string.Empty)
                     {
                         drow[MDColumn.TT59_Prot_Messwerte_METRISO_G1000PLUS_STKR_CC044_Bestanden] = erfolgreich ? Resources.YES : Resources.NO;
                     }
@@ -442,7 +445,7 @@ namespace QuariRo.Datalogic
                             string UvarsASDYNISOR1 = Messwert.GetMesswert(mg, MessGrößenID.R1);
                             string UvarsASDYNISOU1 = Messwert.GetMesswert(mg, MessGrößenID.U1);
                             string UvarsASDYNISOR2 = Messwert.GetMesswert(mg, MessGrößenID.R2);
-                            string UvarsASDYNISOU2 = Messwert.GetMesswert(mg, MessGrößenID.U1);
+                            string UvarsASDYNISOU2 = Messwert.GetMesswert(mg, MessGrößenID.U2);
 
                             AddValueIntoRow(drow, MDColumn.TT22_Export_Messwerte_OBJ_CC082_PI, UvarsASDYNISOPRIMFAKTOR, true);
                             // The polarisation-index measurement writes "---" into the DAR column.
@@ -462,7 +465,7 @@ namespace QuariRo.Datalogic
                             string UvarsASDYNISOR1 = Messwert.GetMesswert(mg, MessGrößenID.R1);
                             string UvarsASDYNISOU1 = Messwert.GetMesswert(mg, MessGrößenID.U1);
                             string UvarsASDYNISOR2 = Messwert.GetMesswert(mg, MessGrößenID.R2);
-                            string UvarsASDYNISOU2 = Messwert.GetMesswert(mg, MessGrößenID.U1);
+                            string UvarsASDYNISOU2 = Messwert.GetMesswert(mg, MessGrößenID.U2);
 
                             // This is the mirror of the PI branch. The DAR measurement writes
                             // "---" into the PI column, so only one of the two ever carries a real
