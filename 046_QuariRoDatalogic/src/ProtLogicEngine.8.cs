@@ -430,12 +430,12 @@ namespace QuariRo.Datalogic
                     if (progress != null) { progress.Report(new ProgressInfo(totalCount, count++, Resources.EXPORT_DATA)); }
 
                     // Both values are compared as plain text with ToString, so a DBNull location
-                    // becomes the empty string and gives a column with an empty name.
+                    // becomes the empty string, which gets no column and is not counted.
                     string AWL_Standort_64 = reports[MDColumn.T009_Betriebsmittel_C008_Standort].ToString();
                     string BetriebsmittelTyp = reports[MDColumn.T009_Betriebsmittel_C004_Typ].ToString();
 
                     // das hier ist für die Absicherung, dass auch zu Standorten gehörende BMs mit in der LT sind (also Verweisliste valide ist)
-                    if (!subElementTable.Columns.Contains(AWL_Standort_64))
+                    if (!String.IsNullOrEmpty(AWL_Standort_64) && !subElementTable.Columns.Contains(AWL_Standort_64))
                     {
                         Column = new DataColumn(AWL_Standort_64);
                         subElementTable.Columns.Add(Column);
