@@ -429,6 +429,7 @@ namespace QuariRo.Datalogic
             DataTable dtNew = new DataTable();
             dtNew.Columns.Add("Name", typeof(string));
             dtNew.Columns.Add("Value", typeof(string));
+            dtNew.Columns.Add(MDColumn.T039_SEQVAR_C007_Seq_Var_Type, typeof(int));
             foreach (DataRow d in dsDB.T039_SEQVAR)
             {
                 DataRow dr = dtNew.NewRow();
@@ -472,6 +473,7 @@ namespace QuariRo.Datalogic
             DataTable dtNew = new DataTable();
             dtNew.Columns.Add(MDColumn.T039_SEQVAR_C001_Name, typeof(string));
             dtNew.Columns.Add(MDColumn.T039_SEQVAR_C002_Value, typeof(string));
+            dtNew.Columns.Add(MDColumn.T048_SEQVARMESS_C007_Seq_Var_Mess_Type, typeof(int));
 
             foreach (DataRow d in dsDB.T048_SEQVARMESS)
             {
