@@ -63,7 +63,8 @@ namespace QuariRo.Datalogic
                 default:
                     // Keeps only the rows whose type column equals the numeric value of the
                     // filter.
-                    dt = dt.Select(MDColumn.T040_CLASSIFICATION_C003_Type + " = " + ((int)dataTypeToShow).ToString()).CopyToDataTable();
+                    DataRow[] typeRows = dt.Select(MDColumn.T040_CLASSIFICATION_C003_Type + " = " + ((int)dataTypeToShow).ToString());
+                    dt = typeRows.Length > 0 ? typeRows.CopyToDataTable() : dt.Clone();
                     break;
             }
             // we fill with selected rows only
@@ -400,9 +401,11 @@ namespace QuariRo.Datalogic
             ToolNameMatrix tNM = new ToolNameMatrix(ML.T520.GetSequenceName(tok.Id));
 
             // get sequence for the device
-            int sequenceId = Utilities.Statics.ML.T520.GetData().FilterEx().Where<DataRow>(t => Convert.ToInt32(t[MDColumn.T520_SEQUENCES_C001_ID_TestingDevice]) == tok.Id && tNM.Equals(new ToolNameMatrix(ML.T520.GetSequenceName(Convert.ToInt32(t[MDColumn.T520_SEQUENCES_C000_ID]))))).FirstOrDefault()[MDColumn.T520_SEQUENCES_C000_ID].ToInt32();
+            DataRow sequenceRow = Utilities.Statics.ML.T520.GetData().FilterEx().Where<DataRow>(t => Convert.ToInt32(t[MDColumn.T520_SEQUENCES_C001_ID_TestingDevice]) == tok.Id && tNM.Equals(new ToolNameMatrix(ML.T520.GetSequenceName(Convert.ToInt32(t[MDColumn.T520_SEQUENCES_C000_ID]))))).FirstOrDefault();
+            int sequenceId = sequenceRow != null ? sequenceRow[MDColumn.T520_SEQUENCES_C000_ID].ToInt32() : -1;
             // Customer and building share FillInfo. Property and plan each have their own filler.
-            // Any other parent type adds no extra info.
+            // Any other parent type, or no matching sequence, adds no extra info.
+            if (sequenceRow != null)
             switch (parentType)
             {
                 case (int)ObjektTypes.T095_CUSTOMER:
