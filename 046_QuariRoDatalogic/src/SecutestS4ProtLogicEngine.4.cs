@@ -88,7 +88,7 @@ namespace QuariRo.Datalogic
                 {
                     // For a selected measurement step, the report starts at its parent. Single()
                     // throws if the step does not have exactly one parent link.
-                    var tt = t019LTObjects.Where(t => Convert.ToInt32(t["ID_Object_Child"]) == databaseID).
+                    var tt = t019LTObjects.Where(t => Convert.ToInt32(t["ID_Object_Child"]) == databaseID && Convert.ToInt32(t["ID_Object_Child_Type"]) == (int)selectedType).
                         Select(t => new { ID_Object_Parent = Convert.ToInt32(t["ID_Object_Parent"]), ID_Object_Parent_Type = Convert.ToInt32(t["ID_Object_Parent_Type"]) }).Single();
 
                     databaseID = tt.ID_Object_Parent;
@@ -144,7 +144,7 @@ namespace QuariRo.Datalogic
                     processTokeys.RemoveAt(0);
                     // The direct cast (int) needs the column to be typed as Int32. Elsewhere
                     // Convert.ToInt32 is used.
-                    var checkT019Subs = t019LTObjects.Where(t => (int)t["ID_Object_Parent"] == tok.Id)
+                    var checkT019Subs = t019LTObjects.Where(t => (int)t["ID_Object_Parent"] == tok.Id && Convert.ToInt32(t["ID_Object_Parent_Type"]) == tok.Type)
                                         .Select(t => new
                                         {
                                             ParentId = Convert.ToInt32(t["ID_Object_Parent"]),
@@ -725,13 +725,14 @@ namespace QuariRo.Datalogic
                             datetimeTmp = DateTime.Parse(secutestS5Measurement.MEASUREMENT_TIME, System.Globalization.CultureInfo.InvariantCulture);
                             // Unlike the single-sequence path, each row writes its own REPORTING
                             // row with its own next test date and device. A parse failure leaves
-                            // MinValue, which is printed as a date.
-                            datetimeTmp = datetimeTmp.AddMonths(this.GetEtcSettings().FixedTestingPeriod);
+                            // MinValue, which prints no date.
+                            if (datetimeTmp != DateTime.Parse("1900-01-01T00:00:00.000"))
+                                datetimeTmp = datetimeTmp.AddMonths(this.GetEtcSettings().FixedTestingPeriod);
                         }
                         catch (FormatException)
                         {
                         }
-                        dataSet.REPORTING.AddREPORTINGRow(id, datetimeTmp != DateTime.Parse("1900-01-01T00:00:00.000") ? datetimeTmp.ToShortDateString() : string.Empty, secutestS5Measurement.TESTDEVICE_SERIALNO);
+                        dataSet.REPORTING.AddREPORTINGRow(id, datetimeTmp != DateTime.Parse("1900-01-01T00:00:00.000") && datetimeTmp != DateTime.MinValue ? datetimeTmp.ToShortDateString() : string.Empty, secutestS5Measurement.TESTDEVICE_SERIALNO);
                     }
 
                     SetCustomer(T019LTObjects, customerTable, dataSet, g.Id, (int)ObjektTypes.Group, id, testermainSb);
