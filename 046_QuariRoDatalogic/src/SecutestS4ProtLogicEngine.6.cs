@@ -61,10 +61,15 @@ namespace QuariRo.Datalogic
                     continue;
                 }
 
-                // Nothing checks whether a child is already visited, so an object reached through
-                // several parents is returned once for each path.
+                // Children already visited or queued are skipped, so an object reached through
+                // several parents is returned only once.
                 foreach (var child in tree[currentItem])
                 {
+                    if (visited.Any(v => v.Id == child.Id && v.Type == child.Type) || queue.Any(q => q.Id == child.Id && q.Type == child.Type))
+                    {
+                        continue;
+                    }
+
                     queue.Add(new MesswerteExportObjekteId(child.Id, child.Type));
                 }
             }
