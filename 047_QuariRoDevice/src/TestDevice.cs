@@ -333,12 +333,14 @@ namespace QuariRo.Device
 			if (platine == PlatineID.MPI520 && modus == ModusID.USB) return "VID_1C7D";
 			if (platine == PlatineID.PROFITEST_IV540 && modus == ModusID.USB) return "VID_1CD7";
 			if (platine == PlatineID.ETCS && modus == ModusID.USB) return "VID_1CD7";
+			if (platine == PlatineID.BEHA65 && modus == ModusID.USB) return "VID_1CD7";
 			if (platine == PlatineID.PROFITEST_INI_XTRA && modus == ModusID.USB) return "VID_1CD7";
 			if (platine == PlatineID.PROFITEST_INI_XTRA_UPDATE && modus == ModusID.USB) return "VID_1CD7";
 
 			if (platine == PlatineID.PROFITEST_XTRA && modus == ModusID.BT) return "VID_03EB";
 			if (platine == PlatineID.PROFITEST_IV540 && modus == ModusID.BT) return "VID_03EB";
 			if (platine == PlatineID.ETCS && modus == ModusID.BT) return "VID_03EB";
+			if (platine == PlatineID.BEHA65 && modus == ModusID.BT) return "VID_03EB";
 			if (platine == PlatineID.RISO20 && modus == ModusID.BT) return "VID_03EB";
 			if (platine == PlatineID.PROFITEST_INI_XTRA && modus == ModusID.BT) return "VID_03EB";
 			if (platine == PlatineID.PROFITEST_INI_XTRA_UPDATE && modus == ModusID.BT) return "VID_03EB";
@@ -975,12 +977,12 @@ namespace QuariRo.Device
 				// inferred from a gap in the stream, not from an end marker.
 				while (SerialPort.BytesToRead > 0)
 				{
-                    // BytesToRead is read twice. Bytes that arrive in between stay in the buffer
-                    // for the next round and are not lost.
+                    // Only as many bytes as the array holds are read. Bytes that arrive later stay
+                    // in the buffer for the next round and are not lost.
                     var p = new byte[SerialPort.BytesToRead];
-					SerialPort.Read(p, 0, SerialPort.BytesToRead);
+					var n = SerialPort.Read(p, 0, p.Length);
 
-				    for (var x = 0; x < p.Length; x++)
+				    for (var x = 0; x < n; x++)
 				        retValue.Add(p[x]);
 
 				    if (ThreadStop)
@@ -1126,11 +1128,15 @@ namespace QuariRo.Device
 		        SerialPort.WriteLine(command);
 		        var loopProgress = 0;
 		        string lineFromDevice;
-		        // There is no end-string check, so only a timeout or another exception ends this
-		        // loop. The port is not closed, so a following call can reuse it.
+		        // The end string, a timeout or another exception ends this loop. The port is not
+		        // closed, so a following call can reuse it.
 		        while ((lineFromDevice = SerialPort.ReadLine()) != null)
 		        {
 		            retStringBuilder.AppendLine(lineFromDevice);
+		            if (lineFromDevice.ToUpper().Equals(endestring.ToUpper()))
+		            {
+		                break;
+		            }
 		            if (ThreadStop)
 		                throw new Exception(Properties.Resources.CANCELED_BY_USER);
 		            StatusBarViewModel.Instance.Set(loopProgress, 100,
@@ -1187,9 +1193,9 @@ namespace QuariRo.Device
 						loopProgress = 0;
 
 					var p = new byte[SerialPort.BytesToRead];
-					SerialPort.Read(p, 0, SerialPort.BytesToRead);
+					var n = SerialPort.Read(p, 0, p.Length);
 
-				    for (var x = 0; x < p.Length; x++)
+				    for (var x = 0; x < n; x++)
 				    {
 				        rList.Add(p[x]);
 				        // Each byte becomes the char with the same code (Latin-1 style). No
@@ -1454,8 +1460,11 @@ namespace QuariRo.Device
 				}
 
 				// Flush anyway
-				SerialPort.DiscardOutBuffer();
-				SerialPort.DiscardInBuffer();
+				if (SerialPort != null && SerialPort.IsOpen)
+				{
+					SerialPort.DiscardOutBuffer();
+					SerialPort.DiscardInBuffer();
+				}
 			}
 
 			return result;
@@ -1560,11 +1569,16 @@ namespace QuariRo.Device
 
 				if (readoutData)
 				{
-					// Waits without a limit for the first reply byte. The end of the reply is set
-					// only by size: exactly size bytes, line breaks included, are read.
+					// Waits up to ComPortSettings.ReadTimeOut ms for the first reply byte. The end
+					// of the reply is set only by size: exactly size bytes, line breaks included,
+					// are read.
+					var waited = 0;
 					while (SerialPort.BytesToRead <= 0)
 					{
 						Thread.Sleep(50);
+						waited += 50;
+						if (waited > ComPortSettings.ReadTimeOut)
+							throw (new Exception(Properties.Resources.THE_DATA_COULD_NOT_BE_RECEIVED_SUCCESSFULLY));
 					}
 					// beim Daten Empfang vom Testgeraet wird Ende der Daten nur von der Datenmenge bestimmt
 					// darum auch das Lesen der Enterzeichen!!!
@@ -2148,10 +2162,18 @@ namespace QuariRo.Device
 
 					SerialPort.WriteLine((string) befehl);
 
-					// Waits without a limit and without sleeping until the whole 2048-byte screen
-					// has arrived. The line end after it is then read and dropped.
+					// Waits until the whole 2048-byte screen has arrived, or fails when no byte
+					// comes for ComPortSettings.ReadTimeOut ms. The line end after it is then read
+					// and dropped.
+					var waited = 0;
+					var received = 0;
 					while (SerialPort.BytesToRead < size)
 					{
+						Thread.Sleep(10);
+						waited = SerialPort.BytesToRead > received ? 0 : waited + 10;
+						received = SerialPort.BytesToRead;
+						if (waited > ComPortSettings.ReadTimeOut)
+							throw (new Exception(Properties.Resources.THE_DATA_COULD_NOT_BE_RECEIVED_SUCCESSFULLY));
 					}
 
 					SerialPort.Read(retValue, 0, size);
@@ -2726,14 +2748,16 @@ namespace QuariRo.Device
 					while (pos >= 0 && retValue[pos] != 0x0a)
 						pos--;
 
-					if (pos >= 0 && retValue[pos] != 0x0a)
+					if (pos >= 0 && retValue[pos] == 0x0a)
 					{
 						string err = string.Empty;
 						for (var i = pos + 1; i < retValue.Count; i++)
 						{
-							err += (char) retValue[pos];
+							err += (char) retValue[i];
 						}
-						GetErrorMessageFromCode(err);
+						int code;
+						if (Int32.TryParse(err.Trim(), out code) && code != 0)
+							throw new Exception(GetErrorMessageFromCode(err.Trim()));
 					}
 
 					// Everything from the last line feed to the end is cut off, the break
@@ -3088,9 +3112,9 @@ namespace QuariRo.Device
 
                         var xorderno = new List<string>
                         {
-                            Bestellnummern.Profitest_XTRA.ToString(),
-                            Bestellnummern.Profitest_XTRA_Var.ToString(),
-                            Bestellnummern.Profitest_SYDANIX_Update_BT_12.ToString(),
+                            Bestellnummern.Profitest_XTRA.ToString().Replace("_", "-"),
+                            Bestellnummern.Profitest_XTRA_Var.ToString().Replace("_", "-"),
+                            Bestellnummern.Profitest_SYDANIX_Update_BT_12.ToString().Replace("_", "-"),
                         };
 
                         if (xorderno.Contains(Ident.OrderNummer)
@@ -3131,8 +3155,8 @@ namespace QuariRo.Device
                 // Only XTRA devices get a sequence file: the one on the device is kept if it has
                 // sequences, otherwise it is filled from the sources below. For all other devices
                 // seqFileName stays null and no sequences are sent.
-                if ((Ident.OrderNummer.Equals(Bestellnummern.Profitest_XTRA.ToString())) ||
-                    (Ident.OrderNummer.Equals(Bestellnummern.Profitest_XTRA_Var.ToString())))
+                if ((Ident.OrderNummer.Equals(Bestellnummern.Profitest_XTRA.ToString().Replace("_", "-"))) ||
+                    (Ident.OrderNummer.Equals(Bestellnummern.Profitest_XTRA_Var.ToString().Replace("_", "-"))))
                 {
                     this.XMLFile = filename;
                     ReceiveFileFromDevice(Statics.MDCommandProfitest.XML_GET_SEQUENCES, filedir + filename);
