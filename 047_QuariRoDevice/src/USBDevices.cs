@@ -243,10 +243,11 @@ namespace QuariRo.Device
                         }
                         else
                         {
-                            // Maps the description to the enum name, for example "Metriso G 1000+"
-                            // to "Metriso_G_1000PLUS". An unknown description throws and aborts
-                            // the whole scan.
-                            usbDevice.DeviceID = (DeviceID)Enum.Parse(typeof(DeviceID), device.DeviceDescription.Replace(" ", "_").Replace("+", "PLUS"));
+                            // Maps the description to the enum name, for example "Profitest PSI+"
+                            // to "Profitest_PSI_PLUS" and "Metriso G1000+" to "Metriso_G1000PLUS".
+                            // An unknown description throws and aborts the whole scan.
+                            string name = device.DeviceDescription.Replace(" ", "_").Replace("+", "_PLUS");
+                            usbDevice.DeviceID = (DeviceID)Enum.Parse(typeof(DeviceID), Enum.IsDefined(typeof(DeviceID), name) ? name : name.Replace("_PLUS", "PLUS"));
                         }
                         usbDevice.Caption = device.DeviceDescription;
                         usbDevice.IsSimulator = device.EnumeratorName == "COM_EMU_PRT";
