@@ -263,6 +263,7 @@ namespace QuariRo.Device.Profitest
 			StreamWriter fileWriter = new StreamWriter(aFile, Encoding.Unicode);
 
 			base.ThreadStop = false;
+			Error = false;
 			IProgressInfo iProgress = null;
 			if (progress != null)
 			{
@@ -475,6 +476,7 @@ namespace QuariRo.Device.Profitest
 					int zeilenAnzahl = arrayDaten.Length / spaltenAnzahl;
 					if (progress != null)
 						progress.Report(new ProgressInfo(5, 3, QuariRo.Device.Profitest.Properties.Resources.REFRESH_DATA));
+					myDataMessungen = null;
 					if (arrayDaten.Length > 1)
 					{
 						// A 16-character second field marks a record layout that is rejected as
