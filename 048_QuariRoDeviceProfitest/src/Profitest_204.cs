@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
@@ -120,6 +121,8 @@ namespace QuariRo.Device.Profitest
                     if (progress != null) progress.Report(new ProgressInfo(3, 2, Resources.RECEIVING_IDENT_DATA));
 
                     Ident = ParseIdent(antwort);
+                    Error = false;
+                    ErrorMessage = null;
 
                     if (progress != null) progress.Report(new ProgressInfo(3, 3, Resources.RECEIVING_IDENT_DATA));
                 }
@@ -1077,13 +1080,12 @@ namespace QuariRo.Device.Profitest
         }
 
         /// <summary>
-        /// Writes byteList from index i to the end into XMLFile. Because FileMode.OpenOrCreate does
-        /// not truncate, an existing longer file keeps its trailing bytes beyond the newly written
-        /// length.
+        /// Writes byteList from index i to the end into XMLFile. FileMode.Create truncates an
+        /// existing file, so only the newly written bytes remain.
         /// </summary>
         private void Cut(List<byte> byteList, int i)
         {
-            FileStream fs = new FileStream(XMLFile, FileMode.OpenOrCreate);
+            FileStream fs = new FileStream(XMLFile, FileMode.Create);
             fs.Write(byteList.ToArray(), i, byteList.Count - i);
             fs.Flush();
             fs.Close();
@@ -1293,9 +1295,9 @@ namespace QuariRo.Device.Profitest
                 }
 
                 double msWert = 0;
-                // The decimal point is swapped for a comma before parsing, so this parse depends
-                // on a culture that uses a comma as its decimal separator.
-                if (!double.TryParse(wert.Replace(".", ","), out msWert))
+                // The mantissa is parsed with the invariant culture, which uses a point as its
+                // decimal separator.
+                if (!double.TryParse(wert, NumberStyles.Float, CultureInfo.InvariantCulture, out msWert))
                 {
                     return "---";
                 }
@@ -1403,8 +1405,8 @@ namespace QuariRo.Device.Profitest
             List<Parameter> pl = new List<Parameter>();
 
             // Parameters are positional after "PARAM0=": [1] test time for RSL, [4] test voltage
-            // for RISO, and [11] and [15] for HSP. The length guard is 15, so for HSP a line with
-            // exactly 15 fields makes array[15] throw.
+            // for RISO, and [11] and [15] for HSP. The length guard is 15, so for HSP the value at
+            // [15] is read only when the line has more than 15 fields.
             string[] array = parameter.Replace("PARAM0=", "").Split(',');
             if (array.Length >= 15)
             {
@@ -1450,7 +1452,7 @@ namespace QuariRo.Device.Profitest
                         pl.Add(parameter1);
                     }
 
-                    prueftime = GetValue(array[15].Trim());
+                    prueftime = array.Length > 15 ? GetValue(array[15].Trim()) : string.Empty;
                     pt = 0;
                     if (double.TryParse(prueftime, out pt))
                     {
