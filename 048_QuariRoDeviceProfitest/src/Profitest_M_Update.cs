@@ -1699,6 +1699,7 @@ namespace QuariRo.Device.Profitest
 					// at 256 bytes reads from 1048576 + 768 = 1049344.
 					int num2 = i * sendInformation.SendeBuffer + 1048576;
 					int num3 = 0;
+					int num5 = 0;
 					bool flag = false;
 					bool flag2 = true;
 					// Stays on this block while a step asked for a retry (flag) or the read-back
@@ -1851,10 +1852,10 @@ namespace QuariRo.Device.Profitest
 						}
 						catch (Exception ex)
 						{
-							// Up to three successful sends, any exception here is logged and the
-							// block is retried after 2 s. After that the exception is rethrown
-							// with "throw ex", which resets its stack trace.
-							if (num3 > 3)
+							// Up to three successful sends and three failed passes, any exception
+							// here is logged and the block is retried after 2 s. After that the
+							// exception is rethrown with "throw ex", which resets its stack trace.
+							if (num3 > 3 || ++num5 > 3)
 							{
 								throw ex;
 							}
@@ -1873,15 +1874,16 @@ namespace QuariRo.Device.Profitest
 		}
 
         /// <summary>
-        /// Endless retry loop: it repeats the whole sequence (update mode, unlock, monitor file,
-        /// EFC select) until one pass throws nothing. No attempt limit exists, so a device that
-        /// never answers keeps this method busy for good, beeping on every pass.
+        /// Retry loop: it repeats the whole sequence (update mode, unlock, monitor file,
+        /// EFC select) until one pass throws nothing, beeping on every pass. After three failed
+        /// passes the last exception is rethrown.
         /// </summary>
         private void ReInitializeMeteringUnitUpdate(QuariRo.Contracts.Enums.PlatineID platine, int i, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
         {
             string receivedData;
             string command;
             bool boolDoIt = false;
+            int attempts = 0;
 
             do
             {
@@ -1916,6 +1918,8 @@ namespace QuariRo.Device.Profitest
                 catch (Exception ex)
                 {
                     Profitest_M_Update.log.ErrorFormat("ReInitializeMeteringUnitUpdate exception: {0}", ex);
+                    if (++attempts > 3)
+                        throw;
                     boolDoIt = true;
                 }
             } while (boolDoIt == true);
