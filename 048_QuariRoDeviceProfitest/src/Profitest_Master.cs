@@ -659,10 +659,10 @@ namespace QuariRo.Device.Profitest
         {
             try
             {
-                // The flag is sent inverted: true sends 0 and false sends 1, the opposite of the
-                // documented value. Any reply not starting with "0" is raised as an exception
+                // The flag is sent as documented: true sends 1 and false sends 0.
+                // Any reply not starting with "0" is raised as an exception
                 // carrying the reply text.
-                string i = SendData(String.Format("{0}{1}", MDCommandProfitest.SYS_SET_TEXTMODE, value ? 0 : 1), true, true);
+                string i = SendData(String.Format("{0}{1}", MDCommandProfitest.SYS_SET_TEXTMODE, value ? 1 : 0), true, true);
                 if (i != null && !i.StartsWith("0"))
                 {
                     throw new Exception(i);
