@@ -1099,12 +1099,12 @@ namespace QuariRo.Device.Profitest
                     string befehl = UpdateFunc.GetCommandReadFile(0, Sambadevice.AnzahlZeichen, (int)PlatineID.PTM_SPI_Flash);
                     SerialPort.Write(befehl);
                     log.Info("Anzahl Zeichen Sambadevice: " + Sambadevice.AnzahlZeichen);
-                    while (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen) { }
+                    WaitForBytesToRead(Sambadevice.AnzahlZeichen);
                     log.Info("Anzahl Zeichen BytesToRead: " + this.SerialPort.BytesToRead);
 
                     byte[] zeichenActual = new byte[this.SerialPort.BytesToRead];
 
-                    SerialPort.Read(zeichenActual, 0, SerialPort.BytesToRead);
+                    SerialPort.Read(zeichenActual, 0, zeichenActual.Length);
 
                     // Im Versionsstring des Gerätes muss noch der Messteil rein
                     byte[] messteil = Encoding.ASCII.GetBytes(HardwareMessteil);
@@ -1218,8 +1218,8 @@ namespace QuariRo.Device.Profitest
                     byte[] content = new byte[EndAdress - StartAdress + 1];
 
                     //Lesend der Datei
-                    int index = (EndAdress - StartAdress) / Buffer;
-                    int rest = (EndAdress - StartAdress) % Buffer;
+                    int index = (EndAdress - StartAdress + 1) / Buffer;
+                    int rest = (EndAdress - StartAdress + 1) % Buffer;
 
                     for (int i = 0; i < index; i++)
                     {
@@ -1230,7 +1230,7 @@ namespace QuariRo.Device.Profitest
                         string befehl = UpdateFunc.GetCommandReadFile(StartAdress + i * Buffer, Buffer, (int)PlatineID.PTM_SPI_Flash);
 
                         SerialPort.Write(befehl);
-                        while (SerialPort.BytesToRead < Buffer) { }
+                        WaitForBytesToRead(Buffer);
 
                         SerialPort.Read(content, i * Buffer, Buffer);
 
@@ -1247,7 +1247,7 @@ namespace QuariRo.Device.Profitest
                         string befehl = UpdateFunc.GetCommandReadFile(StartAdress + Buffer * index, rest, (int)PlatineID.PTM_SPI_Flash);
 
                         SerialPort.Write(befehl);
-                        while (SerialPort.BytesToRead < rest) { }
+                        WaitForBytesToRead(rest);
 
                         SerialPort.Read(content, index * Buffer, rest);
 
@@ -2539,6 +2539,31 @@ namespace QuariRo.Device.Profitest
                 }
             }
         }
+
+		/// <summary>
+		/// Waits until the given number of bytes is available on the port.
+		/// </summary>
+		private void WaitForBytesToRead(int count)
+		{
+			int timeout = this.ComPortSettings.ReadTimeOut;
+			int received = SerialPort.BytesToRead;
+			int tick = Environment.TickCount;
+			while (received < count)
+			{
+				Thread.Sleep(1);
+				int current = SerialPort.BytesToRead;
+				if (current != received)
+				{
+					received = current;
+					tick = Environment.TickCount;
+				}
+				else if (Environment.TickCount - tick > timeout)
+				{
+					log.Error("BytesToRead: " + received + " Erwartet: " + count + " Timeout: " + timeout);
+					throw new TimeoutException();
+				}
+			}
+		}
 
 		#endregion <--------------- Update Functions
 				
