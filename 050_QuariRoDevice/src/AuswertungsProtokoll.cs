@@ -1326,6 +1326,7 @@ namespace QuariRo.Device
                     catch (Exception ex)
                     {
                         string text = ex.Message.ToString();
+                        log.Error("AuswerteProtokoll konnte nicht gelesen werden: " + auswerteProtokoll + " (" + text + ")", ex);
                     }
                 }
             }
