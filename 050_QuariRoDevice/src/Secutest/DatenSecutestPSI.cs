@@ -137,6 +137,7 @@ namespace QuariRo.Device.Secutest
 				}
 				// Must run after Norm and Date have been set, because the report items copy both.
 				this.myReportDevices							= this.GetReportDevices();
+				return true;
 			}
 			else if (messungen.Length >= SecutestPSI.SpaltenMessungenAlt && messungen.Length < SecutestPSI.SpaltenMessungen)
 			{
@@ -1297,6 +1298,7 @@ namespace QuariRo.Device.Secutest
 			messung.Datum							= this.Allgemein.Date;
 			messung.Identnummer						= string.Empty;
 			messung.Messart							= @"PA NC (DC)";
+			messung.MessartID						= MessartID.PSI_ST_PA_DC;
 			messung.Text							= Resources.PATIENT_LEAKAGE_CURRENT_NC_DC;
 
 			Messwert messwerte						= new Messwert
