@@ -484,8 +484,8 @@ namespace QuariRo.Device.Secutest
                         errorCounter++;
 
                         // errorCounter is raised twice per pass, here and in the line before, so
-                        // the loop condition ends the loop after about five such passes.
-                        if (errorCounter++ > errorCounterMax)
+                        // the fifth such pass throws.
+                        if (errorCounter++ >= errorCounterMax - 1)
                         {
                             throw new Exception(Properties.Resources.NO_TEST_INSTRUMENT_CONNECTED);
                         }
@@ -605,7 +605,7 @@ namespace QuariRo.Device.Secutest
                             sw.WriteLine("[Measurements]");
 
 
-                            int count = 0;
+                            int count = -1;
 
                             log.Info("Anzahl der internen Messungen abfragen");
                             // The record count comes back as "...=n" with a checksum. Each record
@@ -752,7 +752,7 @@ namespace QuariRo.Device.Secutest
                             {
                                 // The display measurement gets the number after the last stored
                                 // record; count is the zero-based index of that record.
-                                string tmp = GetMessungFromSecutest(antwortDispX, antwortDispY, antwortDispZ, (count + 1).ToString("0000"));
+                                string tmp = GetMessungFromSecutest(antwortDispX, antwortDispY, antwortDispZ, (count + 2).ToString("0000"));
                                 sw.WriteLine(tmp);
                                 log.Info(tmp);
                             }
@@ -820,7 +820,7 @@ namespace QuariRo.Device.Secutest
                         {
                             errorCounter++;
 
-                            if (errorCounter++ > errorCounterMax)
+                            if (errorCounter >= errorCounterMax)
                             {
                                 throw new Exception(Properties.Resources.NO_TEST_INSTRUMENT_CONNECTED);
                             }
