@@ -76,9 +76,9 @@ namespace QuariRo.Tests.Instruments2
 
         // Writes the dump as ReceiveFileFromDevice does (UTF-16, the raw reply cut into records by
         // GetMesswerteForSave) and reads it back with Parse.
-        private static ProfitestPSI ReadDump(string ident, string reply)
+        private static ProfitestPSI ReadDump(string ident, string reply, ProfitestPSI psi = null)
         {
-            var psi = new ProfitestPSI();
+            psi = psi ?? new ProfitestPSI();
             var lines = (string[])typeof(ProfitestPSI).GetMethod("GetMesswerteForSave", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(psi, new object[] { reply, ident });
             string file = Path.GetTempFileName();
@@ -124,6 +124,15 @@ namespace QuariRo.Tests.Instruments2
             DatenProfitestPSI r = Assert.Single(psi.DatenProfitestPSI);
             Assert.Equal("B|15.03.21 10:22|G1-7", string.Join("|", r.Allgemein.FIArt, r.Allgemein.Date, r.Stromkreis.Identnummer));
             Assert.Equal(new[] { "ZLPE IK=120E+00", "ZLPE ZLPE=0.5E+00", "ZLN-IK IK=110E+00", "ZLN-IK ZLN=0.4E+00", "RE RE=8E+00", "RE UE=3E+00" }, Values(r.Messungen));
+        }
+
+        [Fact]
+        public void A_dump_without_measurements_read_after_one_with_measurements_gives_no_records()
+        {
+            ProfitestPSI psi = ReadDump(Ident27, string.Empty, ReadDump(Ident27, Record27 + ";9F"));
+
+            Assert.False(psi.Error, psi.ErrorMessage);
+            Assert.Empty(psi.DatenProfitestPSI);
         }
 
         [Fact]
