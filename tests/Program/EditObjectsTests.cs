@@ -141,6 +141,32 @@ namespace QuariRo.Tests.Program
             Assert.DoesNotContain("250", objekt.Tiefe);
         }
 
+        // The window refreshes the pick lists while a circuit is shown (after a list was edited):
+        // the circuit's values stay selected. A list left without a selection makes applying fail
+        // instead of throwing.
+        [Fact]
+        public void A_shown_circuit_keeps_its_values_when_the_pick_lists_are_refreshed()
+        {
+            DataLogicEngine engine = NewDefaultDatabase();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
+            var stromkreis = (Stromkreis)engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, kunde, device, ref values);
+            stromkreis.IN = "16";
+            stromkreis.Charakteristik = "C_G";
+            var panel = new UC_Details_Stromkreis(null, null) { LocaHT = new System.Collections.Hashtable() };
+            IntPtr handle = panel.Handle;
+            panel.InitializeUserControl(engine);
+            panel.ShowData(stromkreis);
+
+            panel.UpdateAuswahllisten(engine, device);
+
+            Assert.True(panel.UpdateObject());
+            Assert.Equal(new[] { "16", "C_G" }, new[] { stromkreis.IN, stromkreis.Charakteristik });
+
+            ((ComboBox)panel.Controls.Find("comboBox_STKR_Charakteristik", true).Single()).SelectedIndex = -1;
+            Assert.False(panel.UpdateObject());
+        }
+
         // The table editor binds a copy of the table of the selected object's type; its apply
         // writes the changed cells to the objects of that type, its delete removes the object of
         // the deleted row with all below it.
