@@ -72,5 +72,28 @@ namespace QuariRo.Tests.Screens
                 Assert.Equal(new[] { true, false }, grid.FENMETROGetColumnsVisible());
             }
         }
+
+        // A column that the chooser moves forward gets the visibility chosen for it; a column
+        // whose header has no translation keeps its header.
+        [Fact]
+        public void A_moved_column_is_hidden_as_chosen_and_an_untranslated_header_stays()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+            using (var grid = Grid(FENMETROTableID.Parameter))
+            try
+            {
+                grid.FENMETROSetColumns(new[] { "Wert", "Parameter" }.ToList(), new[] { false, true }.ToList());
+                Assert.Equal(new[] { false, true }, grid.FENMETROGetColumnsVisible());
+
+                grid.Columns.Add("Ohne Übersetzung", "Prüfer");
+                grid.FENMETROLocalizeControl();
+                Assert.Equal("Prüfer", grid.Columns["Ohne Übersetzung"].HeaderText);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
+        }
     }
 }
