@@ -63,6 +63,49 @@ namespace QuariRo.Tests.Data
             Assert.False(db.Error);
         }
 
+        // Deleting with OR (descending) removes the rows that match a criterion, compared as text,
+        // and keeps the others.
+        [Fact]
+        public void A_delete_with_or_removes_only_the_matching_rows()
+        {
+            var db = new DBXML();
+            db.GenerateDatabase(string.Empty);
+            db.InsertIntoTable(MDTable.T021_Profiles, Row(db, MDTable.T021_Profiles, "A"));
+            db.InsertIntoTable(MDTable.T021_Profiles, Row(db, MDTable.T021_Profiles, "B"));
+            int rows = db.GetTable(MDTable.T021_Profiles).Select().Length;
+
+            Assert.True(db.Delete(MDTable.T021_Profiles, new Hashtable { { MDColumn.T021_Profiles_C002_Text, "A" } }, DatabaseAlgebraID.OR));
+
+            DataRow[] left = db.GetTable(MDTable.T021_Profiles).Select();
+            Assert.Equal(rows - 1, left.Length);
+            Assert.DoesNotContain(left, r => r[MDColumn.T021_Profiles_C002_Text].ToString() == "A");
+        }
+
+        // Reading the tree after a stored verification was deleted (not yet saved): the deleted
+        // link and verification rows are left out, the live ones still attach.
+        [Fact]
+        public void The_tree_reads_past_deleted_verification_rows()
+        {
+            var db = new DBXML();
+            db.GenerateDatabase(string.Empty);
+            Hashtable m = Row(db, MDTable.T014_Messung, "1"), v = Row(db, MDTable.T027_Verification, "1");
+            m[MDColumn.T014_Messung_C009_Vollständig] = m[MDColumn.T014_Messung_C010_Erfolgreich] = v[MDColumn.T027_Verification_C005_Erfolgreich] = "True";
+            int messung = db.InsertIntoTable(MDTable.T014_Messung, m);
+            int kept = db.InsertIntoTable(MDTable.T027_Verification, v);
+            int gone = db.InsertIntoTable(MDTable.T027_Verification, v);
+            foreach (int verification in new[] { kept, gone })
+                db.InsertIntoTable(MDTable.T028_LT_Verification, new Hashtable {
+                    { MDColumn.T028_LT_Verification_C000_ID_Messung, messung }, { MDColumn.T028_LT_Verification_C001_ID_Verification, verification } });
+            db.AcceptChanges();
+            db.Delete(MDTable.T028_LT_Verification, new Hashtable { { MDColumn.T028_LT_Verification_C001_ID_Verification, gone } }, DatabaseAlgebraID.AND);
+            db.Delete(MDTable.T027_Verification, new Hashtable { { MDColumn.T027_Verification_C000_ID_Verification, gone } }, DatabaseAlgebraID.AND);
+
+            var tree = new DatabaseFastRead(db);
+            tree.Init();
+
+            Assert.Single(tree.Messungen[messung].VerificationList);
+        }
+
         // A row that breaks the table's rules is not added: the insert returns 0 and the error.
         [Fact]
         public void An_insert_without_a_required_column_returns_0_with_the_error()
