@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using QuariRo.Contracts.Enums;
 using QuariRo.Localization;
@@ -66,6 +67,19 @@ namespace QuariRo.Tests.Localization
             {
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
+        }
+
+        // The localize dialog of a report template stores a new text in the entry of its control;
+        // entries before it without child lists (labels, panels) are passed over.
+        [Fact]
+        public void A_new_text_reaches_the_entry_of_its_control()
+        {
+            var localize = new Localize();
+            Control form = BuildForm("Name", "Speichern", false);
+            localize.GetControls(form, new ToolTip());
+
+            Assert.True(Localize.UpdateControl(form.Controls.Find("buttonSave", true)[0], localize.ControlAL, "Sichern"));
+            Assert.Equal("Sichern", localize.ControlAL.Cast<LocalizeControl>().Single(c => c.Name == "buttonSave").Text);
         }
 
         // A panel with a label, a named group box holding a button, and an unnamed panel holding a check box.
