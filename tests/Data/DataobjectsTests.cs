@@ -27,12 +27,21 @@ namespace QuariRo.Tests.Data
         [InlineData("0.45", "0.45", MesswertBewertungsID.GrößerGleich, true)]
         [InlineData("0.2", "0.3", MesswertBewertungsID.Kleiner, true)]
         [InlineData("0.31", "0.3", MesswertBewertungsID.KleinerGleich, false)]
+        [InlineData("0.45", "0.45", MesswertBewertungsID.Gleich, true)]
         [InlineData(">=0.5", "<0.45", MesswertBewertungsID.Größer, true)]
         [InlineData("abc", "1", MesswertBewertungsID.Kleiner, false)]
         [InlineData("abc", "---", MesswertBewertungsID.Kleiner, true)]
         public void A_value_is_judged_against_a_limit(string value, string limit, MesswertBewertungsID comparison, bool passed)
         {
             Assert.Equal(passed, InCulture("de-DE", () => Messwert.MesswertBewertung(value, limit, comparison)));
+        }
+
+        // A stored value with a decimal comma, as the limit files hold them, is shown with its
+        // unit prefix and the same number.
+        [Fact]
+        public void A_value_with_a_decimal_comma_is_shown_with_its_unit_prefix()
+        {
+            Assert.Equal("> 7,5 mA", InCulture("de-DE", () => Messwert.GetMesswert(">7,5E-03", "A")));
         }
 
         // The protocols print the worst measurement of a kind: the highest protective conductor
