@@ -11,6 +11,7 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects.ProtocolDataSets;
+using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Localization;
 using QuariRo.Protocol;
 using QuariRo.Tests.Data;
@@ -119,6 +120,11 @@ namespace QuariRo.Tests.Protocol
             engine.GenerateProtocol();
             Assert.Equal(new object[] { true, "No output format has been specified", "" }, new object[] { engine.Error, engine.ErrorMessage, pt.ProtokollInfo.LastOutput });
             Assert.False(File.Exists(pt.ProtokollInfo.UsedTemplate));
+
+            // A multi print in which one protocol fails is an error, though a later one prints.
+            var multi = new ProtokollEngine { MultiProtokollTemplates = new ArrayList { Protocol(Path.Combine(dir, "z.pdf"), ExportFormat.None), Protocol(Path.Combine(dir, "c.pdf")) } };
+            multi.GenerateMultiProtocol();
+            Assert.True(multi.Error);
         }
 
         // The barcode list: the protocol logic exports the objects of one type under the selected
@@ -171,6 +177,75 @@ namespace QuariRo.Tests.Protocol
                 page.FinalizeDataTable(ds);
             }
             Assert.Equal("Köln", ds.Tables["Unterschrift"].Rows[0]["Ort"]);
+        }
+
+        // Previewing and then printing finalizes the lightning protection system page twice; each
+        // of its report tables still holds one row.
+        [Fact]
+        public void The_lightning_protection_system_page_finalized_again_keeps_one_row_a_table()
+        {
+            DataSet ds = new DataSet_Pruefung_Blitzschutzsystems();
+            using (var page = new UC_PA_BASE_Blitzschutz_DIN_62305_Angaben_zum_Blitzschutzsystem())
+            {
+                page.FinalizeDataTable(ds);
+                page.FinalizeDataTable(ds);
+            }
+            DataTable[] tables = ds.Tables.Cast<DataTable>().Where(t => t.TableName.StartsWith("7_")).ToArray();
+            Assert.Equal(7, tables.Length);
+            Assert.All(tables, t => Assert.Single(t.Rows.Cast<DataRow>()));
+        }
+
+        // A new master data page takes the contractor, inspectors included.
+        [Fact]
+        public void A_new_master_data_page_takes_the_contractors_inspectors()
+        {
+            var an = new ProtocolTestingOrganisation("Prüf GmbH", "Weg 1", "50667 Köln", "", "", "Erika Muster");
+            using (var page = new UC_PA_BASE_Stammdaten())
+            using (var metriso = new UC_PA_BASE_Metriso3000_Stammdaten())
+            {
+                page.SetData(null, an);
+                metriso.SetData(null, an);
+                Assert.Equal("Erika Muster", Find<TextBox>(page, "textBox_Stammdaten_Auftragnehmer_Prüfer").Text);
+                Assert.Equal("Erika Muster", Find<TextBox>(metriso, "textBox_Stammdaten_Auftragnehmer_Prüfer").Text);
+            }
+        }
+
+        // Showing the device reports leaves the report's table as the report reads it.
+        [Fact]
+        public void The_device_reports_page_keeps_the_tables_columns()
+        {
+            var ds = new DataSet();
+            DataTable table = ds.Tables.Add(MDTable.TT31_Export_DeviceReports);
+            table.Columns.Add(MDColumn.TT31_Export_ReportDevice_CC000_Nr);
+            table.Columns.Add(MDColumn.TT31_Export_ReportDevice_CC002_Dokumentationstext);
+            table.Rows.Add("1", "FI fehlt im Bad");
+            using (var form = new Form())
+            using (var page = new UC_PA_VDE0100_DeviceReports())
+            {
+                form.Controls.Add(page);
+                page.SetData(ds);
+            }
+            Assert.Equal(MDColumn.TT31_Export_ReportDevice_CC000_Nr, table.Columns[0].ColumnName);
+        }
+
+        // A saved protocol whose fifth reason was ticked ticks that reason again and keeps its
+        // standards.
+        [Fact]
+        public void A_saved_fifth_reason_is_ticked_again()
+        {
+            var ds = new DataSet();
+            DataTable texts = ds.Tables.Add(MDTable.TT44_Export_Prüfungsstexte);
+            texts.Columns.Add(MDColumn.TT44_Export_Prüfungsstexte_CC000_Erfüllt);
+            texts.Columns.Add(MDColumn.TT44_Export_Prüfungsstexte_CC001_Text);
+            using (var page = new UC_PA_BASE_Prüfung())
+            {
+                string sonstige = Find<TextBox>(page, "label_Prüfung_Durchgeführt_Nach_5").Text;
+                texts.Rows.Add("True", Find<Label>(page, "label_Prüfung_Grund_5").Text);
+                page.SetData(ds);
+                Assert.True(Find<CheckBox>(page, "checkBox_Prüfung_Grund_5").Checked);
+                Assert.False(Find<CheckBox>(page, "checkBox_Prüfung_Durchgeführt_Nach_5").Checked);
+                Assert.Equal(sonstige, Find<TextBox>(page, "label_Prüfung_Durchgeführt_Nach_5").Text);
+            }
         }
 
         // The testing page fills an empty text table with the default texts of the protocol's
