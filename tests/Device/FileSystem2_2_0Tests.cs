@@ -39,6 +39,15 @@ namespace QuariRo.Tests.Device
             Assert.Single(ScriptedCommunication.Sent);
         }
 
+        [Fact]
+        public void A_directory_of_the_searched_directory_lists_its_own_files()
+        {
+            ScriptedCommunication.Use(_ => "<search path=\"locale\"><directory name=\"de_DE\"><file name=\"de.txt\" size=\"1\"/></directory></search>");
+            IEmbeddedDirectoryStructure structure = new Volume(new FakeDevice()) { Name = "0:" }.GetDirectoryStructure("locale");
+
+            Assert.Equal("de.txt", structure.Directories[0].Files.Single().Name);
+        }
+
         [Theory]
         // Error numbers 200 and 213 mean the search found nothing.
         [InlineData(200, true)]
