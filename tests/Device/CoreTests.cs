@@ -124,6 +124,19 @@ namespace QuariRo.Tests.Device
             Assert.Equal("Messen", file.Translations["Measure"]);
         }
 
+        [Fact]
+        public void A_language_file_whose_header_starts_with_its_first_key_gives_its_project()
+        {
+            string header = "Project-Id-Version: Measure 1.2\nReport-Msgid-Bugs-To: bugs\nPOT-Creation-Date: 2020-01-02\n"
+                + "PO-Revision-Date: 2020-01-03\nLast-Translator: T\nLanguage-Team: de\nMIME-Version: 1.0\n"
+                + "Content-Type: text/plain; charset=UTF-8\nContent-Transfer-Encoding: 8bit\nPlural-Forms: nplurals=2;\n";
+
+            MoFile file = MoFile.Create(new MoParser(new BinaryReader(new MemoryStream(MoCatalog("", header, "Yes", "Ja")))));
+
+            Assert.Equal("Measure", file.ProjectName);
+            Assert.Equal("1.2", file.ProjectVersion);
+        }
+
         // A gettext binary catalog: magic, revision, count, the offsets of the two tables of
         // (length, offset), no hash table, then the null-terminated strings.
         private static byte[] MoCatalog(params string[] pairs)
