@@ -10,6 +10,7 @@ using System.Xml.Serialization;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
+using QuariRo.Dataobjects;
 using QuariRo.Dataobjects.ProtocolDataSets;
 using QuariRo.Dataobjects.Sonstiges;
 using QuariRo.Localization;
@@ -161,6 +162,75 @@ namespace QuariRo.Tests.Protocol
             Assert.Contains(MDParameter.P0014_Berichts_Überschrift + ": Barcodeliste", lines);
             Assert.Equal(new[] { "00001 V-1 Verteiler Nord", "00002 V-2 Verteiler Süd" },
                 lines.Where(l => l.StartsWith("0000")).Select(l => l.Split('|').Select(c => c.Trim()).ToArray()).Select(c => c[0] + " " + c[2] + " " + c[4]));
+        }
+
+        // The protocol rows of the Metriso G1000 Plus circuit and equipment exports, for a circuit
+        // holding one polarisation-index reading with two test voltages.
+        private DataRow MetrisoRow(ProtokollTyp typ, MessartID pi)
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, typ + ".xml")));
+            var logic = new ProtLogicEngine(db);
+            var values = new Dictionary<string, string>();
+            var kunde = logic.InsertNewObjekt("K-1", "Kunde eins", ObjektTypes.Customer, logic.ExportStartObjekt, DeviceID.default_dev, ref values);
+            var stromkreis = logic.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit,
+                logic.InsertNewObjekt("V-1", "UV Nord", ObjektTypes.Distributor, kunde, DeviceID.default_dev, ref values), DeviceID.default_dev, ref values);
+            var m = new Messung { Identnummer = "M-1", Text = "PI", Messart = "PI", MessartID = pi, Erfolgreich = true };
+            m.MesswerteList.Add(new Messwert { Variable = "PI", VariableID = MessGrößenID.PI, Value = "2.5", Unit = "" });
+            m.MesswerteList.Add(new Messwert { Variable = "U1", VariableID = MessGrößenID.U1, Value = "500E+00", Unit = "V" });
+            m.MesswerteList.Add(new Messwert { Variable = "U2", VariableID = MessGrößenID.U2, Value = "1000E+00", Unit = "V" });
+            logic.InsertObjekt(m, stromkreis, DeviceID.default_dev);
+            Assert.False(logic.Error, logic.ErrorMessage);
+            DataSet ds = logic.GetProtokollDataSet(kunde.DatabaseID, ObjektTypes.Customer, typ, DeviceID.default_dev);
+            return Assert.Single(Assert.Single(ds.Tables.Cast<DataTable>()).Rows.Cast<DataRow>());
+        }
+
+        // A polarisation-index reading reports its first and its second test voltage in the U1
+        // and U2 columns of both exports.
+        [Fact]
+        public void The_Metriso_G1000_Plus_exports_report_both_test_voltages_of_a_PI_reading()
+        {
+            foreach (DataRow row in new[] { MetrisoRow(ProtokollTyp.PROTOKOLL_METRISO_G1000_PLUS_BM2, MessartID.MessungDynInSpaTb303),
+                MetrisoRow(ProtokollTyp.PROTOKOLL_METRISO_G1000_PLUS_STKR2, MessartID.METRISO_PI) })
+            {
+                Assert.Equal(new[] { "500 V", "1000 V" }, new[] { row[MDColumn.TT22_Export_Messwerte_OBJ_CC086_U1].ToString().Trim(), row[MDColumn.TT22_Export_Messwerte_OBJ_CC087_U2].ToString().Trim() });
+            }
+        }
+
+        // The PT SII circuit protocol writes the worst loop impedance into the Zs/Ik column and the
+        // worst insulation resistance into the RISO column.
+        [Fact]
+        public void The_PT_SII_circuit_protocol_puts_loop_impedance_and_insulation_resistance_in_their_columns()
+        {
+            var messarten = new Dictionary<MessartID, string>();
+            foreach (MessartID id in new[] { MessartID.Zs_IK_Netz, MessartID.UISO, MessartID.Zi_IK_Last, MessartID.Isolationswiderstand_PRCD, MessartID.Differenzstromtest, MessartID.Differenzstromtest_PRCD,
+                MessartID.Differenzstromtest_PRCD_EG, MessartID.Differenzstromtest_PRCD_EZ, MessartID.RISO_PRCD_EG, MessartID.RISO_PRCD_EZ, MessartID.PTM_RLO })
+                messarten.Add(id, id.ToString());
+            var messgrößen = new Dictionary<MessGrößenID, string>();
+            foreach (MessGrößenID id in new[] { MessGrößenID.Zs, MessGrößenID.Ud_dv, MessGrößenID.Zs_Quer, MessGrößenID.Zs_adj, MessGrößenID.Zs_rad, MessGrößenID.RISO, MessGrößenID.Zi,
+                MessGrößenID.IDN_ta, MessGrößenID.IF_IDN, MessGrößenID.Uc, MessGrößenID.RLO, MessGrößenID.UPE })
+                messgrößen.Add(id, id.ToString());
+            Messung Measurement(MessartID type, params (MessGrößenID id, string value, string unit)[] values)
+            {
+                var m = new Messung { Messart = type.ToString(), MessartID = type, Text = type.ToString(), Erfolgreich = true };
+                foreach (var v in values)
+                    m.MesswerteList.Add(new Messwert { Variable = v.id.ToString(), VariableID = v.id, Value = v.value, Unit = v.unit });
+                return m;
+            }
+            DataTable table = DataLogicEngineBase.CreateNewTable(MDTable.TT11_Prot_Messwerte_PT_SII_STKR);
+            new SiiProtocol().Add(table, new Stromkreis { Text = "Licht" }, new[] {
+                Measurement(MessartID.Zs_IK_Netz, (MessGrößenID.Zs, "420E-03", "Ohm")),
+                Measurement(MessartID.UISO, (MessGrößenID.RISO, "550E+06", "Ohm"), (MessGrößenID.UPE, "230E+00", "V")) }, messarten, messgrößen);
+
+            DataRow row = Assert.Single(table.Rows.Cast<DataRow>());
+            Assert.StartsWith("420 mOhm", row[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC007_ZS_IK].ToString().Trim());
+            Assert.StartsWith("550 MOhm /", row[MDColumn.TT11_Prot_Messwerte_PT_SII_STKR_CC009_RISO].ToString().Trim());
+        }
+
+        private class SiiProtocol : ProtLogicEngine
+        {
+            public void Add(DataTable table, Stromkreis stromkreis, Messung[] messungen, Dictionary<MessartID, string> messarten, Dictionary<MessGrößenID, string> messgrößen) =>
+                AddMesswerteToProtocol_PT_SII_STKR(table, stromkreis, null, null, messungen, DeviceID.default_dev, messarten, messgrößen);
         }
 
         private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
