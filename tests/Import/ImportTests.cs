@@ -107,6 +107,21 @@ namespace QuariRo.Tests.Import
             Assert.Equal(new[] { "1|2", "3|4" }, Rows(import.DataDS.Tables[0]));
         }
 
+        // The 19 columns of a circuit import, in the order the import dialog names them.
+        private static readonly string[] CircuitColumns =
+        {
+            MDColumnImport.Import_T001_Datei_Stromkreis_C000_Kunde_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C001_Kunde_Bez,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C002_Gebäude_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C003_Gebäude_Bez,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C004_Verteiler_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C005_Verteiler_Bez,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C006_RCD_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C007_RCD_Bez,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C008_RCD_Char, MDColumnImport.Import_T001_Datei_Stromkreis_C009_RCD_Type,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C010_RCD_IDN, MDColumnImport.Import_T001_Datei_Stromkreis_C011_RCD_IN,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C012_STKR_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C013_STKR_Bez,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C014_STKR_Leiterart, MDColumnImport.Import_T001_Datei_Stromkreis_C015_STKR_Leiteranz,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C016_STKR_Querschnitt, MDColumnImport.Import_T001_Datei_Stromkreis_C017_STKR_Char,
+            MDColumnImport.Import_T001_Datei_Stromkreis_C018_STKR_IN,
+        };
+
         // The circuit dialog drops the header row, names the table and the 19 columns by position;
         // 001 hands the set to DataLogicEngine.ImportDataSet, whose rows land in the object tree
         // with shared parents merged.
@@ -124,19 +139,7 @@ namespace QuariRo.Tests.Import
             DataSet ds = import.DataDS;
             ds.Tables[0].Rows.RemoveAt(0);
             ds.Tables[0].TableName = MDTableImport.Import_T001_Datei_Stromkreis;
-            string[] names =
-            {
-                MDColumnImport.Import_T001_Datei_Stromkreis_C000_Kunde_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C001_Kunde_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C002_Gebäude_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C003_Gebäude_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C004_Verteiler_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C005_Verteiler_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C006_RCD_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C007_RCD_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C008_RCD_Char, MDColumnImport.Import_T001_Datei_Stromkreis_C009_RCD_Type,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C010_RCD_IDN, MDColumnImport.Import_T001_Datei_Stromkreis_C011_RCD_IN,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C012_STKR_ID, MDColumnImport.Import_T001_Datei_Stromkreis_C013_STKR_Bez,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C014_STKR_Leiterart, MDColumnImport.Import_T001_Datei_Stromkreis_C015_STKR_Leiteranz,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C016_STKR_Querschnitt, MDColumnImport.Import_T001_Datei_Stromkreis_C017_STKR_Char,
-                MDColumnImport.Import_T001_Datei_Stromkreis_C018_STKR_IN,
-            };
+            string[] names = CircuitColumns;
             for (int i = 0; i < names.Length; i++)
                 ds.Tables[0].Columns[i].ColumnName = names[i];
 
@@ -158,6 +161,34 @@ namespace QuariRo.Tests.Import
             Assert.Equal(new[] { "NYM", "C_G" }, new[] { s3.Leitungsart, s3.Charakteristik });
             Assert.Contains("NYM", engine.GetAuswahlliste(AWLListe.AWL_STKR_LEITERART, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
             Assert.Equal(new[] { "16A", "20A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
+        }
+
+        // Under a German culture (the program sets the chosen language's culture) a rated current
+        // with a decimal comma joins the list as one and a half amperes.
+        [Fact]
+        public void A_rated_current_with_a_decimal_comma_keeps_its_value_under_a_German_culture()
+        {
+            var table = new DataTable(MDTableImport.Import_T001_Datei_Stromkreis);
+            foreach (string name in CircuitColumns)
+                table.Columns.Add(name);
+            table.Rows.Add("K1", "Muster GmbH", "G1", "Halle 1", "V1", "UV Halle", "", "", "", "", "", "", "S1", "Licht", "NYM", "3", "1,5", "B", "1,5A");
+            var ds = new DataSet();
+            ds.Tables.Add(table);
+
+            DataLogicEngine engine = NewEngine(out _);
+            engine.ImportAuswahllisten(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Selectionlists", "en", "ETC.sll"), false, null);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                engine.ImportDS = ds;
+                engine.ImportDataSet(null);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal("      Stromkreis S1|Licht|1,5A", Tree(engine).Last());
+            Assert.Equal(new[] { "1,5A" }, engine.GetAuswahlliste(AWLListe.AWL_STKR_I_N, DeviceID.Profitest_M).AWLEinträgeAL.Select(e => e.TXT));
         }
 
         // The barcode assistant encodes each row of the engine's barcode list (its ident number)
