@@ -74,5 +74,35 @@ namespace QuariRo.Tests.Program
             Assert.Equal("ETC", engine.GetProfileData(settings.SoftwareID).TXT);
         }
 
+        // A fixed selection list of the file without a selection (selected -1) gives its first
+        // entry to an object whose value it does not hold, as the import stores the file's objects
+        // (the import itself shows its errors in a message box).
+        [Fact]
+        public void A_value_missing_from_a_fixed_list_without_a_selection_takes_its_first_entry()
+        {
+            string file = Path.Combine(dir, "fixed.etc");
+            File.WriteAllText(file, @"<?xml version=""1.0"" encoding=""UTF-8"" standalone=""yes""?>
+<PROFITEST_M version=""1.0"" date=""2024-05-01"" language=""de"" country=""DE"" etcversion=""3.0"">
+  <TESTDEVICE manufacturer=""QUARIRO"" type=""PROFITEST MXTRA"" orderno=""M520O"" serialno=""AB123"" firmware=""1.2.3""/>
+  <DATABASE version=""1"" level=""2"" size=""3"" language=""de"" country=""DE"">
+    <CUSTOMER dbno=""1"" id=""K-1"" txt=""Customer one""><ELECTRICALEQUIPMENT dbno=""2"" id=""B-1"" txt=""Drill"" typeofconduction=""H07""/></CUSTOMER>
+  </DATABASE>
+  <SELECTIONLISTS version=""1"" level=""1"" size=""1"" language=""de"" country=""DE"">
+    <SELECTIONLIST id=""9"" txt=""Cable"" count=""2"" max=""10"" idsize=""4"" txtsize=""20"" selected=""-1"" default=""-1"" editable=""False"">
+      <LISTITEM id=""1"" txt=""NYM""/><LISTITEM id=""2"" txt=""NYY""/></SELECTIONLIST>
+  </SELECTIONLISTS>
+</PROFITEST_M>");
+
+            var xml = new QuariRo.XMLEngine.XMLEngine(null) { XMLFile = file };
+            xml.StartParsing();
+            var settings = new ETCSettingsGenerell();
+            DataLogicEngine engine = OpenDefaultDatabase(settings);
+            engine.InsertObjekt(Assert.Single(xml.IXMLDevice.Database.DatabaseAL.Cast<Objekt>()), new Objekt("ROOT", "ROOT", ObjektTypes.Root, 0), settings.OptimizedForDevice, null, xml.IXMLDevice);
+
+            Assert.False(engine.Error, engine.ErrorMessage);
+            var gerät = Assert.IsType<Betriebsmittel>(engine.GetObject(Assert.Single(engine.GetObject("B-1", ObjektTypes.Electrical_Equipment)).DatabaseID, ObjektTypes.Electrical_Equipment));
+            Assert.Equal("NYM", gerät.Leitungsart);
+        }
+
     }
 }
