@@ -94,5 +94,20 @@ namespace QuariRo.Tests.Data
             Assert.Equal(new[] { "Kunde K-1", "  Gebäude G-1", "    Verteiler V-1", "  Erder E-1" }, Tree(engine).Select(l => l.Split('|')[0]));
         }
 
+        // A sequence variable is read back by its database ID from its own table, as the selected
+        // object is read when no export cache is loaded.
+        [Fact]
+        public void A_sequence_variable_is_read_back_by_its_database_id()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            var variable = new SeqVarMess("SV-1", "Voltage") { Name = "U", Unit = "V" };
+            engine.InsertObjekt(variable, kunde, DeviceID.default_dev);
+
+            var read = Assert.IsType<SeqVarMess>(engine.GetObject(variable.DatabaseID, ObjektTypes.SeqVarStep));
+            Assert.Equal(new object[] { variable.DatabaseID, "SV-1", "U", "V" }, new object[] { read.DatabaseID, read.Identnummer, read.Name, read.Unit });
+        }
+
     }
 }
