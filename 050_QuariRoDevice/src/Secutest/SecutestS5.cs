@@ -170,8 +170,8 @@ namespace QuariRo.Device.Secutest
                     letzteAntwort = string.Empty;
                 DateTime start = DateTime.Now;
 
-                // This loop has no overall deadline: after ReadTimeout without new data it only
-                // throws if the whole answer is a bare number, and otherwise keeps polling.
+                // After ReadTimeout without new data this loop throws: a CommunicationException if
+                // the whole answer is a bare number, and a TimeoutException otherwise.
                 while (antwort.IndexOf(endestring) < 0)
                 {
                     string s = SerialPort.ReadExisting();
@@ -179,6 +179,8 @@ namespace QuariRo.Device.Secutest
                         log.DebugFormat("s={0}", s);
 
                     antwort += s;
+                    if (string.IsNullOrEmpty(s))
+                        Thread.Sleep(1);
 
                     // Prüfen, wann das letzte mal etwas empfangen wurde
                     if (string.Compare(s, letzteAntwort, true) != 0)
@@ -195,6 +197,7 @@ namespace QuariRo.Device.Secutest
                         // number, after removing CR/LF, is taken as the device's error code.
                         if (int.TryParse(antwort.Replace(TAGS.LS, "").Replace(TAGS.CR, ""), out errorCode)) // Found some Error in the String
                             throw new CommunicationException(errorCode);
+                        throw new TimeoutException();
                     }
                 }
                 if (!antwort.EndsWith(endestring))
@@ -903,7 +906,7 @@ namespace QuariRo.Device.Secutest
 
         /// <summary>
         /// Sends the XML abort element, waits until at most 100 bytes are left to send, then waits
-        /// without limit for any reply and keeps it in Answer.
+        /// up to the configured read timeout for any reply and keeps it in Answer.
         /// </summary>
         private void AbortSendDatabase()
         {
@@ -920,9 +923,10 @@ namespace QuariRo.Device.Secutest
                 }
 
                 Answer = string.Empty;
-                // This loop has no timeout; if the device never answers, this thread blocks
-                // forever.
-                while (SerialPort.BytesToRead == 0)
+                // This loop waits at most the configured read timeout; if the device never
+                // answers, Answer stays empty.
+                DateTime start = DateTime.Now;
+                while (SerialPort.BytesToRead == 0 && DateTime.Now.Subtract(start).TotalMilliseconds < ComPortSettings.ReadTimeOut)
                 {
                     log.Debug($"SerialPort hat immer noch keine Daten - Warten!");
                     Thread.Sleep(1);
@@ -1074,8 +1078,9 @@ namespace QuariRo.Device.Secutest
                         Answer = string.Empty;
                         bool aborted = cts.IsCancellationRequested;
                         // This waits without limit for the device's final answer after the last
-                        // line or after an abort.
-                        while (SerialPort.BytesToRead == 0)
+                        // line, and after an abort at most the configured read timeout.
+                        DateTime start = DateTime.Now;
+                        while (SerialPort.BytesToRead == 0 && (!aborted || DateTime.Now.Subtract(start).TotalMilliseconds < ComPortSettings.ReadTimeOut))
                         {
                             log.Debug($"SerialPort hat immer noch keine Daten - Warten!");
                             Thread.Sleep(1);
@@ -1528,55 +1533,64 @@ namespace QuariRo.Device.Secutest
                     {
                         XML = XML.Substring(0, XML.Length - 1);
                     }
-                    int errcode = -1;
-                    // Whatever follows </SECUTEST> is taken as the device's status code. If the
-                    // end tag is missing, IndexOf returns -1, so the substring starts at position
-                    // 10 and the exception goes up from the finally block.
-                    string erraslist = XML.Substring(XML.IndexOf("</SECUTEST>") + "</SECUTEST>".Length); ;
-                    XML = XML.Substring(0, XML.IndexOf("</SECUTEST>") + "</SECUTEST>".Length);
-                    if (!string.IsNullOrEmpty(erraslist))
+                    try
                     {
-                        // Trailing text that is not a number throws, and so does any code above
-                        // zero; 0 and an empty tail count as success.
-                        if (!int.TryParse(erraslist, out errcode))
+                        int errcode = -1;
+                        // Whatever follows </SECUTEST> is taken as the device's status code. If the
+                        // end tag is missing, IndexOf returns -1, so the substring starts at position
+                        // 10 and the exception is recorded in Error and ErrorMessage.
+                        string erraslist = XML.Substring(XML.IndexOf("</SECUTEST>") + "</SECUTEST>".Length); ;
+                        XML = XML.Substring(0, XML.IndexOf("</SECUTEST>") + "</SECUTEST>".Length);
+                        if (!string.IsNullOrEmpty(erraslist))
                         {
-                            // irgendwas wurde nachträglich noch geliefert
-                            throw new Exception(erraslist+" is no number");
-                        }
-                    }
-                    if (!string.IsNullOrEmpty(erraslist))
-                    {
-                        if (int.TryParse(erraslist, out errcode))
-                        {
-                            if (errcode > 0)
+                            // Trailing text that is not a number throws, and so does any code above
+                            // zero; 0 and an empty tail count as success.
+                            if (!int.TryParse(erraslist, out errcode))
                             {
-                                // kann bei einem einfachen Mess-Ablauf vorkommen, nicht bei Database abrufen
-                                throw new Exception($"errorcode:{errcode}");
+                                // irgendwas wurde nachträglich noch geliefert
+                                throw new Exception(erraslist+" is no number");
                             }
                         }
-                    }
+                        if (!string.IsNullOrEmpty(erraslist))
+                        {
+                            if (int.TryParse(erraslist, out errcode))
+                            {
+                                if (errcode > 0)
+                                {
+                                    // kann bei einem einfachen Mess-Ablauf vorkommen, nicht bei Database abrufen
+                                    throw new Exception($"errorcode:{errcode}");
+                                }
+                            }
+                        }
 
-                    // The opening root tag, XmlTag without its slash, gets a TESTDEVICE element
-                    // built from the ident data plus the CONFIG block from the culture's config
-                    // file inserted right after it; this happens only when that file exists.
-                    if (XML.Contains(XmlTag.Replace(TAGS.SLASH, "")) && configfile != null && File.Exists(configfile))
-                    {
-                        string device = $"<TESTDEVICE manufacturer=\"{Ident.Hersteller}\" type=\"{Ident.Gerätetyp}\" orderno=\"{Ident.OrderNummer}\" serialno=\"{Ident.Seriennummer}\" firmware=\"{Ident.Firmware}\" hardware=\"{Ident.Hardware}\" calibdate=\"{Ident.Kalibrierungsdatum}\" recalibdate=\"{Ident.RekalibrierungsDatum}\" adjustmentdate=\"{Ident.AdjustmentDatum}\" protocol=\"{string.Empty}\" xml=\"{string.Empty}\" />";
-                        string configtext = File.ReadAllText(configfile);
-                        configtext = configtext.Substring(configtext.IndexOf("<CONFIG"));
-                        configtext = configtext.Substring(0, configtext.IndexOf("</CONFIG>") + "</CONFIG>".Length);
-                        XML = XML.Replace(XmlTag.Replace(TAGS.SLASH, ""), XmlTag.Replace(TAGS.SLASH, "") + device + Environment.NewLine + configtext);
-                    }
+                        // The opening root tag, XmlTag without its slash, gets a TESTDEVICE element
+                        // built from the ident data plus the CONFIG block from the culture's config
+                        // file inserted right after it; this happens only when that file exists.
+                        if (XML.Contains(XmlTag.Replace(TAGS.SLASH, "")) && configfile != null && File.Exists(configfile))
+                        {
+                            string device = $"<TESTDEVICE manufacturer=\"{Ident.Hersteller}\" type=\"{Ident.Gerätetyp}\" orderno=\"{Ident.OrderNummer}\" serialno=\"{Ident.Seriennummer}\" firmware=\"{Ident.Firmware}\" hardware=\"{Ident.Hardware}\" calibdate=\"{Ident.Kalibrierungsdatum}\" recalibdate=\"{Ident.RekalibrierungsDatum}\" adjustmentdate=\"{Ident.AdjustmentDatum}\" protocol=\"{string.Empty}\" xml=\"{string.Empty}\" />";
+                            string configtext = File.ReadAllText(configfile);
+                            configtext = configtext.Substring(configtext.IndexOf("<CONFIG"));
+                            configtext = configtext.Substring(0, configtext.IndexOf("</CONFIG>") + "</CONFIG>".Length);
+                            XML = XML.Replace(XmlTag.Replace(TAGS.SLASH, ""), XmlTag.Replace(TAGS.SLASH, "") + device + Environment.NewLine + configtext);
+                        }
 
-                    // When XMLFile is set, it replaces the file name passed in as the output
-                    // target.
-                    if (XMLFile == null)
-                    {
-                        File.WriteAllText(fullFileName, XML, Encoding.Default);
+                        // When XMLFile is set, it replaces the file name passed in as the output
+                        // target.
+                        if (XMLFile == null)
+                        {
+                            File.WriteAllText(fullFileName, XML, Encoding.Default);
+                        }
+                        else
+                        {
+                            File.WriteAllText(XMLFile, XML, Encoding.Default);
+                        }
                     }
-                    else
+                    catch (Exception exc)
                     {
-                        File.WriteAllText(XMLFile, XML, Encoding.Default);
+                        log.Error(exc);
+                        if (!Error) ErrorMessage = exc.Message;
+                        Error = true;
                     }
                     // oldTimeout stays -1 when opening the port failed, so only a timeout that was
                     // actually saved is restored.
