@@ -64,8 +64,8 @@ namespace QuariRo.Device.Update
                     foreach (BauZustand bz in g.Bauzustaende)
                     {
                         // Here the whole designation-and-version text must match, e.g. "Board
-                        // 01.02.03". Removal then goes through BauZustand.Equals, which compares
-                        // only the designation.
+                        // 01.02.03". Removal then matches the selected instance itself rather than
+                        // BauZustand.Equals, which compares only the designation.
                         if (bauKey.Equals(bz.BezeichnungBauVersion))
                         {
                             removeThis.Add(bz);
@@ -78,7 +78,7 @@ namespace QuariRo.Device.Update
             {
                 foreach (BauZustand b in removeThis)
                 {
-                    if (g0.Bauzustaende.Remove(b))
+                    if (g0.Bauzustaende.RemoveAll(x => Object.ReferenceEquals(x, b)) > 0)
                     {
                         returnValue = true;
                     }
@@ -199,7 +199,7 @@ namespace QuariRo.Device.Update
         {
             String sGeraetKompatibilitaeten = "";
             bool first = true;
-            foreach (GeraetKompatibilitaet c in geraetKompatibilitaeten)
+            foreach (GeraetKompatibilitaet c in geraetKompatibilitaeten ?? new List<GeraetKompatibilitaet>())
             {
                 sGeraetKompatibilitaeten += ((first == false ? ", " : "") + c.ToString());
                 first = false;
@@ -272,7 +272,7 @@ namespace QuariRo.Device.Update
         {
             String sBauZustaende = "";
             bool first = true;
-            foreach (BauZustand c in bauzustaende)
+            foreach (BauZustand c in bauzustaende ?? new List<BauZustand>())
             {
                 sBauZustaende += ((first == false ? ", " : "") + c);
                 first = false;
@@ -356,7 +356,7 @@ namespace QuariRo.Device.Update
             {
                 // A version part of -1 means it is absent. Present parts are padded to two digits,
                 // so 1, 2, 3 gives "Board 01.02.03".
-                return bauBezeichnung + (bauVersionMajor >= 0 ? " " + bauVersionMajor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "") : "");
+                return bauBezeichnung + (bauVersionMajor >= 0 ? " " + bauVersionMajor.ToString("00") + (bauVersionMinor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "") : "");
             }
             set
             {
@@ -441,7 +441,7 @@ namespace QuariRo.Device.Update
                 {
                     return "";
                 }
-                return bauVersionMajor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "");
+                return bauVersionMajor.ToString("00") + (bauVersionMinor >= 0 ? "." + bauVersionMinor.ToString("00") + (bauVersionSubminor >= 0 ? "." + bauVersionSubminor.ToString("00") : "") : "");
             }
             set
             {
@@ -458,15 +458,15 @@ namespace QuariRo.Device.Update
                 try
                 {
                     // cut everyting away from the first dot, to get the major version.
-                    String major = version.Substring(0, version.IndexOf("."));
+                    String major = version.IndexOf(".") < 0 ? version : version.Substring(0, version.IndexOf("."));
                     // cut everything away before and after the dots, to get the minor version.
-                    String minor = version.Substring(version.IndexOf(".") + 1, version.LastIndexOf(".") - version.IndexOf(".") - 1);
+                    String minor = version.IndexOf(".") < 0 ? null : (version.IndexOf(".") == version.LastIndexOf(".") ? version.Substring(version.IndexOf(".") + 1) : version.Substring(version.IndexOf(".") + 1, version.LastIndexOf(".") - version.IndexOf(".") - 1));
                     // cut everything away after the last dot, to get the subminor version.
-                    String subminor = version.Substring(version.LastIndexOf(".") + 1, version.Length - version.LastIndexOf(".") - 1);
+                    String subminor = version.IndexOf(".") == version.LastIndexOf(".") ? null : version.Substring(version.LastIndexOf(".") + 1, version.Length - version.LastIndexOf(".") - 1);
 
                     bauVersionMajor = Int32.Parse(major);
-                    bauVersionMinor = Int32.Parse(minor);
-                    bauVersionSubminor = Int32.Parse(subminor);
+                    bauVersionMinor = minor != null ? Int32.Parse(minor) : -1;
+                    bauVersionSubminor = subminor != null ? Int32.Parse(subminor) : -1;
 
                 }
                 catch (ArgumentOutOfRangeException e)
@@ -521,11 +521,11 @@ namespace QuariRo.Device.Update
                 int ordnerMajor = -1, ordnerMinor = -1, ordnerSubminor = -1;
                 // For the same designation, an absent part (-1) on one side decides that part: the
                 // side with the absent value sorts first.
-                if (other.bauVersionMajor == -1)
+                if (other.bauVersionMajor == -1 && this.bauVersionMajor != -1)
                 {
                     ordnerMajor = 1;
                 }
-                else if (this.bauVersionMajor == -1)
+                else if (this.bauVersionMajor == -1 && other.bauVersionMajor != -1)
                 {
                     ordnerMajor = -1;
                 }
@@ -534,11 +534,11 @@ namespace QuariRo.Device.Update
                     ordnerMajor = (other.bauVersionMajor < this.bauVersionMajor) ? 1 : ((other.bauVersionMajor > this.bauVersionMajor) ? -1 : 0);
                 }
 
-                if (other.bauVersionMinor == -1)
+                if (other.bauVersionMinor == -1 && this.bauVersionMinor != -1)
                 {
                     ordnerMinor = 1;
                 }
-                else if (this.bauVersionMinor == -1)
+                else if (this.bauVersionMinor == -1 && other.bauVersionMinor != -1)
                 {
                     ordnerMinor = -1;
                 }
@@ -547,11 +547,11 @@ namespace QuariRo.Device.Update
                     ordnerMinor = (other.bauVersionMinor < this.bauVersionMinor) ? 1 : ((other.bauVersionMinor > this.bauVersionMinor) ? -1 : 0);
                 }
 
-                if (other.bauVersionSubminor == -1)
+                if (other.bauVersionSubminor == -1 && this.bauVersionSubminor != -1)
                 {
                     ordnerSubminor = 1;
                 }
-                else if (this.bauVersionSubminor == -1)
+                else if (this.bauVersionSubminor == -1 && other.bauVersionSubminor != -1)
                 {
                     ordnerSubminor = -1;
                 }
