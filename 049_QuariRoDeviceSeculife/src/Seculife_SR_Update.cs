@@ -2019,7 +2019,7 @@ namespace QuariRo.Device.Seculife
         /// <summary>
         /// Saves the SPI data block and the device identity as a .bin and .xml file pair before
         /// updating. In update mode the device cannot deliver this data, so the step is skipped.
-        /// The wait for the data has no timeout.
+        /// The wait for the data ends with a TimeoutException after the read timeout.
         /// </summary>
         void IUpdateDevice.ReadDataFromFlash()
         {
@@ -2042,9 +2042,17 @@ namespace QuariRo.Device.Seculife
                     SerialPort.Write(befehlSambaDevice);
                     log.Info("Anzahl Zeichen Sambadevice: " + Sambadevice.AnzahlZeichen.ToString());
 
+                    int tickCountStart = Environment.TickCount;
                     do
                     {
-                    } while (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen);
+                        Thread.Sleep(10);
+                    } while (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen && (Environment.TickCount - tickCountStart) < ComPortSettings.ReadTimeOut);
+
+                    if (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen)
+                    {
+                        CloseComPort();
+                        throw new TimeoutException();
+                    }
 
                     log.Info("Anzahl Zeichen BytesToRead: " + SerialPort.BytesToRead.ToString());
                     empfangeZeichenByte = new byte[SerialPort.BytesToRead];

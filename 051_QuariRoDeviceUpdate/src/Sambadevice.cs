@@ -922,7 +922,7 @@ namespace QuariRo.Device.Update
       try
       {
         // This raises the configured timeout before the port is opened, so the open port uses it.
-        // The wait loop below does not use this timeout.
+        // The wait loop below also uses this timeout.
         this.ComPortSettings.ReadTimeOut = 10000;
 
         this.InitializeComPort();
@@ -937,10 +937,14 @@ namespace QuariRo.Device.Update
 
         this.SerialPort.Write("R204954,420#");
 
-        // This spins until AnzahlZeichen bytes are buffered, with no timeout. Unlike
+        // This waits until AnzahlZeichen bytes are buffered or the timeout passes. Unlike
         // GetDataFromSPI, it does not strip any framing bytes.
-        do { }
-        while (this.SerialPort.BytesToRead < AnzahlZeichen);
+        int tick_start = System.Environment.TickCount;
+        do { Thread.Sleep(10); }
+        while ((this.SerialPort.BytesToRead < AnzahlZeichen) && ((System.Environment.TickCount - tick_start) < this.ComPortSettings.ReadTimeOut));
+
+        if (this.SerialPort.BytesToRead < AnzahlZeichen)
+          throw new System.TimeoutException();
 
         this.SerialPort.Read(empfangsdaten, 0, AnzahlZeichen);
 
@@ -1038,10 +1042,14 @@ namespace QuariRo.Device.Update
 
       this.SerialPort.Write("R204954,420#");
 
-      // This spins without sleeping and without a timeout until the full reply is buffered.
-      // ReadTimeout does not apply here, so a short reply blocks the thread indefinitely.
-      do { }
-      while (this.SerialPort.BytesToRead < (AnzahlZeichen + 3));
+      // This waits, sleeping between checks, until the full reply is buffered or ReadTimeout
+      // passes. A short reply then throws.
+      int tick_start = System.Environment.TickCount;
+      do { Thread.Sleep(10); }
+      while ((this.SerialPort.BytesToRead < (AnzahlZeichen + 3)) && ((System.Environment.TickCount - tick_start) < this.SerialPort.ReadTimeout));
+
+      if (this.SerialPort.BytesToRead < (AnzahlZeichen + 3))
+        throw new System.TimeoutException();
 
       // The reply is AnzahlZeichen + 3 bytes. The payload starts at offset 2, so with 1000
       // characters bytes 2..1001 are copied, and the first two bytes and the last byte are
