@@ -236,7 +236,7 @@ namespace QuariRo.Dialogs
         private void listBox_Inhalte_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Shows the display string "ID - text", not the entry object.
-            this.textBox_AWLSelInhalt.Text = this.listBox_Inhalte.SelectedItem.ToString();
+            this.textBox_AWLSelInhalt.Text = Convert.ToString(this.listBox_Inhalte.SelectedItem);
         }
 
         /// <summary>
