@@ -70,6 +70,7 @@ namespace QuariRo.Dialogs
         /// </summary>
         private void button_Okay_Click(object sender, EventArgs e)
         {        
+            if (myIDevice != null) {
             myIDevice.Ident.Hersteller = textBox_DeviceHersteller.Text.Trim();
             myIDevice.Ident.Gerätetyp = textBox_DeviceType.Text.Trim();
             myIDevice.Ident.InternType = textBox_DeviceType.Text.Trim();
@@ -77,6 +78,7 @@ namespace QuariRo.Dialogs
             myIDevice.Ident.InternOrderNummer = comboBox_Bestellnummer.SelectedItem.ToString();
             myIDevice.Ident.Seriennummer = textBox_DeviceSeriennr.Text.Trim();
             myIDevice.Ident.Hardware = textBox_DeviceHardware.Text.Trim();
+            }
             this.Close();
         }
 
