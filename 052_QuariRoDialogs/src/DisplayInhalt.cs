@@ -99,7 +99,9 @@ namespace QuariRo.Dialogs
 
         private void checkBox_Invertiert_MouseUp(object sender, MouseEventArgs e)
         {
-            myAktuellesBMP.SetPixel(1, 1, Color.Black);
+            Bitmap bmp = new Bitmap(myAktuellesBMP);
+            bmp.SetPixel(1, 1, Color.Black);
+            myAktuellesBMP = bmp;
             pictureBox.Image = Image.FromHbitmap(myAktuellesBMP.GetHbitmap());
         }
 
@@ -575,14 +577,15 @@ namespace QuariRo.Dialogs
 
             pictureBox.Image = myAktuellesBMP;
             Text = "Bildgröße: " + (myPixelWidthBase * mySkalierungsFaktor).ToString() + "x" + (myPixelHeightBase * mySkalierungsFaktor).ToString();
+            ScaleLayout();
         }
 
         private void ShowNeuesBMP(string file)
         {
             Image img = Image.FromFile(file);
             int rest = img.Height % 128;
-            // Heights of 256 and more are rejected. A height from 128 to 255 gives factor 1.
-            if (img.Height / 128 > 1)
+            // Heights under 128 or of 256 and more are rejected. A height from 128 to 255 gives factor 1.
+            if (img.Height / 128 != 1)
             {
                 MessageBox.Show("Bild ist keine 128x128");
                 return;
