@@ -78,6 +78,8 @@ namespace QuariRo.Dialogs
             myItemsCheckedState = new List<bool>();
 
             elementHost1.Parent.Controls.Remove(elementHost1);
+
+            checkedListBox_Items.KeyUp += (sender, e) => checkedListBox_Items_MouseUp(sender, null);
         }
 
         private void InputDialogListbox_Load(object sender, EventArgs e)
@@ -210,12 +212,17 @@ namespace QuariRo.Dialogs
         }
 
         /// <summary>
-        /// Requires both lists to cover selIndex and newPosition to be a valid index after the
+        /// Requires myItems to cover selIndex and newPosition to be a valid index after the
         /// removal. For example, moving index 2 up in a list of 4 removes the entry and reinserts
         /// it at index 1.
         /// </summary>
         private void ChangePosition(int selIndex, int newPosition)
         {
+            while (myItemsCheckedState.Count < myItems.Count)
+            {
+                myItemsCheckedState.Add(checkedListBox_Items.GetItemChecked(myItemsCheckedState.Count));
+            }
+
             string s = myItems[selIndex];
             bool b = myItemsCheckedState[selIndex];
 
