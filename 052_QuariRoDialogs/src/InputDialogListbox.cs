@@ -188,9 +188,9 @@ namespace QuariRo.Dialogs
             {
                 if (listBox_Items.SelectedItem != null)
                 {
-                    // With a bound table, ToString on the selected row view does not give the
-                    // column text, so this can differ from what MouseUp stores.
-                    InputDialogListbox.SelectedText = listBox_Items.SelectedItem.ToString();
+                    // SelectedValue gives the column value when a table is bound, the same as
+                    // what MouseUp stores.
+                    InputDialogListbox.SelectedText = listBox_Items.SelectedValue.ToString();
                 }
                 else
                 {
@@ -201,6 +201,10 @@ namespace QuariRo.Dialogs
 
         protected void button_OK_Click(object sender, EventArgs e)
         {
+            if (listBox_Items.SelectedItem != null)
+            {
+                InputDialogListbox.SelectedText = listBox_Items.SelectedValue.ToString();
+            }
             mySpeichern = true;
             this.Close();
         }
