@@ -121,6 +121,7 @@ namespace QuariRo.Dialogs
         /// </summary>
         public bool ShowWithReturn()
         {
+            pwOK = false;
             this.ShowDialog();
             return pwOK;
         }
