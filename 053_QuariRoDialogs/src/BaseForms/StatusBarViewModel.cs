@@ -81,6 +81,7 @@ namespace QuariRo.Dialogs.BaseForms
                     }
                 }
                 _isIndeterminate = value;
+                RaisePropertyChanged(() => IsIndeterminate);
             }
         }
 
