@@ -434,7 +434,9 @@ namespace QuariRo.Dialogs.Layout
                             Rectangle rect = new Rectangle();
                             rect.Width = control.Width;
                             rect.Height = control.Height;
+                            Image oldImage = control.BackgroundImage;
                             control.BackgroundImage = GetBackgroundImage(rect, ColorButtonBegin, ColorButtonEnd, LinearGradientMode.Vertical);
+                            if (oldImage != null) oldImage.Dispose();
                         }
                     }
                 }
@@ -462,7 +464,9 @@ namespace QuariRo.Dialogs.Layout
                         Rectangle rect = new Rectangle();
                         rect.Width = control.Width;
                         rect.Height = control.Height;
+                        Image oldImage = control.BackgroundImage;
                         control.BackgroundImage = GetBackgroundImage(rect, ColorButtonSelectBegin, ColorButtonSelectEnd, LinearGradientMode.Vertical);
+                        if (oldImage != null) oldImage.Dispose();
                     }
                 }
             }
@@ -497,11 +501,13 @@ namespace QuariRo.Dialogs.Layout
         public Image GetBackgroundImage(Rectangle rectangle, Color colStart, Color colEnd, LinearGradientMode mode)
         {
             Image image = new Bitmap(rectangle.Width, rectangle.Height);
-            Graphics g = Graphics.FromImage(image);
+            using (Graphics g = Graphics.FromImage(image))
             // The brush uses the rectangle's own origin. A rectangle at 0,0 with the bitmap's size
             // spans the gradient over the whole image.
-            Brush b = new LinearGradientBrush(rectangle, colStart, colEnd, mode);
-            g.FillRectangle(b, rectangle);
+            using (Brush b = new LinearGradientBrush(rectangle, colStart, colEnd, mode))
+            {
+                g.FillRectangle(b, rectangle);
+            }
             return image;
         }
 
