@@ -91,7 +91,7 @@ namespace QuariRo.Export
             {
                 comboBox_Trennzeichen_ASCII.SelectedIndex = 0;
             }
-            if (comboBox_Zeichensatz_ASCII.Items.Contains(myExportASCII.FileEncoding))
+            if ((myExportASCII.FileEncoding != null) && comboBox_Zeichensatz_ASCII.Items.Contains(myExportASCII.FileEncoding))
             {
                 comboBox_Zeichensatz_ASCII.SelectedItem = myExportASCII.FileEncoding;
             }

@@ -59,7 +59,7 @@ namespace QuariRo.Export
             this.textBox_Programm_XML.Text = this.myXMLExport.Programm;
             // Any stored value that is not one of the three names selects entry 0, the system
             // default. This also covers null and an empty string.
-            if (this.comboBox_Zeichensatz_XML.Items.Contains(this.myXMLExport.FileEncoding))
+            if ((this.myXMLExport.FileEncoding != null) && this.comboBox_Zeichensatz_XML.Items.Contains(this.myXMLExport.FileEncoding))
             {
                 this.comboBox_Zeichensatz_XML.SelectedItem = this.myXMLExport.FileEncoding;
             }
@@ -147,6 +147,7 @@ namespace QuariRo.Export
             this.button_Programm_XML.Click += new EventHandler(this.button_Programm_Click);
             resources.ApplyResources(this.textBox_Programm_XML, "textBox_Programm_XML");
             this.textBox_Programm_XML.Name = "textBox_Programm_XML";
+            this.textBox_Programm_XML.TextChanged += new EventHandler(this.somethingChanged);
             resources.ApplyResources(this.label_Programm_XML, "label_Programm_XML");
             this.label_Programm_XML.Name = "label_Programm_XML";
             resources.ApplyResources(this, "$this");
