@@ -103,7 +103,8 @@ namespace A {
 				// placed before it.
 				var root = document.ChildNodes[document.ChildNodes.Count - 1];
 
-				var startElement = root.OuterXml.Substring(0, root.OuterXml.IndexOf(">"));
+				var startIndex = text.IndexOf("<" + root.Name, StringComparison.Ordinal);
+				var startElement = text.Substring(startIndex, text.IndexOf(">", startIndex, StringComparison.Ordinal) - startIndex);
 
 				var attributes = new List<String>();
 				
