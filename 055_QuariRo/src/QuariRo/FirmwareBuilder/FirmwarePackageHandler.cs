@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
@@ -102,6 +103,12 @@ namespace QuariRo.FirmwareBuilder
                 return false;
             }
 
+            if (!VerifyFileSignature(enc))
+            {
+                Log.Warn(GetType().FullName + $".{nameof(ValidateEncSignature)} Signatur des Inhalts ist ungültig");
+                return false;
+            }
+
             X509Certificate2 xcert = new X509Certificate2(X509Certificate.CreateFromSignedFile(enc));
             X509Chain xcChain = new X509Chain();
             xcChain.ChainPolicy.RevocationFlag = X509RevocationFlag.ExcludeRoot;
@@ -124,6 +131,57 @@ namespace QuariRo.FirmwareBuilder
             }
 
             return _signatureComparePool.ValidateSignature(xcert);
+        }
+
+        private static readonly Guid WintrustActionGenericVerifyV2 = new Guid("00AAC56B-CD44-11d0-8CC2-00C04FC295EE");
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private class WinTrustFileInfo
+        {
+            public uint StructSize = (uint)Marshal.SizeOf(typeof(WinTrustFileInfo));
+            [MarshalAs(UnmanagedType.LPWStr)] public string FilePath;
+            public IntPtr FileHandle = IntPtr.Zero;
+            public IntPtr KnownSubject = IntPtr.Zero;
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private class WinTrustData
+        {
+            public uint StructSize = (uint)Marshal.SizeOf(typeof(WinTrustData));
+            public IntPtr PolicyCallbackData = IntPtr.Zero;
+            public IntPtr SIPClientData = IntPtr.Zero;
+            public uint UIChoice = 2;
+            public uint RevocationChecks = 0;
+            public uint UnionChoice = 1;
+            public IntPtr FileInfoPtr = IntPtr.Zero;
+            public uint StateAction = 0;
+            public IntPtr StateData = IntPtr.Zero;
+            public IntPtr URLReference = IntPtr.Zero;
+            public uint ProvFlags = 0x200;
+            public uint UIContext = 0;
+        }
+
+        [DllImport("wintrust.dll", ExactSpelling = true, SetLastError = false, CharSet = CharSet.Unicode)]
+        private static extern int WinVerifyTrust(IntPtr hwnd, [MarshalAs(UnmanagedType.LPStruct)] Guid pgActionID, WinTrustData pWVTData);
+
+        /// <summary>
+        /// Prüft, ob die Signatur über den Dateiinhalt gültig ist (nur Hash, Kette wird separat geprüft).
+        /// </summary>
+        private static bool VerifyFileSignature(string file)
+        {
+            var fileInfo = new WinTrustFileInfo { FilePath = file };
+            IntPtr fileInfoPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(WinTrustFileInfo)));
+            try
+            {
+                Marshal.StructureToPtr(fileInfo, fileInfoPtr, false);
+                var data = new WinTrustData { FileInfoPtr = fileInfoPtr };
+                return WinVerifyTrust(IntPtr.Zero, WintrustActionGenericVerifyV2, data) == 0;
+            }
+            finally
+            {
+                Marshal.DestroyStructure(fileInfoPtr, typeof(WinTrustFileInfo));
+                Marshal.FreeHGlobal(fileInfoPtr);
+            }
         }
 
         /// <summary>
@@ -243,6 +301,11 @@ namespace QuariRo.FirmwareBuilder
                 handler.ExtractCab(targetPath, cabFile);
                 File.Delete(cabFile);
             }
+            else
+            {
+                File.Delete(cabFile);
+                throw new InvalidOperationException(WAU.S(9744));
+            }
         }
 
         /// <summary>
@@ -292,7 +355,10 @@ namespace QuariRo.FirmwareBuilder
 
             await cryptor.yl(inputFile, cabFile, null);
             if (!await Instance.ValidateEncSignatureAsync(cabFile, progress))
+            {
+                File.Delete(cabFile);
                 throw new InvalidOperationException(WAU.S(9744));
+            }
             await Instance.ExtractCabAsync(targetPath, cabFile, progress);
             File.Delete(cabFile);
         }
