@@ -291,7 +291,7 @@ namespace QuariRo.FirmwareBuilder
                 {
                     nextState = (DAU)ConstantTable.ReadInt32(168);
                 }
-                if (currentState == default(DAU) && String.IsNullOrEmpty(inputFile))
+                else if (currentState == default(DAU) && String.IsNullOrEmpty(inputFile))
                 {
                     if (!File.Exists(argument))
                     {
