@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using log4net;
 
 namespace QuariRo.FirmwareBuilder;
@@ -50,12 +51,15 @@ public sealed class ExternalToolRunner
 			process.StartInfo.RedirectStandardOutput = true;
 			process.StartInfo.RedirectStandardError = true;
 			bool started = process.Start();
-			// Both streams are read only after exit. If a tool fills a pipe buffer, it blocks and
-			// WaitForExit never returns.
+			// Both streams are drained while the tool runs, so neither pipe buffer can fill and
+			// block it before WaitForExit.
+			Task<string> errorTask = process.StandardError.ReadToEndAsync();
+			string output = process.StandardOutput.ReadToEnd();
+			string error = errorTask.Result;
 			process.WaitForExit();
 			int exitCode = process.ExitCode;
-			log.Info(string.Format("Output: {0}", process.StandardOutput.ReadToEnd()));
-			log.Info(string.Format("Error output: {0}", process.StandardError.ReadToEnd()));
+			log.Info(string.Format("Output: {0}", output));
+			log.Info(string.Format("Error output: {0}", error));
 			if (exitCode != 0)
 			{
 				throw new Exception(string.Format("Process exited with code {0}", exitCode));
@@ -82,10 +86,13 @@ public sealed class ExternalToolRunner
 			retryProcess.StartInfo.RedirectStandardOutput = true;
 			retryProcess.StartInfo.RedirectStandardError = true;
 			bool retryStarted = retryProcess.Start();
+			Task<string> retryErrorTask = retryProcess.StandardError.ReadToEndAsync();
+			string retryOutput = retryProcess.StandardOutput.ReadToEnd();
+			string retryError = retryErrorTask.Result;
 			retryProcess.WaitForExit();
 			int retryExitCode = retryProcess.ExitCode;
-			log.Info(string.Format("Output: {0}", retryProcess.StandardOutput.ReadToEnd()));
-			log.Info(string.Format("Error output: {0}", retryProcess.StandardError.ReadToEnd()));
+			log.Info(string.Format("Output: {0}", retryOutput));
+			log.Info(string.Format("Error output: {0}", retryError));
 			if (retryExitCode != 0)
 			{
 				throw new Exception(string.Format("Process exited with code {0}", retryExitCode));
@@ -114,8 +121,9 @@ public sealed class ExternalToolRunner
 			process.StartInfo.RedirectStandardOutput = true;
 			process.StartInfo.RedirectStandardError = true;
 			process.Start();
+			Task<string> errorTask = process.StandardError.ReadToEndAsync();
 			log.Info(string.Format("Output: {0}", process.StandardOutput.ReadToEnd()));
-			log.Info(string.Format("Error output: {0}", process.StandardError.ReadToEnd()));
+			log.Info(string.Format("Error output: {0}", errorTask.Result));
 		}
 		catch (Exception ex)
 		{
