@@ -271,7 +271,10 @@ namespace QuariRo.Limits
         private void button_Übernehmen_Click(object sender, EventArgs e)
         {
             string file = GetGrenzwertFile(myDevice);
-            SaveGrenzwerte(tabControl_Grenzwerte.SelectedIndex, file, myLimitAssistent);
+            if (!SaveGrenzwerte(tabControl_Grenzwerte.SelectedIndex, file, myLimitAssistent))
+            {
+                return;
+            }
             // Speichern tells the caller that limits were applied, and Cancel resets it to false.
             mySpeichern = true;
             this.Close();
