@@ -93,6 +93,7 @@ namespace QuariRo.Limits
                 // validation, so filling the fields does not colour them or toggle the button.
                 // Only LoadUC sets it. Record switches through the list box run with it cleared.
                 myIsUpdating = true;
+                mySelectedIndex = -1;
                 listBox_Messgrößen.Items.Clear();
                 foreach (Grenzwert grenzwert in myGrenzwerte.GrenzwerteAL)
                 {
@@ -106,6 +107,7 @@ namespace QuariRo.Limits
                     // show record 0.
                     listBox_Messgrößen.SelectedIndex = 0;
                     SetDataForLimit(0);
+                    mySelectedIndex = 0;
                 }
                 myIsUpdating = false;
             }
