@@ -66,7 +66,7 @@ namespace QuariRo.SystemInformation
                     object o = regkey.GetValue(property);
                     if (o != null)
                     {
-                        returnValue = o.ToString();
+                        returnValue = o is byte[] ? BitConverter.ToString((byte[])o) : o.ToString();
                     }
                 }
 
