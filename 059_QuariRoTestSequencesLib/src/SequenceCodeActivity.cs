@@ -120,6 +120,11 @@ namespace QuariRo.TestSequencesLib
 
         private void BookmarkResumed(NativeActivityContext context, Bookmark bookmark, object resultValue)
         {
+            // A failure of the device thread arrives as its exception; raising it here faults the
+            // step, so the container's fault handler switches the device off.
+            Exception error = resultValue as Exception;
+            if (error != null) throw new InvalidOperationException(error.Message, error);
+
             IRemoteExecutionResult result = resultValue as IRemoteExecutionResult;
             // A resumption value that is not an IRemoteExecutionResult ends the step without
             // tracking.

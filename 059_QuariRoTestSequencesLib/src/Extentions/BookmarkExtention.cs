@@ -35,7 +35,16 @@ namespace QuariRo.TestSequencesLib.Extentions
             // Bookmark is read only when the work runs, so it must be set before calling Execute.
             ThreadPool.QueueUserWorkItem(state =>
             {
-                IRemoteExecutionResult result = action();
+                object result;
+                try
+                {
+                    result = action();
+                }
+                catch (Exception ex)
+                {
+                    // Hand the failure to the workflow instead of losing it on the worker thread.
+                    result = ex;
+                }
                 var asyncResult = Instance.BeginResumeBookmark(Bookmark, result, null, null);
                 Instance.EndResumeBookmark(asyncResult);
             });
