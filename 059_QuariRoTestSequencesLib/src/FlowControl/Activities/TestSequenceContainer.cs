@@ -29,7 +29,6 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
         private Collection<Activity> _activities;
         private Collection<Variable> _variables;
 
-        private IRemoteDevice _device;
         private String _testNorm;
 
         #endregion
@@ -110,22 +109,22 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
                 return;
             }
 
-            _device = Device.Get(context);
+            IRemoteDevice device = Device.Get(context);
 
-            context.Properties.Add("Device", _device);
+            context.Properties.Add("Device", device);
             context.Properties.Add("Voltage", Voltage);
             context.Properties.Add("Frequency", Frequency);
             context.Properties.Add("Norm", GetNorm(context));
 
             _lastIndex.Set(context, 0);
             // Remote mode goes on before any voltage switching.
-            _device.RemoteOn = true;
+            device.RemoteOn = true;
 
             // The first step's voltage is switched here, because HandleLinevoltageSwitching only
             // runs between two steps.
             if(this.Activities[0].HasProperty("Polarity") && (bool)this.Activities[0].GetPropertyValue("LinevoltageOn"))
             {
-                _device.SwitchLinevoltageOn((EnumPolarity)this.Activities[0].GetPropertyValue("Polarity"));
+                device.SwitchLinevoltageOn((EnumPolarity)this.Activities[0].GetPropertyValue("Polarity"));
             }
 
             context.ScheduleActivity(_activities[0], _onChildComplete, FaultHandler);
@@ -137,21 +136,22 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
         {
             int lastIndex = _lastIndex.Get(executionContext);
             int nextChidIndex = lastIndex + 1;
+            IRemoteDevice device = Device.Get(executionContext);
             // After the last child, mains voltage and remote mode are switched off.
             if (nextChidIndex >= this.Activities.Count)
             {
-                _device.SwitchLinevoltageOff();
-                _device.RemoteOn = false;
+                device.SwitchLinevoltageOff();
+                device.RemoteOn = false;
                 return;
             }
 
             // Switching happens before scheduling, so the next step starts with the right supply.
-            HandleLinevoltageSwitching(nextChidIndex, lastIndex);
+            HandleLinevoltageSwitching(device, nextChidIndex, lastIndex);
             executionContext.ScheduleActivity(this.Activities[nextChidIndex], _onChildComplete, FaultHandler);
             _lastIndex.Set(executionContext, nextChidIndex);
         }
 
-        private void HandleLinevoltageSwitching(int nextChildIndex, int lastIndex)
+        private void HandleLinevoltageSwitching(IRemoteDevice device, int nextChildIndex, int lastIndex)
         {
 
             // Off to on switches on with the next polarity, and on to on with the same polarity
@@ -161,7 +161,7 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
             {
                 if (!(bool)this.Activities[lastIndex].GetPropertyValue("LinevoltageOn"))
                 {
-                    _device.SwitchLinevoltageOn((EnumPolarity)_activities[nextChildIndex].GetPropertyValue("Polarity"));
+                    device.SwitchLinevoltageOn((EnumPolarity)_activities[nextChildIndex].GetPropertyValue("Polarity"));
                 }
                 else
                 {
@@ -171,13 +171,13 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
                     {
                         return;
                     }
-                    _device.SwitchLinevoltageOff();
-                    _device.SwitchLinevoltageOn(nextPolarity);
+                    device.SwitchLinevoltageOff();
+                    device.SwitchLinevoltageOn(nextPolarity);
                 }
             }
             else if ((bool)this.Activities[lastIndex].GetPropertyValue("LinevoltageOn"))
             {
-                _device.SwitchLinevoltageOff();
+                device.SwitchLinevoltageOff();
             }
         }
 
@@ -186,11 +186,12 @@ namespace QuariRo.TestSequencesLib.FlowControl.Activities
         {
             // The fault is handled and the child cancelled, then the instance is aborted. Mains
             // and remote mode are switched off so a failed step does not leave voltage applied.
+            IRemoteDevice device = Device.Get(faultContext);
             faultContext.HandleFault();
             faultContext.CancelChild(propagatedFrom);
             faultContext.Abort();
-            _device.SwitchLinevoltageOff();
-            _device.RemoteOn = false;
+            device.SwitchLinevoltageOff();
+            device.RemoteOn = false;
         }
     }
 }
