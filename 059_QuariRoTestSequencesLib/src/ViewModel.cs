@@ -217,6 +217,7 @@ namespace QuariRo.TestSequencesLib
             // Setting the name to empty, not null, tells a waiting SaveNorm to abandon the save.
             NormName = string.Empty;
             SaveNormWindowState = WindowState.Closed;
+            _resetEvent.Set();
         }
 
         private void SetNormName()
@@ -280,8 +281,8 @@ namespace QuariRo.TestSequencesLib
         /// <summary>
         /// Saving runs on a background worker because a norm whose name still starts with
         /// "NewNorm_" must wait for the user to enter a name. The worker thread blocks on
-        /// _resetEvent until SetNormName signals it, so the UI thread stays free to show and close
-        /// the naming dialog.
+        /// _resetEvent until SetNormName or CancelSetNormName signals it, so the UI thread stays
+        /// free to show and close the naming dialog.
         /// </summary>
         private void SaveNorm()
         {
@@ -291,13 +292,13 @@ namespace QuariRo.TestSequencesLib
                 // Reset before opening the dialog so a signal left over from an earlier save
                 // cannot let this wait return at once.
                 _resetEvent.Reset();
+                NormName = null;
                 INormToleranceValues norm = null;
                 if (SelectedNorm.Name.StartsWith("NewNorm_")) 
                 {
                     SaveNormWindowState = WindowState.Open;
-                    // Only SetNormName sets the event. Cancelling the naming dialog does not set
-                    // it, so after a cancel this worker stays blocked until a later SetNormName
-                    // call.
+                    // SetNormName and CancelSetNormName both set the event, so this wait ends
+                    // when the naming dialog is confirmed or cancelled.
                     _resetEvent.WaitOne();
                 }
                 // An empty name is what CancelSetNormName leaves behind, so the save is abandoned.
