@@ -120,7 +120,7 @@ namespace QuariRo.Utilities
             {
                 // Sicherstellen, daß das Verzeichnis existiert
                 string s = FileOperations.GetDirectoryFromFileString(filename);
-                if (!Directory.Exists(s))
+                if (s.Length > 0 && !Directory.Exists(s))
                 {
                     Directory.CreateDirectory(s);
                 }
@@ -426,9 +426,8 @@ namespace QuariRo.Utilities
                     string[] dirs = Directory.GetDirectories(directory);
                     foreach (string dir in dirs)
                     {
-                        // Contains matches anywhere in the full path, so any folder whose path
-                        // holds ".svn" is deleted, not only ones named exactly that.
-                        if (dir.Contains(".svn"))
+                        // Only folders named exactly ".svn" are deleted.
+                        if (Path.GetFileName(dir) == ".svn")
                         {
                             DeleteDirectory(dir);
                         }
@@ -483,7 +482,7 @@ namespace QuariRo.Utilities
         {
             try
             {
-                string fileName = Path.Combine(destinationDirectory, GetFileFromDirectoryString(sourceFile));
+                string fileName = Path.Combine(destinationDirectory, Path.GetFileName(sourceFile));
                 // This changes the attributes of the source file itself; the copy inherits Normal,
                 // so a read-only flag does not block a later overwrite.
                 File.SetAttributes(sourceFile, FileAttributes.Normal);
@@ -505,7 +504,7 @@ namespace QuariRo.Utilities
             {
                 // Only files at the top level are copied, with no recursion. The destination
                 // directory must already exist.
-                destFile = Path.Combine(destinationDirectory, GetFileFromDirectoryString(file));
+                destFile = Path.Combine(destinationDirectory, Path.GetFileName(file));
                 File.SetAttributes(file, FileAttributes.Normal);
                 File.Copy(file, destFile, überschreiben);
             }

@@ -411,7 +411,7 @@ namespace QuariRo.Dialogs.BaseForms
                 // The target directory is created before the file is opened, so a new folder path
                 // works.
                 string directoryFromFileString = FileOperations.GetDirectoryFromFileString(filename);
-                if (!Directory.Exists(directoryFromFileString))
+                if (directoryFromFileString.Length > 0 && !Directory.Exists(directoryFromFileString))
                 {
                     Directory.CreateDirectory(directoryFromFileString);
                 }

@@ -551,7 +551,7 @@ namespace QuariRo.Dialogs.BaseForms
             try
             {
                 String pfad = FileOperations.GetDirectoryFromFileString(filename);
-                if (!Directory.Exists(pfad))
+                if (pfad.Length > 0 && !Directory.Exists(pfad))
                 {
                     Directory.CreateDirectory(pfad);
                 }
