@@ -13,13 +13,24 @@ namespace QuariRo.Utilities
     {
         public static Image FromURL(Uri uri)
         {
-            // The response and its stream are never closed by this method; the Image keeps reading
-            // from the stream.
-            return Image.FromStream(WebRequest.Create(uri).GetResponse().GetResponseStream());
+            // The response is copied into memory and closed; the Image keeps reading
+            // from the in-memory copy.
+            return FromWebRequest(WebRequest.Create(uri));
+        }
+        private static Image FromWebRequest(WebRequest request)
+        {
+            using (WebResponse response = request.GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            {
+                MemoryStream buffer = new MemoryStream();
+                responseStream.CopyTo(buffer);
+                buffer.Position = 0;
+                return Image.FromStream(buffer);
+            }
         }
         public static Image FromURL(String uri)
         {
-            return Image.FromStream(System.Net.WebRequest.Create(uri).GetResponse().GetResponseStream());
+            return FromWebRequest(System.Net.WebRequest.Create(uri));
         }
 
 
