@@ -69,7 +69,7 @@ namespace QuariRo.Utilities
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ();
 			// Starts at 1 because index 0 is the executable path.
 			for (int i = 1; i < args.Length; i++) {
-				sb.Append (args [i] + " ");
+				sb.Append (QuoteArgument (args [i]) + " ");
 			}
 			// Drops the trailing space. With no arguments the builder is empty and nothing is
 			// removed.
@@ -77,6 +77,23 @@ namespace QuariRo.Utilities
 				sb.Remove (sb.Length - 1, 1);
 			}
 			return StartElevated (Environment.CurrentDirectory, Application.ExecutablePath, sb.ToString ());
+		}
+
+		private static string QuoteArgument(string arg)
+		{
+			System.Text.StringBuilder q = new System.Text.StringBuilder ("\"");
+			int slashes = 0;
+			foreach (char c in arg) {
+				if (c == '\\') {
+					slashes++;
+					continue;
+				}
+				q.Append ('\\', c == '"' ? slashes * 2 + 1 : slashes);
+				q.Append (c);
+				slashes = 0;
+			}
+			q.Append ('\\', slashes * 2);
+			return q.Append ('"').ToString ();
 		}
 
 		public static bool IsAdmin()
