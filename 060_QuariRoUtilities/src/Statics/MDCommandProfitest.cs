@@ -69,7 +69,7 @@ namespace QuariRo.Utilities.Statics
         /// <summary>
         /// The numeric index sits between the command and the value that the caller appends.
         /// </summary>
-        public static string IDN_SET_FIRMWARE_KT = "IDN:SET:FIRWARE 0 ";
+        public static string IDN_SET_FIRMWARE_KT = "IDN:SET:FIRMWARE 0 ";
         public static string IDN_SET_FIRMWARE_MT = "IDN:SET:FIRMWARE 2 ";
         public static string IDN_SET_FIRMWARE_LT = "IDN:SET:FIRMWARE 1 ";
         public static string IDN_SET_MANUFACTURER = "IDN:SET:MANUFACTURER ";
