@@ -41,9 +41,9 @@ namespace QuariRo.Utilities.Statics
         /// Values ending in a space take the new value appended by the caller.
         /// </summary>
         public static string IDN_SET_FIRMWARE = "IDN:SET:FIRMWARE ";
-        public static string IDN_SET_FIRMWARE_KT = "IDN:SET:FIRWARE 0 ";
-        public static string IDN_SET_FIRMWARE_MT = "IDN:SET:HARDWARE 2 ";
-        public static string IDN_SET_FIRMWARE_LT = "IDN:SET:HARDWARE 1 ";
+        public static string IDN_SET_FIRMWARE_KT = "IDN:SET:FIRMWARE 0 ";
+        public static string IDN_SET_FIRMWARE_MT = "IDN:SET:FIRMWARE 2 ";
+        public static string IDN_SET_FIRMWARE_LT = "IDN:SET:FIRMWARE 1 ";
         public static string IDN_SET_MANUFACTURER = "IDN:SET:MANUFACTURER ";
         public static string IDN_SET_ORDERNO = "IDN:SET:ORDERNO ";
         public static string IDN_SET_TYPE = "IDN:SET:TYPE ";
