@@ -8,7 +8,8 @@ namespace QuariRo.Utilities
 		public static XmlNode CloneNode(XmlDocument d, XmlNode org)
 		{
 			// Nodes are created through d so the copy can be appended into that document. The
-			// recursion below copies the whole subtree by name and attribute value.
+			// recursion below copies child elements by name and attribute value, and imports
+			// text, comments and CDATA as they are.
 			XmlNode n = d.CreateElement(org.Name);
 			foreach (XmlAttribute att in org.Attributes)
 			{
@@ -20,7 +21,7 @@ namespace QuariRo.Utilities
 			{
 				foreach (XmlNode child in org.ChildNodes)
 				{
-					n.AppendChild(CloneNode(d, child));
+					n.AppendChild(child.NodeType == XmlNodeType.Element ? CloneNode(d, child) : d.ImportNode(child, true));
 				}
 			}
 			return n;
