@@ -126,7 +126,7 @@ namespace QuariRo.XMLEngine
 
             foreach (Region cfgRegion in Config.Regions.RegionAL)
             {
-                nodeCfgRegion = XMLdoc.CreateElement(TAGS.Culture);
+                nodeCfgRegion = XMLdoc.CreateElement(TAGS.Region);
                 AddAttribut(ref nodeCfgRegion, ATTRIBUTES.id, cfgRegion.ID);
                 AddAttribut(ref nodeCfgRegion, ATTRIBUTES.txt, cfgRegion.TXT);
                 AddAttribut(ref nodeCfgRegion, ATTRIBUTES.start, cfgRegion.Start);
