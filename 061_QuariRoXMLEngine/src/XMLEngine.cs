@@ -274,6 +274,7 @@ namespace QuariRo.XMLEngine
 				ErrorMessage = IXMLDevice.ErrorMessage;
 			}
 			catch( Exception e ) {
+				Error = true;
 				ErrorMessage = e.Message.ToString();
 				MessageBox.Show(ErrorMessage);
 			}
