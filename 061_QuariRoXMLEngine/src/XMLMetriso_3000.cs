@@ -115,7 +115,7 @@ namespace QuariRo.XMLEngine
                     // Count is synced to the real number of entries before it is written, so the
                     // count attribute always matches the ListItem children. For example, a stored
                     // Count of 5 with 3 entries is written as count="3". If AWLEinträgeAL is null,
-                    // the entry loop further down throws.
+                    // the stored Count is kept and no entries are written.
                     if (awl.AWLEinträgeAL != null && awl.Count != awl.AWLEinträgeAL.Count)
                     {
                         awl.Count = awl.AWLEinträgeAL.Count;
@@ -135,8 +135,9 @@ namespace QuariRo.XMLEngine
                     // Records that at least one list has more entries than its MaxItem. The file
                     // is still built in full, and the warning is shown only once, after all lists
                     // are done.
-                    if (awl.MaxItem < awl.AWLEinträgeAL.Count) tooMuch = true;
+                    if (awl.AWLEinträgeAL != null && awl.MaxItem < awl.AWLEinträgeAL.Count) tooMuch = true;
 
+                    if (awl.AWLEinträgeAL != null)
                     foreach (AWLEintrag awlitem in awl.AWLEinträgeAL)
                     {
                         auswahllistenitemNode = this.XMLdoc.CreateElement(TAGS.ListItem);

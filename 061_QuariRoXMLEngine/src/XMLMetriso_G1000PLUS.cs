@@ -149,11 +149,12 @@ namespace QuariRo.XMLEngine
                     AddAttribut(ref node, ATTRIBUTES.editable, auswahlliste.Editable.ToString());
 
                     // Muss der Benutzer gewarnt werden?
-                    if (auswahlliste.MaxItem < auswahlliste.AWLEinträgeAL.Count)
+                    if (auswahlliste.AWLEinträgeAL != null && auswahlliste.MaxItem < auswahlliste.AWLEinträgeAL.Count)
                     {
                         tooMuchEntrys = true;
                     }
 
+                    if (auswahlliste.AWLEinträgeAL != null)
                     foreach (AWLEintrag awlEintrag in auswahlliste.AWLEinträgeAL)
                     {
                         // Listenitem

@@ -173,10 +173,11 @@ namespace QuariRo.XMLEngine
 					AddAttribut(ref liste, ATTRIBUTES.editable, awl.Editable.ToString());
 					// Only flags the overflow here; the question is asked once after every list
 					// has been processed.
-					if (awl.MaxItem < awl.AWLEinträgeAL.Count)
+					if (awl.AWLEinträgeAL != null && awl.MaxItem < awl.AWLEinträgeAL.Count)
 					{
 						userExit = true;
 					}
+					if (awl.AWLEinträgeAL != null)
 					foreach (AWLEintrag eintrag in awl.AWLEinträgeAL)
 					{
 						tempEintrag = XMLdoc.CreateElement(TAGS.ListItem);
