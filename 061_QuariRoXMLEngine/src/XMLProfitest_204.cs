@@ -356,7 +356,7 @@ namespace QuariRo.XMLEngine
                     }
                     // The date and time follow the note as five packed-decimal bytes (day, month,
                     // two-digit year, hour, minute), so 0x25 is read as 25. The resulting string
-                    // is parsed with the current culture.
+                    // is parsed day-first, with the current culture's century for the year.
                     String date = String.Format("{0:00}.{1:00}.{2:00} {3:00}:{4:00}:00",
                         InterpretiereDez(bytes[tmpPos + 4 + messungsNotizLaenge ]),
                         InterpretiereDez(bytes[tmpPos + 5 + messungsNotizLaenge ]),
@@ -366,7 +366,7 @@ namespace QuariRo.XMLEngine
                     DateTime dt = DateTime.MinValue;
                     try
                     {
-                        dt = DateTime.Parse(date);
+                        dt = DateTime.ParseExact(date, "dd'.'MM'.'yy HH':'mm':'ss", System.Globalization.CultureInfo.CurrentCulture);
                     }
                     catch (FormatException)
                     {
@@ -643,9 +643,9 @@ namespace QuariRo.XMLEngine
                             String m_i = (IsOVL(voltage) ? ">" : "") + date1.ToString();
                             String m_u = (IsOVL(current) ? ">" : "") + date2.ToString();
                             String m_t = (IsOVL(rpe) ? ">" : "") + date3.ToString();
-                            // Leakage counts as passed when the current is overflowed or when it
+                            // Leakage counts as passed when the current is not overflowed and it
                             // is below the limit.
-                            bool passed = m_i.Contains(">") || (date1 * ((decimal)Math.Pow(10, exp1)) < date3 * ((decimal)Math.Pow(10, exp3)));
+                            bool passed = !m_i.Contains(">") && (date1 * ((decimal)Math.Pow(10, exp1)) < date3 * ((decimal)Math.Pow(10, exp3)));
 
                             XmlNode Messung = XMLdoc.CreateElement(TAGS.Messung);
                             AddAttribut(ref Messung, ATTRIBUTES.databaseid, (datebaseId).ToString());
@@ -719,10 +719,10 @@ namespace QuariRo.XMLEngine
                             CalcExp(ref date3, ref exp3);
                             CalcExp(ref date4, ref exp4);
 
-                            String m_i = (IsOVL(voltage) ? ">" : "") + InterpretiereMesswert(voltage).ToString();
-                            String m_u = (IsOVL(current) ? ">" : "") + InterpretiereMesswert(current).ToString();
-                            String m_f = (IsOVL(rpe) ? ">" : "") + InterpretiereMesswert(rpe).ToString();
-                            String m_ft = (IsOVL(rpe) ? ">" : "") + InterpretiereMesswert(leakage).ToString();
+                            String m_i = (IsOVL(voltage) ? ">" : "") + date1.ToString();
+                            String m_u = (IsOVL(current) ? ">" : "") + date2.ToString();
+                            String m_f = (IsOVL(rpe) ? ">" : "") + date3.ToString();
+                            String m_ft = (IsOVL(rpe) ? ">" : "") + date4.ToString();
                             // Voltage measurements pass when the time value is below its limit.
                             // The overflow markers are not considered here.
                             bool passed = date3 * ((decimal)Math.Pow(10, exp3)) < date4 * ((decimal)Math.Pow(10, exp4));
