@@ -159,7 +159,7 @@ namespace QuariRo.XMLEngine
                     case Contracts.Enums.XMLFileID.All: GenerateXMLAll(progress); break;
                 }
                 // Saves only after the chosen part is fully built. Any exception, including one
-                // from Save, leaves Error set and ErrorMessage filled, and shows a box even when
+                // from Save, leaves Error set and ErrorMessage filled, and shows a box unless
                 // suppressMessageBox is true.
                 XMLdoc.Save(XMLFile);
             }
@@ -169,7 +169,7 @@ namespace QuariRo.XMLEngine
                 // Error is never reset here. Once set it stays true across later calls on the same
                 // instance.
                 ErrorMessage = ex.Message.ToString();
-                MessageBox.Show(ErrorMessage);
+                if (!suppressMessageBox) MessageBox.Show(ErrorMessage);
             }
         }
 

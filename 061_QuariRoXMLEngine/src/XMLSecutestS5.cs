@@ -1520,7 +1520,10 @@ namespace QuariRo.XMLEngine
                 {
                     this.Error=true;
                     this.ErrorMessage= Convert.ToString(ex.Message);
-                    MessageBox.Show(this.ErrorMessage);
+                    if (!suppressMessageBox)
+                    {
+                        MessageBox.Show(this.ErrorMessage);
+                    }
                 }
         }
 
