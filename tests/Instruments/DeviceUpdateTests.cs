@@ -56,6 +56,16 @@ namespace QuariRo.Tests.Instruments
             }
         }
 
+        // The update identity is stored as twelve ';'-separated fields; empty ones keep their place.
+        [Fact]
+        public void An_update_identity_with_empty_fields_is_read_back_from_its_page()
+        {
+            var written = new DeviceKennungUpdateMode(256) { DeviceID = 7, VID = "0x1234", PID = "0x5678", OrderNo = "M123", Hardware = "HW1" };
+            var read = new DeviceKennungUpdateMode(256);
+            read.SetData(written.GetData());
+            Assert.Equal("7|M123||HW1", string.Join("|", read.DeviceID, read.OrderNo, read.Firmware, read.Hardware));
+        }
+
         // A firmware file is sent in blocks of the send buffer, the last one holding the rest, each with
         // the send command of its board.
         [Fact]
