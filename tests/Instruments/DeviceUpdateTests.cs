@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using QuariRo.Contracts.Enums;
 using QuariRo.Device.Update;
@@ -64,6 +65,15 @@ namespace QuariRo.Tests.Instruments
             var read = new DeviceKennungUpdateMode(256);
             read.SetData(written.GetData());
             Assert.Equal("7|M123||HW1", string.Join("|", read.DeviceID, read.OrderNo, read.Firmware, read.Hardware));
+        }
+
+        // A build state keeps its version through the stored attribute, also with fewer than three parts.
+        [Fact]
+        public void A_build_state_with_major_and_minor_keeps_its_version_when_stored()
+        {
+            var stored = new BauZustand { BauBezeichnung = "Board", BauVersion = new BauZustand("Board", 1, 2, -1).BauVersion };
+            Assert.Equal("Board 01.02", stored.BezeichnungBauVersion);
+            Assert.Equal("Board 03", new BauZustand { BauBezeichnung = "Board", BauVersion = "03" }.BezeichnungBauVersion);
         }
 
         // A firmware file is sent in blocks of the send buffer, the last one holding the rest, each with
