@@ -76,6 +76,16 @@ namespace QuariRo.Tests.Instruments
             Assert.Equal("Board 03", new BauZustand { BauBezeichnung = "Board", BauVersion = "03" }.BezeichnungBauVersion);
         }
 
+        // Removing one version of a board leaves the other versions of the same board.
+        [Fact]
+        public void Removing_a_build_state_removes_that_version_only()
+        {
+            var device = new GeraetKompatibilitaet("Gauge", "123", new List<BauZustand> { new BauZustand("Board 01"), new BauZustand("Board 02") });
+            var k = new Kompatibilitaet(DateTime.Today, new List<GeraetKompatibilitaet> { device });
+            Assert.True(k.remove("123 Gauge", "Board 02"));
+            Assert.Equal("Board 01", Assert.Single(device.Bauzustaende).BezeichnungBauVersion);
+        }
+
         // A firmware file is sent in blocks of the send buffer, the last one holding the rest, each with
         // the send command of its board.
         [Fact]
