@@ -61,5 +61,23 @@ namespace QuariRo.Tests.Screens
             bool calculated = InCulture("de-DE", limit.GetLimit);
             Assert.Equal(new[] { lower, upper }, calculated ? new[] { limit.LowerLimitAsString, limit.UpperLimitAsString } : new[] { null, limit.ErrorMessage });
         }
+
+        // An instrument form hands its limits page a new set (read from the instrument) and loads it
+        // while the page still shows another record of the old set: the new set keeps its values.
+        [Fact]
+        public void Loading_a_new_set_into_the_limits_page_leaves_that_set_as_it_is()
+        {
+            Grenzwerte old = LimitAssistent.GenerateListForDevice(DeviceID.Minitest_Pro), fresh = LimitAssistent.GenerateListForDevice(DeviceID.Minitest_Pro);
+            ((Grenzwert)old.GrenzwerteAL[1]).Bemerkung = "old";
+            ((Grenzwert)fresh.GrenzwerteAL[1]).Bemerkung = "new";
+            using (var page = new UC_Grenzwerte(null, null, null) { Grenzwerte = old })
+            {
+                page.LoadUC();
+                ((System.Windows.Forms.ListBox)page.Controls.Find("listBox_Messgrößen", true)[0]).SelectedIndex = 1;
+                page.Grenzwerte = fresh;
+                page.LoadUC();
+            }
+            Assert.Equal("new", ((Grenzwert)fresh.GrenzwerteAL[1]).Bemerkung);
+        }
     }
 }
