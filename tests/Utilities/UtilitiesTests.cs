@@ -110,6 +110,36 @@ namespace QuariRo.Tests.Utilities
         }
 
         [Fact]
+        public void RemoveSVNDirectory_deletes_only_folders_named_svn()
+        {
+            string kept = Path.Combine(dir, "work.svn", "data");
+            Directory.CreateDirectory(kept);
+            File.WriteAllText(Path.Combine(kept, "a.txt"), "x");
+            Directory.CreateDirectory(Path.Combine(dir, "proj", ".svn"));
+
+            Assert.True(FileOperations.RemoveSVNDirectory(dir, true));
+
+            Assert.True(File.Exists(Path.Combine(kept, "a.txt")));
+            Assert.False(Directory.Exists(Path.Combine(dir, "proj", ".svn")));
+        }
+
+        [Fact]
+        public void CopyFile_and_CopyAllFiles_keep_the_name_of_a_forward_slash_path()
+        {
+            string src = Path.Combine(dir, "src"), dest = Path.Combine(dir, "dest");
+            Directory.CreateDirectory(src);
+            Directory.CreateDirectory(dest);
+            File.WriteAllText(Path.Combine(src, "a.txt"), "x");
+
+            // The folder comes with a backslash, as the program builds it; the name is joined with "/".
+            FileOperations.CopyFile(dir + @"\src/a.txt", dest, true);
+            Assert.True(File.Exists(Path.Combine(dest, "a.txt")));
+            File.Delete(Path.Combine(dest, "a.txt"));
+            FileOperations.CopyAllFiles(dir + @"\src/", dest, true);
+            Assert.True(File.Exists(Path.Combine(dest, "a.txt")));
+        }
+
+        [Fact]
         public void Path_strings_split_at_the_last_backslash()
         {
             const string path = @"C:\Daten\BSS\05-02-2009_12-35-23.bss";
