@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -137,6 +139,20 @@ namespace QuariRo.Tests.Utilities
             File.Delete(Path.Combine(dest, "a.txt"));
             FileOperations.CopyAllFiles(dir + @"\src/", dest, true);
             Assert.True(File.Exists(Path.Combine(dest, "a.txt")));
+        }
+
+        [Fact]
+        public void FromURL_closes_the_response_once_the_image_is_loaded()
+        {
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "a.png");
+            using (var bitmap = new Bitmap(2, 1)) bitmap.Save(file, ImageFormat.Png);
+
+            using (Image image = GM_Image.FromURL(new Uri(file))) Assert.Equal(2, image.Width);
+            using (Image image = GM_Image.FromURL(new Uri(file).AbsoluteUri)) Assert.Equal(2, image.Width);
+
+            // A response left open still holds the file.
+            using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Fact]
