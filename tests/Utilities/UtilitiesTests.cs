@@ -69,6 +69,16 @@ namespace QuariRo.Tests.Utilities
         }
 
         [Fact]
+        public void CloneNode_copies_text_content()
+        {
+            var source = new XmlDocument();
+            source.LoadXml("<SEQ id=\"1\"><STEP>Visual check</STEP></SEQ>");
+            var target = new XmlDocument();
+
+            Assert.Equal(source.DocumentElement.OuterXml, XmlUtilities.CloneNode(target, source.DocumentElement).OuterXml);
+        }
+
+        [Fact]
         public void SaveXMLFile_creates_the_folder_and_LoadXMLFile_reads_it_back()
         {
             // Paths are built with backslashes, as the program builds them.
