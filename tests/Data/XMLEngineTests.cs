@@ -122,4 +122,42 @@ namespace QuariRo.Tests.Data
             Assert.Equal(reader, engine.IXMLDevice != null);
         }
     }
+
+    public class Profitest204DumpTests : TempFolder
+    {
+        // One machine record of 05.04.24 10:30 with a leakage record (current over the range,
+        // limit 3.5 mA, 230 V) and a voltage record (1234 V, 50 Hz, 0.5 s of 1 s), read on a
+        // system whose culture puts the month first.
+        [Fact]
+        public void A_dump_is_read_with_its_values_verdicts_and_date()
+        {
+            byte[] dump = new byte[0x300 + 32];
+            dump[0] = 0x87;
+            new byte[] { 1, 0, 30, 0, 0x05, 0x04, 0x24, 0x10, 0x30,
+                0x30, 0x12, 0x34, 0xA0, 0x23, 0x00, 0x83, 0x35, 0x00, 0x7E,
+                0x40, 0x12, 0x34, 0x84, 0x50, 0x00, 0x82, 0x50, 0x00, 0x80, 0x10, 0x00, 0x81 }.CopyTo(dump, 0x300);
+            string file = Path.Combine(dir, "dump.dat");
+            File.WriteAllBytes(file, dump);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            bool byIdent = XMLProfitest_204.ByIdent;
+            XMLProfitest_204.ByIdent = true;
+            try
+            {
+                var xml = new XMLProfitest_204();
+                xml.GenerateXMLByBinaer(file, null);
+
+                Assert.False(xml.Error, xml.ErrorMessage);
+                var records = xml.XMLdoc.GetElementsByTagName(TAGS.Messung);
+                Assert.Equal("False", records[0].Attributes[ATTRIBUTES.passed].Value);
+                Assert.Equal(new DateTime(2024, 4, 5, 10, 30, 0), DateTime.Parse(records[0].Attributes[ATTRIBUTES.testdate].Value));
+                Assert.Equal(1234.0, double.Parse(records[1].FirstChild.Attributes[ATTRIBUTES.value].Value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+            finally
+            {
+                XMLProfitest_204.ByIdent = byIdent;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
 }
