@@ -109,6 +109,19 @@ namespace QuariRo.Tests.Data
             }
         }
 
+        // A region written to a config file is read back as a region.
+        [Fact]
+        public void A_config_file_keeps_its_regions()
+        {
+            var writer = new XMLProfitest_M(null) { XMLFile = Path.Combine(dir, "config.xml") };
+            writer.Config.Regions.Add(new Region { ID = "3", TXT = "Flash" });
+            writer.GenerateXMLFile(XMLFileID.Config, null);
+
+            Engine engine = Parse(File.ReadAllText(writer.XMLFile));
+            Assert.False(engine.Error, engine.ErrorMessage);
+            Assert.Equal("Flash", ((Region)Assert.Single(engine.IXMLDevice.Config.Regions.RegionAL)).TXT);
+        }
+
         // An unknown root ends quietly without a reader; a known root without content, or a file
         // that is no XML, is an error.
         [Theory]
