@@ -135,10 +135,10 @@ namespace CYTETIA.Device.Launcher
 
         /// <summary>
         /// Reads the status code at the start of a reply, and throws ArgumentException carrying
-        /// that code when it is not 0. It also overwrites the cached bootloader field, whichever
-        /// query produced the reply.
+        /// that code when it is not 0. With cacheName it also keeps the reply's file name in the
+        /// cached bootloader field; only the main bootloader query asks for that.
         /// </summary>
-        private void CheckBootFile(string fileToCheck)
+        private void CheckBootFile(string fileToCheck, bool cacheName = true)
         {
             if (fileToCheck == null)
             {
@@ -152,7 +152,7 @@ namespace CYTETIA.Device.Launcher
             if (!fileToCheck.Contains(ControlChars.Null) && !fileToCheck.Contains(ControlChars.Quotation))
             {
                 check = int.Parse(fileToCheck);
-                bootloader = string.Empty;
+                if (cacheName) bootloader = string.Empty;
             }
             else
             {
@@ -162,7 +162,7 @@ namespace CYTETIA.Device.Launcher
                 // The code is the text before the first control token. For example, "0" followed
                 // by a token and a name gives 0, while a reply of just "5" throws with "5".
                 check = int.Parse(fileToCheck.Substring(0, fileToCheck.IndexOf(controlChar, StringComparison.Ordinal)));
-                bootloader = fileToCheck.Substring(ControlChars.Registry.Length + ControlChars.Quotation.Length);
+                if (cacheName) bootloader = fileToCheck.Substring(ControlChars.Registry.Length + ControlChars.Quotation.Length);
             }
 
             if (check != 0)
@@ -194,15 +194,7 @@ namespace CYTETIA.Device.Launcher
             if (reply.Success)
             {
                 var fileWithFolder = reply.GetValue();
-                var cachedBootloader = bootloader;
-                try
-                {
-                    CheckBootFile(fileWithFolder);
-                }
-                finally
-                {
-                    bootloader = cachedBootloader;
-                }
+                CheckBootFile(fileWithFolder, false);
 
                 // These length checks let short replies (only the prefix, or only part of it) come
                 // back trimmed as far as possible instead of throwing.
@@ -226,15 +218,7 @@ namespace CYTETIA.Device.Launcher
             if (reply.Success)
             {
                 var fileWithFolder = reply.GetValue();
-                var cachedBootloader = bootloader;
-                try
-                {
-                    CheckBootFile(fileWithFolder);
-                }
-                finally
-                {
-                    bootloader = cachedBootloader;
-                }
+                CheckBootFile(fileWithFolder, false);
 
                 string filesString = fileWithFolder.Substring(
                     ControlChars.Registry.Length + ControlChars.Quotation.Length);
