@@ -147,20 +147,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
                 {
                     dir.DeliverType($"{DirectoryName} [ '_directories' from {dir.DirectoryName} ]");
                     IEmbeddedDirectoryInfo target = ((IList<IEmbeddedDirectoryInfo>)_directories).AddUnique(dir);
-                    if (target.Files == null)
-                    {
-                        target.Files = new EmbeddedFileList();
-                    }
-
-                    if (dir.FilesIntern != null)
-                    {
-                        foreach (EmbeddedFileInfo files in dir.FilesIntern)
-                        {
-                            files.DeliverType($"{dir.DirectoryName} [ 'FilesIntern' to {files.DirectoryName} ]");
-                            files.Device = dir.Device;
-                            ((IList<IEmbeddedFileInfo>)target.Files).AddUnique(files);
-                        }
-                    }
+                    AddFilesIntern(dir, target);
                     this.AddDirectories(dir, target);
                    
                 }
@@ -179,22 +166,30 @@ namespace CYTETIA.Device.FileSystem2_2_0
                         }
 
                         IEmbeddedDirectoryInfo target = ((IList<IEmbeddedDirectoryInfo>)directory.Directories).AddUnique(sub);
-                        if (target.Files == null)
-                        {
-                            target.Files = new EmbeddedFileList();
-                        }
-
-                        if (sub.FilesIntern != null)
-                        {
-                            foreach (EmbeddedFileInfo files in sub.FilesIntern)
-                            {
-                                files.DeliverType($"{sub.DirectoryName} [ 'FilesIntern' to {files.DirectoryName} ]");
-                                files.Device = sub.Device;
-                                IEmbeddedFileInfo y = ((IList<IEmbeddedFileInfo>)target.Files).AddUnique(files);
-                            }
-                        }
+                        AddFilesIntern(sub, target);
                         this.AddDirectories(sub, target);
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the target directory a file list, and adds the source directory's files to it.
+        /// </summary>
+        void AddFilesIntern(EmbeddedDirectoryInfo source, IEmbeddedDirectoryInfo target)
+        {
+            if (target.Files == null)
+            {
+                target.Files = new EmbeddedFileList();
+            }
+
+            if (source.FilesIntern != null)
+            {
+                foreach (EmbeddedFileInfo files in source.FilesIntern)
+                {
+                    files.DeliverType($"{source.DirectoryName} [ 'FilesIntern' to {files.DirectoryName} ]");
+                    files.Device = source.Device;
+                    ((IList<IEmbeddedFileInfo>)target.Files).AddUnique(files);
                 }
             }
         }
