@@ -392,7 +392,6 @@ namespace QuariRo.ETC
             DataTable table = ((DataSet)dataGridView.DataSource).Tables[0];
             dataGridView.EndEdit();
             BindingContext[dataGridView.DataSource, dataGridView.DataMember].EndCurrentEdit();
-            BindingContext[table].EndCurrentEdit();
             if (!Tabelle.Speichern(myDLEngine, table, ObjektType))
             {
                 ShowErrorMessage(Resources.DATA_COULD_NOT_BE_SUCCESSFULLY_SAVED);
