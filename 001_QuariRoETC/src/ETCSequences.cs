@@ -480,7 +480,7 @@ namespace QuariRo.ETC {
                         this.comboBox_Prüfsequenz.SelectedIndex = i - 1;
                         // If the label ends with a "(n/m)" counter, everything from the last "("
                         // on is replaced.
-                        label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                        SetPrüfschrittZähler(1);
                     }
                     else {
                         if (this.comboBox_Prüfsequenz.Items.Count > 0) {
@@ -489,7 +489,7 @@ namespace QuariRo.ETC {
                             button_Prüfsequenz_löschen.Enabled = true;
                             button_Prüfsequenz_ändern.Enabled = true;
                             button_Prüfschritt_neu.Enabled = true;
-                            label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (1/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                            SetPrüfschrittZähler(1);
                         }
                         else {
                             button_Prüfsequenz_kopieren.Enabled = false;
@@ -505,11 +505,20 @@ namespace QuariRo.ETC {
                             button_Prüfschritt_neu.Enabled = false;
                             button_Up.Enabled = false;
                             button_Down.Enabled = false;
-                            label_Prüfschritt.Text = (label_Prüfschritt.Text.Contains("(") ? label_Prüfschritt.Text.Substring(0, label_Prüfschritt.Text.LastIndexOf("(")) : label_Prüfschritt.Text).Trim() + " (0/" + listBox_Prüfschritte.Items.Count.ToString() + ")";
+                            SetPrüfschrittZähler(0);
                         }
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Sets the step counter "(step/n)" of the step label, n being the step count; a counter
+        /// the label already ends with, everything from its last "(" on, is replaced.
+        /// </summary>
+        private void SetPrüfschrittZähler(int step) {
+            string text = label_Prüfschritt.Text;
+            label_Prüfschritt.Text = (text.Contains("(") ? text.Substring(0, text.LastIndexOf("(")) : text).Trim() + " (" + step + "/" + listBox_Prüfschritte.Items.Count + ")";
         }
 
         #endregion Prüfsequenz
