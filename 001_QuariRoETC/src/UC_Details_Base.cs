@@ -91,6 +91,18 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
+        /// Selects the given entry again after a refill, adding it when the list no longer has it.
+        /// </summary>
+        protected static void RestoreSelection(ComboBox comboBox, object item)
+        {
+            if (item == null)
+                return;
+            if (!comboBox.Items.Contains(item))
+                comboBox.Items.Add(item);
+            comboBox.SelectedItem = item;
+        }
+
+        /// <summary>
         /// Returning true tells the caller the object was updated. Panels without editable fields
         /// can keep this default.
         /// </summary>

@@ -157,18 +157,6 @@ namespace QuariRo.ETC
         }
 
         /// <summary>
-        /// Selects the given entry again after a refill, adding it when the list no longer has it.
-        /// </summary>
-        private void RestoreSelection(ComboBox comboBox, object item)
-        {
-            if (item == null)
-                return;
-            if (!comboBox.Items.Contains(item))
-                comboBox.Items.Add(item);
-            comboBox.SelectedItem = item;
-        }
-
-        /// <summary>
         /// Copies one building into the controls. Every cast to Gebäude assumes the Objekt passed
         /// in is a building, and NetzArt, EVU, NetzFrequenz and NetzSpg must not be null because
         /// ToString is called on them.

@@ -242,22 +242,8 @@ namespace QuariRo.ETC
                 {
                     Invoke((MethodInvoker)delegate
                     {
-                        if (pruefer != null)
-                        {
-                            if (!comboBox_ReportDevice_Prüfer.Items.Contains(pruefer))
-                            {
-                                comboBox_ReportDevice_Prüfer.Items.Add(pruefer);
-                            }
-                            comboBox_ReportDevice_Prüfer.SelectedItem = pruefer;
-                        }
-                        if (art != null)
-                        {
-                            if (!comboBox_ReportDevice_Art.Items.Contains(art))
-                            {
-                                comboBox_ReportDevice_Art.Items.Add(art);
-                            }
-                            comboBox_ReportDevice_Art.SelectedItem = art;
-                        }
+                        RestoreSelection(comboBox_ReportDevice_Prüfer, pruefer);
+                        RestoreSelection(comboBox_ReportDevice_Art, art);
                     });
                 }
 
