@@ -47,6 +47,8 @@ namespace QuariRo.Datalogic
             List<MesswerteExportObjekteId> queue = new List<MesswerteExportObjekteId>();
             var start = new MesswerteExportObjekteId(databaseID, (int)selectedType);
             queue.Add(start);
+            // Every object ever queued, so the check for one already visited or queued is a lookup.
+            var seen = new HashSet<MesswerteExportObjekteId> { start };
             while (queue.Count > 0)
             {
                 var node = queue[0];
@@ -65,12 +67,11 @@ namespace QuariRo.Datalogic
                 // several parents is returned only once.
                 foreach (var child in tree[currentItem])
                 {
-                    if (visited.Any(v => v.Id == child.Id && v.Type == child.Type) || queue.Any(q => q.Id == child.Id && q.Type == child.Type))
+                    var id = new MesswerteExportObjekteId(child.Id, child.Type);
+                    if (seen.Add(id))
                     {
-                        continue;
+                        queue.Add(id);
                     }
-
-                    queue.Add(new MesswerteExportObjekteId(child.Id, child.Type));
                 }
             }
 
