@@ -688,6 +688,18 @@ namespace QuariRo.Device
 		}
 
 		/// <summary>
+		/// Waits, checking every 10 ms, until count bytes are buffered or timeout milliseconds have
+		/// passed, and tells whether they are there.
+		/// </summary>
+		protected bool WaitForBufferedBytes(int count, int timeout)
+		{
+			int start = Environment.TickCount;
+			do { Thread.Sleep(10); }
+			while (SerialPort.BytesToRead < count && Environment.TickCount - start < timeout);
+			return SerialPort.BytesToRead >= count;
+		}
+
+		/// <summary>
 		/// Methode zum schliessen des ComPort
 		/// </summary>
 		protected void CloseComPort()

@@ -2042,13 +2042,7 @@ namespace QuariRo.Device.Seculife
                     SerialPort.Write(befehlSambaDevice);
                     log.Info("Anzahl Zeichen Sambadevice: " + Sambadevice.AnzahlZeichen.ToString());
 
-                    int tickCountStart = Environment.TickCount;
-                    do
-                    {
-                        Thread.Sleep(10);
-                    } while (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen && (Environment.TickCount - tickCountStart) < ComPortSettings.ReadTimeOut);
-
-                    if (SerialPort.BytesToRead < Sambadevice.AnzahlZeichen)
+                    if (!WaitForBufferedBytes(Sambadevice.AnzahlZeichen, ComPortSettings.ReadTimeOut))
                     {
                         CloseComPort();
                         throw new TimeoutException();

@@ -939,11 +939,7 @@ namespace QuariRo.Device.Update
 
         // This waits until AnzahlZeichen bytes are buffered or the timeout passes. Unlike
         // GetDataFromSPI, it does not strip any framing bytes.
-        int tick_start = System.Environment.TickCount;
-        do { Thread.Sleep(10); }
-        while ((this.SerialPort.BytesToRead < AnzahlZeichen) && ((System.Environment.TickCount - tick_start) < this.ComPortSettings.ReadTimeOut));
-
-        if (this.SerialPort.BytesToRead < AnzahlZeichen)
+        if (!this.WaitForBufferedBytes(AnzahlZeichen, this.ComPortSettings.ReadTimeOut))
           throw new System.TimeoutException();
 
         this.SerialPort.Read(empfangsdaten, 0, AnzahlZeichen);
@@ -1044,11 +1040,7 @@ namespace QuariRo.Device.Update
 
       // This waits, sleeping between checks, until the full reply is buffered or ReadTimeout
       // passes. A short reply then throws.
-      int tick_start = System.Environment.TickCount;
-      do { Thread.Sleep(10); }
-      while ((this.SerialPort.BytesToRead < (AnzahlZeichen + 3)) && ((System.Environment.TickCount - tick_start) < this.SerialPort.ReadTimeout));
-
-      if (this.SerialPort.BytesToRead < (AnzahlZeichen + 3))
+      if (!this.WaitForBufferedBytes(AnzahlZeichen + 3, this.SerialPort.ReadTimeout))
         throw new System.TimeoutException();
 
       // The reply is AnzahlZeichen + 3 bytes. The payload starts at offset 2, so with 1000
