@@ -51,15 +51,9 @@ public sealed class ExternalToolRunner
 			process.StartInfo.RedirectStandardOutput = true;
 			process.StartInfo.RedirectStandardError = true;
 			bool started = process.Start();
-			// Both streams are drained while the tool runs, so neither pipe buffer can fill and
-			// block it before WaitForExit.
-			Task<string> errorTask = process.StandardError.ReadToEndAsync();
-			string output = process.StandardOutput.ReadToEnd();
-			string error = errorTask.Result;
+			LogOutputs(process);
 			process.WaitForExit();
 			int exitCode = process.ExitCode;
-			log.Info(string.Format("Output: {0}", output));
-			log.Info(string.Format("Error output: {0}", error));
 			if (exitCode != 0)
 			{
 				throw new Exception(string.Format("Process exited with code {0}", exitCode));
@@ -86,13 +80,9 @@ public sealed class ExternalToolRunner
 			retryProcess.StartInfo.RedirectStandardOutput = true;
 			retryProcess.StartInfo.RedirectStandardError = true;
 			bool retryStarted = retryProcess.Start();
-			Task<string> retryErrorTask = retryProcess.StandardError.ReadToEndAsync();
-			string retryOutput = retryProcess.StandardOutput.ReadToEnd();
-			string retryError = retryErrorTask.Result;
+			LogOutputs(retryProcess);
 			retryProcess.WaitForExit();
 			int retryExitCode = retryProcess.ExitCode;
-			log.Info(string.Format("Output: {0}", retryOutput));
-			log.Info(string.Format("Error output: {0}", retryError));
 			if (retryExitCode != 0)
 			{
 				throw new Exception(string.Format("Process exited with code {0}", retryExitCode));
@@ -103,6 +93,17 @@ public sealed class ExternalToolRunner
 			log.Error(ex);
 			throw;
 		}
+	}
+
+	/// <summary>
+	/// Logs the tool's output and then its error output, reading both to their end. Both streams
+	/// are drained while the tool runs, so neither pipe buffer can fill and block it.
+	/// </summary>
+	private static void LogOutputs(Process process)
+	{
+		Task<string> errorTask = process.StandardError.ReadToEndAsync();
+		log.Info(string.Format("Output: {0}", process.StandardOutput.ReadToEnd()));
+		log.Info(string.Format("Error output: {0}", errorTask.Result));
 	}
 
 	/// <summary>
@@ -121,9 +122,7 @@ public sealed class ExternalToolRunner
 			process.StartInfo.RedirectStandardOutput = true;
 			process.StartInfo.RedirectStandardError = true;
 			process.Start();
-			Task<string> errorTask = process.StandardError.ReadToEndAsync();
-			log.Info(string.Format("Output: {0}", process.StandardOutput.ReadToEnd()));
-			log.Info(string.Format("Error output: {0}", errorTask.Result));
+			LogOutputs(process);
 		}
 		catch (Exception ex)
 		{
