@@ -92,6 +92,7 @@ namespace QuariRo.Tests.Program
             Objekt gebäude = engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, settings.OptimizedForDevice, ref values);
             Objekt verteiler = engine.InsertNewObjekt("V-1", "Verteiler", ObjektTypes.Distributor, gebäude, settings.OptimizedForDevice, ref values);
             Objekt stromkreis = engine.InsertNewObjekt("S-1", "Licht", ObjektTypes.Electrical_Circuit, verteiler, settings.OptimizedForDevice, ref values);
+            Assert.False(engine.Error, engine.ErrorMessage);
             Objekt report = engine.InsertNewObjekt("R-1", "FI fehlt im Bad", ObjektTypes.ReportDevice, stromkreis, settings.OptimizedForDevice, ref values);
             Assert.True(engine.UpdateObjekt(report.DatabaseID, new System.Collections.Hashtable { { MDColumn.T034_ReportDevice_C003_Type, "Prüfung" } }, ObjektTypes.ReportDevice), engine.ErrorMessage);
 
