@@ -55,22 +55,6 @@ namespace QuariRo.Tests.Instruments2
             Assert.Equal(ok, Rating(DeviceID.Minitest_Pro, Minitest_Pro.GetMessung(line).MesswerteList[0]));
         }
 
-        // The Master form rates the first value of each measurement of its memory file against the
-        // Minitest Master list.
-        [Fact]
-        public void Each_measurement_of_a_Master_memory_file_is_rated_against_the_Master_limits()
-        {
-            string record = "00001" + "PUMP 1".PadRight(23) + " " + "1RSLD0.123mOh 0.20 AZ\0\0\0" + "1RISO  500MOhm 500 VZ\0\0\0"
-                + "1IDIF0.750mA\0\0\0" + "1IBER0.010mA";
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, record + "\r\n", Encoding.ASCII);
-            DatabaseDevice db = new Minitest_Master().GenerateDatabase(file);
-            File.Delete(file);
-
-            Assert.Equal(new bool?[] { true, true, true, true }, db.DatabaseAL[0].ObjektAL.Cast<Messung>()
-                .Select(m => Rating(DeviceID.Minitest_Master, m.MesswerteList[0])));
-        }
-
         [Fact]
         public void A_Master_memory_file_gives_one_device_per_record_with_its_measurements()
         {
@@ -88,6 +72,9 @@ namespace QuariRo.Tests.Instruments2
             Assert.Equal(new[] { "PUMP 1", "PUMP 2" }, db.DatabaseAL.Select(o => o.Text));
             Assert.Equal(new[] { "RSLD RSLD=0.123E-03", "RSLD ISLD=0.20E+00", "RISO RISO=500E+06", "RISO UISO=500E+00",
                 "IDIF ID=0.250E-03", "IBER IB=0.010E-03" }, ProfitestTests.Values(db.DatabaseAL[0].ObjektAL.Cast<Messung>()));
+            // The Master form rates the first value of each measurement against the Minitest Master list.
+            Assert.Equal(new bool?[] { true, true, true, true }, db.DatabaseAL[0].ObjektAL.Cast<Messung>()
+                .Select(m => Rating(DeviceID.Minitest_Master, m.MesswerteList[0])));
         }
     }
 }
