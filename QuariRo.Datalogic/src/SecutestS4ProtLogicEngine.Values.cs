@@ -1,5 +1,5 @@
 // The Secutest S4 loaders of the results tab (001's ETCMainTabControlErgebnisseHelper) and the
-// helpers of SecutestS4ProtLogicEngine.2.cs. They read the Secutest tables of
+// helpers of SecutestS4ProtLogicEngine.ConstructorsAndLoaders.cs. They read the Secutest tables of
 // DBXML (SeqVar, MeasurementStep, Param, Tuple, MValue, Limit) as the other S4 files of this
 // version do: a step belongs to a Secutest S5 measurement, a tuple to a step, a measured value to
 // a tuple and a limit to a measured value.

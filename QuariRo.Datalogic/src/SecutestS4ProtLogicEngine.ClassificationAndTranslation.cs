@@ -88,7 +88,7 @@ namespace QuariRo.Datalogic
         }
 
         #region Protokoll
-        // Left out of the build: GetSecutestS407010702 (SecutestS4ProtLogicEngine.4.cs) fills
+        // Left out of the build: GetSecutestS407010702 (SecutestS4ProtLogicEngine.ReportDataSet.cs) fills
         // tables of the typed data set SecutestS407010702 (LANGUAGE, PROTOCOL_GENERAL,
         // MEASUREMENTS, ...) and calls GetCustomerAddress, SetCustomer and SetStructure, which no
         // file holds; until they are written this engine makes protocols as ProtLogicEngine does.
