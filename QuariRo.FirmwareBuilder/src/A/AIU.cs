@@ -13,7 +13,7 @@ namespace A {
 	/// <summary>
 	/// Step-II: Package-Registry.
 	/// </summary>
-	public sealed class AIU: OIU {	
+	public sealed class AIU: PackageOptionHandler {	
 		private PackageRegistry packageRegistry;
 
 		private string filename;

@@ -13,7 +13,7 @@ namespace A
     /// Collects the options of one package, hashes and sizes its files, and emits a single package
     /// description.
     /// </summary>
-    internal sealed class GIU : OIU
+    internal sealed class GIU : PackageOptionHandler
     {
         private static ILog log = TAU.S(GAU.S(LTB.S()));
         XIU hasher;

@@ -13,7 +13,7 @@ namespace A {
 	/// <summary>
 	/// Step-III: Package-Command
 	/// </summary>
-	public sealed class PIU: OIU {
+	public sealed class PIU: PackageOptionHandler {
 		private PackageCommand packageCommand;
 
 		private string filename;

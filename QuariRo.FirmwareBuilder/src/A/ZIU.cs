@@ -12,7 +12,7 @@ namespace A {
 	/// <summary>
 	/// Step-I: Package-Content-Command components.
 	/// </summary>
-	internal sealed class ZIU: OIU {
+	internal sealed class ZIU: PackageOptionHandler {
 		private XIU hashBuilder;
 
 		private string name;

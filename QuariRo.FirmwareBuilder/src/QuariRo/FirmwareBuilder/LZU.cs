@@ -29,8 +29,8 @@ namespace QuariRo.FirmwareBuilder
         private List<FirmwareUpdateFile> additionalUpdateFiles;
         private List<string> textValues;
         private List<string> otherTextValues;
-        private OIU primarySetting;
-        private OIU secondarySetting;
+        private PackageOptionHandler primarySetting;
+        private PackageOptionHandler secondarySetting;
         private string[] arguments;
         private XIU helper = new XIU();
         private int firstPosition = ConstantTable.ReadInt32(340);

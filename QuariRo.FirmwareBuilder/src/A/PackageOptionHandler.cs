@@ -9,7 +9,7 @@ namespace A
     /// Base for handlers that take option values and turn them into packages; Supports tells which
     /// option kinds a handler accepts.
     /// </summary>
-    public abstract class OIU
+    public abstract class PackageOptionHandler
     {
         private List<RAU> types;
 
@@ -33,7 +33,7 @@ namespace A
         /// Reads the backing list directly, so it throws if Y was never set.
         /// </summary>
         public bool Supports(RAU type) => types.Contains(type);
-        protected OIU() { }
+        protected PackageOptionHandler() { }
         private static readonly ILog log = TAU.S(GAU.S(OTB.S()));
     }
 }
