@@ -13,12 +13,12 @@ namespace A {
 	/// <summary>
 	/// Step-II: Package-Registry.
 	/// </summary>
-	public sealed class AIU: PackageOptionHandler {	
+	public sealed class PackageRegistryOptionHandler: PackageOptionHandler {	
 		private PackageRegistry packageRegistry;
 
 		private string filename;
 
-		public AIU() {
+		public PackageRegistryOptionHandler() {
 			List<RAU> tags = new List<RAU>();
 
 			tags.Add(RAU.pkg_reg_filepath);
