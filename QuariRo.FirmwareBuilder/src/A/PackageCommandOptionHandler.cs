@@ -13,12 +13,12 @@ namespace A {
 	/// <summary>
 	/// Step-III: Package-Command
 	/// </summary>
-	public sealed class PIU: PackageOptionHandler {
+	public sealed class PackageCommandOptionHandler: PackageOptionHandler {
 		private PackageCommand packageCommand;
 
 		private string filename;
 
-		public PIU() {
+		public PackageCommandOptionHandler() {
 			List<RAU> tags = new List<RAU>();
 
 			tags.Add(RAU.pkg_cmd_filepath);
