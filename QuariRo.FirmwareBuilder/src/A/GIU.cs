@@ -16,7 +16,7 @@ namespace A
     internal sealed class GIU : PackageOptionHandler
     {
         private static ILog log = TAU.S(GAU.S(LTB.S()));
-        XIU hasher;
+        Md5Hasher hasher;
         string name;
         string cabPath;
         string chip;
@@ -43,7 +43,7 @@ namespace A
         /// </summary>
         public GIU()
         {
-            hasher = new XIU();
+            hasher = new Md5Hasher();
             List<RAU> types = new List<RAU>();
             RKU.S(types, (RAU)XAU.S(1004));
             RKU.S(types, (RAU)XAU.S(1008));

@@ -1,4 +1,4 @@
-// Obfuscator helpers that Package and XIU call. Each one stands for a single call of the framework
+// Obfuscator helpers that Package and Md5Hasher call. Each one stands for a single call of the framework
 // or of log4net; no binder runs, so they are declared as unbound proxy fields (null, as the proxy holders of 045), and a call through one of them
 // throws. WAU, the string table's proxy, is unbound like the others: nothing hidden is decoded.
 using System;

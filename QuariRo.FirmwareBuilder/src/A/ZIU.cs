@@ -13,7 +13,7 @@ namespace A {
 	/// Step-I: Package-Content-Command components.
 	/// </summary>
 	internal sealed class ZIU: PackageOptionHandler {
-		private XIU hashBuilder;
+		private Md5Hasher hashBuilder;
 
 		private string name;
 
@@ -38,7 +38,7 @@ namespace A {
 		private string bootAfterFlash;
 
 		public ZIU() {
-			this.hashBuilder = new XIU();
+			this.hashBuilder = new Md5Hasher();
 
 			List<RAU> tags = new List<RAU>();
 			tags.Add(RAU.pkg_name);

@@ -32,7 +32,7 @@ namespace QuariRo.FirmwareBuilder
         private PackageOptionHandler primarySetting;
         private PackageOptionHandler secondarySetting;
         private string[] arguments;
-        private XIU helper = new XIU();
+        private Md5Hasher helper = new Md5Hasher();
         private int firstPosition = ConstantTable.ReadInt32(340);
         private int argumentPosition = ConstantTable.ReadInt32(344);
         private RAU currentSection = (RAU)ConstantTable.ReadInt32(348);

@@ -10,11 +10,11 @@ namespace A
     /// Wraps one MD5 instance; all hashing methods share it, so an instance is not meant for
     /// concurrent use.
     /// </summary>
-    public sealed class XIU : IDisposable
+    public sealed class Md5Hasher : IDisposable
     {
         MD5 md5;
         private static ILog log = TAU.S(GAU.S(WTB.S()));
-        public XIU() => md5 = new MD5CryptoServiceProvider();
+        public Md5Hasher() => md5 = new MD5CryptoServiceProvider();
         public byte[] S(FileStream stream) => BDB.S(md5, stream);
         public string yy(FileStream stream) => NAU.S(QDB.S(this.S(stream)));
         public string S(string path) => LFB.S(WDB.S(QDB.S(yz(path))), WAU.S(4457), string.Empty);
