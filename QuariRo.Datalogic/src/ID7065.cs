@@ -4,7 +4,7 @@ namespace QuariRo.Dataobjects
     /// The measurement types (MessartID codes) of the Profitest 204, as the export of
     /// ProtLogicEngine reads them.
     /// </summary>
-    public enum ID7065
+    public enum Profitest204MessartID
     {
         Determin_ID = 3221,
         RINS_ID = 3222,

@@ -97,7 +97,7 @@ namespace QuariRo.Datalogic
 
                 foreach (Messung ms in MessList)
                 {
-                    if ((int)ms.MessartID == (int)Dataobjects.ID7065.Determin_ID)
+                    if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.Determin_ID)
                     {
                         Messwert DeterminIDWert_3221 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V001_Determin_ID_PROFITEST_204_RPE_3221);
                         Messwert DeterminIDWert_3222 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V002_NewDeterminIDReached_PROFITEST_204_RPE_3222);
@@ -148,7 +148,7 @@ namespace QuariRo.Datalogic
 
                     // The kinds are tested with separate ifs rather than else-if. Each measurement
                     // still matches at most one branch, because MessartID holds a single value.
-                    if ((int)ms.MessartID == (int)Dataobjects.ID7065.RINS_ID)
+                    if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.RINS_ID)
                     {
                         Messwert RINSWert_3223 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V003_Riso_RINS_3223);
                         // RINS reads the same variable as the U kind (3227) for its test voltage,
@@ -185,7 +185,7 @@ namespace QuariRo.Datalogic
                         first_RINS = false;
                     }
 
-                    if ((int)ms.MessartID == (int)Dataobjects.ID7065.IAB_ID)
+                    if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.IAB_ID)
                     {
                         Messwert IABWert_3225 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V007_IAB_Test_IAB_3225);
                         Messwert IABWert_3226 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V008_ISIM_uSch_ISIM_uSch_3226);
@@ -219,7 +219,7 @@ namespace QuariRo.Datalogic
                         first_IAB = false;
                     }
 
-                    if ((int)ms.MessartID == (int)Dataobjects.ID7065.U_ID)
+                    if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.U_ID)
                     {
                         // The duration of the voltage kind comes from variable 3229, the one RPE
                         // and HV also use for time. This value also supplies the limit column
@@ -263,7 +263,7 @@ namespace QuariRo.Datalogic
                         first_U = false;
                     }
 
-                    if ((int)ms.MessartID == (int)Dataobjects.ID7065.HV_ID)
+                    if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.HV_ID)
                     {
                         Messwert HVWert_3230 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V011_ACHVTest_ACHVsp_3230);
                         Messwert HVWert_3231 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V012_ACHVTest_ACHVTestStrom_3231);
