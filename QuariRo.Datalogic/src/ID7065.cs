@@ -16,7 +16,7 @@ namespace QuariRo.Dataobjects
     /// <summary>
     /// The measured quantities (VariableID codes) of the Profitest 204; each name ends in its code.
     /// </summary>
-    public enum ID7025
+    public enum Profitest204VariableID
     {
         V001_Determin_ID_PROFITEST_204_RPE_3221 = 3221,
         V002_NewDeterminIDReached_PROFITEST_204_RPE_3222 = 3222,

@@ -99,9 +99,9 @@ namespace QuariRo.Datalogic
                 {
                     if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.Determin_ID)
                     {
-                        Messwert DeterminIDWert_3221 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V001_Determin_ID_PROFITEST_204_RPE_3221);
-                        Messwert DeterminIDWert_3222 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V002_NewDeterminIDReached_PROFITEST_204_RPE_3222);
-                        Messwert DeterminIDWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V005_RPEMessdauer_tH_RPE_3229);
+                        Messwert DeterminIDWert_3221 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V001_Determin_ID_PROFITEST_204_RPE_3221);
+                        Messwert DeterminIDWert_3222 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V002_NewDeterminIDReached_PROFITEST_204_RPE_3222);
+                        Messwert DeterminIDWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V005_RPEMessdauer_tH_RPE_3229);
                         #region Determin-ID
                         // A new row starts every column as DBNull. Concatenating DBNull with a
                         // string yields just the string, because DBNull converts to an empty
@@ -150,10 +150,10 @@ namespace QuariRo.Datalogic
                     // still matches at most one branch, because MessartID holds a single value.
                     if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.RINS_ID)
                     {
-                        Messwert RINSWert_3223 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V003_Riso_RINS_3223);
+                        Messwert RINSWert_3223 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V003_Riso_RINS_3223);
                         // RINS reads the same variable as the U kind (3227) for its test voltage,
                         // so both kinds show that value in their own columns.
-                        Messwert RINSWert_3227 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V009_Uiso_Test_UISO_3227);
+                        Messwert RINSWert_3227 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V009_Uiso_Test_UISO_3227);
                         #region RINS-ID
                         objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC032_PROFITEST_204_MEASUREMENT_TEXT_RINS] =
                             objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC032_PROFITEST_204_MEASUREMENT_TEXT_RINS]
@@ -187,8 +187,8 @@ namespace QuariRo.Datalogic
 
                     if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.IAB_ID)
                     {
-                        Messwert IABWert_3225 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V007_IAB_Test_IAB_3225);
-                        Messwert IABWert_3226 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V008_ISIM_uSch_ISIM_uSch_3226);
+                        Messwert IABWert_3225 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V007_IAB_Test_IAB_3225);
+                        Messwert IABWert_3226 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V008_ISIM_uSch_ISIM_uSch_3226);
                         #region IAB-ID
                         objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC033_PROFITEST_204_MEASUREMENT_TEXT_IAB] =
                             objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC033_PROFITEST_204_MEASUREMENT_TEXT_IAB]
@@ -224,9 +224,9 @@ namespace QuariRo.Datalogic
                         // The duration of the voltage kind comes from variable 3229, the one RPE
                         // and HV also use for time. This value also supplies the limit column
                         // through GetGrenzwert.
-                        Messwert UWert_3227 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V009_Uiso_Test_UISO_3227);
-                        Messwert UWert_3228 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V010_USch_Test_USch_3228);
-                        Messwert UWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V005_RPEMessdauer_tH_RPE_3229);
+                        Messwert UWert_3227 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V009_Uiso_Test_UISO_3227);
+                        Messwert UWert_3228 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V010_USch_Test_USch_3228);
+                        Messwert UWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V005_RPEMessdauer_tH_RPE_3229);
                         #region U-ID
                         objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC034_PROFITEST_204_MEASUREMENT_TEXT_U] =
                             objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC034_PROFITEST_204_MEASUREMENT_TEXT_U]
@@ -265,13 +265,13 @@ namespace QuariRo.Datalogic
 
                     if ((int)ms.MessartID == (int)Dataobjects.Profitest204MessartID.HV_ID)
                     {
-                        Messwert HVWert_3230 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V011_ACHVTest_ACHVsp_3230);
-                        Messwert HVWert_3231 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V012_ACHVTest_ACHVTestStrom_3231);
+                        Messwert HVWert_3230 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V011_ACHVTest_ACHVsp_3230);
+                        Messwert HVWert_3231 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V012_ACHVTest_ACHVTestStrom_3231);
                         // The HV kind reads the same duration variable (3229) for its test time as
                         // RPE and U do.
-                        Messwert HVWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V005_RPEMessdauer_tH_RPE_3229);
-                        Messwert HVWert_3233 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V014_AnstiegUph_AnstiegUph_3233);
-                        Messwert HVWert_3232 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.ID7025.V013_ACHVTest_ACHVsp_3232);
+                        Messwert HVWert_3229 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V005_RPEMessdauer_tH_RPE_3229);
+                        Messwert HVWert_3233 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V014_AnstiegUph_AnstiegUph_3233);
+                        Messwert HVWert_3232 = ms.MesswerteList.Find(mw => (int)mw.VariableID == (int)Dataobjects.Profitest204VariableID.V013_ACHVTest_ACHVsp_3232);
                         #region HV-ID
                         objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC035_PROFITEST_204_MEASUREMENT_TEXT_HV] =
                             objDataRow_Co01[MDColumn.TT65_Export_Messwerte_OBJ_CC035_PROFITEST_204_MEASUREMENT_TEXT_HV]
