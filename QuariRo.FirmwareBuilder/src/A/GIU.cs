@@ -131,7 +131,7 @@ namespace A
                 // its source part names an existing file.
                 if (parts != null && (int)KMB.S(parts) == XAU.S(856) && GPU.S(parts[XAU.S(860)]))
                 {
-                    FirmwareUpdateFile file = QCB.S(parts[XAU.S(864)], JPU.S(parts[XAU.S(868)], FPU.S(parts[XAU.S(872)], WAU.S(84)) + XAU.S(876)), JPU.S(parts[XAU.S(880)], FPU.S(parts[XAU.S(884)], WAU.S(84)) + XAU.S(888)), hasher.S(parts[XAU.S(892)]));
+                    FirmwareUpdateFile file = QCB.S(parts[XAU.S(864)], JPU.S(parts[XAU.S(868)], FPU.S(parts[XAU.S(872)], WAU.S(84)) + XAU.S(876)), JPU.S(parts[XAU.S(880)], FPU.S(parts[XAU.S(884)], WAU.S(84)) + XAU.S(888)), hasher.GetFileHashString(parts[XAU.S(892)]));
                     BCB.S(Files, file);
                     // Size is a running total; each added file adds its length.
                     Size = Size + YCB.S(file);
@@ -139,7 +139,7 @@ namespace A
                 }
                 else if (GPU.S(value))
                 {
-                    FirmwareUpdateFile file = QCB.S(value, JPU.S(value, FPU.S(value, WAU.S(84)) + XAU.S(900)), JPU.S(value, FPU.S(value, WAU.S(84)) + XAU.S(904)), hasher.S(value));
+                    FirmwareUpdateFile file = QCB.S(value, JPU.S(value, FPU.S(value, WAU.S(84)) + XAU.S(900)), JPU.S(value, FPU.S(value, WAU.S(84)) + XAU.S(904)), hasher.GetFileHashString(value));
                     BCB.S(Files, file);
                     Size = Size + YCB.S(file);
                     handled = XAU.S(908) != 0;
@@ -151,7 +151,7 @@ namespace A
                     string root = YPU.S(value, WAU.S(84)) ? value : BVU.S(value, WAU.S(84));
                     // Every matching file under the directory is hashed and added with its path
                     // relative to the root.
-                    ZAU.S(DCB.S(value, WAU.S(4729), (SearchOption)XAU.S(912)).ToList(), path => BCB.S(Files, QCB.S(path, LFB.S(path, root, string.Empty), JPU.S(path, FPU.S(path, WAU.S(84)) + XAU.S(2056)), hasher.S(path))));
+                    ZAU.S(DCB.S(value, WAU.S(4729), (SearchOption)XAU.S(912)).ToList(), path => BCB.S(Files, QCB.S(path, LFB.S(path, root, string.Empty), JPU.S(path, FPU.S(path, WAU.S(84)) + XAU.S(2056)), hasher.GetFileHashString(path))));
                     // Size is recomputed over all files, not added to the running total, so files
                     // added earlier are counted once.
                     Size = Files.Sum(file => YCB.S(file));

@@ -224,7 +224,7 @@ namespace A {
 						/// <summary>
 						/// Extract the relative file path and signature from the package.
 						/// </summary>
-						var file = new FirmwareUpdateFile(parts[0], parts[1].Substring(parts[1].LastIndexOf(@"\") + 1), parts[2].Substring(parts[2].LastIndexOf(@"\") + 1), this.hashBuilder.S(parts[0]));
+						var file = new FirmwareUpdateFile(parts[0], parts[1].Substring(parts[1].LastIndexOf(@"\") + 1), parts[2].Substring(parts[2].LastIndexOf(@"\") + 1), this.hashBuilder.GetFileHashString(parts[0]));
 
 						this.Files.Add(file);
 
@@ -238,7 +238,7 @@ namespace A {
 					}
 
 					if (XMLExtensions.IsFile(contents)) {
-						var file = new FirmwareUpdateFile(contents, contents.Substring(contents.LastIndexOf(@"\") + 1), contents.Substring(contents.LastIndexOf(@"\") + 1), this.hashBuilder.S(contents));
+						var file = new FirmwareUpdateFile(contents, contents.Substring(contents.LastIndexOf(@"\") + 1), contents.Substring(contents.LastIndexOf(@"\") + 1), this.hashBuilder.GetFileHashString(contents));
 
 						this.Files.Add(file);
 						this.Size = this.Size + file.Size;
@@ -253,7 +253,7 @@ namespace A {
 						/// Iterate over all files inside the directory.
 						/// </summary>
 						Directory.EnumerateFiles(contents, "*.*", SearchOption.AllDirectories).ToList<string>().ForEach(delegate(string filePath) {
-							this.Files.Add(new FirmwareUpdateFile(filePath, filePath.Replace(directory, String.Empty), filePath.Substring(directory.Length, filePath.LastIndexOf(@"\") + 1 - directory.Length), filePath.Substring(filePath.LastIndexOf(@"\") + 1), this.hashBuilder.S(filePath)));
+							this.Files.Add(new FirmwareUpdateFile(filePath, filePath.Replace(directory, String.Empty), filePath.Substring(directory.Length, filePath.LastIndexOf(@"\") + 1 - directory.Length), filePath.Substring(filePath.LastIndexOf(@"\") + 1), this.hashBuilder.GetFileHashString(filePath)));
 						});
 
 						// This total covers all files collected so far, including those from
