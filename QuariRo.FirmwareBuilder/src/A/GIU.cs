@@ -57,7 +57,7 @@ namespace A
         /// Each single-valued option is stored only while its field is still null; a repeat of the
         /// same kind falls through to the else block at the end, which throws for most kinds.
         /// </summary>
-        public override bool S(RAU current, RAU kind, string value)
+        public override bool HandleTag(RAU current, RAU kind, string value)
         {
             XFB.S(log, HFB.S(WAU.S(4523), current, kind, value));
             bool handled = XAU.S(772) != 0;
@@ -226,7 +226,7 @@ namespace A
         /// Validates the collected state, finalises the cabinet paths and adds the package and its
         /// files to the shared lists.
         /// </summary>
-        public override bool J(RAU current, RAU kind, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation information)
+        public override bool CreatePackage(RAU current, RAU kind, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation information)
         {
             object[] arguments = PMB.S(XAU.S(944));
             arguments[XAU.S(948)] = current;

@@ -48,7 +48,7 @@ namespace A {
 			}
 		}
 
-		public override bool S(RAU startTag, RAU endTag, string contents) {
+		public override bool HandleTag(RAU startTag, RAU endTag, string contents) {
 			bool handled = false;
 
 			// The command filepath is set once; a repeat throws below rather than replacing the
@@ -64,7 +64,7 @@ namespace A {
 			return handled;
 		}
 
-		public override bool J(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
+		public override bool CreatePackage(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
 			bool handled = false;
 
 			// The file must be named and must exist before any attempt to load it, so an

@@ -27,8 +27,8 @@ namespace A
         /// <summary>
         /// Takes one option value; the result tells whether this handler consumed it.
         /// </summary>
-        public abstract bool S(RAU current, RAU kind, string value);
-        public abstract bool J(RAU current, RAU kind, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation information);
+        public abstract bool HandleTag(RAU current, RAU kind, string value);
+        public abstract bool CreatePackage(RAU current, RAU kind, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation information);
         /// <summary>
         /// Reads the backing list directly, so it throws if Y was never set.
         /// </summary>

@@ -48,7 +48,7 @@ namespace A {
 			}
 		}
 
-		public override bool S(RAU startTag, RAU endTag, string contents) {
+		public override bool HandleTag(RAU startTag, RAU endTag, string contents) {
 			bool handled = false;
 
 			// The filepath tag may appear once; a second occurrence throws below instead of
@@ -64,7 +64,7 @@ namespace A {
 			return handled;
 		}
 
-		public override bool J(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
+		public override bool CreatePackage(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
 			bool handled = false;
 
 			// Both the emptiness check and the file check run before loading, so a missing file

@@ -153,7 +153,7 @@ namespace A {
 			}
 		}
 
-		public override bool S(RAU startTag, RAU endTag, string contents) {
+		public override bool HandleTag(RAU startTag, RAU endTag, string contents) {
 			XFB.S(ZIU.Log, this.GetType().FullName + "::InternalHandleTag: Begin, startTag='" + startTag.ToString() + "', endTag='" + endTag.ToString() + "', contents='" + contents + "'.");
 
 			bool handled = false;
@@ -298,7 +298,7 @@ namespace A {
 			return handled;
 		}
 
-		public override bool J(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
+		public override bool CreatePackage(RAU startTag, RAU endTag, string contents, List<Package> packages, List<FirmwareUpdateFile> firmwareUpdateFiles, FirmwareInformation information) {
 			XFB.S(ZIU.Log, this.GetType().FullName + "::Create: Begin, startTag='" + startTag.ToString() + "', endTag='" + endTag.ToString() + "', contents='" + contents + "', packages.Count='" + String.Join(" ", packages) + "', firmwareUpdateFiles.Count='" + String.Join(" ", firmwareUpdateFiles) + "'.");
 
 			// Name, at least one file and a mode are required; checking them before any path is
