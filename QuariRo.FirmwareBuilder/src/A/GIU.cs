@@ -49,8 +49,8 @@ namespace A
             RKU.S(types, (RAU)XAU.S(1008));
             RKU.S(types, (RAU)XAU.S(1012));
             RKU.S(types, (RAU)XAU.S(1016));
-            base.Y = types;
-            base.TypeCount = YKU.S(base.Y);
+            base.Types = types;
+            base.TypeCount = YKU.S(base.Types);
             Files = new List<FirmwareUpdateFile>();
         }
         /// <summary>

@@ -13,7 +13,7 @@ namespace A
     {
         private List<RAU> types;
 
-        public List<RAU> Y
+        public List<RAU> Types
         {
             get => NDB.S(types);
             protected set => types = value;
@@ -30,7 +30,7 @@ namespace A
         public abstract bool HandleTag(RAU current, RAU kind, string value);
         public abstract bool CreatePackage(RAU current, RAU kind, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation information);
         /// <summary>
-        /// Reads the backing list directly, so it throws if Y was never set.
+        /// Reads the backing list directly, so it throws if Types was never set.
         /// </summary>
         public bool Supports(RAU type) => types.Contains(type);
         protected PackageOptionHandler() { }

@@ -23,9 +23,9 @@ namespace A {
 
 			tags.Add(RAU.pkg_reg_filepath);
 
-			this.Y = tags;
+			this.Types = tags;
 
-			this.Y = YKU.S(this.Y);
+			this.Types = YKU.S(this.Types);
 		}
 
 		private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

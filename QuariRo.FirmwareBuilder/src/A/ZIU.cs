@@ -46,8 +46,8 @@ namespace A {
 			tags.Add(RAU.pkg_cnt_file);
 			tags.Add(RAU.pkg_x_mode);
 
-			this.Y = tags;
-			this.Y = YKU.S(this.Y);
+			this.Types = tags;
+			this.Types = YKU.S(this.Types);
 
 			this.Files = new List<FirmwareUpdateFile>();
 		}
