@@ -11,9 +11,9 @@ namespace QuariRo.FirmwareBuilder
         private string folder;
 
         /// <summary>
-        /// Takes the folder the package was unpacked to; Package.S passes it on to every file.
+        /// Takes the folder the package was unpacked to; Package.SetFolder passes it on to every file.
         /// </summary>
-        protected internal void S(string value)
+        protected internal void SetFolder(string value)
         {
             folder = value;
         }

@@ -80,12 +80,12 @@ namespace QuariRo.FirmwareBuilder
         /// Passes the value on to every file of the package; a package without a file list is left
         /// unchanged.
         /// </summary>
-        protected internal void S(string value)
+        protected internal void SetFolder(string value)
         {
             if (Files != null)
             {
                 foreach (FirmwareUpdateFile file in Files)
-                    file.S(value);
+                    file.SetFolder(value);
             }
         }
 
