@@ -737,7 +737,7 @@ namespace QuariRo.Datalogic
             int count = 1;
             List<string> usedBuildings = new List<string>();
 
-            // cretate a list to store the used esd digit strings see issue 619
+            // create a list to store the used esd digit strings
             List<string> currentEsdStrings = new List<string>();
 
             // Processes through all ESD's that where measured

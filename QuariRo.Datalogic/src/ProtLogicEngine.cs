@@ -362,7 +362,7 @@ namespace QuariRo.Datalogic
             // The progress range is the number of metadata types plus two. Each type advances it
             // by one, then the reference loop restarts the count at zero and reports the row count
             // as the maximum.
-            var count = htTypes.Count + 2; //plus 2 refs Bugfix #1134
+            var count = htTypes.Count + 2; //plus 2 refs
             var progressCount = 1;
 
             log.Debug("Export - STA - 2: " + DateTime.Now.ToString());
