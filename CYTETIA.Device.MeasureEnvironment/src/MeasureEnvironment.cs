@@ -62,7 +62,7 @@ namespace CYTETIA.Device.MeasureEnvironment
         public String GetAllDefinitions()
         {
             IReply reply = Communication.SendAndReceive("MEASURE:ENVIRONMENT:LIST:DEFINITIONS", null, 0);
-            String xmlDefinition = (String)reply.Data.GetValue<String>();
+            String xmlDefinition = reply.Data.GetValue<String>();
             // If the reply has no ';', IndexOf gives -1 and Substring(0) keeps the whole text;
             // otherwise everything up to and including the first ';' is dropped.
             xmlDefinition = xmlDefinition.Substring(xmlDefinition.IndexOf(";") + 1);
@@ -85,7 +85,7 @@ namespace CYTETIA.Device.MeasureEnvironment
             // Same request and parsing rules as GetAllDefinitions, but without the root node
             // lookup.
             IReply reply = await Communication.SendAndReceiveAsync("MEASURE:ENVIRONMENT:LIST:DEFINITIONS", null, 0, null);
-            String xmlDefinition = (String)reply.Data.GetValue<String>();
+            String xmlDefinition = reply.Data.GetValue<String>();
             xmlDefinition = xmlDefinition.Substring(xmlDefinition.IndexOf(";") + 1);
 
             XmlDocument xmlDocument = new XmlDocument();
@@ -110,7 +110,7 @@ namespace CYTETIA.Device.MeasureEnvironment
             get
             {
                 IReply reply = Communication.SendAndReceive("MEASURE:ENVIRONMENT:VERSION?", null, 0);
-                String version = (String)reply.Data.GetValue<String>();
+                String version = reply.Data.GetValue<String>();
                 // Same reply form as the definitions: the text after the first ';'.
                 version = version.Substring(version.IndexOf(";") + 1);
                 return version.Trim().Split('.');

@@ -434,7 +434,7 @@ namespace QuariRo.Barcode
                                 // OT0014_Raum becomes "OT0014_RAUM". Every listed type needs such
                                 // a resource, and its text must equal the label
                                 // GetExportObjectType maps back.
-                                string str = (string)Properties.Resources.ResourceManager.GetString(ot.ToString().ToUpper());
+                                string str = Properties.Resources.ResourceManager.GetString(ot.ToString().ToUpper());
                                 comboBox_Liste.Items.Add(str);
                             }
                         });
@@ -442,7 +442,7 @@ namespace QuariRo.Barcode
                 // Vorauswahl
                 if (VisibleObjektTypes != null && VisibleObjektTypes.Contains(mySelectedType))
                 {
-                    string str = (string)Properties.Resources.ResourceManager.GetString(mySelectedType.ToString().ToUpper());
+                    string str = Properties.Resources.ResourceManager.GetString(mySelectedType.ToString().ToUpper());
                     comboBox_Liste.SelectedItem = str;
                 }
                 else if (comboBox_Liste.Items.Count > 0)

@@ -96,7 +96,7 @@ namespace QuariRo.Device.Update
 
     public void SetData(string data)
     {
-      string[] StrArray = data.Split(new Char[] { (char)(';') }, StringSplitOptions.None);
+      string[] StrArray = data.Split(new Char[] { ';' }, StringSplitOptions.None);
       if (StrArray.Length >= 12)
       {
         this.DeviceID = Convert.ToInt32(StrArray[0]);

@@ -168,7 +168,7 @@ namespace QuariRo.Dialogs
         /// <summary>
         /// Reads the profile at myProfiles.SelectedIndex into the six checkbox rows, in order from
         /// root to circuit. Any failure stops the remaining rows from loading and is shown as a
-        /// message box. This includes a field that is not a string, a string that is too short, or
+        /// message box. This includes a string that is too short or
         /// an index outside the list.
         /// </summary>
         private void LoadSettings()
@@ -178,17 +178,17 @@ namespace QuariRo.Dialogs
                 Profile profile = (Profile)myProfiles.ProfilesAL[myProfiles.SelectedIndex];
                 // Root
 
-                SetWurzelElement((String)profile.Root);
+                SetWurzelElement(profile.Root);
                 // Kunde
-                SetKunden((String)profile.Kunde);
+                SetKunden(profile.Kunde);
                 // Gebäude
-                SetGebäude((String)profile.Gebäude);
+                SetGebäude(profile.Gebäude);
                 // Verteiler
-                SetVerteiler((String)profile.Verteiler);
+                SetVerteiler(profile.Verteiler);
                 // RCD
-                SetRCD((String)profile.RCD);
+                SetRCD(profile.RCD);
                 // Stromkreis
-                SetSTKR((String)profile.Stromkreis);
+                SetSTKR(profile.Stromkreis);
 
 
             }
