@@ -177,8 +177,7 @@ namespace QuariRo.Database
             // Returns an empty, unnamed table with no columns and no rows rather than null, so
             // callers can read Rows.Count without a null check; back ends that cannot read a table
             // are expected to override this.
-            DataTable tab = new DataTable("");
-            return tab;
+            return new DataTable("");
         }
 
         /// <summary>
@@ -189,8 +188,7 @@ namespace QuariRo.Database
         /// <returns>Eine Tabelle, NULL TABLE bei Fehlern.</returns>
         public virtual DataTable GetTable(string table, string[] tableHeader)
         {
-            DataTable tab = new DataTable("");
-            return tab;
+            return new DataTable("");
         }
 
         /// <summary>
@@ -201,8 +199,7 @@ namespace QuariRo.Database
         /// <returns>Einen AbfrageTask Datensatz, NULL TABLE bei Fehlern.</returns>
         public virtual DataTable GetDataByID(string table, int id)
         {
-            DataTable tab = new DataTable("");
-            return tab;
+            return new DataTable("");
         }
 
         /// <summary>
@@ -217,8 +214,7 @@ namespace QuariRo.Database
         {
             // The documented rule that an empty hashTable returns all records is not kept here;
             // this default always returns an empty table whatever the filter or algebra.
-            DataTable tab = new DataTable("");
-            return tab;
+            return new DataTable("");
         }
 
         /// <summary>
@@ -289,8 +285,7 @@ namespace QuariRo.Database
         public virtual string[] GetTableNames()
         {
             // A zero-length array, not null, so callers can loop over the result directly.
-            string[] ret = new string[0];
-            return ret;
+            return new string[0];
         }
         /// <summary>
         /// GetColumnNames. Gibt die Namen der Spalten zurück.
@@ -298,8 +293,7 @@ namespace QuariRo.Database
         /// <returns>Die Namen der Spalten einer Datenbanktabellen.</returns>
         public virtual string[] GetColumnNames(string table)
         {
-            string[] ret = new string[0];
-            return ret;
+            return new string[0];
         }
 
         /// <summary>
@@ -312,8 +306,7 @@ namespace QuariRo.Database
         {
             // 0 is returned as the inserted ID; overrides that hand out IDs starting at 1 keep 0
             // free to mean "nothing inserted", as in this default.
-            int ret = 0;
-            return ret;
+            return 0;
         }
 
         /// <summary>
@@ -322,8 +315,7 @@ namespace QuariRo.Database
         /// <returns>true bei Erfolg, false sonst.</returns>
         public virtual bool ConnectToDatabase()
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         /// <summary>
@@ -335,8 +327,7 @@ namespace QuariRo.Database
         {
             // The parameter is not copied into ConnectionString here; an override that wants the
             // string kept must store it itself.
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         /// <summary>
@@ -346,8 +337,7 @@ namespace QuariRo.Database
         /// <returns>true bei Erfolg, false sonst.</returns>
         public virtual bool GenerateDatabase(string metaFile)
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         /// <summary>
@@ -356,8 +346,7 @@ namespace QuariRo.Database
         /// <returns>True bei Erfolg, false sonst.</returns>
         public virtual bool CloseDatabaseConnection()
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         /// <summary>
