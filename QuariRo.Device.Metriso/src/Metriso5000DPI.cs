@@ -593,8 +593,7 @@ namespace QuariRo.Device.Metriso
             }
             summe = summe + 36;
             // Sums below 16 give a single hex digit, with no leading zero.
-            string DUMP1 = text + '$' + (summe % 256).ToString("x").ToUpper();
-            return DUMP1;
+            return text + '$' + (summe % 256).ToString("x").ToUpper();
         }
         void Cut(List<byte> byteList,int i)
         {               

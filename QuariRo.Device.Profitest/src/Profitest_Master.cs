@@ -533,8 +533,7 @@ namespace QuariRo.Device.Profitest
         {
             return TaskEx.Run(() =>
             {
-                String r = InternOrderNoAsync();
-                return r;
+                return InternOrderNoAsync();
             }); // Task
         }
 

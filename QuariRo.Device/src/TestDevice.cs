@@ -3058,8 +3058,7 @@ namespace QuariRo.Device
 		                    doc.Save(dir + filename);
 		                }
 		            }
-		            string retValue = dir + filename;
-		            return retValue;
+		            return dir + filename;
 		        }
 		        catch (Exception)
 		        {

@@ -187,8 +187,7 @@ namespace CYTETIA.Device.Communication2_0
             int msSleepBetweenSendReceive = 0,
             IProgress<IProgressInfo> progress = null)
 		{
-            IReply ret = await SendAndReceiveDataAsync(data, readUntil, msSleepBetweenSendReceive, progress);
-			return ret;
+            return await SendAndReceiveDataAsync(data, readUntil, msSleepBetweenSendReceive, progress);
 		}
 
 		/// <summary>
@@ -223,8 +222,7 @@ namespace CYTETIA.Device.Communication2_0
 			}
 			logger.Info(string.Format(EmbeddedStrings.Get(1), GetType().Name, data));
 			byte[] bytes = Encoding.UTF8.GetBytes(data + "\n");
-			IReply ret = await SendAndReceiveDataAsync(bytes, readUntil, msSleepBetweenSendReceive, progress);
-			return ret;
+			return await SendAndReceiveDataAsync(bytes, readUntil, msSleepBetweenSendReceive, progress);
 		}
 
 		/// <summary>
@@ -252,8 +250,7 @@ namespace CYTETIA.Device.Communication2_0
 					// Flushes with a table-defined timeout before the reply is read.
 					await DeviceCommunicationFlushAsync(EmbeddedConstants.GetInt32(128));
 
-					IReply reply = await ReadReplyAsync();
-					return reply;
+					return await ReadReplyAsync();
 				}
 				catch (CommunicationCheckSumException csumEx)
 				{

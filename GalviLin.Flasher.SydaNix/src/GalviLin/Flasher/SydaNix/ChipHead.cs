@@ -47,8 +47,7 @@ namespace GalviLin.Flasher.SydaNix
                 Trace.WriteLine(e);
                 throw;
             }
-            var res = false;
-            return res;
+            return false;
         }
 
         public async Task ParametriceAsync()
