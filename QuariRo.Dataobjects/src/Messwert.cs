@@ -1133,8 +1133,7 @@ namespace QuariRo.Dataobjects
         /// </summary>
         public object Clone()
         {
-            Messwert newObj = (Messwert)this.MemberwiseClone();
-            return newObj;
+            return this.MemberwiseClone();
 
         }
     }

@@ -107,15 +107,13 @@ namespace QuariRo.TestSequenceEditor.ViewModel
     private bool CanExecuteRedo()
     {
       var undoEngine = Designer.Context.Services.GetService<UndoEngine>();
-      bool canExecute = undoEngine.GetRedoActions().HasElements();
-      return canExecute;
+      return undoEngine.GetRedoActions().HasElements();
     }
 
     private bool CanExecuteUndo()
     {
       var undoEngine = Designer.Context.Services.GetService<UndoEngine>();
-      bool canExecute = undoEngine.GetUndoActions().HasElements();
-      return canExecute;
+      return undoEngine.GetUndoActions().HasElements();
     }
 
     private void OnValuesFetched(object sender, TrackingEventArgs e)

@@ -579,8 +579,7 @@ namespace QuariRo.XMLEngine
         /// </summary>
         protected virtual System.Xml.XmlNode GetMetadatenNode()
         {
-            XmlNode node = XMLdoc.CreateElement(TAGS.Metadata);
-            return node;
+            return XMLdoc.CreateElement(TAGS.Metadata);
         }
     }
 }

@@ -1781,8 +1781,7 @@ namespace QuariRo.XMLEngine
             {
                 if (ovl) exp |= 0x20;
             }
-            byte[] temp = new byte[] { x, y, exp };
-            return temp;
+            return new byte[] { x, y, exp };
         }
 
         /// <summary>

@@ -12,8 +12,7 @@ public static class TaskDefaults
 	{
 		get
 		{
-			CancellationToken token = default(CancellationToken);
-			return token;
+			return default(CancellationToken);
 		}
 	}
 
