@@ -449,7 +449,7 @@ namespace QuariRo.XMLEngine
                 mess.MessartID = (MessartID)XMLDevice.GetIntFromString(dummy);
 
                 // 3333 is logged as a lookup miss for measureno.
-                if (mess.MessartID == (MessartID)3333)
+                if (mess.MessartID == MessartID.NO_MEASUREMENT_ID)
                 {
                     log.Error("Keine MessartID gefunden für: " + dummy);
                 }
@@ -481,7 +481,7 @@ namespace QuariRo.XMLEngine
                     {
                         para.SelectionlistTypeID = (AWLListe)XMLDevice.GetIntFromString(dummy);
 
-                        if (para.SelectionlistTypeID == (AWLListe)9999)
+                        if (para.SelectionlistTypeID == AWLListe.AWL_NO_ID)
                         {
                             log.Error("Keine AuswahllistenID gefunden für: " + dummy);
                         }
@@ -539,7 +539,7 @@ namespace QuariRo.XMLEngine
                         {
                             messwert.VariableID = (MessGrößenID)XMLDevice.GetIntFromString(dummy);
 
-                            if (messwert.VariableID == (MessGrößenID)3333)
+                            if (messwert.VariableID == MessGrößenID.NO_VARIABLE_ID)
                             {
                                 log.Error("Keine MessGrößenID gefunden für: " + dummy);
                             }

@@ -63,7 +63,7 @@ namespace QuariRo.Tests.Program
             engine = OpenDefaultDatabase(settings);
             Assert.Empty(DatalogicTests.Tree(engine));
             Assert.Equal("AB123", engine.GetMessgerät(1).Seriennummer);
-            Assert.Equal(new[] { "Tom", "Ann" }, engine.GetAuswahlliste((AWLListe)24, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
+            Assert.Equal(new[] { "Tom", "Ann" }, engine.GetAuswahlliste(AWLListe.AWL_GENERELL_PRUEFER, DeviceID.default_dev).AWLEinträgeAL.Select(e => e.TXT));
             Assert.Equal(2, Assert.Single(engine.ExportPrüfsequenzen().PrüfsequenzenList, s => s.Identnummer == "SEQ-1").Prüfschritte.Count);
             engine.ImportDataFromFile(saved);
             Assert.False(engine.Error, engine.ErrorMessage);
