@@ -91,7 +91,7 @@ namespace QuariRo.Dialogs
             myFilename = configFile;
 
             myDelegateThreadFinished = new QuariRo.Contracts.DelegateThreadFinished(ThreadFinished);
-            ((Control)elementHost1).Parent.Controls.Remove(elementHost1);
+            elementHost1.Parent.Controls.Remove(elementHost1);
         }
 
         #endregion

@@ -47,7 +47,7 @@ namespace QuariRo.Dialogs
 			InitializeComponent();
 			// elementHost1 comes from BaseForm; taking it out of its parent keeps it off this
 			// dialog.
-			ElementHost wpfhost = (ElementHost)this.elementHost1;
+			ElementHost wpfhost = this.elementHost1;
 			wpfhost.Parent.Controls.Remove(this.elementHost1);
 		}
 
@@ -66,7 +66,7 @@ namespace QuariRo.Dialogs
 			InitializeComponent();
 			this.Programname = programname;
 			this.Version = version;
-			ElementHost wpfhost = (ElementHost)this.elementHost1;
+			ElementHost wpfhost = this.elementHost1;
 			wpfhost.Parent.Controls.Remove(this.elementHost1);
 
 		}
@@ -207,7 +207,7 @@ namespace QuariRo.Dialogs
 		public SoftwareInfoDalsarel()
 		{
 			InitializeComponent();
-			ElementHost wpfhost = (ElementHost)this.elementHost1;
+			ElementHost wpfhost = this.elementHost1;
 			wpfhost.Parent.Controls.Remove(this.elementHost1);
 		} 
 		public SoftwareInfoDalsarel(string version)

@@ -1510,7 +1510,7 @@ namespace QuariRo.Protocol
                         if (controls.Contains("BaseUserControl")  || controls.Contains("UC_PA_Base"))
                         {
                             Localize localize = new Localize();
-                            localize.GetControls((Control)ctrl, toolTip);
+                            localize.GetControls(ctrl, toolTip);
                             LocalizeControl localizeControl = new LocalizeControl();
                             localizeControl.MenuItemAL = localize.ControlAL;
                             localizeControl.Controltype = ctrl.GetType().Name;
