@@ -192,7 +192,7 @@ namespace QuariRo.Limits
                 foreach (Grenzwerte limits in limitAssisisten.DeviceLimitsAL)
                 {
                     UC_Grenzwerte uc = new UC_Grenzwerte(DelegateSetModus, DelegateDoSomething, DelegateSendText);
-                    uc.Grenzwerte = (Grenzwerte)limits;
+                    uc.Grenzwerte = limits;
                     uc.TextUC = limits.Text;
                     uc.TagUC = limits.DeviceID;
                     TabPage tp = new TabPage(limits.Text);

@@ -297,7 +297,7 @@ namespace QuariRo.Protocol
 
                 // For a sequence without classifications, every row is hidden here. Otherwise each
                 // row is filtered below by its own ID.
-                if (ClassificationsBreak((SecutestS407010702)dataSet))
+                if (ClassificationsBreak(dataSet))
                 {
                     e.Cancel = true;
                     return;
@@ -331,7 +331,7 @@ namespace QuariRo.Protocol
                 GroupHeaderBand myGroupHeaderBand = (GroupHeaderBand)sender;
                 SecutestS407010702 dataSet = (SecutestS407010702)myGroupHeaderBand.RootReport.DataSource;
 
-                if (ClassificationsBreak((SecutestS407010702)dataSet))
+                if (ClassificationsBreak(dataSet))
                 {
                     e.Cancel = true;
                 }
@@ -354,7 +354,7 @@ namespace QuariRo.Protocol
                 GroupFooterBand myGroupFooterBand = (GroupFooterBand)sender;
                 SecutestS407010702 dataSet = (SecutestS407010702)myGroupFooterBand.RootReport.DataSource;
 
-                if (ClassificationsBreak((SecutestS407010702)dataSet))
+                if (ClassificationsBreak(dataSet))
                 {
                     e.Cancel = true;
                 }

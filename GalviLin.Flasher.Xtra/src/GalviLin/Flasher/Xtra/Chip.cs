@@ -48,7 +48,7 @@ namespace GalviLin.Flasher.Xtra
                 // verifyData.
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, lenToVerify );
 
                 var readResult = ReadBytes( address, (int)verifyData.Length, 0, 0x10, ReadTimeout );
 
@@ -136,7 +136,7 @@ namespace GalviLin.Flasher.Xtra
                 Byte[] verifyData = new Byte[lenToVerify];
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, lenToVerify );
 
                 var readResult = await ReadBytesAsync( address, (int)verifyData.Length, 0, 0x10, ReadTimeout);
 
@@ -182,7 +182,7 @@ namespace GalviLin.Flasher.Xtra
                 Byte[] verifyData = new Byte[lenToVerify];
                 verifyData = addTempData( verifyData ); // add temp data for id generation
 
-                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, (int)lenToVerify );
+                ByteUtil.CopyArray( dataToVerify, offsetRead, verifyData, dataLengthBeforeVerifyData, lenToVerify );
 
                 // No ReadTimeout is passed here, unlike in the block loop, so the read uses
                 // whatever default ReadBytesAsync applies.
