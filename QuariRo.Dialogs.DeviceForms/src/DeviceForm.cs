@@ -681,12 +681,12 @@ namespace QuariRo.Dialogs.DeviceForms
                 // A combined result (MessartID 3204) is saved as two separate entries, each a copy
                 // of the last reading with one variable removed. Both saves run because the
                 // non-short-circuit & is used, so one failing does not skip the other.
-                if ((int)myLetzteMessung.MessartID == 3204) // C und DD Messung
+                if (myLetzteMessung.MessartID == QuariRo.Contracts.Enums.MessartID.METRISO_CDD) // C und DD Messung
                 {
                     Messung messung = myLetzteMessung.Copy();
                     Messung messungDD = myLetzteMessung.Copy();
 
-                    messung.MessartID = (QuariRo.Contracts.Enums.MessartID)3207;
+                    messung.MessartID = QuariRo.Contracts.Enums.MessartID.METRISO_C;
                     messung.Messart = "C";
                     messung.Text = Properties.Resources.CAPACITANCE_MEASUREMENT;
                     // Removing at index i shifts the following entries down by one, and the loop
@@ -694,17 +694,17 @@ namespace QuariRo.Dialogs.DeviceForms
                     // would therefore leave the second one in place.
                     for (int i = 0; i < messung.MesswerteList.Count; i++)
                     {
-                        if ((int)messung.MesswerteList[i].VariableID == 3210)
+                        if (messung.MesswerteList[i].VariableID == QuariRo.Contracts.Enums.MessGrößenID.METRISO_DD)
                         {
                             messung.MesswerteList.RemoveAt(i);
                         }
                     }
-                    messungDD.MessartID = (QuariRo.Contracts.Enums.MessartID)3208;
+                    messungDD.MessartID = QuariRo.Contracts.Enums.MessartID.METRISO_DD;
                     messungDD.Messart = "DD";
                     messungDD.Text = Properties.Resources.DIELECTRIC_DISCHARGE_TEST;
                     for (int i = 0; i < messungDD.MesswerteList.Count; i++)
                     {
-                        if ((int)messungDD.MesswerteList[i].VariableID == 3209)
+                        if (messungDD.MesswerteList[i].VariableID == QuariRo.Contracts.Enums.MessGrößenID.METRISO_KAP)
                         {
                             messungDD.MesswerteList.RemoveAt(i);
                         }
@@ -714,28 +714,28 @@ namespace QuariRo.Dialogs.DeviceForms
                     // limit, so no limit evaluation is applied to it here.
                     saved = SaveMeasurement(messung, null) & SaveMeasurement(messungDD, null);
                 }
-                else if ((int)myLetzteMessung.MessartID == 3205)
+                else if (myLetzteMessung.MessartID == QuariRo.Contracts.Enums.MessartID.METRISO_DAPI)
                 {
                     Messung messPI = myLetzteMessung.Copy();
                     Messung messDAR = myLetzteMessung.Copy();
 
-                    messPI.MessartID = (QuariRo.Contracts.Enums.MessartID)303;
+                    messPI.MessartID = QuariRo.Contracts.Enums.MessartID.METRISO_PI;
                     messPI.Messart = "PI";
                     messPI.Text = Properties.Resources.POLARIZATION_INDEX;
                     for (int i = 0; i < messPI.MesswerteList.Count; i++)
                     {
-                        if ((int)messPI.MesswerteList[i].VariableID == 3206)
+                        if (messPI.MesswerteList[i].VariableID == QuariRo.Contracts.Enums.MessGrößenID.METRISO_DAR)
                         {
                             messPI.MesswerteList.RemoveAt(i);
                         }
                     }
 
-                    messDAR.MessartID = (QuariRo.Contracts.Enums.MessartID)304;
+                    messDAR.MessartID = QuariRo.Contracts.Enums.MessartID.METRISO_DAR;
                     messDAR.Messart = "DAR";
                     messDAR.Text = Properties.Resources.ABSORPTION_INDEX;
                     for (int i = 0; i < messDAR.MesswerteList.Count; i++)
                     {
-                        if ((int)messDAR.MesswerteList[i].VariableID == 3204)
+                        if (messDAR.MesswerteList[i].VariableID == QuariRo.Contracts.Enums.MessGrößenID.METRISO_PI)
                         {
                             messDAR.MesswerteList.RemoveAt(i);
                         }

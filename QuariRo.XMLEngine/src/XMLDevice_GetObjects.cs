@@ -283,7 +283,7 @@ namespace QuariRo.XMLEngine
                 // After the cast from measureno, 3333 is taken as the marker for a number that
                 // found no measurement type; it is logged as an error and the value stays on the
                 // object, so reading goes on.
-                if ((int)tempMessung.MessartID == 3333)
+                if (tempMessung.MessartID == Contracts.Enums.MessartID.NO_MEASUREMENT_ID)
                 {
                     log.Error("Keine MessartID gefunden für: " + temp);
                 }
@@ -325,7 +325,7 @@ namespace QuariRo.XMLEngine
 
                         // 9999 is the marker checked for a selection list that could not be
                         // resolved; it is logged and the parameter is still added.
-                        if ((int)tempParameter.SelectionlistTypeID == 9999)
+                        if (tempParameter.SelectionlistTypeID == Contracts.Enums.AWLListe.AWL_NO_ID)
                         {
                             log.Error("Keine AuswahllistenID gefunden für: " + temp);
                         }
@@ -397,7 +397,7 @@ namespace QuariRo.XMLEngine
                         // After the cast from resultno, 3333 is the marker checked for the
                         // measured quantity, as for the measurement type; it is logged and the
                         // value is kept.
-                        if ((int)tempMesswert.VariableID == 3333)
+                        if (tempMesswert.VariableID == Contracts.Enums.MessGrößenID.NO_VARIABLE_ID)
                         {
                             log.Error("Keine MessGrößenID gefunden für: " + temp);
                         }
