@@ -51,7 +51,7 @@ namespace QuariRo.Datalogic
         // A MessartID of 3333 means the type ID comes from the device via the Messart text rather
         // than from the enum. The result is cached in the static dictAWLMessungenID, so each text
         // costs one lookup per process.
-        if ((int)messung.MessartID == 3333)
+        if (messung.MessartID == MessartID.NO_MEASUREMENT_ID)
         {
             if (DataLogicEngine.dictAWLMessungenID.ContainsKey(messung.Messart))
             {
@@ -105,7 +105,6 @@ namespace QuariRo.Datalogic
           }
           else if (myImportTestDeviceList.Count == 0)
           {
-            // #497 
             ht.Add(MDColumn.T014_Messung_C011_ID_Messgerät, MessGeräteID);
 
           }
@@ -137,7 +136,7 @@ namespace QuariRo.Datalogic
 
           // Same 3333 rule as for the measurement type, resolved through GetMessgrößenID and
           // cached in dictAWLMessgrößenID by the variable text.
-          if ((int)messWert.VariableID == 3333)
+          if (messWert.VariableID == MessGrößenID.NO_VARIABLE_ID)
           {
             if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(messWert.Variable))
             {
@@ -185,7 +184,7 @@ namespace QuariRo.Datalogic
           // 9999 marks a parameter whose selection-list type must be found from the Selectionlist
           // text. The resolved type is written back onto the parameter and cached in
           // dictAWLListMapping.
-          if ((int)param.SelectionlistTypeID == 9999)
+          if (param.SelectionlistTypeID == AWLListe.AWL_NO_ID)
           {
             if (DataLogicEngine.dictAWLListMapping.ContainsKey(param.Selectionlist))
             {

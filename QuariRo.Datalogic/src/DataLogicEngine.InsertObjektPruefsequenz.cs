@@ -261,7 +261,7 @@ namespace QuariRo.Datalogic
             hashtable.Add(MDColumn.T014_Messung_C002_Text, messung.Text);
             // Only the value 3333 makes the type ID get looked up from the Messart text for this
             // device. Any other value is stored as it arrives.
-            if ((int)messung.MessartID == 3333)//Eintrag kommt nicht von Out File
+            if (messung.MessartID == MessartID.NO_MEASUREMENT_ID)//Eintrag kommt nicht von Out File
             {
                 MessartID messartID = GetMessartID(messung.Messart, device);
                 hashtable.Add(MDColumn.T014_Messung_C003_ID_Typ, (int)messartID);
@@ -282,7 +282,7 @@ namespace QuariRo.Datalogic
                 h.Add(MDColumn.T037_LT_Prüfschritte_C001_ID_Prüfschritt, idPrüfschritt);
                 // As above, 3333 makes the variable ID get looked up from the variable name. Any
                 // other value is stored unchanged.
-                if ((int)messwert.VariableID == 3333)//Eintrag kommt nicht von Out File
+                if (messwert.VariableID == MessGrößenID.NO_VARIABLE_ID)//Eintrag kommt nicht von Out File
                     h.Add(MDColumn.T015_Messwert_C001_ID_Variable, (int)GetMessgrößenID(messwert.Variable, device));
                 else//Eintrag kommt von out file
                     h.Add(MDColumn.T015_Messwert_C001_ID_Variable, (int)messwert.VariableID);
@@ -305,7 +305,7 @@ namespace QuariRo.Datalogic
                 // 9999 means no selection list ID was supplied. The ID is then looked up from the
                 // list text and written back onto the parameter, and both the missing ID and the
                 // looked-up result are logged.
-                if ((int)parameter.SelectionlistTypeID == 9999)
+                if (parameter.SelectionlistTypeID == AWLListe.AWL_NO_ID)
                 {
                     log.Error("Keine AWL_ID für " + parameter.Selectionlist + ", value: " + parameter.Value);
                     parameter.SelectionlistTypeID = GetAWLType(parameter.Selectionlist);

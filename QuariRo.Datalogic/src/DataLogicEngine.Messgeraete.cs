@@ -198,7 +198,7 @@ namespace QuariRo.Datalogic {
                     });
                 });
             }
-            MessartID result = (MessartID)3333;
+            MessartID result = MessartID.NO_MEASUREMENT_ID;
             if (dictMessarten.ContainsKey(messart))
                 result = (MessartID)dictMessarten[messart];
             return result;
@@ -221,7 +221,7 @@ namespace QuariRo.Datalogic {
                 });
 
             }
-            MessGrößenID result = (MessGrößenID)3333;
+            MessGrößenID result = MessGrößenID.NO_VARIABLE_ID;
             if (dictMessgroessen.ContainsKey(messgröße))
                 result = (MessGrößenID)dictMessgroessen[messgröße];
             return result;

@@ -89,7 +89,7 @@ namespace QuariRo.Datalogic
                             // Each branch writes a fixed set of columns; when several measurements
                             // share a type, the later one overwrites the earlier values in the
                             // same row.
-                            if ((int)messung.MessartID == 3221) //RPE Messung
+                            if (messung.MessartID == MessartID.PROFITEST_204_RSL) //RPE Messung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_RPE);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_RPE);
@@ -101,7 +101,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC007_PROFITEST_204_RPE_D_U, dU, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC008_PROFITEST_204_RPE_t, duration, true);
                             }
-                            else if ((int)messung.MessartID == 3222) //Isolationsmessung
+                            else if (messung.MessartID == MessartID.PROFITEST_204_RISO) //Isolationsmessung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_Isolation_RINS);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_Isolation_RINS);
@@ -111,7 +111,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC010_PROFITEST_204_ISOLATION_RINS_LIMIT, limit, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC011_PROFITEST_204_ISOLATION_U, udc, true);
                             }
-                            else if ((int)messung.MessartID == 3223) //AB Messung
+                            else if (messung.MessartID == MessartID.PROFITEST_204_IAB) //AB Messung
                             {
                                 string value = Messwert.GetMesswert(messung, MessGrößenID.Emob_AB_I);
                                 string limit = Messwert.GetGrenzwert(messung, MessGrößenID.Emob_AB_I);
@@ -121,7 +121,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC013_PROFITEST_204_IAB_LIMIT, limit, true);
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC014_PROFITEST_204_UAB, udc, true);
                             }
-                            else if ((int)messung.MessartID == 3224) //UDC Messung
+                            else if (messung.MessartID == MessartID.PROFITEST_204_U) //UDC Messung
                             {
                                 // The U column takes the Emob_Isolation_U quantity, and the limit
                                 // is read from the duration quantity.
@@ -135,7 +135,7 @@ namespace QuariRo.Datalogic
                                 this.AddValueIntoRow(objektRow, MDColumn.TT65_Export_Messwerte_OBJ_CC018_PROFITEST_204_U_f, udcN, true);
 
                             }
-                            else if ((int)messung.MessartID == 3225)//AC Messung
+                            else if (messung.MessartID == MessartID.PROFITEST_204_AC_HV)//AC Messung
                             {
                                 string hspUp = Messwert.GetMesswert(messung, MessGrößenID.Emob_AC_HSP_MinUp);
                                 string hspUpN = Messwert.GetMesswert(messung, MessGrößenID.Emob_AC_HSP_UpN);
