@@ -390,8 +390,7 @@ namespace QuariRo.Datalogic
 		public System.Data.DataTable GetMessgeräte()
 		{
 			// A copy is returned so callers cannot change the table that myIDB holds.
-			DataTable table = myIDB.GetTable(Statics.MDTable.T023_Prüfgerät, true).Copy();
-			return table;
+			return myIDB.GetTable(Statics.MDTable.T023_Prüfgerät, true).Copy();
 		}
 
 		public QuariRo.Dataobjects.TestdeviceIdent GetMessgerät()

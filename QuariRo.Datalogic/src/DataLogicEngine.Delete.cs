@@ -143,8 +143,7 @@ namespace QuariRo.Datalogic
         /// <summary>Liefert ein leeres Metadata-Objekt</summary>
         public Metadata ExportMetadata()
         {
-            var metadata = new Metadata();
-            return metadata;
+            return new Metadata();
         }
         /// <summary>Allgemeine Funktion zum Suchen, ob bereits eine Ident in der DB bekannt ist</summary>
         public bool ContainsIdentnummer(string identnummer, ObjektTypes type)

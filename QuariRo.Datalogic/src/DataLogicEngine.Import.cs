@@ -324,8 +324,7 @@ namespace QuariRo.Datalogic
                 if (log.IsDebugEnabled)
                     log.Debug(null);
 
-                String str = Resources.ResourceManager.GetString(obj.Type.ToString());
-                return str;
+                return Resources.ResourceManager.GetString(obj.Type.ToString());
             }
             catch (Exception e)
             {

@@ -22,22 +22,22 @@ namespace QuariRo.Datalogic
         {
             var result = new DataSet(MDDataSet.DS001_Export);
 
-            switch ((QuariRo.Contracts.Enums.DeviceID)deviceID)
+            switch (deviceID)
             {
                 case QuariRo.Contracts.Enums.DeviceID.Eurotest:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.EurotestBasic:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.Eurotest64:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitest_204(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitest_204(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.EurotestXA:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.XA_Schweiz:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.Seculife_SR:
                     result.Tables.Add(GetMesswerteObjekteExportSeculifeSR(databaseID, selectedType, progress));
@@ -49,7 +49,7 @@ namespace QuariRo.Datalogic
                     result.Tables.Add(GetMesswerteObjekteExportSecustarFM(databaseID, selectedType, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.ISO700XA:
-                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, (QuariRo.Contracts.Enums.DeviceID)deviceID, progress));
+                    result.Tables.Add(GetMesswerteObjekteExportProfitestM(databaseID, selectedType, deviceID, progress));
                     break;
                 case QuariRo.Contracts.Enums.DeviceID.SECUSTAR_FW:
                     result.Tables.Add(GetMesswerteObjekteExportSecustarFM(databaseID, selectedType, progress));

@@ -523,8 +523,7 @@ namespace QuariRo.Datalogic
 			DataLogicEngine.CreateNewTable(Statics.MDTable.TT36_Export_Messungen, this.MyDevice);
 
 			// The tables created above are not attached, so the returned set has no tables.
-			DataSet ds = new DataSet(Statics.MDDataSet.DS001_Export);
-			return ds;
+			return new DataSet(Statics.MDDataSet.DS001_Export);
 		}
 
 		/// <summary>
