@@ -65,15 +65,15 @@ namespace QuariRo.Device.Profitest
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} konfigurieren gestartet - Status: {1}", this.DeviceID, this.Error));
 				this.ConfigureKopfteil();
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} konfigurieren erfolgreich", this.DeviceID));
-				QuariRo.Device.Update.VersionInfo deviceVersionInfo = new QuariRo.Device.Update.VersionInfo("01.04.00");
-				QuariRo.Device.Update.VersionInfo versionInfo = new QuariRo.Device.Update.VersionInfo(base.UpdateFile.Header.FirmwareVersion.ToString());
+				QuariRo.Device.Update.VersionInfo minimumVersion = new QuariRo.Device.Update.VersionInfo("01.04.00");
+				QuariRo.Device.Update.VersionInfo packageVersion = new QuariRo.Device.Update.VersionInfo(base.UpdateFile.Header.FirmwareVersion.ToString());
 				QuariRo.Device.Update.Upgradables upgradables = new QuariRo.Device.Update.Upgradables();
 				// The order-number change applies only when both order numbers read back as
 				// Profitest-E-Band (underscores turned to hyphens), the package is 01.04.00 or
 				// newer, and the serial is listed as upgradable.
 				if (base.DeviceID == QuariRo.Contracts.Enums.DeviceID.Profitest_M && this.myOrderNummer == QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Band.ToString().Replace("_", "-") && this.myInternOrderNummer == QuariRo.Contracts.Enums.Bestellnummern.Profitest_E_Band.ToString().Replace("_", "-"))
 				{
-					if (versionInfo.IsGleich(deviceVersionInfo) || versionInfo.IsGrößerAls(deviceVersionInfo))
+					if (packageVersion.IsGleich(minimumVersion) || packageVersion.IsGrößerAls(minimumVersion))
 					{
 						if (upgradables.Find(this.myOrderNummer, this.myInternOrderNummer, this.Seriennummer))
 						{
@@ -126,24 +126,24 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 0;
+			int step = 0;
 
 			try
 			{
-				string data = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
-				bool flag;
-				if (bool.TryParse(data, out flag))
+				string reply = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
+				bool resetNeeded;
+				if (bool.TryParse(reply, out resetNeeded))
 				{
-					// The device's "is bootloader" answer is inverted. A true flag here means it
+					// The device's "is bootloader" answer is inverted. A true resetNeeded here means it
 					// runs normally and must be reset into the bootloader. An unparseable answer
 					// skips the reset and goes straight to the USB search.
-					flag = !flag;
-					if (flag)
+					resetNeeded = !resetNeeded;
+					if (resetNeeded)
 					{
 						Profitest_M_Update.log.Info("Gerät ist im Normalmodus");
 						Profitest_M_Update.log.Info("Gesendet:" + Profitest_M_Update.GetCommandoForReset(this.myUpdateChipBL));
-						string data2 = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipBL), true, true);
-						Profitest_M_Update.log.Info("Empfangen:" + data2);
+						string resetReply = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipBL), true, true);
+						Profitest_M_Update.log.Info("Empfangen:" + resetReply);
 						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
 						this.InitializeComPort();
 						// The reset is written with WriteLine and no reply is read, because the
@@ -177,10 +177,10 @@ namespace QuariRo.Device.Profitest
 				string pid = Testdevice.GetPID(base.DeviceID);
 				// Finds the port by USB VID/PID after the mode change, since the COM port name may
 				// differ. No match throws.
-				string text = Testdevice.SearchUSBDevice(vid, pid);
-				if (text != string.Empty)
+				string portName = Testdevice.SearchUSBDevice(vid, pid);
+				if (portName != string.Empty)
 				{
-					base.ComPort = text;
+					base.ComPort = portName;
 				}
 				else
 				{
@@ -188,7 +188,7 @@ namespace QuariRo.Device.Profitest
 				}
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(2L, num, Resources.DEVICE_IN_UPDATE_MODE_FOUND));
+					progress.Report(new CYTETIA.Core.ProgressInfo(2L, step, Resources.DEVICE_IN_UPDATE_MODE_FOUND));
 				}
 			}
 			catch (Exception ex)
@@ -215,16 +215,16 @@ namespace QuariRo.Device.Profitest
 
 			try
 			{
-				string data = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
-				bool flag;
-				if (bool.TryParse(data, out flag))
+				string reply = Testdevice.RemoveErrorCode(base.SendData(MDCommandUpate.LAUNCHER_IS_BOOTLOADER, true, true));
+				bool resetNeeded;
+				if (bool.TryParse(reply, out resetNeeded))
 				{
-					if (flag)
+					if (resetNeeded)
 					{
 						Profitest_M_Update.log.Info("Gerät ist im Bootloadermodus");
 						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", Profitest_M_Update.GetCommandoForReset(this.myUpdateChipKT)));
-						string data2 = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipKT), true, true);
-						Profitest_M_Update.log.Info("Empfangen:" + data2);
+						string resetReply = base.SendData(Profitest_M_Update.GetCommandoForReset(this.myUpdateChipKT), true, true);
+						Profitest_M_Update.log.Info("Empfangen:" + resetReply);
 						this.InitializeComPort();
 						Profitest_M_Update.log.Info(string.Format("Gesendet:{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
 						base.SerialPort.WriteLine(string.Format("{0}{1}", MDCommandUpate.UPD_RESET, 1978.ToString(CultureInfo.InvariantCulture)));
@@ -246,10 +246,10 @@ namespace QuariRo.Device.Profitest
 				// Always looks up Profitest_M IDs, whatever base.DeviceID holds.
 				string vid = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
 				string pid = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
-				string text = Testdevice.SearchUSBDevice(vid, pid);
-				if (text != string.Empty)
+				string portName = Testdevice.SearchUSBDevice(vid, pid);
+				if (portName != string.Empty)
 				{
-					base.ComPort = text;
+					base.ComPort = portName;
 				}
 				else
 				{
@@ -277,79 +277,79 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 0;
+			int step = 0;
 
 			try
 			{
 				this.InitializeComPort();
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.DELETING_PROGRAM_MEMORY));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.DELETING_PROGRAM_MEMORY));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER));
 				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Chip löschen erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.PARAMETRIZED_DEVICE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.PARAMETRIZED_DEVICE));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error.ToString(CultureInfo.InvariantCulture)));
 				// 2081 is passed as the chip number here, not the LAUNCHER enum value used by
 				// ClearChip and the other calls.
-				string text = MDCommandUpate.UPD_BEGIN + 2081.ToString(CultureInfo.InvariantCulture);
-				string text2 = base.SendData(text, true, true);
-				if (!(text2 == "0"))
+				string command = MDCommandUpate.UPD_BEGIN + 2081.ToString(CultureInfo.InvariantCulture);
+				string reply = base.SendData(command, true, true);
+				if (!(reply == "0"))
 				{
 					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} parametrisieren erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.UNLOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.UNLOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen unlock gestartet", this.DeviceID));
 				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen unlock erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.TRANSMITTING_UPDATE_FILE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.TRANSMITTING_UPDATE_FILE));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Updatefile senden gestartet", this.DeviceID));
 				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER, progress);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} senden erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} FLUSH - GO gestartet", this.DeviceID));
-				text = MDCommandUpate.UPD_GO + 2081.ToString(CultureInfo.InvariantCulture);
-				text2 = base.SendData(text, true, true);
+				command = MDCommandUpate.UPD_GO + 2081.ToString(CultureInfo.InvariantCulture);
+				reply = base.SendData(command, true, true);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} FLUSH - GO erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen lock gestartet", this.DeviceID));
 				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.LAUNCHER);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Regionen lock erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} END gestartet", this.DeviceID));
-				text = MDCommandUpate.UPD_END + 2081.ToString(CultureInfo.InvariantCulture);
-				text2 = base.SendData(text, true, true);
+				command = MDCommandUpate.UPD_END + 2081.ToString(CultureInfo.InvariantCulture);
+				reply = base.SendData(command, true, true);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} END erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.CHECKING_DATA));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.CHECKING_DATA));
 				}
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Verify gestartet", this.DeviceID));
 				this.Verify(QuariRo.Contracts.Enums.UpdateChips.LAUNCHER, null);
 				Profitest_M_Update.log.Info(string.Format("LAUNCHER {0} Verify erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
 				}
 			}
 			catch (Exception ex)
@@ -373,17 +373,17 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 8;
-			int num2 = 0;
+			int stepCount = 8;
+			int step = 0;
 
 			try
 			{
 				this.InitializeComPort();
-				string text = base.SendData(MDCommandProfitest.IDN_GET_FIRMWARE_XTRA_BL, true, true);
-				Profitest_M_Update.log.Info("Bootloaderversion: " + text);
+				string bootloaderVersion = base.SendData(MDCommandProfitest.IDN_GET_FIRMWARE_XTRA_BL, true, true);
+				Profitest_M_Update.log.Info("Bootloaderversion: " + bootloaderVersion);
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.DELETING_PROGRAM_MEMORY));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN));
 				this.ClearChip(this.myUpdateChipBL);
@@ -391,63 +391,63 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.PARAMETRIZED_DEVICE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.PARAMETRIZED_DEVICE));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error));
-				string text2 = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
-				string text3 = base.SendData(text2, true, true);
-				if (!(text3 == "0"))
+				string command = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				string reply = base.SendData(command, true, true);
+				if (!(reply == "0"))
 				{
 					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} parametrisieren erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.UNLOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.UNLOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen unlock gestartet", this.DeviceID));
 				this.LockRegions(false, this.myUpdateChipBL);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen unlock erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.TRANSMITTING_UPDATE_FILE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.TRANSMITTING_UPDATE_FILE));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Updatefile senden gestartet", this.DeviceID));
 				this.SendUpdateFile(this.myUpdateChipBL, progress);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} senden erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} FLUSH - GO gestartet", this.DeviceID));
-				text2 = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
-				text3 = base.SendData(text2, true, true);
+				command = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				reply = base.SendData(command, true, true);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} FLUSH - GO erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen lock gestartet", this.DeviceID));
 				this.LockRegions(true, this.myUpdateChipBL);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Regionen lock erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} END gestartet", this.DeviceID));
-				text2 = MDCommandUpate.UPD_END + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
-				text3 = base.SendData(text2, true, true);
+				command = MDCommandUpate.UPD_END + ((int)this.myUpdateChipBL).ToString(CultureInfo.InvariantCulture);
+				reply = base.SendData(command, true, true);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} END erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.CHECKING_DATA));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.CHECKING_DATA));
 				}
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Verify gestartet", this.DeviceID));
 				this.Verify(this.myUpdateChipBL, progress);
 				Profitest_M_Update.log.Info(string.Format("Bootloader {0} Verify erfolgreich", this.DeviceID));
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.FIRMWARE_UPDATE_SUCCESSFUL));
 				}
 			}
 			catch (Exception ex)
@@ -471,13 +471,13 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 0;
+			int step = 0;
 
 			try
 			{
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.DELETING_PROGRAM_MEMORY));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.DELETING_PROGRAM_MEMORY));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Chip löschen gestartet {1}", this.DeviceID, QuariRo.Contracts.Enums.UpdateChips.UC_06_PTM_KT_BIN));
 				this.ClearChip(this.myUpdateChipKT);
@@ -485,19 +485,19 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.PARAMETRIZED_DEVICE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.PARAMETRIZED_DEVICE));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} parametrisieren gestartet - Status: {1}", this.DeviceID, this.Error));
 
 				// Order per chip: erase, begin, unlock, write blocks, go, lock, end, then
 				// read-back verify. The begin reply must be "0". Go and end replies are logged but
 				// not checked.
-				string text = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipKT).ToString();
-				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
-				string text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+				string command = MDCommandUpate.UPD_BEGIN + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", command));
+				string reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", reply));
 
-				if (!(text2 == "0"))
+				if (!(reply == "0"))
 				{
 					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
 				}
@@ -505,7 +505,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.UNLOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.UNLOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen unlock gestartet", this.DeviceID));
 				this.LockRegions(false, this.myUpdateChipKT);
@@ -513,7 +513,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.TRANSMITTING_UPDATE_FILE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.TRANSMITTING_UPDATE_FILE));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Updatefile senden gestartet", this.DeviceID));
 				this.SendUpdateFile(this.myUpdateChipKT, progress);
@@ -522,19 +522,19 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} FLUSH - GO gestartet", this.DeviceID));
 
-				text = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipKT).ToString();
-				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
-				text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+				command = MDCommandUpate.UPD_GO + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", command));
+				reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", reply));
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} FLUSH - GO erfolgreich", this.DeviceID));
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Regionen lock gestartet", this.DeviceID));
 				this.LockRegions(true, this.myUpdateChipKT);
@@ -542,14 +542,14 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} END gestartet", this.DeviceID));
 
-				text = MDCommandUpate.UPD_END + ((int)this.myUpdateChipKT).ToString();
-				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", text));
-				text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", text2));
+				command = MDCommandUpate.UPD_END + ((int)this.myUpdateChipKT).ToString();
+				Profitest_M_Update.log.Info(string.Format("Gesendet:{0}", command));
+				reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info(string.Format("Empfangen:{0}", reply));
 				Profitest_M_Update.log.Info(string.Format("Kopfteil {0} END erfolgreich", this.DeviceID));
 
 				// Verify is optional only for the head board. Other chips always verify.
@@ -557,7 +557,7 @@ namespace QuariRo.Device.Profitest
 				{
 					if (progress != null)
 					{
-						progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(num++), Resources.CHECKING_DATA));
+						progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)(step++), Resources.CHECKING_DATA));
 					}
 					Profitest_M_Update.log.Info(string.Format("Kopfteil {0} Verify gestartet", this.DeviceID));
 					this.Verify(this.myUpdateChipKT, progress);
@@ -566,7 +566,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)num, Resources.UPDATE_FOR_THE_HEAD_BOARD_SUCCESSFUL));
+					progress.Report(new CYTETIA.Core.ProgressInfo(8L, (long)step, Resources.UPDATE_FOR_THE_HEAD_BOARD_SUCCESSFUL));
 				}
 			}
 			catch (Exception ex)
@@ -590,15 +590,15 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 8;
-			int num2 = 0;
+			int stepCount = 8;
+			int step = 0;
 
 			try
 			{
 				this.InitializeComPort();
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.DELETING_PROGRAM_MEMORY));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.DELETING_PROGRAM_MEMORY));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Chip löschen gestartet " + QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT.ToString());
 				this.ClearChip(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
@@ -606,17 +606,17 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.PARAMETRIZED_DEVICE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.PARAMETRIZED_DEVICE));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " parametrisieren gestartet - Status: " + this.Error.ToString());
 				// The picture chip uses 1738 in begin, go and end, while erase, lock and verify
 				// use the enum value.
-				string text = MDCommandUpate.UPD_BEGIN + 1738.ToString();
-				Profitest_M_Update.log.Info("Gesendet:" + text);
-				string text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				string command = MDCommandUpate.UPD_BEGIN + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				string reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 
-				if (!(text2 == "0"))
+				if (!(reply == "0"))
 				{
 					throw new Exception(Resources.THE_TARGET_DEVICE_COULDNT_BE_INITIALIZED);
 				}
@@ -624,7 +624,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.UNLOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.UNLOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen unlock gestartet");
 				this.LockRegions(false, QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
@@ -632,7 +632,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.TRANSMITTING_UPDATE_FILE));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.TRANSMITTING_UPDATE_FILE));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Updatefile senden gestartet");
 				this.SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT, progress);
@@ -640,19 +640,19 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " FLUSH - GO gestartet");
 
-				text = MDCommandUpate.UPD_GO + 1738.ToString();
-				Profitest_M_Update.log.Info("Gesendet:" + text);
-				text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				command = MDCommandUpate.UPD_GO + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " FLUSH - GO erfolgreich");
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Regionen lock gestartet");
 				this.LockRegions(true, QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT);
@@ -660,19 +660,19 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.LOCK_THE_LOCKBITS));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.LOCK_THE_LOCKBITS));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " END gestartet");
 
-				text = MDCommandUpate.UPD_END + 1738.ToString();
-				Profitest_M_Update.log.Info("Gesendet:" + text);
-				text2 = base.SendData(text, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				command = MDCommandUpate.UPD_END + 1738.ToString();
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " END erfolgreich");
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo(num, (long)(num2++), Resources.CHECKING_DATA));
+					progress.Report(new CYTETIA.Core.ProgressInfo(stepCount, (long)(step++), Resources.CHECKING_DATA));
 				}
 				Profitest_M_Update.log.Info("Bilder " + this.DeviceID.ToString() + " Verify gestartet");
 				this.Verify(QuariRo.Contracts.Enums.UpdateChips.UC_07_BILDER_DAT, progress);
@@ -680,7 +680,7 @@ namespace QuariRo.Device.Profitest
 
 				if (progress != null)
 				{
-					progress.Report(new CYTETIA.Core.ProgressInfo((long)num, (long)num, Resources.UPDATE_FOR_THE_PICTURES_SUCCESSFUL));
+					progress.Report(new CYTETIA.Core.ProgressInfo((long)stepCount, (long)stepCount, Resources.UPDATE_FOR_THE_PICTURES_SUCCESSFUL));
 				}
 			}
 			catch (Exception ex)
