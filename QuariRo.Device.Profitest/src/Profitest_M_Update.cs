@@ -702,57 +702,57 @@ namespace QuariRo.Device.Profitest
 
 		protected virtual void ClearChip(QuariRo.Contracts.Enums.UpdateChips chipID)
 		{
-			string text = MDCommandUpate.UPD_BEGIN + ((int)chipID).ToString();
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			string text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			string command = MDCommandUpate.UPD_BEGIN + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			string reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
-			text = MDCommandUpate.UPD_GET_SIZE + ((int)chipID).ToString();
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			text2 = Testdevice.RemoveErrorCode(text2);
-			int num = 0;
+			command = MDCommandUpate.UPD_GET_SIZE + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			reply = Testdevice.RemoveErrorCode(reply);
+			int chipSize = 0;
 			// UPD_GET_SIZE must answer a decimal integer once the error code is removed. It is
 			// sent back in hex, for example 131072 becomes 0x20000.
-			if (!int.TryParse(text2, out num))
+			if (!int.TryParse(reply, out chipSize))
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
 			// Unlocks the whole chip range from 0 to the size the device reports, then erases,
 			// then locks the same range again. Any reply other than "0" aborts the erase.
-			text = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", num);
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			command = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", chipSize);
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
-			text = MDCommandUpate.UPD_CLEAR + ((int)chipID).ToString();
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			command = MDCommandUpate.UPD_CLEAR + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
-			text = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", num);
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			command = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", 0) + string.Format(" 0x{0:X}", chipSize);
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
-			text = MDCommandUpate.UPD_END + ((int)chipID).ToString();
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			command = MDCommandUpate.UPD_END + ((int)chipID).ToString();
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
@@ -760,37 +760,37 @@ namespace QuariRo.Device.Profitest
 
 		protected void Verify(QuariRo.Contracts.Enums.UpdateChips chipID, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
 		{
-			string text = base.UtilitiesUpdateFile;
+			string file = base.UtilitiesUpdateFile;
 			int startAdresse = this.GetStartAdresse(chipID);
 			int sendeBuffer = this.GetSendeBuffer(chipID);
 			if (base.UpdateFile != null)
 			{
 				QuariRo.Contracts.Enums.DateiID dateiID = this.GetDateiID(chipID);
-				text = base.UpdateFile.Header.GetUpdateFile(dateiID);
+				file = base.UpdateFile.Header.GetUpdateFile(dateiID);
 			}
-			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, text);
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, file);
 			// When the file cannot be read, Verify silently does nothing. SendUpdateFile throws in
 			// the same case.
 			if (sendInformation.Fehlerfrei)
 			{
-				string text3 = string.Empty;
+				string command = string.Empty;
 				for (int i = 0; i < sendInformation.AnzahlLoops; i++)
 				{
-					int num = 0;
+					int blockLength = 0;
 					Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
-					int num2 = 0;
+					int readLength = 0;
 					// The last block is shorter when the file size is not a multiple of the
 					// buffer. Example: 25000 bytes at 10204 gives three loops, the last 4592
 					// bytes, if Restzeichen is the remainder.
 					if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 					{
-						num2 = sendInformation.Restzeichen;
-						text3 = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
+						readLength = sendInformation.Restzeichen;
+						command = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
 					}
 					else
 					{
-						num2 = sendInformation.SendeBuffer;
-						text3 = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
+						readLength = sendInformation.SendeBuffer;
+						command = MDCommandUpate.UPD_READ + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
 					}
 					if (progress != null)
 					{
@@ -798,40 +798,40 @@ namespace QuariRo.Device.Profitest
 					}
 					if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 					{
-						num = sendInformation.Restzeichen;
+						blockLength = sendInformation.Restzeichen;
 					}
 					else
 					{
-						num = sendInformation.SendeBuffer;
+						blockLength = sendInformation.SendeBuffer;
 					}
-					byte[] array = new byte[num];
-					for (int j = 0; j < num; j++)
+					byte[] block = new byte[blockLength];
+					for (int j = 0; j < blockLength; j++)
 					{
-						array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+						block[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
 					}
-					string mD5Checksum = this.GetMD5Checksum(array);
-					Profitest_M_Update.log.Info("Gesendet:" + text3);
+					string blockChecksum = this.GetMD5Checksum(block);
+					Profitest_M_Update.log.Info("Gesendet:" + command);
 					// Expected reply length is the block plus 35 bytes. That covers the status
 					// line, the "$" marker, the 32-character MD5 hex and the newlines. Example: a
 					// 10204-byte block waits for 10239 bytes.
-					byte[] array2 = base.SendDataBin(text3 + "\n", num2 + 35, false, 0);
-					string text4 = FileOperations.ConvertBytesToString(array2);
+					byte[] replyBytes = base.SendDataBin(command + "\n", readLength + 35, false, 0);
+					string reply = FileOperations.ConvertBytesToString(replyBytes);
 					// The first line of the binary reply is the status code. A reply without "\n"
 					// makes IndexOf return -1, and Substring then throws.
-					string text5 = text4.Substring(0, text4.IndexOf("\n"));
-					Profitest_M_Update.log.Info("Empfangen:" + text5);
-					if (!(text5 == "0"))
+					string statusCode = reply.Substring(0, reply.IndexOf("\n"));
+					Profitest_M_Update.log.Info("Empfangen:" + statusCode);
+					if (!(statusCode == "0"))
 					{
 						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 					}
 					// The device's checksum is whatever follows the last "$". The trailing newline
 					// is stripped before it is compared with the lowercase local MD5.
-					string text6 = text4.Substring(text4.LastIndexOf("$") + "$".Length);
-					if (text6.EndsWith("\n"))
+					string deviceChecksum = reply.Substring(reply.LastIndexOf("$") + "$".Length);
+					if (deviceChecksum.EndsWith("\n"))
 					{
-						text6 = text6.Substring(0, text6.Length - 1);
+						deviceChecksum = deviceChecksum.Substring(0, deviceChecksum.Length - 1);
 					}
-					if (text6 != mD5Checksum)
+					if (deviceChecksum != blockChecksum)
 					{
 						throw new Exception(Resources.VERIFY_UNSUCCESSFUL);
 					}
@@ -842,84 +842,84 @@ namespace QuariRo.Device.Profitest
 		protected void SendUpdateFile(QuariRo.Contracts.Enums.UpdateChips chipID, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
 		{
 			Profitest_M_Update.log.Info("Funktionsaufruf \"SendUpdateFileKopfteil()\". ChipID: " + ((int)chipID).ToString());
-			string text = base.UtilitiesUpdateFile;
+			string file = base.UtilitiesUpdateFile;
 			int startAdresse = this.GetStartAdresse(chipID);
 			int sendeBuffer = this.GetSendeBuffer(chipID);
 			if (base.UpdateFile != null)
 			{
 				QuariRo.Contracts.Enums.DateiID dateiID = this.GetDateiID(chipID);
-				text = base.UpdateFile.Header.GetUpdateFile(dateiID);
+				file = base.UpdateFile.Header.GetUpdateFile(dateiID);
 			}
-			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, text);
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(sendeBuffer, startAdresse, file);
 			if (!sendInformation.Fehlerfrei)
 			{
 				throw new Exception(Resources.UPDATE_FILE_FOR_THE_HEAD_BOARD_DOES_NOT_EXIST);
 			}
-			string text3 = string.Empty;
+			string command = string.Empty;
 			for (int i = 0; i < sendInformation.AnzahlLoops; i++)
 			{
                 if (progress != null)
                 {
                     progress.Report(new CYTETIA.Core.ProgressInfo(sendInformation.AnzahlLoops, i ,Resources.TRANSMITTING_UPDATE_FILE));
                 }
-				int num = 0;
+				int blockLength = 0;
 				Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
 				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 				{
-					text3 = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
+					command = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.Restzeichen);
 				}
 				else
 				{
-					text3 = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
+					command = MDCommandUpate.UPD_WRITE + ((int)chipID).ToString() + string.Format(" 0x{0:X}", sendInformation.Startadresse + i * sendInformation.SendeBuffer) + string.Format(" 0x{0:X}", sendInformation.SendeBuffer);
 				}
-				Profitest_M_Update.log.Info("Gesendet:" + text3);
-				string text4 = base.SendData(text3, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text4);
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				string reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 				// "503" is accepted here as well as "0" for the write announcement. Every other
 				// reply aborts.
-				if (!text4.Equals("503") && !text4.Equals("0"))
+				if (!reply.Equals("503") && !reply.Equals("0"))
 				{
 					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 				}
 				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 				{
-					num = sendInformation.Restzeichen;
+					blockLength = sendInformation.Restzeichen;
 				}
 				else
 				{
-					num = sendInformation.SendeBuffer;
+					blockLength = sendInformation.SendeBuffer;
 				}
-				byte[] array = new byte[num];
-				for (int j = 0; j < num; j++)
+				byte[] block = new byte[blockLength];
+				for (int j = 0; j < blockLength; j++)
 				{
-					array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+					block[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
 				}
 				// Block framing is the raw data, then "$" (36), then 32 lowercase hex MD5
 				// characters, then "\n". The device answers "0\n" once it accepts the block.
-				byte[] array2 = new byte[]
+				byte[] separator = new byte[]
 				{
 					36
 				};
-				string mD5Checksum = this.GetMD5Checksum(array);
-				IEnumerable<char> source = mD5Checksum;
+				string blockChecksum = this.GetMD5Checksum(block);
+				IEnumerable<char> checksumChars = blockChecksum;
 				// The MD5 string is ASCII hex, so a char-to-byte cast encodes it exactly.
-				byte[] array3 = source.Select(c => (byte)c).ToArray<byte>();
-				byte[] bytes = Encoding.Default.GetBytes("\n");
-				byte[] array4 = new byte[array.Length + array2.Length + array3.Length + bytes.Length];
-				Array.Copy(array, 0, array4, 0, array.Length);
-				Array.Copy(array2, 0, array4, array.Length, array2.Length);
-				Array.Copy(array3, 0, array4, array.Length + array2.Length, array3.Length);
-				Array.Copy(bytes, 0, array4, array.Length + array2.Length + array3.Length, bytes.Length);
+				byte[] checksumBytes = checksumChars.Select(c => (byte)c).ToArray<byte>();
+				byte[] lineEnd = Encoding.Default.GetBytes("\n");
+				byte[] frame = new byte[block.Length + separator.Length + checksumBytes.Length + lineEnd.Length];
+				Array.Copy(block, 0, frame, 0, block.Length);
+				Array.Copy(separator, 0, frame, block.Length, separator.Length);
+				Array.Copy(checksumBytes, 0, frame, block.Length + separator.Length, checksumBytes.Length);
+				Array.Copy(lineEnd, 0, frame, block.Length + separator.Length + checksumBytes.Length, lineEnd.Length);
 				try
 				{
-					Profitest_M_Update.log.Info("Gesendet:" + array4.Length + " Zeichen");
-					text4 = Encoding.ASCII.GetString(base.SendDataBin(array4, '\n'));
-					if (!text4.Equals("0\n"))
+					Profitest_M_Update.log.Info("Gesendet:" + frame.Length + " Zeichen");
+					reply = Encoding.ASCII.GetString(base.SendDataBin(frame, '\n'));
+					if (!reply.Equals("0\n"))
 					{
-						Profitest_M_Update.log.Info("Empfangen:" + text4);
+						Profitest_M_Update.log.Info("Empfangen:" + reply);
 						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 					}
-					Profitest_M_Update.log.Info("Empfangen:" + text4);
+					Profitest_M_Update.log.Info("Empfangen:" + reply);
 				}
 				catch (Exception ex)
 				{
@@ -938,23 +938,23 @@ namespace QuariRo.Device.Profitest
 			{
 				return;
 			}
-			string text = string.Empty;
+			string command = string.Empty;
 			int startAdresse = this.GetStartAdresse(chipID);
 			// The lock range size comes from the utilities file length. A missing file gives 0,
 			// which yields a zero-length range.
 			int size = this.GetSize(base.UtilitiesUpdateFile);
 			if (setLockBits)
 			{
-				text = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
+				command = MDCommandUpate.UPD_LOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
 			}
 			else
 			{
-				text = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
+				command = MDCommandUpate.UPD_UNLOCK + ((int)chipID).ToString() + string.Format(" 0x{0:X}", startAdresse) + string.Format(" 0x{0:X}", size);
 			}
-			Profitest_M_Update.log.Info("Gesendet:" + text);
-			string text2 = base.SendData(text, false, true);
-			Profitest_M_Update.log.Info("Empfangen:" + text2);
-			if (text2 != "0")
+			Profitest_M_Update.log.Info("Gesendet:" + command);
+			string reply = base.SendData(command, false, true);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
+			if (reply != "0")
 			{
 				throw new Exception(Resources.FAILURE_WHILE_SETTING_THE_LOCK_BITS);
 			}
@@ -1007,9 +1007,9 @@ namespace QuariRo.Device.Profitest
 			// Sends the PC's local time as HH:mm:ss and yyyy-MM-dd, for example 07:05:09 and
 			// 2024-03-01, zero-padded with "D2"/"D4". Failure here does not abort (false flag).
 			DateTime now = DateTime.Now;
-			string value;
-			string value2;
-			value = string.Concat(new string[]
+			string time;
+			string date;
+			time = string.Concat(new string[]
 			{
 				now.Hour.ToString("D2"),
 				":",
@@ -1017,9 +1017,9 @@ namespace QuariRo.Device.Profitest
 				":",
 				now.Second.ToString("D2")
 			});
-			value2 = now.Year.ToString("D4") + "-" + now.Month.ToString("D2") + "-" + now.Day.ToString("D2");
-			this.Configurate(MDCommandProfitest.SYS_SET_TIME + value, false);
-			this.Configurate(MDCommandProfitest.SYS_SET_DATE + value2, false);
+			date = now.Year.ToString("D4") + "-" + now.Month.ToString("D2") + "-" + now.Day.ToString("D2");
+			this.Configurate(MDCommandProfitest.SYS_SET_TIME + time, false);
+			this.Configurate(MDCommandProfitest.SYS_SET_DATE + date, false);
 		}
 
 		void QuariRo.Device.Update.IUpdateDevice.ReadLogfile()
@@ -1029,20 +1029,20 @@ namespace QuariRo.Device.Profitest
 			try
 			{
 				Profitest_M_Update.log.Info("Lesen der Log-Datei gestartet - Status: " + this.Error.ToString());
-				string num = MDCommandProfitest.FS_FILE_READ + "LOG.TXT";
-				string text = base.ReceiveMultilineData(num);
-				if (!string.IsNullOrWhiteSpace(text))
+				string command = MDCommandProfitest.FS_FILE_READ + "LOG.TXT";
+				string logContent = base.ReceiveMultilineData(command);
+				if (!string.IsNullOrWhiteSpace(logContent))
 				{
-					string text2 = Application.StartupPath + RelativeDirectories.Transfer + this.DeviceID.ToString() + RelativeDirectories.TransferTesterReceiveLogfile;
-                    string path = "LOG_" + myOrderNummer + "_" + mySerienNummer + "_" + myFirmware + "_" + FileOperations.GetTimeString() + Extensions.Text;
-					if (!Directory.Exists(text2))
+					string directory = Application.StartupPath + RelativeDirectories.Transfer + this.DeviceID.ToString() + RelativeDirectories.TransferTesterReceiveLogfile;
+                    string fileName = "LOG_" + myOrderNummer + "_" + mySerienNummer + "_" + myFirmware + "_" + FileOperations.GetTimeString() + Extensions.Text;
+					if (!Directory.Exists(directory))
 					{
-						Directory.CreateDirectory(text2);
+						Directory.CreateDirectory(directory);
 					}
 					// The device separates lines with bare CR. These are turned into platform
 					// newlines before saving.
-					File.WriteAllText(text2 + path, text.Replace("\r", Environment.NewLine));
-					Profitest_M_Update.log.Info("LOGFILE nach " + text2 + path + " gespeichert.");
+					File.WriteAllText(directory + fileName, logContent.Replace("\r", Environment.NewLine));
+					Profitest_M_Update.log.Info("LOGFILE nach " + directory + fileName + " gespeichert.");
 				}
 				Profitest_M_Update.log.Info("Lesen der Log-Datei erfolgreich");
 			}
@@ -1067,9 +1067,9 @@ namespace QuariRo.Device.Profitest
 			try
 			{
 				Profitest_M_Update.log.Info("Löschen der Log-Datei gestartet - Status: " + this.Error.ToString());
-				string num = MDCommandProfitest.FS_FILE_REMOVE + "LOG.TXT";
-				string text = base.SendData(num, true, true);
-				Profitest_M_Update.log.Info("Löschen der Log-Datei erfolgreich - Status:" + text);
+				string command = MDCommandProfitest.FS_FILE_REMOVE + "LOG.TXT";
+				string reply = base.SendData(command, true, true);
+				Profitest_M_Update.log.Info("Löschen der Log-Datei erfolgreich - Status:" + reply);
 			}
 			catch (Exception ex)
 			{
@@ -1091,17 +1091,17 @@ namespace QuariRo.Device.Profitest
 			this.ErrorMessage = "NoError";
 			// param must be a string path. Anything else throws InvalidCastException before the
 			// try, and then the finished delegate is never called.
-			string text = (string)param;
-			int num = 2;
-			int num2 = 0;
+			string file = (string)param;
+			int stepCount = 2;
+			int step = 0;
 			try
 			{
 				Profitest_M_Update.log.Info("Updatedatei prüfen gestartet - Status: " + this.Error.ToString());
-				StatusBarViewModel.Instance.Set(num2++, num, Resources.VERIFYING_UPDATE_FILE);
+				StatusBarViewModel.Instance.Set(step++, stepCount, Resources.VERIFYING_UPDATE_FILE);
 				Profitest_M_Update.log.Info("Updatedatei einlesen gestartet");
-				if (File.Exists(text))
+				if (File.Exists(file))
 				{
-					base.UpdateFile = QuariRo.Device.Update.UpdateFile.DeserializeBinaryToClass(text);
+					base.UpdateFile = QuariRo.Device.Update.UpdateFile.DeserializeBinaryToClass(file);
 				}
 				else
 				{
@@ -1131,31 +1131,31 @@ namespace QuariRo.Device.Profitest
 				// Both normal- and update-mode IDs are looked up for Profitest_M, so the package
 				// must carry the same VID/PID for both modes.
 				string vid = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
-				string vid2 = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
-				bool flag = base.UpdateFile.Header.VIDNormal == vid;
+				string vidUpdate = Testdevice.GetVID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				bool vidNormalMatches = base.UpdateFile.Header.VIDNormal == vid;
 				Profitest_M_Update.log.Info("VendorID vergleichen gestartet");
 				Profitest_M_Update.log.Info("VendorID Normalmodus Firmwaredatei: " + base.UpdateFile.Header.VIDNormal);
 				Profitest_M_Update.log.Info("VendorID Updatemodus Firmwaredatei: " + base.UpdateFile.Header.VIDUpdate);
 				Profitest_M_Update.log.Info("VendorID Normalmodus Sicherheitstester: " + vid);
-				Profitest_M_Update.log.Info("VendorID Updatemodus Sicherheitstester: " + vid2);
-				if (!flag || !(base.UpdateFile.Header.VIDUpdate == vid2))
+				Profitest_M_Update.log.Info("VendorID Updatemodus Sicherheitstester: " + vidUpdate);
+				if (!vidNormalMatches || !(base.UpdateFile.Header.VIDUpdate == vidUpdate))
 				{
 					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
 				}
 				Profitest_M_Update.log.Info("VendorID vergleichen erfolgreich");
 				string pid = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
-				string pid2 = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
+				string pidUpdate = Testdevice.GetPID(QuariRo.Contracts.Enums.DeviceID.Profitest_M);
 				Profitest_M_Update.log.Info("ProductID vergleichen gestartet");
 				Profitest_M_Update.log.Info("ProductID Normalmodus Firmwaredatei: " + base.UpdateFile.Header.PIDNormal);
 				Profitest_M_Update.log.Info("ProductID Updatemodus Firmwaredatei: " + base.UpdateFile.Header.PIDUpdate);
 				Profitest_M_Update.log.Info("ProductID Normalmodus Sicherheitstester: " + pid);
-				Profitest_M_Update.log.Info("ProductID Updatemodus Sicherheitstester: " + pid2);
-				if (!(base.UpdateFile.Header.PIDNormal == pid) || !(base.UpdateFile.Header.PIDUpdate == pid2))
+				Profitest_M_Update.log.Info("ProductID Updatemodus Sicherheitstester: " + pidUpdate);
+				if (!(base.UpdateFile.Header.PIDNormal == pid) || !(base.UpdateFile.Header.PIDUpdate == pidUpdate))
 				{
 					throw new Exception(Resources.THE_UPDATE_FILE_FOR_THE_SELECTED_DEVICE_TYPE);
 				}
 				Profitest_M_Update.log.Info("ProductID vergleichen erfolgreich");
-				StatusBarViewModel.Instance.Set(num2, num, Resources.FINISHED_VERIFYING_THE_UPDATE_FILE);
+				StatusBarViewModel.Instance.Set(step, stepCount, Resources.FINISHED_VERIFYING_THE_UPDATE_FILE);
 				Profitest_M_Update.log.Info("Updatedatei prüfen erfolgreich");
 			}
 			catch (Exception ex)
@@ -1202,12 +1202,12 @@ namespace QuariRo.Device.Profitest
 		{
 			this.Error = false;
 			this.ErrorMessage = "NoError";
-			int num = 1;
-			int num2 = 0;
+			int stepCount = 1;
+			int step = 0;
 			try
 			{
 				Profitest_M_Update.log.Info("Kompatibilität überprüfen gestartet - Status: " + this.Error.ToString());
-				StatusBarViewModel.Instance.Set(num2, num, Resources.VERIFYING_COMPATIBILITY);
+				StatusBarViewModel.Instance.Set(step, stepCount, Resources.VERIFYING_COMPATIBILITY);
 				Profitest_M_Update.log.Info("Sleep 500 gestartet");
 				Thread.Sleep(500);
 				Profitest_M_Update.log.Info("Kompatibilität überprüfen erfolgreich");
@@ -1446,10 +1446,10 @@ namespace QuariRo.Device.Profitest
 
 		protected int GetSize(string file)
 		{
-			int num = 0;
+			int size = 0;
 			if (!File.Exists(file))
 			{
-				return num;
+				return size;
 			}
 			return FileOperations.LoadBinaryFile(file).Length;
 		}
@@ -1484,12 +1484,12 @@ namespace QuariRo.Device.Profitest
 		{
 			// MD5 here checks transfer integrity only. The hex is lowercased because the device's
 			// reply is compared as an exact string.
-			byte[] array = new MD5CryptoServiceProvider().ComputeHash(data);
+			byte[] hash = new MD5CryptoServiceProvider().ComputeHash(data);
 			StringBuilder stringBuilder = new StringBuilder();
-			byte[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			byte[] hashBytes = hash;
+			for (int i = 0; i < hashBytes.Length; i++)
 			{
-				byte b = array2[i];
+				byte b = hashBytes[i];
 				stringBuilder.AppendFormat("{0:X2}", b);
 			}
 			return stringBuilder.ToString().ToLower();
