@@ -1497,81 +1497,81 @@ namespace QuariRo.Device.Profitest
 
 		protected override void LockRegionsInFlash(bool setLockBits, QuariRo.Contracts.Enums.PlatineID platine)
 		{
-			int num = 2;
-			int num2 = 16;
-			string value = string.Empty;
-			string text = string.Empty;
-			string text2 = string.Empty;
+			int efcCount = 2;
+			int regionCount = 16;
+			string lockCode = string.Empty;
+			string commandPrefix = string.Empty;
+			string command = string.Empty;
 			if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
 			{
 				// The launcher and Pim boards take text commands ending in "\n". Other boards take
 				// the short W…# form. The wait-state word must be written before any lock bits
 				// change.
-				text2 = "UPD:MT:WRITE_WORD ffffff70 00340100\n";
+				command = "UPD:MT:WRITE_WORD ffffff70 00340100\n";
 			}
 			else
 			{
-				text2 = "Wffffff70,00340100#";
+				command = "Wffffff70,00340100#";
 			}
-			Profitest_M_Update.log.Info("Gesendet:" + text2 + " //FlashWaitState (ohne dem kann man keine Lockbits setzen/nicht setzen)");
-			string text3 = base.SendData(text2, false, true);
-			if (!(text3 == "0"))
+			Profitest_M_Update.log.Info("Gesendet:" + command + " //FlashWaitState (ohne dem kann man keine Lockbits setzen/nicht setzen)");
+			string reply = base.SendData(command, false, true);
+			if (!(reply == "0"))
 			{
-				MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+				MessageBox.Show("Gesendet: " + command + Environment.NewLine + "Empfangen: " + reply);
 				throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 			}
-			Profitest_M_Update.log.Info("Empfangen:" + text3);
+			Profitest_M_Update.log.Info("Empfangen:" + reply);
 			if (setLockBits)
 			{
 				if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
 				{
-					value = "02\n";
+					lockCode = "02\n";
 				}
 				else
 				{
-					value = "02#";
+					lockCode = "02#";
 				}
 			}
 			else if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
 			{
-				value = "04\n";
+				lockCode = "04\n";
 			}
 			else
 			{
-				value = "04#";
+				lockCode = "04#";
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < efcCount; i++)
 			{
-				text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, i, (int)platine);
-				Profitest_M_Update.log.Info("Gesendet:" + text2);
-				text3 = base.SendData(text2, false, true);
-				if (!text3.Equals("0"))
+				command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, i, (int)platine);
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				reply = base.SendData(command, false, true);
+				if (!reply.Equals("0"))
 				{
-					MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
-					Profitest_M_Update.log.Info("Empfangen:" + text3);
+					MessageBox.Show("Gesendet: " + command + Environment.NewLine + "Empfangen: " + reply);
+					Profitest_M_Update.log.Info("Empfangen:" + reply);
 					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 				}
-				Profitest_M_Update.log.Info("Empfangen:" + text3);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 				if (i == 0)
 				{
 					if (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim)
 					{
-						text = "UPD:MT:WRITE_WORD FFFFFF64 5A";
+						commandPrefix = "UPD:MT:WRITE_WORD FFFFFF64 5A";
 					}
 					else
 					{
-						text = "Wffffff64,5A";
+						commandPrefix = "Wffffff64,5A";
 					}
 				}
 				else if (i == 1 && (platine == QuariRo.Contracts.Enums.PlatineID.LauncherBoard || platine == QuariRo.Contracts.Enums.PlatineID.Pim))
 				{
-					text = "UPD:MT:WRITE_WORD FFFFFF74 5A";
+					commandPrefix = "UPD:MT:WRITE_WORD FFFFFF74 5A";
 				}
 				else
 				{
-					text = "Wffffff74,5A";
+					commandPrefix = "Wffffff74,5A";
 				}
-				for (int j = 0; j < num2; j++)
+				for (int j = 0; j < regionCount; j++)
 				{
 					if (!this.IsFlashReady(2000, (int)platine, i))
 					{
@@ -1579,8 +1579,8 @@ namespace QuariRo.Device.Profitest
 					}
 					// Each of 16 regions starts at page j*64+1 (64 pages per region), written as 4
 					// hex digits. Example: region 2 gives 0081.
-					int num3 = j * 64 + 1;
-					text2 = text + string.Format("{0:X4}", num3) + value;
+					int page = j * 64 + 1;
+					command = commandPrefix + string.Format("{0:X4}", page) + lockCode;
 					Profitest_M_Update.log.Info(string.Concat(new string[]
 					{
 						"---------------EFC",
@@ -1588,19 +1588,19 @@ namespace QuariRo.Device.Profitest
 						" Region: ",
 						j.ToString(),
 						" Page: ",
-						string.Format("{0:X4}", num3),
+						string.Format("{0:X4}", page),
 						"---------------"
 					}));
-					Profitest_M_Update.log.Info("Gesendet:" + text2);
-					text3 = base.SendData(text2, false, true);
-					if (!(text3 == "0"))
+					Profitest_M_Update.log.Info("Gesendet:" + command);
+					reply = base.SendData(command, false, true);
+					if (!(reply == "0"))
 					{
-						MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+						MessageBox.Show("Gesendet: " + command + Environment.NewLine + "Empfangen: " + reply);
 						throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 					}
-					Profitest_M_Update.log.Info("Empfangen:" + text3);
+					Profitest_M_Update.log.Info("Empfangen:" + reply);
 					// Progress runs across both EFCs: 2×16 = 32 steps.
-					StatusBarViewModel.Instance.Set(j + i * num2, num2 * num, Resources.UNLOCK_THE_LOCKBITS);
+					StatusBarViewModel.Instance.Set(j + i * regionCount, regionCount * efcCount, Resources.UNLOCK_THE_LOCKBITS);
 				}
 			}
 		}
@@ -1616,51 +1616,51 @@ namespace QuariRo.Device.Profitest
 			}
 			Profitest_M_Update.log.Info("Anzahl Loops: " + sendInformation.AnzahlLoops);
 			Profitest_M_Update.log.Info("Bytes: " + sendInformation.BytesOfFile.ToString());
-			string text = string.Empty;
+			string command = string.Empty;
 			for(int i = 0; i < sendInformation.AnzahlLoops; i++)
 			{
 				Profitest_M_Update.log.Info("-------------------(" + (i + 1).ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
 				// Monitor blocks use a 256-byte buffer. Each block goes out as a send command with
 				// an address, then raw bytes, and each part must be answered "0".
-				int num = i * sendInformation.SendeBuffer + sendInformation.Startadresse;
+				int address = i * sendInformation.SendeBuffer + sendInformation.Startadresse;
 				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 				{
-					text = QuariRo.Device.Update.UpdateFunc.GetCommandSend(num, sendInformation.Restzeichen, (int)platine);
+					command = QuariRo.Device.Update.UpdateFunc.GetCommandSend(address, sendInformation.Restzeichen, (int)platine);
 				}
 				else
 				{
-					text = QuariRo.Device.Update.UpdateFunc.GetCommandSend(num, sendInformation.SendeBuffer, (int)platine);
+					command = QuariRo.Device.Update.UpdateFunc.GetCommandSend(address, sendInformation.SendeBuffer, (int)platine);
 				}
 				if (progress != null)
 				{
 					progress.Report(new CYTETIA.Core.ProgressInfo((long)sendInformation.AnzahlLoops, (long)i, Resources.TRANSMITTING_MONITOR_FILE));
 				}
-				Profitest_M_Update.log.Info("Gesendet:" + text);
-				string text2 = base.SendData(text, false, true);
-				if (text2 != "0")
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				string reply = base.SendData(command, false, true);
+				if (reply != "0")
 				{
-					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + text2);
+					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + reply);
 					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 				}
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 				Profitest_M_Update.log.Info("Gesendet:Binäre Daten");
-				byte[] array;
+				byte[] block;
 				if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 				{
-					array = new byte[sendInformation.Restzeichen];
-					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, array, 0, sendInformation.Restzeichen);
+					block = new byte[sendInformation.Restzeichen];
+					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, block, 0, sendInformation.Restzeichen);
 				}
 				else
 				{
-					array = new byte[sendInformation.SendeBuffer];
-					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, array, 0, sendInformation.SendeBuffer);
+					block = new byte[sendInformation.SendeBuffer];
+					Array.Copy(sendInformation.DataOfFile, i * sendInformation.SendeBuffer, block, 0, sendInformation.SendeBuffer);
 				}
-				base.SerialPort.Write(array, 0, array.Length);
-				text2 = base.SerialPort.ReadLine();
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
-				if (text2 != "0")
+				base.SerialPort.Write(block, 0, block.Length);
+				reply = base.SerialPort.ReadLine();
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
+				if (reply != "0")
 				{
-					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + text2);
+					MessageBox.Show("Gesendet: Bin-Data" + Environment.NewLine + "Empfangen: " + reply);
 					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 				}
 			}
@@ -1668,28 +1668,28 @@ namespace QuariRo.Device.Profitest
 
 		protected override void SendUpdateFileMessteil(QuariRo.Contracts.Enums.PlatineID platine, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
 		{
-			string text = base.UtilitiesUpdateFile;
+			string file = base.UtilitiesUpdateFile;
 			if (base.UtilitiesUpdateFile == string.Empty)
 			{
 				// Without a utilities file, the measure-board image is taken from the update
 				// package.
-				text = base.UpdateFile.Header.GetUpdateFile(QuariRo.Contracts.Enums.DateiID.Messteil);
+				file = base.UpdateFile.Header.GetUpdateFile(QuariRo.Contracts.Enums.DateiID.Messteil);
 			}
-			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen gestartet (" + text + ")");
-			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(256, 2102272, text);
+			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen gestartet (" + file + ")");
+			QuariRo.Device.Update.SendInformation sendInformation = QuariRo.Device.Update.UpdateFunc.GetSendInformation(256, 2102272, file);
 			Profitest_M_Update.log.Info("Messteil Updatedatei einlesen erfolgreich");
-			string text2 = string.Empty;
-			string text3 = "0";
-			string text4 = string.Empty;
+			string command = string.Empty;
+			string reply = "0";
+			string sendCommand = string.Empty;
 			if (sendInformation.Fehlerfrei)
 			{
-				text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 0, (int)platine);
-				Profitest_M_Update.log.Info("Gesendet:" + text2 + "  //EFC0 ausgewählen");
-				text3 = base.SendData(text2, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text3);
-				if (text3 != "0")
+				command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 0, (int)platine);
+				Profitest_M_Update.log.Info("Gesendet:" + command + "  //EFC0 ausgewählen");
+				reply = base.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
+				if (reply != "0")
 				{
-					MessageBox.Show("Gesendet: " + text2 + Environment.NewLine + "Empfangen: " + text3);
+					MessageBox.Show("Gesendet: " + command + Environment.NewLine + "Empfangen: " + reply);
 					throw new Exception(Resources.WRONG_ANSWER_CODE_FOR_THE_COMMAND);
 				}
 				for (int i = 0; i < sendInformation.AnzahlLoops; i++)
@@ -1697,22 +1697,22 @@ namespace QuariRo.Device.Profitest
 					// Read-back address for this block. It uses a fixed base of 1048576 plus the
 					// block offset, not sendInformation.Startadresse (2102272). Example: block 3
 					// at 256 bytes reads from 1048576 + 768 = 1049344.
-					int num2 = i * sendInformation.SendeBuffer + 1048576;
-					int num3 = 0;
-					int num5 = 0;
-					bool flag = false;
-					bool flag2 = true;
-					// Stays on this block while a step asked for a retry (flag) or the read-back
-					// did not match (flag2 false). Either case reinitialises the metering unit at
+					int readAddress = i * sendInformation.SendeBuffer + 1048576;
+					int sendCount = 0;
+					int failedPasses = 0;
+					bool retry = false;
+					bool verified = true;
+					// Stays on this block while a step asked for a retry (retry) or the read-back
+					// did not match (verified false). Either case reinitialises the metering unit at
 					// the top of the next pass.
 					do
 					{
 						try
 						{
-							if (flag || !flag2)
+							if (retry || !verified)
 							{
 								this.ReInitializeMeteringUnitUpdate(platine, i, progress);
-								flag = false;
+								retry = false;
 							}
 							Profitest_M_Update.log.Info("-------------------(" + i.ToString("00000") + "/" + sendInformation.AnzahlLoops.ToString("00000") + ")-----------------------");
 							// Block 1024 is the first block past the first 1024 pages. Here the
@@ -1720,15 +1720,15 @@ namespace QuariRo.Device.Profitest
 							// out.
 							if (i == 1024)
 							{
-								text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 1, (int)platine);
-								Profitest_M_Update.log.Info("Gesendet:" + text2 + "  //EFC1 auswählen");
-								text3 = base.SendData(text2, false, true);
-								Profitest_M_Update.log.Info("Empfangen:" + text3);
-								if (text3 != "0")
+								command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 1, (int)platine);
+								Profitest_M_Update.log.Info("Gesendet:" + command + "  //EFC1 auswählen");
+								reply = base.SendData(command, false, true);
+								Profitest_M_Update.log.Info("Empfangen:" + reply);
+								if (reply != "0")
 								{
-									Profitest_M_Update.log.Error(text3);
+									Profitest_M_Update.log.Error(reply);
 									Profitest_M_Update.log.Info("Vorgang wird wiederholt");
-									flag = true;
+									retry = true;
 									continue;
 								}
 							}
@@ -1736,90 +1736,90 @@ namespace QuariRo.Device.Profitest
 							{
 								// Every block is sent with the same Startadresse. Only the page
 								// write at 1704 and the read-back at 1615 differ per block.
-								text4 = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.Restzeichen, (int)platine);
+								sendCommand = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.Restzeichen, (int)platine);
 							}
 							else
 							{
-								text4 = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.SendeBuffer, (int)platine);
+								sendCommand = QuariRo.Device.Update.UpdateFunc.GetCommandSend(sendInformation.Startadresse, sendInformation.SendeBuffer, (int)platine);
 							}
 							if (progress != null)
 							{
 								progress.Report(new CYTETIA.Core.ProgressInfo((long)sendInformation.AnzahlLoops, (long)i, Resources.TRANSMITTING_FIRMWARE_FOR_THE_MEASURE_BOARD));
 							}
-							Profitest_M_Update.log.Info("Gesendet:" + text4);
-							text3 = base.SendData(text4, false, true);
-							Profitest_M_Update.log.Info("Empfangen:" + text3);
-							if (text3 != "0")
+							Profitest_M_Update.log.Info("Gesendet:" + sendCommand);
+							reply = base.SendData(sendCommand, false, true);
+							Profitest_M_Update.log.Info("Empfangen:" + reply);
+							if (reply != "0")
 							{
-								Profitest_M_Update.log.Error(text3);
+								Profitest_M_Update.log.Error(reply);
 								Profitest_M_Update.log.Info("Vorgang wird wiederholt");
-								flag = true;
+								retry = true;
 							}
 							else
 							{
-								num3++;
-								int num4;
+								sendCount++;
+								int blockLength;
 								if (i == sendInformation.AnzahlLoops - 1 && sendInformation.Restzeichen > 0)
 								{
-									num4 = sendInformation.Restzeichen;
+									blockLength = sendInformation.Restzeichen;
 								}
 								else
 								{
-									num4 = sendInformation.SendeBuffer;
+									blockLength = sendInformation.SendeBuffer;
 								}
-								byte[] array = new byte[num4];
-								for (int j = 0; j < num4; j++)
+								byte[] block = new byte[blockLength];
+								for (int j = 0; j < blockLength; j++)
 								{
-									array[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
+									block[j] = sendInformation.DataOfFile[i * sendInformation.SendeBuffer + j];
 								}
-								Profitest_M_Update.log.Info("Gesendet:" + num4 + " Zeichen");
-								base.SerialPort.Write(array, 0, array.Length);
+								Profitest_M_Update.log.Info("Gesendet:" + blockLength + " Zeichen");
+								base.SerialPort.Write(block, 0, block.Length);
 								Profitest_M_Update.log.Info("try to read result from port: 1st");
 								// One timed-out ReadLine is forgiven with a second read. A second
 								// timeout goes to the outer catch, which counts as a retry.
 								try
 								{
-									text3 = base.SerialPort.ReadLine();
+									reply = base.SerialPort.ReadLine();
 								}
-								catch (TimeoutException arg)
+								catch (TimeoutException timeoutException)
 								{
-									Profitest_M_Update.log.ErrorFormat("reading failed try again: {0}", arg);
+									Profitest_M_Update.log.ErrorFormat("reading failed try again: {0}", timeoutException);
 									Profitest_M_Update.log.Info("try to read result from port: 2nd");
-									text3 = base.SerialPort.ReadLine();
+									reply = base.SerialPort.ReadLine();
 								}
-								Profitest_M_Update.log.Info("Empfangen:" + text3);
-								if (text3 != "0")
+								Profitest_M_Update.log.Info("Empfangen:" + reply);
+								if (reply != "0")
 								{
-									Profitest_M_Update.log.Error(text3);
+									Profitest_M_Update.log.Error(reply);
 									Profitest_M_Update.log.Info("Vorgang wird wiederholt");
-									flag = true;
+									retry = true;
 								}
 								else
 								{
-									Profitest_M_Update.log.Info("Empfangen:" + text3 + " - Binäre Daten erfolgreich gesendet. V:" + num3.ToString(CultureInfo.InvariantCulture));
+									Profitest_M_Update.log.Info("Empfangen:" + reply + " - Binäre Daten erfolgreich gesendet. V:" + sendCount.ToString(CultureInfo.InvariantCulture));
 									// The page index wraps at 1024, so EFC1 pages count from zero
 									// again. Example: block 1030 writes page 6 in EFC1.
-									text2 = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102528, i % 1024, (int)platine);
-									Profitest_M_Update.log.Info("Gesendet:" + text2);
-									text3 = base.SendData(text2, false, true);
-									Profitest_M_Update.log.Info("Empfangen:" + text3);
-									if (text3 != "0")
+									command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102528, i % 1024, (int)platine);
+									Profitest_M_Update.log.Info("Gesendet:" + command);
+									reply = base.SendData(command, false, true);
+									Profitest_M_Update.log.Info("Empfangen:" + reply);
+									if (reply != "0")
 									{
-										Profitest_M_Update.log.Error(text3);
+										Profitest_M_Update.log.Error(reply);
 										Profitest_M_Update.log.Info("Vorgang wird wiederholt");
-										flag = true;
+										retry = true;
 									}
 									else
 									{
-										text2 = QuariRo.Device.Update.UpdateFunc.GetCommandGo((int)platine);
-										Profitest_M_Update.log.Info("Gesendet:" + text2);
-										text3 = base.SendData(text2, false, true);
-										Profitest_M_Update.log.Info("Empfangen:" + text3);
-										if (text3 != "0")
+										command = QuariRo.Device.Update.UpdateFunc.GetCommandGo((int)platine);
+										Profitest_M_Update.log.Info("Gesendet:" + command);
+										reply = base.SendData(command, false, true);
+										Profitest_M_Update.log.Info("Empfangen:" + reply);
+										if (reply != "0")
 										{
-											Profitest_M_Update.log.Error(text3);
+											Profitest_M_Update.log.Error(reply);
 											Profitest_M_Update.log.Info("Vorgang wird wiederholt");
-											flag = true;
+											retry = true;
 										}
 										else
 										{
@@ -1836,15 +1836,15 @@ namespace QuariRo.Device.Profitest
 											{
 												throw new Exception(Resources.A_MEMORY_ELEMENT_DOES_NOT_RESPOND);
 											}
-											// num3 counts successful binary sends of this block. A
+											// sendCount counts successful binary sends of this block. A
 											// fourth successful send still ends in
 											// VERIFY_UNSUCCESSFUL, which bounds verify retries.
 											// The catch below rethrows on the same count.
-											if (num3 > 3)
+											if (sendCount > 3)
 											{
 												throw new Exception(Resources.VERIFY_UNSUCCESSFUL);
 											}
-											flag2 = this.VerifyData(num2, num4, array, (int)platine);
+											verified = this.VerifyData(readAddress, blockLength, block, (int)platine);
 										}
 									}
 								}
@@ -1855,21 +1855,21 @@ namespace QuariRo.Device.Profitest
 							// Up to three successful sends and three failed passes, any exception
 							// here is logged and the block is retried after 2 s. After that the
 							// exception is rethrown with "throw ex", which resets its stack trace.
-							if (num3 > 3 || ++num5 > 3)
+							if (sendCount > 3 || ++failedPasses > 3)
 							{
 								throw ex;
 							}
 							Profitest_M_Update.log.ErrorFormat("SendUpdateFileMessteil exception -> {0}", ex);
 							Profitest_M_Update.log.Info("Vorgang wird wiederholt");
 							Thread.Sleep(2000);
-							flag = true;
+							retry = true;
 						}
 					}
-					while (flag || !flag2);
+					while (retry || !verified);
 				}
 				return;
 			}
-			Profitest_M_Update.log.Error("Probleme mit der Updatedatei: " + text);
+			Profitest_M_Update.log.Error("Probleme mit der Updatedatei: " + file);
 			throw new Exception(QuariRo.Device.Profitest.Properties.Resources.UPDATE_FILE_FOR_THE_MEASURE_BOARD_DOES_NOT_EXIST);
 		}
 
@@ -1878,7 +1878,7 @@ namespace QuariRo.Device.Profitest
         /// EFC select) until one pass throws nothing, beeping on every pass. After three failed
         /// passes the last exception is rethrown.
         /// </summary>
-        private void ReInitializeMeteringUnitUpdate(QuariRo.Contracts.Enums.PlatineID platine, int i, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
+        private void ReInitializeMeteringUnitUpdate(QuariRo.Contracts.Enums.PlatineID platine, int blockIndex, IProgress<QuariRo.Contracts.Progress.IProgressInfo> progress = null)
         {
             string receivedData;
             string command;
@@ -1896,7 +1896,7 @@ namespace QuariRo.Device.Profitest
                     SetMeteringUnitIntoUpdateMode(nStep++, 7, progress);
                     UnlockMeteringUnit(nStep++, 7, null);
                     SendMonitorFileToMeteringUnit(nStep, 7, progress);
-                    if (i >= 1024)
+                    if (blockIndex >= 1024)
                     {
                         command = QuariRo.Device.Update.UpdateFunc.GetCommandWriteAWord(2102532, 1, (int)platine);
                         Profitest_M_Update.log.Info("Gesendet:" + command + "  //EFC1 auswählen");
@@ -1927,10 +1927,10 @@ namespace QuariRo.Device.Profitest
 
 		protected override bool IsFlashReady(int timeoutFlash, int platine, int efc)
 		{
-			string text = "";
+			string reply = "";
 			int tickCount = Environment.TickCount;
 			int readTimeOut = this.ComPortSettings.ReadTimeOut;
-			int num = 0;
+			int attempt = 0;
 			if (this.SerialPort != null)
 			{
 				this.SerialPort.DiscardInBuffer();
@@ -1942,20 +1942,20 @@ namespace QuariRo.Device.Profitest
 			// Polls until the reply contains "0x01" or timeoutFlash ms pass, whichever comes
 			// first. TickCount subtraction stays correct across the int wraparound. At least one
 			// query is always sent unless timeoutFlash is 0 or less.
-			while (Environment.TickCount - tickCount < timeoutFlash && !text.Contains("0x01"))
+			while (Environment.TickCount - tickCount < timeoutFlash && !reply.Contains("0x01"))
 			{
-				num++;
-				string text2 = QuariRo.Device.Update.UpdateFunc.GetCommandCheckFlashReady(platine, efc);
+				attempt++;
+				string command = QuariRo.Device.Update.UpdateFunc.GetCommandCheckFlashReady(platine, efc);
 				Profitest_M_Update.log.Info(string.Concat(new object[]
 				{
 					"Gesendet:",
-					text2,
+					command,
 					" (",
-					num,
+					attempt,
 					"ter Versuch)"
 				}));
-				text = this.SendData(text2, false, true);
-				Profitest_M_Update.log.Info("Empfangen:" + text);
+				reply = this.SendData(command, false, true);
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
 			}
 			this.ComPortSettings.ReadTimeOut = readTimeOut;
 			// A failed poll send may have set Error. It is cleared so that only the "0x01" check
@@ -1970,11 +1970,11 @@ namespace QuariRo.Device.Profitest
 				this.SerialPort.DiscardInBuffer();
 				this.SerialPort.DiscardOutBuffer();
 			}
-			if (!text.Contains("0x01"))
+			if (!reply.Contains("0x01"))
 			{
-				string text3 = text.Replace("\n", "<LF>").Replace("\r", "<CR>");
+				string visibleReply = reply.Replace("\n", "<LF>").Replace("\r", "<CR>");
 				Profitest_M_Update.log.Info("Gesendet: IsFlashReady start: " + QuariRo.Device.Update.UpdateFunc.GetCommandCheckFlashReady(platine, efc));
-				Profitest_M_Update.log.Info("Empfangen:" + text3);
+				Profitest_M_Update.log.Info("Empfangen:" + visibleReply);
 				Profitest_M_Update.log.Error("Flash not ready.");
 				throw new Exception(Resources.A_MEMORY_ELEMENT_DOES_NOT_RESPOND);
 			}
@@ -1986,27 +1986,27 @@ namespace QuariRo.Device.Profitest
 			// VerifyData opens the port itself and writes the read command raw, with no line
 			// ending added, and without going through SendData.
 			this.InitializeComPort();
-			string text = QuariRo.Device.Update.UpdateFunc.GetCommandReadFile(readadress, size, platine);
-			this.SerialPort.Write(text);
-			Profitest_M_Update.log.Info("Gesendet:Verify start: " + text);
+			string command = QuariRo.Device.Update.UpdateFunc.GetCommandReadFile(readadress, size, platine);
+			this.SerialPort.Write(command);
+			Profitest_M_Update.log.Info("Gesendet:Verify start: " + command);
 			int readTimeout = this.SerialPort.ReadTimeout;
 			this.SerialPort.ReadTimeout = 2000;
 			bool result;
-			byte[] array;
-			int num;
-			int num2;
+			byte[] received;
+			int receivedCount;
+			int index;
 			try
 			{
-				array = new byte[size];
-				num = 0;
+				received = new byte[size];
+				receivedCount = 0;
                 // SerialPort.Read may return fewer bytes than asked, so it loops until size bytes
                 // are in. A timeout (2 s) throws to the catch, which reports failure.
-                while (num < size)
+                while (receivedCount < size)
                 {
-                    Int32 readBytes = this.SerialPort.Read(array, num, size - num);
-                    num += readBytes;
+                    Int32 readBytes = this.SerialPort.Read(received, receivedCount, size - receivedCount);
+                    receivedCount += readBytes;
                 }
-				Profitest_M_Update.log.Info("Empfangen:" + array.Length + " Zeichen");
+				Profitest_M_Update.log.Info("Empfangen:" + received.Length + " Zeichen");
 			}
 			catch (Exception ex)
 			{
@@ -2017,9 +2017,9 @@ namespace QuariRo.Device.Profitest
 			}
 			// Assumes gesendeteZeichen holds at least size bytes. Returning false here skips
 			// restoring ReadTimeout, so the 2 s timeout stays on the port.
-			for (num2 = 0; num2 < size; num2++)
+			for (index = 0; index < size; index++)
 			{
-				if (gesendeteZeichen[num2] != array[num2])
+				if (gesendeteZeichen[index] != received[index])
 				{
 					return false;
 				}
@@ -2035,13 +2035,13 @@ namespace QuariRo.Device.Profitest
 			// Each one must be answered "0".
 			ArrayList commandsInNormalModeSetzen = QuariRo.Device.Update.UpdateFunc.GetCommandsInNormalModeSetzen(QuariRo.Contracts.Enums.PlatineID.LauncherBoard);
 			this.InitializeComPort();
-			foreach (string text in commandsInNormalModeSetzen)
+			foreach (string command in commandsInNormalModeSetzen)
 			{
-				Profitest_M_Update.log.Info("Gesendet:" + text);
-				this.SerialPort.WriteLine(text);
-				string text2 = this.SerialPort.ReadLine();
-				Profitest_M_Update.log.Info("Empfangen:" + text2);
-				if (!text2.Equals("0"))
+				Profitest_M_Update.log.Info("Gesendet:" + command);
+				this.SerialPort.WriteLine(command);
+				string reply = this.SerialPort.ReadLine();
+				Profitest_M_Update.log.Info("Empfangen:" + reply);
+				if (!reply.Equals("0"))
 				{
 					throw new Exception(Resources.MEASURE_BOARD_COULDNT_BE_SET_INTO_NORMAL_MODE);
 				}
