@@ -41,8 +41,8 @@ internal sealed class SubCanDelegate2ApparatlistCreator : ApparatlistCreator
 		bool result = false;
 		if (FlasherType.SubCanDelegate2 == inflasherType && FlasherType.SubCanDelegate2 == outflasherType)
 		{
-			bool? releaseNotes = EnableEnvironmentReadout;
-			if (!releaseNotes.HasValue)
+			bool? readoutEnabled = EnableEnvironmentReadout;
+			if (!readoutEnabled.HasValue)
 			{
 				// bool.Parse accepts only "True" or "False", ignoring case and surrounding spaces.
 				// Any other text throws FormatException, and a null value throws
@@ -63,34 +63,33 @@ internal sealed class SubCanDelegate2ApparatlistCreator : ApparatlistCreator
 
 	public override bool TriggerInternalEnd(FlasherType inflasherType, FlasherType outflasherType, string value, List<Package> packages, List<FirmwareUpdateFile> files, FirmwareInformation firmwareInformation)
 	{
-		ILog iLog = log;
 		string message = "Action Trigger_Internal_End. FlasherTypes={0}. Item={1}. Value={2}. Packages={3}. Files={4}.";
-		object[] array = new object[5];
-		array[0] = inflasherType;
-		array[1] = outflasherType;
-		array[2] = value;
-		array[3] = string.Join(", ", packages);
-		array[4] = string.Join(", ", files);
-		iLog.Debug(string.Format(message, array));
-		bool? firmwareUpdateMajorNeeded = EnableEnvironmentReadout;
+		object[] messageArguments = new object[5];
+		messageArguments[0] = inflasherType;
+		messageArguments[1] = outflasherType;
+		messageArguments[2] = value;
+		messageArguments[3] = string.Join(", ", packages);
+		messageArguments[4] = string.Join(", ", files);
+		log.Debug(string.Format(message, messageArguments));
+		bool? readoutEnabled = EnableEnvironmentReadout;
 		// This is true only when the flag is set and is true. Null (never described) and false
 		// both skip the readout.
-		if ((!firmwareUpdateMajorNeeded.GetValueOrDefault()) == false && firmwareUpdateMajorNeeded.HasValue)
+		if ((!readoutEnabled.GetValueOrDefault()) == false && readoutEnabled.HasValue)
 		{
-			Dictionary<string, string> dictionary;
-			IDictionary dictionary2 = Environment.GetEnvironmentVariables();
-			dictionary = new Dictionary<string, string>();
-			IEnumerator enumerator = dictionary2.Keys.GetEnumerator();
+			Dictionary<string, string> exportedValues;
+			IDictionary environment = Environment.GetEnvironmentVariables();
+			exportedValues = new Dictionary<string, string>();
+			IEnumerator enumerator = environment.Keys.GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
 				{
-					object current = enumerator.Current;
+					object variableName = enumerator.Current;
 					// The lookup is case-sensitive, so an environment variable whose name differs
 					// only in case is not picked up here.
-					if (exportKeys.Contains(current.ToString()))
+					if (exportKeys.Contains(variableName.ToString()))
 					{
-						dictionary.Add(current.ToString(), dictionary2[current].ToString());
+						exportedValues.Add(variableName.ToString(), environment[variableName].ToString());
 					}
 				}
 			}
@@ -103,22 +102,22 @@ internal sealed class SubCanDelegate2ApparatlistCreator : ApparatlistCreator
 			}
 			// Presence is checked on the raw environment table after the copy loop. A missing key
 			// fails here with a clear message instead of a KeyNotFoundException further down.
-			foreach (string item in exportKeys)
+			foreach (string exportKey in exportKeys)
 			{
-				if (!dictionary2.Contains(item))
+				if (!environment.Contains(exportKey))
 				{
-					throw new ArgumentException(string.Format("The key {0} does not exist in metadata dictionary.", item));
+					throw new ArgumentException(string.Format("The key {0} does not exist in metadata dictionary.", exportKey));
 				}
 			}
 			firmwareInformation.EnvironmentReadout = FirmwareInformationFactory.CreateEnvironmentReadout();
 			// Version.Parse needs two to four numeric parts, for example "1.2.3". A value like "1"
 			// or "v1.2" throws.
-			firmwareInformation.EnvironmentReadout.Version = Version.Parse(dictionary["FWR_Version"]);
-			firmwareInformation.EnvironmentReadout.SensorSN = dictionary["SensorSN"];
-			firmwareInformation.EnvironmentReadout.SystemInfoResult = dictionary["SystemInfoResult"];
-			firmwareInformation.EnvironmentReadout.ReleaseNotes = dictionary["FWR_ReleaseNotes"];
-			firmwareInformation.EnvironmentReadout.SystemInfoDetail = dictionary["SystemInfoDetail"];
-			firmwareInformation.EnvironmentReadout.Date = dictionary["FWR_Datum"];
+			firmwareInformation.EnvironmentReadout.Version = Version.Parse(exportedValues["FWR_Version"]);
+			firmwareInformation.EnvironmentReadout.SensorSN = exportedValues["SensorSN"];
+			firmwareInformation.EnvironmentReadout.SystemInfoResult = exportedValues["SystemInfoResult"];
+			firmwareInformation.EnvironmentReadout.ReleaseNotes = exportedValues["FWR_ReleaseNotes"];
+			firmwareInformation.EnvironmentReadout.SystemInfoDetail = exportedValues["SystemInfoDetail"];
+			firmwareInformation.EnvironmentReadout.Date = exportedValues["FWR_Datum"];
 		}
 		return false;
 	}
