@@ -25,12 +25,12 @@ internal sealed class SubCanIdleBootloaderFirmwareApparatlist : ApparatlistCreat
 
 	public SubCanIdleBootloaderFirmwareApparatlist()
 	{
-		List<FlasherType> list = new List<FlasherType>();
-		list.Add(FlasherType.SubCanIdle);
-		list.Add(FlasherType.SubCanIdleBootloader);
-		list.Add(FlasherType.SubCanIdleTool);
-		list.Add(FlasherType.SubCanIdleBusbridge);
-		FlasherTypes = list;
+		List<FlasherType> handledTypes = new List<FlasherType>();
+		handledTypes.Add(FlasherType.SubCanIdle);
+		handledTypes.Add(FlasherType.SubCanIdleBootloader);
+		handledTypes.Add(FlasherType.SubCanIdleTool);
+		handledTypes.Add(FlasherType.SubCanIdleBusbridge);
+		FlasherTypes = handledTypes;
 		FlasherTypes = ListUtilities.findElementdifference(FlasherTypes);
 		StatesOfConstructionList = new List<string>();
 		Vid = null;
@@ -45,9 +45,9 @@ internal sealed class SubCanIdleBootloaderFirmwareApparatlist : ApparatlistCreat
 		// new distinct values on SubCanIdle are collected as states.
 		if (outflasherType != inflasherType && outflasherType == FlasherType.SubCanIdle)
 		{
-			bool flag = statesAreAllowed;
+			bool previouslyAllowed = statesAreAllowed;
 			statesAreAllowed = true;
-			log.DebugFormat("Switch statesAreAllowed:{0}->{1}", flag, statesAreAllowed);
+			log.DebugFormat("Switch statesAreAllowed:{0}->{1}", previouslyAllowed, statesAreAllowed);
 			result = true;
 		}
 		else
@@ -142,15 +142,14 @@ internal sealed class SubCanIdleBootloaderFirmwareApparatlist : ApparatlistCreat
 		{
 			throw new ArgumentException("Missing Pid in packages.txt. Stopped.");
 		}
-		ILog iLog = log;
 		string message = "Action Trigger_Internal_End. FlasherTypes={0}. Item={1}. Value={2}. Packages={3}. Files={4}.";
-		object[] array = new object[5];
-		array[0] = inflasherType;
-		array[1] = outflasherType;
-		array[2] = value;
-		array[3] = string.Join(", ", packages);
-		array[4] = string.Join(", ", files);
-		iLog.Debug(string.Format(message, array));
+		object[] messageArguments = new object[5];
+		messageArguments[0] = inflasherType;
+		messageArguments[1] = outflasherType;
+		messageArguments[2] = value;
+		messageArguments[3] = string.Join(", ", packages);
+		messageArguments[4] = string.Join(", ", files);
+		log.Debug(string.Format(message, messageArguments));
 		firmwareInformation.FirmwareUpdater = FirmwareInformationFactory.CreateFirmwareUpdater();
 		firmwareInformation.FirmwareUpdater.Vid = Vid;
 		firmwareInformation.FirmwareUpdater.Pid = Pid;
@@ -170,10 +169,9 @@ internal sealed class SubCanIdleBootloaderFirmwareApparatlist : ApparatlistCreat
 		log.Info("Firmware updater");
 		log.Info(string.Format("Vid {0}", Vid));
 		log.Info(string.Format("Pid {0}", Pid));
-		ILog iLog2 = log;
-		string message2 = "statesAreAllowed {0}";
-		bool flag = statesAreAllowed;
-		iLog2.Info(string.Format(message2, flag.ToString()));
+		string statesMessage = "statesAreAllowed {0}";
+		bool statesAllowed = statesAreAllowed;
+		log.Info(string.Format(statesMessage, statesAllowed.ToString()));
 		log.Info(string.Format("StatesOfConstruction {0}", string.Join(", ", StatesOfConstructionList)));
 		log.Info(string.Format("FirmwareUpdaterMinVersion {0}", FirmwareUpdaterMinVersion?.ToString()));
 		return false;
