@@ -44,10 +44,10 @@ internal sealed class SubCanPrintFirmwareBoardApparatlist : ApparatlistCreator
 
 	public SubCanPrintFirmwareBoardApparatlist()
 	{
-		List<FlasherType> list = new List<FlasherType>();
-		list.Add(FlasherType.SubCanPrint);
-		list.Add(FlasherType.SubCanPrintBang);
-		FlasherTypes = list;
+		List<FlasherType> handledTypes = new List<FlasherType>();
+		handledTypes.Add(FlasherType.SubCanPrint);
+		handledTypes.Add(FlasherType.SubCanPrintBang);
+		FlasherTypes = handledTypes;
 		FlasherTypes = ListUtilities.findElementdifference(FlasherTypes);
 	}
 
@@ -95,15 +95,14 @@ internal sealed class SubCanPrintFirmwareBoardApparatlist : ApparatlistCreator
 		{
 			throw new ArgumentException("Missing FilenameStyleSheet in packages.txt. Stopped.");
 		}
-		ILog iLog = log;
 		string message = "Action Trigger_Internal_End. FlasherTypes={0}. Item={1}. Value={2}. Packages={3}. Files={4}.";
-		object[] array = new object[5];
-		array[0] = inflasherType;
-		array[1] = outflasherType;
-		array[2] = value;
-		array[3] = string.Join(", ", packages);
-		array[4] = string.Join(", ", files);
-		iLog.Debug(string.Format(message, array));
+		object[] messageArguments = new object[5];
+		messageArguments[0] = inflasherType;
+		messageArguments[1] = outflasherType;
+		messageArguments[2] = value;
+		messageArguments[3] = string.Join(", ", packages);
+		messageArguments[4] = string.Join(", ", files);
+		log.Debug(string.Format(message, messageArguments));
 		firmwareInformation.Print = FirmwareInformationFactory.CreatePrint();
 		// Only the file name is kept. The template is expected in the current working directory,
 		// so "C:\in\label.xml" becomes "<cwd>\label.xml". The stylesheet is stored as a bare file
