@@ -600,8 +600,8 @@ namespace QuariRo.Datalogic
             int countMax = dt.Rows.Count;
             int count = 1;
 
-            Objekt obj1 = null;
-            Objekt obj2 = null;
+            Objekt parentObject = null;
+            Objekt childObject = null;
 
             log.Debug("Durchsuche " + dt.Rows.Count + " Objekte");
 
@@ -612,28 +612,28 @@ namespace QuariRo.Datalogic
 
                 if (selectedType != ObjektTypes.Root)
                 {
-                    obj1 = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C000_ID_ObjParent]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C001_ID_ObjParentType]));
-                    obj2 = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
+                    parentObject = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C000_ID_ObjParent]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C001_ID_ObjParentType]));
+                    childObject = GetObject(Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C004_ID_ObjChild]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T019_LT_Objects_C005_ID_ObjChildType]));
 
                 }
                 else
                 {
-                    obj1 = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C012_ID_ParentObj]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T014_Messung_C013_ID_ParentObjType]));
-                    obj2 = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Measurement);
+                    parentObject = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C012_ID_ParentObj]), (ObjektTypes)Convert.ToInt32(drLT[MDColumn.T014_Messung_C013_ID_ParentObjType]));
+                    childObject = GetObject(Convert.ToInt32(drLT[MDColumn.T014_Messung_C000_ID_Messung]), ObjektTypes.Measurement);
                 }
 
-                // Only LT rows whose child is a measurement give output. obj2 must not be null
+                // Only LT rows whose child is a measurement give output. childObject must not be null
                 // here, or this line throws.
-                if (obj2.Type == ObjektTypes.Measurement)
+                if (childObject.Type == ObjektTypes.Measurement)
                 {
-                    string objektString = GetObjektString(obj1.DatabaseID, obj1.Type);
+                    string objektString = GetObjektString(parentObject.DatabaseID, parentObject.Type);
                     // Cuts off the text after the last " - ". Example: "A - B - C" becomes "A -
                     // B".
                     if (objektString.Contains(" - "))
                         objektString = objektString.Substring(0, objektString.LastIndexOf(" - "));
 
-                    ESD esd = obj1 as ESD;
-                    Messung m = (Messung)obj2;
+                    ESD esd = parentObject as ESD;
+                    Messung m = (Messung)childObject;
 
                     // Writes one export row per measured value, so a measurement with three values
                     // gives three rows.
@@ -641,11 +641,11 @@ namespace QuariRo.Datalogic
                     {
                         DataRow row = dtExport.NewRow();
                         row["Objekt"] = objektString;
-                        row["Identnummer"] = obj1.Identnummer;
-                        row["Bezeichnung"] = obj1.Text;
-                        row["Art"] = TranslateWithPropertyInfos(resource_props, obj1.Type.ToString());
-                        row["Messwerttext"] = ((Messung)obj2).Text;
-                        row["Messart"] = ((Messung)obj2).Messart;
+                        row["Identnummer"] = parentObject.Identnummer;
+                        row["Bezeichnung"] = parentObject.Text;
+                        row["Art"] = TranslateWithPropertyInfos(resource_props, parentObject.Type.ToString());
+                        row["Messwerttext"] = ((Messung)childObject).Text;
+                        row["Messart"] = ((Messung)childObject).Messart;
                         string mp = string.Empty;
                         if (esd != null)
                         {
@@ -656,7 +656,7 @@ namespace QuariRo.Datalogic
                         row["ESDType"] = (esd != null) ? esd.ESDType : string.Empty;
                         row["ESDClass"] = (esd != null) ? esd.ESDClass : string.Empty;
 
-                        row["Datum"] = ((Messung)obj2).Datum;
+                        row["Datum"] = ((Messung)childObject).Datum;
                         row["Variable"] = mw.Variable;
                         row["Wert"] = Messwert.GetValue(mw.Value);
                         // The unit prefix comes from the value's exponent and goes before the base
