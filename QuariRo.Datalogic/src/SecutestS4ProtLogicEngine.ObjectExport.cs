@@ -111,11 +111,11 @@ namespace QuariRo.Datalogic
                         }
                     }
                 }
-                var list = new List<MesswertObjekteRowEntry>();
+                var rowEntries = new List<MesswertObjekteRowEntry>();
                 // The walk starts from the key (0, 0), so only objects that hang below parent 0
-                // through the collected links end up in the list. It fills list with one entry per
+                // through the collected links end up in the list. It fills rowEntries with one entry per
                 // object, carrying the location path and device data.
-                RecursiveTree(new TreeObjectKey(0, 0, "", ""), dictSecutestS5Block, dictTestingDevices, ref list);
+                RecursiveTree(new TreeObjectKey(0, 0, "", ""), dictSecutestS5Block, dictTestingDevices, ref rowEntries);
 
                 var tblS5Measurements = GetTable(MDTable.T054_SecutestS5Measurement, true).AsEnumerable();
                 var tblMeasStep = GetTable(MDTable.T046_MeasurementStep, true).AsEnumerable();
@@ -123,7 +123,7 @@ namespace QuariRo.Datalogic
                 var tblmvalue = GetTable(MDTable.T051_MValue, true).AsEnumerable();
                 var tblLimit = GetTable(MDTable.T048_Limit, true).AsEnumerable();
 
-                var dx2 = FindAllMeasurementIdsMesswerteExportObjekte(databaseID, selectedType);
+                var exportObjectIds = FindAllMeasurementIdsMesswerteExportObjekte(databaseID, selectedType);
 
                 var queryMesswerteCollection = from ts5 in tblS5Measurements
                                                join mss in tblMeasStep
@@ -147,7 +147,7 @@ namespace QuariRo.Datalogic
                 var listAllDataColumn = new List<DataColumn>();
                 var duplicatedTsStringValues = new Dictionary<string, string>();
                 {
-                    var list0 = new List<string>();
+                    var successColumnSeqNames = new List<string>();
 
                     // Check kompletter culture keys der Liste auf Eindeutigkeit der Messbenennungen z.B. "Ps LE" und "Ps LE 1"
                     MoFile moFile = MoFilesSingleton.Instance.MoFileList[System.Threading.Thread.CurrentThread.CurrentCulture];
@@ -162,14 +162,14 @@ namespace QuariRo.Datalogic
                             progress.Report(new ProgressInfo(progressMax, (long)count++, ""));
                         }
 
-                        var key1 = new MesswertObjekteKey(x.MeasurementId, (int)ObjektTypes.SECUTESTS5MEASUREMENT);
-                        if (dictMesswerteObjekte.ContainsKey(key1))
+                        var measurementKey = new MesswertObjekteKey(x.MeasurementId, (int)ObjektTypes.SECUTESTS5MEASUREMENT);
+                        if (dictMesswerteObjekte.ContainsKey(measurementKey))
                         {
-                            dictMesswerteObjekte[key1].Add(x);
+                            dictMesswerteObjekte[measurementKey].Add(x);
                         }
                         else
                         {
-                            dictMesswerteObjekte.Add(key1, new List<MesswertObjectsValue>() { x });
+                            dictMesswerteObjekte.Add(measurementKey, new List<MesswertObjectsValue>() { x });
                         }
 
                         // Each measurement name is resolved against the translations only once and
@@ -207,13 +207,13 @@ namespace QuariRo.Datalogic
                             // Each sequence gets one SUCCESS column. The continue only skips the
                             // rest of this loop body, and the grouping and naming above have
                             // already happened for this value.
-                            if (list0.Count > 0 && !list0.All(os => String.Compare(x.SeqName, os, true) != 0))
+                            if (successColumnSeqNames.Count > 0 && !successColumnSeqNames.All(os => String.Compare(x.SeqName, os, true) != 0))
                             {
                                 continue;
                             }
 
                             listAllDataColumn.Add(new DataColumn(x.SeqName + " " + Properties.Resources.SUCCESS));
-                            list0.Add(x.SeqName);
+                            successColumnSeqNames.Add(x.SeqName);
                         }
                     }
                 }
@@ -222,7 +222,7 @@ namespace QuariRo.Datalogic
                 int ij = 1;
                 {
                     count = 0;
-                    int progressMax = list.Count;
+                    int progressMax = rowEntries.Count;
 
                     // Only resource strings whose names match an ObjektTypes member, ignoring
                     // case, are kept. They provide the localized text for the "Art" column.
@@ -230,18 +230,18 @@ namespace QuariRo.Datalogic
                     var objektTypes = ((ObjektTypes[])Enum.GetValues(typeof(ObjektTypes))).ToList();
                     properties.RemoveAll((p) => p.Name == "Culture" || p.Name == "ResourceManager" || !objektTypes.Any(ot => ((ObjektTypes)ot).ToString().ToUpper() == p.Name.ToUpper()));
 
-                    foreach (var d in list)
+                    foreach (var d in rowEntries)
                     {
                         if (progress != null)
                         {
                             progress.Report(new ProgressInfo(progressMax, (long)count++, ""));
                         }
 
-                        var key2 = new MesswertObjekteKey(d.Id, d.Type);
+                        var objectKey = new MesswertObjekteKey(d.Id, d.Type);
                         // Objects that FindAllMeasurementIdsMesswerteExportObjekte did not return
                         // for this database and type produce no row. Rows that are exported get a
                         // consecutive "Nr" starting at 1.
-                        if (dx2.Contains(new MesswerteExportObjekteId(d.Id, d.Type)))
+                        if (exportObjectIds.Contains(new MesswerteExportObjekteId(d.Id, d.Type)))
                         {
 
                             var objType = (ObjektTypes)d.Type;
@@ -265,9 +265,9 @@ namespace QuariRo.Datalogic
                             // If no resource matches the type, the enum name is used instead.
                             newrow["Art"] = (resource_newrow != null) ? resource_newrow.GetValue(null, null) : objType.ToString();
 
-                            if (dictMesswerteObjekte.ContainsKey(key2))
+                            if (dictMesswerteObjekte.ContainsKey(objectKey))
                             {
-                                foreach (var x in dictMesswerteObjekte[key2])
+                                foreach (var x in dictMesswerteObjekte[objectKey])
                                 {
                                     var sDate = DateTime.MinValue;
                                     // The first measurement with a time that parses sets the test
