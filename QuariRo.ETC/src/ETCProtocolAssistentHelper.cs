@@ -223,24 +223,24 @@ namespace QuariRo.ETC {
             }
             else
             {
-                string text = Resources.FOR_THIS_OBJECT_ITS_NOT_POSSIBLE_THE_GENERATE_A_REPORT;
-                string text2 = Resources.PLEASE_SELECT_THE_DEVICE_YOU_WANT_TO_GENERATE_A_REPORT_FOR;
+                string reason = Resources.FOR_THIS_OBJECT_ITS_NOT_POSSIBLE_THE_GENERATE_A_REPORT;
+                string hint = Resources.PLEASE_SELECT_THE_DEVICE_YOU_WANT_TO_GENERATE_A_REPORT_FOR;
                 if (pkt != null && pkt.ProtokollInfo != null && (pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630959901200001 || pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630960001300001))
                 {
-                    text2 = Resources.PLEASE_CHOOSE_FROM_THE_MACHINE_TO_BE_LOGGED;
+                    hint = Resources.PLEASE_CHOOSE_FROM_THE_MACHINE_TO_BE_LOGGED;
                     
                 }
                 else if (pkt != null && pkt.ProtokollInfo != null && pkt.ProtokollInfo.ProtokollTyp == ProtokollTyp.L62630300303200001)
                 {
-                    text2 = Resources.PLEASE_SELECT_FROM_THE_ESD_CONTROL_ELEMENT_TO_BE_LOGGED;
+                    hint = Resources.PLEASE_SELECT_FROM_THE_ESD_CONTROL_ELEMENT_TO_BE_LOGGED;
                 }
                 else if (pktNew != null &&
                          pktNew.ProtocolType == ProtokollTyp.SZ_ETC_001)
                 {
-                    text2 = string.Format("{0}.{1}{2}", Resources.PLEASE_SELECT_A_SPECIFIC_MEASUREMENT_OF_A_TESTING_DEVICE, Environment.NewLine,
+                    hint = string.Format("{0}.{1}{2}", Resources.PLEASE_SELECT_A_SPECIFIC_MEASUREMENT_OF_A_TESTING_DEVICE, Environment.NewLine,
                                           Resources.ALTERNATIVELY_YOU_MAY_ALSO_SELECT_THE_TESTING_DEVICE_DIRECTLY_IF_IT_OWNS_ONLY_ONE_MEASUREMENT);
                 }
-                EtcMainForm.ShowErrorMessage(string.Format("{0}.{1}{2}.", text, Environment.NewLine + Environment.NewLine, text2));
+                EtcMainForm.ShowErrorMessage(string.Format("{0}.{1}{2}.", reason, Environment.NewLine + Environment.NewLine, hint));
             }
         }
 
