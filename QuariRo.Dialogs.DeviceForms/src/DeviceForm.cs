@@ -754,16 +754,16 @@ namespace QuariRo.Dialogs.DeviceForms
                 else
                 {
                     success = false;
-                    string str3 = Properties.Resources.THE_MEASUREMENT_VALUES_COULD_NOT_BE_SAVED + Environment.NewLine;
+                    string notSavedMessage = Properties.Resources.THE_MEASUREMENT_VALUES_COULD_NOT_BE_SAVED + Environment.NewLine;
                 }
             }
 
             else
             {
                 success = false;
-                string str = Properties.Resources.NO_MEASUREMENT_RESULT_AVAILABLE + Environment.NewLine;
-                string str1 = Properties.Resources.THE_MEASUREMENT_VALUES_COULD_NOT_BE_SAVED + Environment.NewLine;
-                ShowErrorMessage(str + str1);
+                string noResultMessage = Properties.Resources.NO_MEASUREMENT_RESULT_AVAILABLE + Environment.NewLine;
+                string notSavedMessage = Properties.Resources.THE_MEASUREMENT_VALUES_COULD_NOT_BE_SAVED + Environment.NewLine;
+                ShowErrorMessage(noResultMessage + notSavedMessage);
             }
             return success;
         }
