@@ -280,13 +280,13 @@ namespace QuariRo.Dialogs.BaseForms
                 table.TableName = this.GetTable(table.TableName);
                 foreach (DataColumn column in table.Columns)
                 {
-                    string str = this.GetTable(column.ColumnName);
+                    string localizedName = this.GetTable(column.ColumnName);
                     // A column is renamed only to a non-empty name that no other column in the
                     // table already uses. DataColumnCollection throws DuplicateNameException on
                     // duplicate names.
-                    if ((str != string.Empty) && !table.Columns.Contains(str))
+                    if ((localizedName != string.Empty) && !table.Columns.Contains(localizedName))
                     {
-                        column.ColumnName = str;
+                        column.ColumnName = localizedName;
                     }
                 }
             }
@@ -344,7 +344,7 @@ namespace QuariRo.Dialogs.BaseForms
         {
             log.Debug(null);
             string path = System.Windows.Forms.Application.StartupPath + RelativeDirectories.Config;
-            string str2 = "config_" + this.myClass + Extensions.Config;
+            string configFileName = "config_" + this.myClass + Extensions.Config;
             StreamWriter textWriter = null;
             try
             {
@@ -353,7 +353,7 @@ namespace QuariRo.Dialogs.BaseForms
                 {
                     Directory.CreateDirectory(path);
                 }
-                string filename = Path.Combine(path, str2);
+                string filename = Path.Combine(path, configFileName);
                 // false means the file is overwritten, not appended to.
                 textWriter = new StreamWriter(filename, false);
                 serializer.Serialize(textWriter, data);
@@ -404,7 +404,7 @@ namespace QuariRo.Dialogs.BaseForms
         public virtual bool SaveXMLFile(string filename, object data)
         {
             log.Debug(null);
-            bool flag = true;
+            bool success = true;
             StreamWriter textWriter = null;
             try
             {
@@ -423,7 +423,7 @@ namespace QuariRo.Dialogs.BaseForms
             {
                 log.Error(exception);
                 // Unlike SaveSettings, this reports a failed write to the caller.
-                flag = false;
+                success = false;
             }
             finally
             {
@@ -432,7 +432,7 @@ namespace QuariRo.Dialogs.BaseForms
                     textWriter.Close();
                 }
             }
-            return flag;
+            return success;
         }
 
         private void timer_Form_Einblenden_Tick(object sender, EventArgs e)
@@ -505,10 +505,10 @@ namespace QuariRo.Dialogs.BaseForms
                     // title is "run1.xml".
                     if (file.Contains(@"\"))
                     {
-                        int num = file.LastIndexOf(@"\");
-                        string str = file.Substring(num + 1);
-                        str = text + " " + str;
-                        this.Text = str.Trim();
+                        int lastBackslash = file.LastIndexOf(@"\");
+                        string title = file.Substring(lastBackslash + 1);
+                        title = text + " " + title;
+                        this.Text = title.Trim();
                     }
                 }
                 catch
@@ -573,21 +573,21 @@ namespace QuariRo.Dialogs.BaseForms
                 else if (control is MenuStrip)
                 {
                     MenuStrip strip = control as MenuStrip;
-                    List<ToolStripMenuItem> list = new List<ToolStripMenuItem>();
+                    List<ToolStripMenuItem> menuItems = new List<ToolStripMenuItem>();
                     // Every top-level item must be a ToolStripMenuItem. Any other item type at
                     // this level throws InvalidCastException. Only top-level items are coloured;
                     // drop-down items are not visited.
                     foreach (ToolStripMenuItem item in strip.Items)
                     {
-                        list.Add(item);
+                        menuItems.Add(item);
                     }
-                    while (list.Count > 0)
+                    while (menuItems.Count > 0)
                     {
-                        ToolStripMenuItem tsmi = list[0];
+                        ToolStripMenuItem tsmi = menuItems[0];
                         base.Invoke(new MethodInvoker(delegate {
                             tsmi.ForeColor = LayoutForm.ColorSpecialMenu;
                         }));
-                        list.RemoveAt(0);
+                        menuItems.RemoveAt(0);
                     }
                 }
                 else if (control is ToolStrip)
@@ -596,9 +596,9 @@ namespace QuariRo.Dialogs.BaseForms
                 }
                 // Children are styled after their parent, recursively. This also applies to
                 // buttons and strips, so nested controls are reached too.
-                foreach (Control control2 in control.Controls)
+                foreach (Control child in control.Controls)
                 {
-                    this.SetLayoutForControls(control2);
+                    this.SetLayoutForControls(child);
                 }
             }
         }
