@@ -154,9 +154,9 @@ namespace QuariRo.Datalogic {
       // dictionary keeps those from ForEach, which the later joins fill.
       progressMax = test.Count();
       test.ForEach(t => {
-        // Only insulation resistance and the two PE resistance types go into the report.
-        // dictMessung.Add throws if two kept measurements share a DatabaseID.
-        if (messarten.Contains(t.MessartID))
+        // Only insulation resistance and the two PE resistance types of the included subtree go
+        // into the report. dictMessung.Add throws if two kept measurements share a DatabaseID.
+        if (messarten.Contains(t.MessartID) && allIncludingListObjects.Contains(new Tuple<int, int>(t.DatabaseID, (int)ObjektTypes.Messung)))
           dictMessung.Add(t.DatabaseID, t);
       });
 

@@ -29,7 +29,8 @@ namespace QuariRo.Datalogic
         {
             foreach (QuariRo.Dataobjects.Messung m in messungen)
             {
-                bool worst = false;
+                // A measurement is worst when it is the worst one of its kind among messungen.
+                bool worst = QuariRo.Dataobjects.Messung.GetSchlechtesteMessung(messungen.ToList(), m.MessartID) == m;
                 // Recreated for each measurement, so it records only the columns this measurement
                 // wrote to.
                 List<string> mwInsertedList = new List<string>(); //Beinhaltet die eingfügten Spalten (inkl Worst) für diese Messung, damit diese beim AppendNewColumn ignoriert werden

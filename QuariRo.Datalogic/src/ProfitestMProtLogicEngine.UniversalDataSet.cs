@@ -82,18 +82,19 @@ namespace QuariRo.Datalogic
                 this.dateTimeMessungMax = DateTime.MinValue;
                 this.dateTimeMessungMin = DateTime.MaxValue;
 
-                // Each link row becomes one parent-to-child edge. The parent type is always set to
-                // 0 here and the parent id is read through a column constant named for T018, so
-                // these edges are keyed by (parent id, 0).
+                // Each link row becomes one parent-to-child edge, keyed by the parent id and
+                // parent type read from the row's own parent columns.
                 var listObjekte = dtObjectEnumerable.Select(t => new DtObjectClass
                 {
-                    ID_OBJECT_PARENT   = (int)t[Statics.MDColumn.T018_LT_Param_C000_ID_Messung],
-                    OBJECT_PARENT_IDENT=t[Statics.MDColumn.T018_LT_Param_C000_ID_Messung].ToString(),
-                    OBJECT_PARENT_TEXT="",
-                    ID_OBJECT_PARENT_TYPE = 0,
+                    ID_OBJECT_PARENT   = (int)t[Statics.MDColumn.T019_LT_Objects_C001_ID_OBJECT_PARENT],
+                    OBJECT_PARENT_IDENT=(string)t[Statics.MDColumn.T019_LT_Objects_C003_OBJECT_PARENT_IDENT],
+                    OBJECT_PARENT_TEXT=(string)t[Statics.MDColumn.T019_LT_Objects_C004_OBJECT_PARENT_TEXT],
+                    ID_OBJECT_PARENT_TYPE = (int)t[Statics.MDColumn.T019_LT_Objects_C002_ID_OBJECT_PARENT_TYPE],
                     OBJECT_PARENT_TYPE="",
-                    ID_OBJECT_CHILD = (int)t[Statics.MDColumn.T019_LT_Objects_C000_ID_OBJECT_CHILD],
-                    ID_OBJECT_CHILD_TYPE = (int)t[Statics.MDColumn.T019_LT_Objects_C001_ID_OBJECT_CHILD_Type],
+                    ID_OBJECT_CHILD = (int)t[Statics.MDColumn.T019_LT_Objects_C005_ID_OBJECT_CHILD],
+                    ID_OBJECT_CHILD_TYPE = (int)t[Statics.MDColumn.T019_LT_Objects_C006_ID_OBJECT_CHILD_TYPE],
+                    OBJECT_CHILD_IDENT = (string)t[Statics.MDColumn.T019_LT_Objects_C007_OBJECT_CHILD_IDENT],
+                    OBJECT_CHILD_TEXT = (string)t[Statics.MDColumn.T019_LT_Objects_C008_OBJECT_CHILD_TEXT],
                 });
 
                 // Maps a (parent id, parent type) key to all its direct child edges. This is the
