@@ -88,13 +88,11 @@ namespace QuariRo.Datalogic
                 {
                     ID_OBJECT_PARENT   = (int)t[Statics.MDColumn.T019_LT_Objects_C001_ID_OBJECT_PARENT],
                     OBJECT_PARENT_IDENT=(string)t[Statics.MDColumn.T019_LT_Objects_C003_OBJECT_PARENT_IDENT],
-                    OBJECT_PARENT_TEXT=(string)t[Statics.MDColumn.T019_LT_Objects_C004_OBJECT_PARENT_TEXT],
+                    OBJECT_PARENT_TEXT="",
                     ID_OBJECT_PARENT_TYPE = (int)t[Statics.MDColumn.T019_LT_Objects_C002_ID_OBJECT_PARENT_TYPE],
                     OBJECT_PARENT_TYPE="",
                     ID_OBJECT_CHILD = (int)t[Statics.MDColumn.T019_LT_Objects_C005_ID_OBJECT_CHILD],
                     ID_OBJECT_CHILD_TYPE = (int)t[Statics.MDColumn.T019_LT_Objects_C006_ID_OBJECT_CHILD_TYPE],
-                    OBJECT_CHILD_IDENT = (string)t[Statics.MDColumn.T019_LT_Objects_C007_OBJECT_CHILD_IDENT],
-                    OBJECT_CHILD_TEXT = (string)t[Statics.MDColumn.T019_LT_Objects_C008_OBJECT_CHILD_TEXT],
                 });
 
                 // Maps a (parent id, parent type) key to all its direct child edges. This is the
