@@ -1325,9 +1325,11 @@ namespace QuariRo.ETC
             }
 
             int temp = 0;
-            // Only whole numbers are taken over. Text that does not parse leaves the NumericUpDown
-            // at its previous value, and a number outside the control's Minimum or Maximum makes
-            // the Value setter throw.
+            // Only whole numbers are taken over. Both counts are reset to their Minimum first, so
+            // text that does not parse shows the Minimum, not the previous object's count; a
+            // number outside the control's Minimum or Maximum makes the Value setter throw.
+            numericUpDown_Verteiler_Anzahl_Reihe.Value = numericUpDown_Verteiler_Anzahl_Reihe.Minimum;
+            numericUpDown_Verteiler_Teilungen_pro_Reihe.Value = numericUpDown_Verteiler_Teilungen_pro_Reihe.Minimum;
             if (int.TryParse(verteiler.AnzahlDerReihen, out temp))
             {
                 numericUpDown_Verteiler_Anzahl_Reihe.Value = temp;

@@ -113,8 +113,9 @@ namespace QuariRo.Tests.Program
             Assert.Equal(new[] { "v1", "v2" }, new[] { reselected.Identnummer, reselected.Text });
         }
 
-        // The distributor panel shows a distributor without dimensions, selected after one with
-        // them, with empty dimension boxes, so applying it stores none of the other's.
+        // The distributor panel shows a distributor without dimensions or row counts, selected
+        // after one with them, with empty dimension boxes and the counts' minimum, so applying it
+        // stores none of the other's.
         [Fact]
         public void A_distributor_without_dimensions_shows_none_after_one_with_them()
         {
@@ -127,18 +128,23 @@ namespace QuariRo.Tests.Program
             verteiler.Breite = "600 mm";
             verteiler.Höhe = "900 mm";
             verteiler.Tiefe = "250 mm";
+            verteiler.AnzahlDerReihen = "4";
+            verteiler.TeilungProReihe = "12";
             Assert.True(engine.Modify(verteiler, mit, ObjektTypes.Distributor));
             var panel = new UC_Details_Verteiler_NEU(null, null) { LocaHT = new System.Collections.Hashtable() };
             panel.InitializeUserControl(engine);
 
             panel.ShowData(engine.GetObject(mit, ObjektTypes.Distributor));
             var objekt = (Verteiler)engine.GetObject(ohne, ObjektTypes.Distributor);
+            objekt.AnzahlDerReihen = "";
+            objekt.TeilungProReihe = "";
             panel.ShowData(objekt);
             Assert.True(panel.UpdateObject());
 
             Assert.DoesNotContain("600", objekt.Breite);
             Assert.DoesNotContain("900", objekt.Höhe);
             Assert.DoesNotContain("250", objekt.Tiefe);
+            Assert.Equal(new[] { "0", "0" }, new[] { objekt.AnzahlDerReihen, objekt.TeilungProReihe });
         }
 
         // The window refreshes the pick lists while a circuit is shown (after a list was edited):
