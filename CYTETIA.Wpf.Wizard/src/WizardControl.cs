@@ -74,11 +74,10 @@ namespace CYTETIA.Wpf.Wizard
 			// updates below touch them.
 			this.InitializeComponent();
 
-			// The binding is OneTime, so the title text is read once when the binding attaches;
-			// later changes to Title do not reach the header.
+			// The binding is OneWay, so a Title set in markup or later in code reaches the header.
 			Binding binding = new Binding("Title");
 			binding.Source = this;
-			binding.Mode = BindingMode.OneTime;
+			binding.Mode = BindingMode.OneWay;
 			this.contentTitle.SetBinding(TextBlock.TextProperty, binding);
 
 			// Each command binding is registered on this control, so the buttons inside it and
