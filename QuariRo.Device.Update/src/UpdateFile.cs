@@ -4,6 +4,7 @@ using QuariRo.Utilities;
 using log4net;
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using QuariRo.Utilities.Statics;
 using System.Windows.Forms;
@@ -347,6 +348,7 @@ namespace QuariRo.Device.Update
 
         stream = new FileStream(file, FileMode.Open);
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new UpdateFileBinder();
 
         UpdateFile.Updatefile = file;
         myUpdateFile = (UpdateFile)formatter.Deserialize(stream);
@@ -369,6 +371,46 @@ namespace QuariRo.Device.Update
     public object Clone()
     {
       return this.MemberwiseClone();
+    }
+
+    /// <summary>
+    /// Lässt beim Deserialisieren nur die Typen zu, die eine Update-Datei enthält
+    /// (auch als Arrays); jeder andere Typ wird abgewiesen.
+    /// </summary>
+    private sealed class UpdateFileBinder : SerializationBinder
+    {
+      private static readonly Type[] allowedTypes =
+      {
+        typeof(UpdateFile), typeof(UpdateHeader), typeof(DateiInfo), typeof(VersionInfo),
+        typeof(DeviceID), typeof(DateiID), typeof(Updatekategorie),
+        typeof(byte), typeof(string), typeof(int), typeof(ushort)
+      };
+
+      public override Type BindToType(string assemblyName, string typeName)
+      {
+        string elementName = typeName;
+        int rank = 0;
+        while (elementName.EndsWith("[]"))
+        {
+          elementName = elementName.Substring(0, elementName.Length - 2);
+          rank++;
+        }
+
+        foreach (Type type in allowedTypes)
+        {
+          if (type.FullName == elementName)
+          {
+            Type result = type;
+            for (int i = 0; i < rank; i++)
+            {
+              result = result.MakeArrayType();
+            }
+            return result;
+          }
+        }
+
+        throw new SerializationException(string.Format("Typ '{0}' ist in einer Update-Datei nicht zulässig", typeName));
+      }
     }
   }
 }

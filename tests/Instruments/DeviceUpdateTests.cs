@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using QuariRo.Contracts.Enums;
 using QuariRo.Device.Update;
 using Xunit;
@@ -55,6 +57,35 @@ namespace QuariRo.Tests.Instruments
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        // Reading an update file builds only the types an update file holds; a file naming another type
+        // is refused before any object of that type is made.
+        [Fact]
+        public void An_update_file_naming_another_type_is_refused_unread()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                using (var stream = File.Create(file))
+                    new BinaryFormatter().Serialize(stream, new Gadget());
+                Gadget.Built = false;
+                Assert.Throws<Exception>(() => UpdateFile.DeserializeBinaryToClass(file));
+                Assert.False(Gadget.Built);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Serializable]
+        public class Gadget
+        {
+            public static bool Built;
+
+            [OnDeserialized]
+            private void Deserialized(StreamingContext context) { Built = true; }
         }
 
         // The update identity is stored as twelve ';'-separated fields; empty ones keep their place.
