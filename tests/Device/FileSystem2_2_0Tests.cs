@@ -64,6 +64,18 @@ namespace QuariRo.Tests.Device
                 Assert.Equal(errorNumber, Assert.Throws<CommunicationException>(() => volume.GetDirectoryStructure("locale")).ErrorNumber);
         }
 
+        // A file is found in a list by its plain name or by its full path, which starts with a backslash.
+        [Fact]
+        public void A_file_is_found_in_the_list_by_its_name_or_by_its_path()
+        {
+            var file = new EmbeddedFileInfo(new FakeDevice(), "readme.txt") { FullName = @"\locale\readme.txt" };
+            var files = new EmbeddedFileList { file };
+
+            Assert.Same(file, files["readme.txt"]);
+            Assert.Same(file, files[@"\locale\readme.txt"]);
+            Assert.Null(files["missing.txt"]);
+        }
+
         [Fact]
         public void The_volumes_of_an_instrument_are_read_from_its_volume_elements_and_found_by_name()
         {

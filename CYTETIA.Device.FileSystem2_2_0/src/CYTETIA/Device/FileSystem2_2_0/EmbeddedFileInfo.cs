@@ -184,15 +184,15 @@ namespace CYTETIA.Device.FileSystem2_2_0
         {
             get
             {
-                // A leading backslash selects matching on Name rather than FullName; a null name
+                // A leading backslash selects matching on FullName rather than Name; a null name
                 // throws here before any lookup.
                 if (name.StartsWith(@"\"))
                 {
-                    // Only the first match is returned when several files share the name.
-                    return this.Where(S => S.Name == name).FirstOrDefault();
+                    return this.Where(S => S.FullName == name).FirstOrDefault();
                 }
 
-                return this.Where(S => S.FullName == name).FirstOrDefault();
+                // Only the first match is returned when several files share the name.
+                return this.Where(S => S.Name == name).FirstOrDefault();
             }
         }
         #endregion
