@@ -162,9 +162,8 @@ namespace CYTETIA.Device.Communication
             Int32 waitCnt = 20;            
             log.Debug("BEGIN Busy wait for received data");
 
-            // This waits until more than 60 bytes are buffered, not just one, so shorter answers
-            // only get past here once the timeout has passed and the exception is thrown.
-            while (SerialPort.BytesToRead <= 60)
+            // This waits until the first byte is buffered; readData then collects the rest.
+            while (SerialPort.BytesToRead <= 0)
             {
                 Thread.Sleep(25);
                 // The counter starts at 20 and grows by 10 per 25 ms sleep, so 220 is reached
