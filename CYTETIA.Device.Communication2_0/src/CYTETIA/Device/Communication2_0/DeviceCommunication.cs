@@ -296,7 +296,7 @@ namespace CYTETIA.Device.Communication2_0
 			logger.Info(result);
 			IReply reply = DeserializeReply(result);
 			if (reply.ErrorCode != 0)
-				throw new DeviceCommunicationNoConnectionException((int)reply.ErrorCode);
+				throw new DeviceCommunicationReplyException(reply);
 			if (!string.IsNullOrEmpty(reply.MD5))
 			{
 				if (!reply.IsCheckSumValid(reply.Data.GetValue<string>().AsByteArray(), reply.MD5))
