@@ -92,8 +92,9 @@ namespace RealBootloader
                             deviceInterfaceData.cbSize = (uint)Marshal.SizeOf(deviceInterfaceData);
                             deviceInterfaceData.InterfaceClassGuid = Guid.Empty;
                             // Copied into a local because the P/Invoke takes the GUID by ref, and
-                            // a property cannot be passed by ref.
-                            Guid interfaceClassGuid = deviceInterfaceClass.ClassGuid;
+                            // a property cannot be passed by ref. Without a class the empty GUID is
+                            // passed.
+                            Guid interfaceClassGuid = deviceInterfaceClass != null ? deviceInterfaceClass.ClassGuid : Guid.Empty;
                             success = SetupDiEnumDeviceInterfaces(hardwareDeviceInfoSet, IntPtr.Zero, ref interfaceClassGuid, memberIndex, ref deviceInterfaceData);
                             if (success)
                             {
