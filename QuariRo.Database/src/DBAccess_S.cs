@@ -36,9 +36,9 @@ namespace QuariRo.Database
 
 
 		/// <summary>
-		/// Reset to null by every ConnectToDatabase, and no method shown here assigns it a
-		/// connection, so the read methods only reach their "no connection" branch while it stays
-		/// null.
+		/// Reset to null by every ConnectToDatabase and set to a Jet OLE DB connection on the file
+		/// once the connect succeeds; while it is null the read methods take their "no connection"
+		/// branch.
 		/// </summary>
 		private OleDbConnection myOleDbConnection = null;
 
@@ -123,6 +123,7 @@ namespace QuariRo.Database
                     {
                         access.CloseCurrentDatabase();
                     }
+                    myOleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + myConnectionString);
                 }
                 catch (Exception ex)
                 {
