@@ -778,7 +778,7 @@ namespace QuariRo.Database
                 if (d.RowState != DataRowState.Deleted)
                 {
                     Definierbar o = new Definierbar();
-                    int databaseID = Convert.ToInt32(d[MDColumn.T038_PRUEFOBJEKT_C000_ID_PRUEFOBJEKT]);
+                    int databaseID = Convert.ToInt32(d[MDColumn.T029_Definierbar_C000_ID_Definierbar]);
                     o.DatabaseID = databaseID;
                     o.Identnummer = d[MDColumn.T029_Definierbar_C001_IdentNummer].ToString();
                     o.Text = d[MDColumn.T029_Definierbar_C002_Text].ToString();
@@ -834,7 +834,7 @@ namespace QuariRo.Database
                 if (d.RowState != DataRowState.Deleted)
                 {
                     Standort o = new Standort();
-                    int databaseID = Convert.ToInt32(d[MDColumn.T030_Fläche_C000_ID_Fläche]);
+                    int databaseID = Convert.ToInt32(d[MDColumn.T031_Standort_C000_ID_Standort]);
                     o.DatabaseID = databaseID;
                     o.Identnummer = d[MDColumn.T031_Standort_C001_IdentNummer].ToString();
                     o.Text = d[MDColumn.T031_Standort_C002_Text].ToString();

@@ -106,6 +106,22 @@ namespace QuariRo.Tests.Data
             Assert.Single(tree.Messungen[messung].VerificationList);
         }
 
+        // Reading the tree keys definable and location objects by their own table's ID.
+        [Fact]
+        public void The_tree_reads_definables_and_locations_by_their_own_id()
+        {
+            var db = new DBXML();
+            db.GenerateDatabase(string.Empty);
+            int definable = db.InsertIntoTable(MDTable.T029_Definable, Row(db, MDTable.T029_Definable, "1"));
+            int location = db.InsertIntoTable(MDTable.T031_Standort, Row(db, MDTable.T031_Standort, "1"));
+
+            var tree = new DatabaseFastRead(db);
+            tree.Init();
+
+            Assert.Equal(definable, tree.Definables[definable].DatabaseID);
+            Assert.Equal(location, tree.Locations[location].DatabaseID);
+        }
+
         // A row that breaks the table's rules is not added: the insert returns 0 and the error.
         [Fact]
         public void An_insert_without_a_required_column_returns_0_with_the_error()
