@@ -59,11 +59,11 @@ namespace QuariRo.Dialogs.DeviceForms
                 {
                     // The verdict column always gets one of the two resource strings and is never
                     // left empty.
-                    dataRow[MDColumn.TT34_Profitest_PSI_CC001_Bestanden] = Resources.NO;
+                    dataRow[MDColumn.TT34_Profitest_PSI_CC001_Bestanden] = Resources.YES;
                 }
                 else
                 {
-                    dataRow[MDColumn.TT34_Profitest_PSI_CC001_Bestanden] = Resources.YES;
+                    dataRow[MDColumn.TT34_Profitest_PSI_CC001_Bestanden] = Resources.NO;
                 }
 
                 // date
@@ -361,11 +361,11 @@ namespace QuariRo.Dialogs.DeviceForms
                 if (datenProfitest204.Allgemein.GesamtPrüfungBestanden)
                 {
                     // The verdict column is always filled with one of the two resource strings.
-                    dataRow[MDColumn.TT50_Profitest_204_CC001_Bestanden] = Resources.NO;
+                    dataRow[MDColumn.TT50_Profitest_204_CC001_Bestanden] = Resources.YES;
                 }
                 else
                 {
-                    dataRow[MDColumn.TT50_Profitest_204_CC001_Bestanden] = Resources.YES;
+                    dataRow[MDColumn.TT50_Profitest_204_CC001_Bestanden] = Resources.NO;
                 }
 
                 // date
