@@ -214,9 +214,10 @@ namespace QuariRo.Dialogs.DeviceForms
         {
             log.Debug(null);
             this.InitializeComponent();
-            // Here Initialize runs while myOptimizedDevice still holds its default value, so the
-            // history path uses that value's ToString(). myIDevice is only assigned after
-            // Initialize returns.
+            // The device ID is taken from the device before Initialize, as in the other
+            // constructor; the Secutest PSI's driver reports DeviceID.Secutest, which this form
+            // knows as Secutest_PSI. myIDevice is only assigned after Initialize returns.
+            myOptimizedDevice = device.DeviceID == DeviceID.Secutest ? DeviceID.Secutest_PSI : device.DeviceID;
             Initialize();
             myIDevice = device;
             elementHost1.Parent.Controls.Remove(elementHost1);
