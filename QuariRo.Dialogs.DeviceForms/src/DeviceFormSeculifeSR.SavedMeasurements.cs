@@ -451,9 +451,9 @@ namespace QuariRo.Dialogs.DeviceForms
                 int index = 0;
                 Messwert messwert = messung.MesswerteList[0];
 
-                // DC rows take their limit text from the second limit entry, matching the rating
-                // in GetMesswerteList.
-                if (messung.MessartID == MessartID.SLSR_IP_DC)
+                // DC rows take their limit text from the second limit entry when two exist and
+                // fall back to the first, matching the rating in GetMesswerteList.
+                if ((messung.MessartID == MessartID.SLSR_IP_DC) && (myAktuellerGrenzwert != null) && (myAktuellerGrenzwert.Count > 1))
                 {
                     index = 1;
                 }
