@@ -341,8 +341,9 @@ namespace QuariRo.ETC
                 {
                     // On an existing measurement step, units and limits are reset only when the
                     // type really changed. Limits already set for the same type are kept. For
-                    // other step kinds the defaults always apply.
-                    if (this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Measurement)
+                    // other step kinds, or with no step selected, the defaults always apply.
+                    if (this.listBox_Prüfschritte.SelectedIndex >= 0 && this.listBox_Prüfschritte.SelectedIndex < this.listBox_Prüfschritte.Items.Count
+                        && this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Measurement)
                     {
                         if (((QuariRo.Dataobjects.Messung)this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex]).MessartID != messartID)
                         {
@@ -403,6 +404,7 @@ namespace QuariRo.ETC
                         //do NOT add AUTO
                     }
                     else if (parameterID == QuariRo.Contracts.Enums.AWLListe.Energieversorgung &&
+                        this.listBox_Prüfschritte.SelectedIndex >= 0 && this.listBox_Prüfschritte.SelectedIndex < this.listBox_Prüfschritte.Items.Count &&
                         this.mySelectedPrüfsequenz.Prüfschritte[this.listBox_Prüfschritte.SelectedIndex].Type == QuariRo.Contracts.Enums.ObjektTypes.Measurement)
                     {
                         // The energy supply choices depend on the stored measurement type of the
