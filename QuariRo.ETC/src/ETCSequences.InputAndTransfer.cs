@@ -492,11 +492,10 @@ namespace QuariRo.ETC
                     {
                         var prueffolge = AddSequence(sequence.Attribute("txt").Value);
 
-                        foreach (XNode prueffolgenode in sequence.Nodes())
+                        // Only the child elements are read, so the indentation and comments
+                        // inside a SEQUENCE are passed over.
+                        foreach (XNode prueffolgenode in sequence.Elements())
                         {
-                            // This cast assumes every child node is an element. A comment or text
-                            // node inside a SEQUENCE throws an InvalidCastException, which is not
-                            // caught here.
                             XElement cur = (XElement)prueffolgenode;
                             QuariRo.Dataobjects.Objekt objekt = null;
 
@@ -506,7 +505,7 @@ namespace QuariRo.ETC
                             }
                             else if (cur.Name.LocalName == "SEQSTEPMEASUREMENT")
                             {
-                                objekt = InsertPrüfschrittMessung(cur.Attribute("txt").Value, cur.Attribute("type").Value, cur.Nodes());
+                                objekt = InsertPrüfschrittMessung(cur.Attribute("txt").Value, cur.Attribute("type").Value, cur.Elements());
                             }
                             // Child elements with other names produce no step and are silently
                             // ignored.
@@ -586,8 +585,8 @@ namespace QuariRo.ETC
                 (objekt as Messung).MesswerteList.Add(mw);
             }
 
-            // The cast in the foreach throws if a measurement contains a non-element child node,
-            // in the same way as in the import loop.
+            // The import passes only the measurement's child elements, so the cast in the foreach
+            // holds.
             foreach (XElement parameterNode in parameterNodes)
             {
                 if (parameterNode.Name.LocalName == "SEQPARAMETER")
