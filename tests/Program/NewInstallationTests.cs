@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
@@ -25,6 +26,26 @@ namespace QuariRo.Tests.Program
     {
         private readonly ETCSettingsGenerell settings = new ETCSettingsGenerell();
         private DBXML db;
+
+        // A new installation has no settings file, so the main window starts with new ETCSettings();
+        // a settings file that lacks an element (written by an older version) keeps that element's
+        // default when it is read as LoadSettings reads it, and what the file holds wins. The
+        // defaults copy measured values and device reports, allow an identnumber twice and send the
+        // selection lists.
+        [Fact]
+        public void A_new_installation_starts_with_the_default_settings()
+        {
+            var saved = (ETCSettings)new XmlSerializer(typeof(ETCSettings)).Deserialize(
+                new StringReader("<ETCSettings><Generell><CopyMesswerte>false</CopyMesswerte></Generell></ETCSettings>"));
+
+            foreach (ETCSettingsGenerell generell in new[] { new ETCSettings().Generell, saved.Generell })
+            {
+                Assert.Equal(new object[] { true, true, true, true, 43 },
+                    new object[] { generell.CopyDeviceReport, generell.AllowSameIdentnumber, generell.SLLTransferAuto, generell.FirstLoad, generell.ItemsOfPage });
+            }
+            Assert.True(new ETCSettings().Generell.CopyMesswerte);
+            Assert.False(saved.Generell.CopyMesswerte);
+        }
 
         // A new default database, opened as the window's OpenDatabase does: a database without a
         // profile gets the ETC profile and the built-in selection lists of the language (here "de")
