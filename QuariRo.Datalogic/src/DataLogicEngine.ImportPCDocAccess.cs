@@ -625,20 +625,20 @@ namespace QuariRo.Datalogic
                         {
                             Gebäude geb = new Gebäude();
                             geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C001_Geb_Nr].ToString().Trim();
-                            // Each of these assignments overwrites Identnummer, so only the last
-                            // one read below keeps its value.
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C002_Anlage].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C003_Geb].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C004_EVU].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C005_Netzsys].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C009_UN_V].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C010_FN_Hz].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C011_Prüfint_Mon].ToString().Trim();
+                            geb.Anlage = dr1[MDColumnImportAccess.PCdocAccess_T063_C002_Anlage].ToString().Trim();
+                            geb.Text = dr1[MDColumnImportAccess.PCdocAccess_T063_C003_Geb].ToString().Trim();
+                            geb.EVU = dr1[MDColumnImportAccess.PCdocAccess_T063_C004_EVU].ToString().Trim();
+                            geb.NetzArt = dr1[MDColumnImportAccess.PCdocAccess_T063_C005_Netzsys].ToString().Trim();
+                            geb.NetzSpg = dr1[MDColumnImportAccess.PCdocAccess_T063_C009_UN_V].ToString().Trim();
+                            geb.NetzFrequenz = dr1[MDColumnImportAccess.PCdocAccess_T063_C010_FN_Hz].ToString().Trim();
+                            // The building has no fields of its own for the test interval and the
+                            // last and next test dates: they go into the first three user fields.
+                            geb.Def01 = dr1[MDColumnImportAccess.PCdocAccess_T063_C011_Prüfint_Mon].ToString().Trim();
                             geb.Bemerkung = dr1[MDColumnImportAccess.PCdocAccess_T063_C012_Sonst_Anlagenteile_1].ToString().Trim();
                             geb.Bemerkung = geb.Bemerkung + " " + dr1[MDColumnImportAccess.PCdocAccess_T063_C013_Sonst_Anlagenteile_2].ToString().Trim();
                             geb.Bemerkung = geb.Bemerkung + " " + dr1[MDColumnImportAccess.PCdocAccess_T063_C014_Sonst_Anlagenteile_3].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C016_Letzte_Pr].ToString().Trim();
-                            geb.Identnummer = dr1[MDColumnImportAccess.PCdocAccess_T063_C017_Nächste_Pr].ToString().Trim();
+                            geb.Def02 = dr1[MDColumnImportAccess.PCdocAccess_T063_C016_Letzte_Pr].ToString().Trim();
+                            geb.Def03 = dr1[MDColumnImportAccess.PCdocAccess_T063_C017_Nächste_Pr].ToString().Trim();
 
                             // As for InsertNewObjekt: the customer's link row is flagged as
                             // having children, or the tree does not show the building.
