@@ -681,9 +681,7 @@ namespace QuariRo.Datalogic
                         {
                             where2.Add(MDColumn.T007_RCD_C003_IN, ((RCD)childObj).IN);
                             where2.Add(MDColumn.T007_RCD_C004_IDN, ((RCD)childObj).IDN);
-                            // The column is filled with childObj.Type, which is always
-                            // ObjektTypes.RCD in this branch.
-                            where2.Add(MDColumn.T007_RCD_C005_Typ, childObj.Type);
+                            where2.Add(MDColumn.T007_RCD_C005_Typ, ((RCD)childObj).RCDTyp);
                             where2.Add(MDColumn.T007_RCD_C006_Charakter, ((RCD)childObj).Charakteristik);
 
                             if (!this.UpdateObjekt(returnval, where2, childObj.Type, null))
