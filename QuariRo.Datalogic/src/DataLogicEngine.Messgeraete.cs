@@ -395,8 +395,8 @@ namespace QuariRo.Datalogic {
                 do {
                     parentObjekt = GetParentObject(parentObjekt.DatabaseID, parentObjekt.Type);
 
-                } while (parentObjekt.Type != ObjektTypes.Customer && parentObjekt != null && parentObjekt.Type != ObjektTypes.Root);
-                if (parentObjekt.Type == ObjektTypes.Customer)
+                } while (parentObjekt != null && parentObjekt.Type != ObjektTypes.Customer && parentObjekt.Type != ObjektTypes.Root);
+                if (parentObjekt != null && parentObjekt.Type == ObjektTypes.Customer)
                     result = (Kunde)parentObjekt;
             }
             return result;
@@ -438,8 +438,8 @@ namespace QuariRo.Datalogic {
                 do {
                     parentObjekt = GetParentObject(parentObjekt.DatabaseID, parentObjekt.Type);
 
-                } while (parentObjekt.Type != ObjektTypes.Building && parentObjekt != null && parentObjekt.Type != ObjektTypes.Root);
-                if (parentObjekt.Type == ObjektTypes.Building)
+                } while (parentObjekt != null && parentObjekt.Type != ObjektTypes.Building && parentObjekt.Type != ObjektTypes.Root);
+                if (parentObjekt != null && parentObjekt.Type == ObjektTypes.Building)
                     result = (Gebäude)parentObjekt;
             }
             return result;
