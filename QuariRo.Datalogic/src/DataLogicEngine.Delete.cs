@@ -289,7 +289,7 @@ namespace QuariRo.Datalogic
             {
                 tablename = MDTable.T048_Limit;
             }
-            else if (type.Equals(Contracts.Enums.ObjektTypes.Param))
+            else if (type.Equals(Contracts.Enums.ObjektTypes.Param) || type.Equals(Contracts.Enums.ObjektTypes.SecutestS5Param))
             {
                 tablename = MDTable.T049_Param;
             }
