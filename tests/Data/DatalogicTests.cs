@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -7,6 +8,7 @@ using QuariRo.Contracts.Enums;
 using QuariRo.Database;
 using QuariRo.Datalogic;
 using QuariRo.Dataobjects;
+using QuariRo.Utilities.Statics;
 using Xunit;
 
 namespace QuariRo.Tests.Data
@@ -107,6 +109,66 @@ namespace QuariRo.Tests.Data
 
             var read = Assert.IsType<SeqVarMess>(engine.GetObject(variable.DatabaseID, ObjektTypes.SeqVarStep));
             Assert.Equal(new object[] { variable.DatabaseID, "SV-1", "U", "V" }, new object[] { read.DatabaseID, read.Identnummer, read.Name, read.Unit });
+        }
+
+        // A building row of a PC.doc Access import keeps its number, its name and its supply
+        // data; test interval, last and next test date go into the first three user fields.
+        [Fact]
+        public void An_imported_building_keeps_its_number_and_data()
+        {
+            var import = new DataSet();
+            DataTable kunden = import.Tables.Add(MDTableImportAccess.PCdocAccess_T017_Kundendaten);
+            foreach (string c in new[] { MDColumnImportAccess.PCdocAccess_T017_C000_Kndnnr, MDColumnImportAccess.PCdocAccess_T017_C001_Name, MDColumnImportAccess.PCdocAccess_T017_C002_Ansprechpartner,
+                MDColumnImportAccess.PCdocAccess_T017_C003_Straße, MDColumnImportAccess.PCdocAccess_T017_C004_PLZ, MDColumnImportAccess.PCdocAccess_T017_C005_Ort, MDColumnImportAccess.PCdocAccess_T017_C006_Land,
+                MDColumnImportAccess.PCdocAccess_T017_C007_Tel, MDColumnImportAccess.PCdocAccess_T017_C008_Fax, MDColumnImportAccess.PCdocAccess_T017_C009_email, MDColumnImportAccess.PCdocAccess_T017_C010_Kommentar1, MDColumnImportAccess.PCdocAccess_T017_C011_Kommentar2 })
+                kunden.Columns.Add(c);
+            kunden.Rows.Add("K-1", "Muster GmbH", "", "", "", "", "", "", "", "", "", "");
+            DataTable gebäude = import.Tables.Add(MDTableImportAccess.PCdocAccess_T063_VDE0100B_Gebäudestammdaten);
+            foreach (string c in new[] { MDColumnImportAccess.PCdocAccess_T063_C000_Kndnnr, MDColumnImportAccess.PCdocAccess_T063_C001_Geb_Nr, MDColumnImportAccess.PCdocAccess_T063_C002_Anlage, MDColumnImportAccess.PCdocAccess_T063_C003_Geb,
+                MDColumnImportAccess.PCdocAccess_T063_C004_EVU, MDColumnImportAccess.PCdocAccess_T063_C005_Netzsys, MDColumnImportAccess.PCdocAccess_T063_C009_UN_V, MDColumnImportAccess.PCdocAccess_T063_C010_FN_Hz, MDColumnImportAccess.PCdocAccess_T063_C011_Prüfint_Mon,
+                MDColumnImportAccess.PCdocAccess_T063_C012_Sonst_Anlagenteile_1, MDColumnImportAccess.PCdocAccess_T063_C013_Sonst_Anlagenteile_2, MDColumnImportAccess.PCdocAccess_T063_C014_Sonst_Anlagenteile_3,
+                MDColumnImportAccess.PCdocAccess_T063_C016_Letzte_Pr, MDColumnImportAccess.PCdocAccess_T063_C017_Nächste_Pr })
+                gebäude.Columns.Add(c);
+            gebäude.Rows.Add("K-1", "7", "Hauptanlage", "Halle", "Stadtwerke", "TN-S", "400V", "50Hz", "48", "Pumpe", "", "", "01.02.2020", "01.02.2024");
+            DataLogicEngine engine = NewEngine();
+
+            Assert.True(engine.ImportPCDocAccess(import, DeviceID.Profitest_M), engine.ErrorMessage);
+
+            Gebäude read = Assert.IsType<Gebäude>(engine.GetObject(Assert.Single(engine.GetObject("7", ObjektTypes.Building)).DatabaseID, ObjektTypes.Building));
+            Assert.Equal(new[] { "7", "Halle", "Hauptanlage", "Stadtwerke", "TN-S", "400V", "50Hz", "48", "01.02.2020", "01.02.2024" },
+                new[] { read.Identnummer, read.Text, read.Anlage, read.EVU, read.NetzArt, read.NetzSpg, read.NetzFrequenz, read.Def01, read.Def02, read.Def03 });
+        }
+
+        // The customer and the building above an object are found by walking up its parents; a
+        // parent that cannot be loaded ends the walk with an empty customer and no building.
+        [Fact]
+        public void A_parent_that_cannot_be_loaded_ends_the_walk_to_customer_and_building()
+        {
+            DataLogicEngine engine = NewEngine();
+            var verteiler = new Verteiler("V-1", "UV");
+            engine.InsertObjekt(verteiler, new Objekt("P-1", "Parameter", ObjektTypes.Param, 5), DeviceID.default_dev);
+
+            Assert.Equal(0, engine.GetKunde(verteiler.DatabaseID, ObjektTypes.Distributor).DatabaseID);
+            Assert.Null(engine.GetGebäude(verteiler.DatabaseID, ObjektTypes.Distributor));
+        }
+
+        // A device parameter changed in the explorer is saved to the parameter table: text and
+        // value are read back changed.
+        [Fact]
+        public void A_modified_parameter_is_saved()
+        {
+            DataLogicEngine engine = NewEngine();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            var param = new SecutestS5Param("PA-1", "Mains") { ParamType = "1", Value_str = "230 V" };
+            engine.InsertObjekt(param, kunde, DeviceID.default_dev);
+            param.Text = "Mains voltage";
+            param.Value_str = "400 V";
+
+            Assert.True(engine.Modify(param, param.DatabaseID, ObjektTypes.SecutestS5Param));
+
+            var read = Assert.IsType<SecutestS5Param>(engine.GetObject(param.DatabaseID, ObjektTypes.SecutestS5Param));
+            Assert.Equal(new[] { "Mains voltage", "400 V" }, new[] { read.Text, read.Value_str });
         }
 
     }

@@ -219,6 +219,22 @@ namespace QuariRo.Tests.Import
             }
         }
 
+        // A PSI import with overwrite takes an RCD already in the database over with the type the
+        // import brings.
+        [Fact]
+        public void An_overwriting_import_keeps_the_type_of_an_existing_RCD()
+        {
+            DataLogicEngine engine = NewEngine(out _);
+            void Import(string typ) => engine.ImportProfitestPSI(new Kunde("", "Muster GmbH"), new Gebäude("G1", "Halle"), new Verteiler("", ""),
+                new RCD("R1", "RCD 1") { RCDTyp = typ }, new Stromkreis("", ""), new List<Messung>(), new List<ReportDevice>(), true, DeviceID.Profitest_M);
+
+            Import("A");
+            Import("B");
+
+            RCD rcd = Assert.IsType<RCD>(engine.GetObject(Assert.Single(engine.GetObject("R1", ObjektTypes.RCD)).DatabaseID, ObjektTypes.RCD));
+            Assert.Equal("B", rcd.RCDTyp);
+        }
+
         private DataLogicEngine NewEngine(out DBXML db)
         {
             db = new DBXML();
