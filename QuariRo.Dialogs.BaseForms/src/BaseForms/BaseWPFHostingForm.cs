@@ -145,11 +145,11 @@ namespace QuariRo.Dialogs.BaseForms
 
         public void AddMessage(String message, Int32 progressValue, Int32 progressMax)
         {
-            this.myStatusLabel.Image = null;
             // Both status targets can be swapped through StatusProgressBar and StatusLabel. The
             // update below runs only when both are set.
             if (this.myStatusLabel != null && this.myStatusProgressBar != null)
             {
+                this.myStatusLabel.Image = null;
                 // A 0/0 pair means "message only". A visible bar is hidden; a hidden one stays
                 // hidden.
                 if (progressValue == 0 && progressMax == 0 && this.myStatusProgressBar.Visible == true)
@@ -190,7 +190,10 @@ namespace QuariRo.Dialogs.BaseForms
         {
             this.AddMessage(message, progressValue, progressMax);
             // Set after the call above, because that overload clears the label image first.
-            this.myStatusLabel.Image = picture;
+            if (this.myStatusLabel != null)
+            {
+                this.myStatusLabel.Image = picture;
+            }
         }
 
         public void AddQuickMessage(String message)
