@@ -93,7 +93,7 @@ namespace CYTETIA.Wpf.Wizard
 			});
 
 			// Assigning the collection raises OnPagesChanged, but the collection is still empty at
-			// this point, so ActivePage stays null until it is set again or ActiveIndex changes.
+			// this point, so ActivePage stays null until the first page is added.
 			this.Pages = new WizardPageCollection();
 		}
 
@@ -455,15 +455,22 @@ namespace CYTETIA.Wpf.Wizard
 		protected virtual void OnPagesChanged(DependencyPropertyChangedEventArgs e)
 		{
 			// Pages is never null here when it is assigned internally. Setting Pages to null would
-			// throw at this point. An empty collection leaves ActivePage unchanged.
+			// throw at this point. Pages added later to the collection, as markup does, make the
+			// first page active when none is.
+			this.Pages.CollectionChanged += (sender, args) =>
+			{
+				if (this.ActivePage == null && this.Pages.Count > 0)
+				{
+					this.ActivePage = this.Pages[0];
+				}
+			};
 			if (this.Pages.Count == 0)
 			{
 				return;
 			}
 			else
 			{
-				// Every collection assignment resets the wizard to its first page. Items added
-				// later do not raise this callback.
+				// Every collection assignment resets the wizard to its first page.
 				this.ActivePage = this.Pages[0];
 			}
 		}
