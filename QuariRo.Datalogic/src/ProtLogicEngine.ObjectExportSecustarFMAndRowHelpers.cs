@@ -116,12 +116,12 @@ namespace QuariRo.Datalogic
                             else if ((int)mess.MessartID == (int)QuariRo.Contracts.Enums.MessartID.GMBG3004_Ib)
                             {
                                 string tmp = Messwert.GetMesswert(mess, MessGrößenID.GMBG3004_IB);
-                                AddValueIntoRow(dataRow, MDColumn.TT26_Export_Messwerte_OBJ_CC007_ID, tmp, true);
+                                AddValueIntoRow(dataRow, MDColumn.TT26_Export_Messwerte_OBJ_CC008_IB, tmp, true);
                             }
                             else if ((int)mess.MessartID == (int)QuariRo.Contracts.Enums.MessartID.GMBG3003_Idiff)
                             {
                                 string tmp = Messwert.GetMesswert(mess, MessGrößenID.GMBG3003_IDIFF);
-                                AddValueIntoRow(dataRow, MDColumn.TT26_Export_Messwerte_OBJ_CC008_IB, tmp, true);
+                                AddValueIntoRow(dataRow, MDColumn.TT26_Export_Messwerte_OBJ_CC007_ID, tmp, true);
                             }
                         }
 

@@ -107,5 +107,23 @@ namespace QuariRo.Tests.Data
                 MDColumn.TT26_Export_Messwerte_OBJ_CC005_RSL_Fest, MDColumn.TT26_Export_Messwerte_OBJ_CC006_RISO,
                 MDColumn.TT26_Export_Messwerte_OBJ_CC007_ID, MDColumn.TT26_Export_Messwerte_OBJ_CC008_IB }.Select(c => row[c].ToString()));
         }
+
+        // The Secustar FM's touch current goes to the IB column and its differential current to
+        // the ID column.
+        [Fact]
+        public void The_Secustar_FM_export_puts_Ib_and_Idiff_in_their_own_columns()
+        {
+            Messung Measurement(MessartID type, MessGrößenID quantity, string value)
+            {
+                var m = new Messung { Messart = type.ToString(), MessartID = type };
+                m.MesswerteList.Add(new Messwert { Variable = quantity.ToString(), VariableID = quantity, Value = value, Unit = "A" });
+                return m;
+            }
+            DataRow row = ExportRow(DeviceID.Secustar_FM, Measurement(MessartID.GMBG3004_Ib, MessGrößenID.GMBG3004_IB, "10E-06"),
+                Measurement(MessartID.GMBG3003_Idiff, MessGrößenID.GMBG3003_IDIFF, "250E-06"));
+
+            Assert.Equal(new[] { " 250 µA", " 10 µA" }, new[] { MDColumn.TT26_Export_Messwerte_OBJ_CC007_ID,
+                MDColumn.TT26_Export_Messwerte_OBJ_CC008_IB }.Select(c => row[c].ToString()));
+        }
     }
 }
