@@ -160,10 +160,8 @@ namespace QuariRo.Datalogic
 
                             }
 
-                            // The pass/fail column is named with TT26. The row itself belongs to
-                            // the TT23 table built above.
-                            if (ToShow) newrow[MDColumn.TT26_Export_Messwerte_OBJ_CC009_Bestanden] = Resources.YES;
-                            else newrow[MDColumn.TT26_Export_Messwerte_OBJ_CC009_Bestanden] = Resources.NO;
+                            if (ToShow) newrow[MDColumn.TT23_Export_Messwerte_OBJ_CC012_Bestanden] = Resources.YES;
+                            else newrow[MDColumn.TT23_Export_Messwerte_OBJ_CC012_Bestanden] = Resources.NO;
                             cc000_Nr++;
                             // The object is marked as exported only after its row is fully built.
                             // If cancel throws earlier, the object is not marked.
