@@ -473,7 +473,7 @@ namespace QuariRo.Datalogic
                             measurementStepText,
                             !string.IsNullOrEmpty(secutestS5Measurement2.MEASUREMENT_STEP_COMMENT) && !measureSteps.Contains(secutestS5Measurement2.MEASUREMENTSTEP_NO) ? secutestS5Measurement2.MEASUREMENT_STEP_COMMENT : string.Empty,
                             mvalueName,
-                            secutestS5Measurement2.MEASUREMENT_STEP_PASSED,
+                            secutestS5Measurement2.M_VALUE_PASSED,
                             secutestS5Measurement2.M_VALUE_VALUE,
                             secutestS5Measurement2.LIMIT_VALUE);
                         if (!string.IsNullOrEmpty(secutestS5Measurement2.MEASUREMENT_STEP_COMMENT) && !measureSteps.Contains(secutestS5Measurement2.MEASUREMENTSTEP_NO)) // only show Comments for one Measurenumber
