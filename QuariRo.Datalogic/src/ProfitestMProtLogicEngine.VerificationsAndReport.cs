@@ -46,7 +46,8 @@ namespace QuariRo.Datalogic
 
         protected override void setVerifications(DataSet_Pruefung_Blitzschutzsystems ds, List<Tuple<int, int>> allIncludingListObjects, long progressMax, long progressCounter, Dictionary<int, Eigenschaft> dictEigenschaft, IProgress<IProgressInfo> progress)
         {
-            var dictMessung = new Dictionary<int, Messung>();
+            // The measurements loaded in step 6, which this step gives their verifications.
+            var dictMessung = this.dictMessung;
             Action<VerificationRow> setVerificationAction = v =>
             {
                 // The lambda captures progressCounter, so it rises once per visited verification,
