@@ -72,8 +72,8 @@ namespace QuariRo.Device.Profitest
 
         /// <summary>
         /// Expects an already split row. Only the column counts ProfitestPSI.SpaltenMessungen26 and
-        /// SpaltenMessungen27 are parsed; any other count leaves Allgemein holding only the
-        /// Protokollnummer and the lists unchanged. The array must hold at least as many cells as
+        /// SpaltenMessungen27 are parsed and give true; any other count gives false and leaves
+        /// Allgemein holding only the Protokollnummer and the lists unchanged. The array must hold at least as many cells as
         /// the chosen layout reads (26 or 27), or indexing throws.
         /// </summary>
         public bool Parse(string[] messungen, int spalten, string protokollnummer)
@@ -86,10 +86,12 @@ namespace QuariRo.Device.Profitest
             if (spalten == ProfitestPSI.SpaltenMessungen26)
             {
                 Parse26Spalten(messungen);
+                result = true;
             }
             else if (spalten == ProfitestPSI.SpaltenMessungen27)
             {
                 Parse27Spalten(messungen);
+                result = true;
             }
             else
             {

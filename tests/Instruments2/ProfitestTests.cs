@@ -126,6 +126,18 @@ namespace QuariRo.Tests.Instruments2
             Assert.Equal(new[] { "ZLPE IK=120E+00", "ZLPE ZLPE=0.5E+00", "ZLN-IK IK=110E+00", "ZLN-IK ZLN=0.4E+00", "RE RE=8E+00", "RE UE=3E+00" }, Values(r.Messungen));
         }
 
+        [Theory]
+        [InlineData(26, true)]
+        [InlineData(27, true)]
+        [InlineData(25, false)]
+        public void Parsing_a_record_reports_success_only_for_a_26_or_27_column_layout(int spalten, bool expected)
+        {
+            string[] c = Enumerable.Repeat(string.Empty, 27).ToArray();
+            c[0] = "Typ=A"; c[20] = "15.03.21"; c[21] = "10:22"; c[22] = "15.03.21"; c[23] = "10:22"; c[24] = "G1"; c[25] = "7$3"; c[26] = "12$7A";
+
+            Assert.Equal(expected, new DatenProfitestPSI().Parse(c, spalten, "0001"));
+        }
+
         [Fact]
         public void A_dump_without_measurements_read_after_one_with_measurements_gives_no_records()
         {
