@@ -224,9 +224,9 @@ namespace CYTETIA.Device {
       if( this.ID == null )
         return result;
       foreach( Match match in regex.Matches( this.ID ) ) {
-        // Drops the last character inside the parentheses as well as the parentheses. If several
-        // parenthesised groups match, only the last one is kept.
-        result = match.Value.Substring( 0, match.Value.Length - 1 );
+        // Takes the text inside the parentheses, e.g. "COM5" of "USB Serial Device (COM5)". If
+        // several parenthesised groups match, only the last one is kept.
+        result = match.Value;
       }
 
       return result;
