@@ -290,9 +290,8 @@ namespace CYTETIA.Device.Communication
         public override async Task<IReply> SendAndReceiveCountOfBytesAsync(String data, Int64 countOfBytes,  int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null)
         {
             ThrowIfNotOpen();
-            // The text is sent as given, with no carriage return appended, unlike the synchronous
-            // count-of-bytes overload.
-            await SendDataAsync(data.ToByteUTF8());
+            // The command is terminated with a carriage return, as in the synchronous overload.
+            await SendDataAsync((data + "\r").ToByteUTF8());
             if (msSleepBetweenSendReceive > 0)
             {
                 await Task.Delay(msSleepBetweenSendReceive);
