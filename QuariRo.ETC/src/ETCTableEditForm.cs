@@ -360,11 +360,8 @@ namespace QuariRo.ETC
 
         private void button_Neu_Click(object sender, EventArgs e)
         {
-            // The new row gets a value in the second column, so the table needs at least two
-            // columns or this index throws.
+            // The new row starts with the table's default values, for the user to fill in.
             DataRow dr = ((DataSet)dataGridView.DataSource).Tables[0].NewRow();
-
-            dr[1] = "dasdasd";
 
             // Zeile der Tabelle hinzufügen
             ((DataSet)dataGridView.DataSource).Tables[0].Rows.Add(dr);
