@@ -173,8 +173,8 @@ namespace QuariRo.ETC
 
     #region private Methods
     /// <summary>
-    /// Replaces the engine and device before the refill. It does not raise qe, so if the selection
-    /// changes during the refill and qe is not already set, the record is marked as changed.
+    /// Replaces the engine and device before the refill. qe is raised during the refill, and the
+    /// shown record keeps its selected grid type, so the refill does not mark it as changed.
     /// </summary>
     public override void UpdateAuswahllisten(DataLogicEngine dlEngine, DeviceID deviceId)
     {
@@ -185,7 +185,14 @@ namespace QuariRo.ETC
         myDLEngine = dlEngine;
         DeviceId = deviceId;
 
+        qe = true;
+        object netzart = comboBox_Gebäude_Netzart.SelectedItem;
         FillComboboxen();
+        if (Objekt != null)
+        {
+          RestoreSelection(comboBox_Gebäude_Netzart, netzart);
+        }
+        qe = false;
       }
       catch (Exception ex)
       {

@@ -173,6 +173,28 @@ namespace QuariRo.Tests.Program
             Assert.False(panel.UpdateObject());
         }
 
+        // The window refreshes the pick lists while a building is shown: its grid type stays
+        // selected, also one the list lacks, and the building is not marked as changed.
+        [Fact]
+        public void A_shown_building_keeps_its_grid_type_when_the_pick_lists_are_refreshed()
+        {
+            DataLogicEngine engine = NewDefaultDatabase();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
+            var gebäude = (Gebäude)engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, device, ref values);
+            gebäude.NetzArt = "IT-Sondernetz";
+            bool changed = false;
+            var panel = new UC_Details_Gebäude(modus => changed |= modus, null) { LocaHT = new System.Collections.Hashtable() };
+            IntPtr handle = panel.Handle;
+            panel.InitializeUserControl(engine);
+            panel.ShowData(gebäude);
+
+            panel.UpdateAuswahllisten(engine, device);
+
+            Assert.Equal("IT-Sondernetz", ((ComboBox)panel.Controls.Find("comboBox_Gebäude_Netzart", true).Single()).SelectedItem);
+            Assert.False(changed);
+        }
+
         // The table editor binds a copy of the table of the selected object's type; its apply
         // writes the changed cells to the objects of that type, its delete removes the object of
         // the deleted row with all below it.
