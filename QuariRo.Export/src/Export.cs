@@ -287,8 +287,8 @@ namespace QuariRo.Export
                                 // table's rows.
                                 StatusBarViewModel.Instance.Set(++count, tableTemp.Rows.Count, Resources.EXPORTED_TABLE + " " + tableTemp.TableName);
                             }
-                            sw.Close();
                         }
+                        sw.Close();
 
 
                         if (StartWithProgram != "")

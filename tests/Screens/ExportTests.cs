@@ -69,6 +69,17 @@ namespace QuariRo.Tests.Screens
             Assert.Equal(new[] { "data_Messungen_001-002.csv", "data_Messwerte_002-002.csv" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f));
         }
 
+        // The file of a table without rows is closed too, so it can be opened once the export ends.
+        [Fact]
+        public void A_csv_export_closes_the_file_of_a_table_without_rows()
+        {
+            var ds = new DataSet();
+            ds.Tables.Add("Messungen");
+            ds.Tables.Add("Messwerte");
+            new QuariRo.Export.Export(ds, Path.Combine(dir, "data.csv"), ExportFormat.CSV).StartExport(null);
+            using (File.Open(Path.Combine(dir, "data_Messungen_001-002.csv"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+        }
+
         [Fact]
         public void An_export_without_format_or_without_tables_is_an_error()
         {
