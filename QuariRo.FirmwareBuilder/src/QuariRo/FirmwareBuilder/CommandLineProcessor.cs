@@ -733,7 +733,7 @@ namespace QuariRo.FirmwareBuilder
         public string Name { get; set; }
 
         [XmlAttribute(AttributeName = "Retry")]
-        protected String RetryStr
+        public String RetryStr
         {
             get { return retryStr; }
             set
