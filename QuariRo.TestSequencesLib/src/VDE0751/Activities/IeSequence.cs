@@ -69,7 +69,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
       var freqIab = (EnumVoltage)paraFreq;
 
       // Category depends on Type and throws ArgumentOutOfRangeException for any type other than
-      // Direct, Alternative and Difference. The exception stops the step before the device is called.
+      // Direct, Alternative, Difference and Uf50. The exception stops the step before the device is called.
       Parameter.Category = new[] { Category };
       Parameter.MeasureType = EnumMeasureType.Ie;
       Parameter.MeasureTypeText = QuariRo.TestSequencesLib.Properties.Resources.IeSequenceDisplayName;
@@ -98,7 +98,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
     }
 
     /// <summary>
-    /// Direct maps to category "I", while Alternative and Difference map to "IAC".
+    /// Direct maps to category "I", while Alternative, Difference and Uf50 map to "IAC".
     /// </summary>
     protected string Category
     {
@@ -112,6 +112,7 @@ namespace QuariRo.TestSequencesLib.VDE0751.Activities
             break;
           case EnumIeType.Alternative:
           case EnumIeType.Difference:
+          case EnumIeType.Uf50:
             category = "IAC";
             break;
           default:
