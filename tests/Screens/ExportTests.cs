@@ -58,7 +58,8 @@ namespace QuariRo.Tests.Screens
             Assert.Equal(new[] { "Nr.|Messwert|Bemerkung|", "1|" + 0.25 + "|Dose Küche|" }, File.ReadAllLines(file, export.EncodingFormat));
         }
 
-        // Several tables go to one file each, named after the table and its position.
+        // Several tables go to one file each, named after the table and its position. The file of
+        // a table without rows is closed too, so it can be opened once the export ends.
         [Fact]
         public void A_csv_export_of_several_tables_writes_one_numbered_file_per_table()
         {
@@ -67,16 +68,6 @@ namespace QuariRo.Tests.Screens
             ds.Tables.Add("Messwerte");
             new QuariRo.Export.Export(ds, Path.Combine(dir, "data.csv"), ExportFormat.CSV).StartExport(null);
             Assert.Equal(new[] { "data_Messungen_001-002.csv", "data_Messwerte_002-002.csv" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f));
-        }
-
-        // The file of a table without rows is closed too, so it can be opened once the export ends.
-        [Fact]
-        public void A_csv_export_closes_the_file_of_a_table_without_rows()
-        {
-            var ds = new DataSet();
-            ds.Tables.Add("Messungen");
-            ds.Tables.Add("Messwerte");
-            new QuariRo.Export.Export(ds, Path.Combine(dir, "data.csv"), ExportFormat.CSV).StartExport(null);
             using (File.Open(Path.Combine(dir, "data_Messungen_001-002.csv"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
