@@ -1371,10 +1371,6 @@ namespace QuariRo.Device.Secutest
             {
                 log.Debug("");
 
-                // An existing backup file is deleted first, so if the transfer then fails, no
-                // backup file is left behind.
-                if (File.Exists(fileName)) File.Delete(fileName);
-
                 InitializeComPort();
                 // The command is sent in UTF-8; the answer's encoding is switched once the
                 // declaration line has arrived.
