@@ -246,6 +246,7 @@ namespace QuariRo.ETC
                     if (update == null)
                     {
                         IDevice.BackupDeviceDatabaseAsync(file).Wait();
+                        error = IDevice.Error ? new Exception(IDevice.ErrorMessage) : null;
                     }
                     else
                     {

@@ -1370,6 +1370,7 @@ namespace QuariRo.Device.Secutest
             try
             {
                 log.Debug("");
+                Error = false;
 
                 InitializeComPort();
                 // The command is sent in UTF-8; the answer's encoding is switched once the
