@@ -128,7 +128,9 @@ namespace QuariRo.Export
                 if (mofile == null)
                     mofile = moFilesSingleton.MoFileList.Find(mfTmp => ((mfTmp.Culture != null) && (mfTmp.Culture.StartsWith("en" + "-"))));
 
-                mofile.Translations.ForEach(trans => {
+                // With neither a matching nor an English file, no translations are loaded.
+                if (mofile != null)
+                    mofile.Translations.ForEach(trans => {
                     // Dictionary.Add throws ArgumentException if the file holds the same key
                     // twice.
                     this.dictTranslations.Add(trans.Key, trans.Value);
