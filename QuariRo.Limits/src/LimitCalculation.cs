@@ -391,7 +391,7 @@ namespace QuariRo.Limits
                     }
                     else
                     {
-                        myError = false;
+                        myError = true;
                         myErrorMessage = QuariRo.Limits.Properties.Resources.NO_LIMIT_VALUE_COULDNT_BE_CALCULATED;
                     }
                 }

@@ -48,13 +48,15 @@ namespace QuariRo.Tests.Screens
         }
 
         // Trip time of a selective RCD at 5 IdN, trip current of an SRCD, minimum short-circuit current of
-        // a B16 breaker (operating uncertainty) and a gG16 fuse (legal metrology); a wrong count is an error.
+        // a B16 breaker (operating uncertainty) and a gG16 fuse (legal metrology); a wrong count is an error,
+        // and so is a trip current the line impedance cannot reach (gG16 at 1.5 Ohm).
         [Theory]
         [InlineData(MessGrößenID.PTM_ta, ">60E-03", "<200E-03", RCDCharakteristik.RCD_Selektiv, RCDFaktorIdN.IDN_5)]
         [InlineData(MessGrößenID.PTM_ID, ">7,5E-03", "<15E-03", 30.0, RCDCharakteristik.SRCD, RCDTypen.A, RCDWelle.AC)]
         [InlineData(MessGrößenID.PTM_IK, ">86E+00", "", LimitBerechnungsArt.Betriebsmessunsicherheit, SicherungsTypen.B_L, 16.0, 230.0)]
         [InlineData(MessGrößenID.PTM_IK, ">97,5E+00", "", LimitBerechnungsArt.ART_2_3_Zs, SicherungsTypen.gL_gG_5s, 16.0, 230.0)]
         [InlineData(MessGrößenID.PTM_ta, null, "Wrong number of parameters", RCDCharakteristik.RCD)]
+        [InlineData(MessGrößenID.PTM_IK, null, "No limit value could be calculated", LimitBerechnungsArt.ART_2_3_Zs, SicherungsTypen.gL_gG_5s, 16.0, 1.5)]
         public void Each_quantity_has_its_limit_calculation(MessGrößenID quantity, string lower, string upper, params object[] parameter)
         {
             var limit = new LimitCalculation(quantity, new List<object>(parameter));
