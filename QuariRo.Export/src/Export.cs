@@ -278,7 +278,13 @@ namespace QuariRo.Export
                                 string exportLine = "";
                                 foreach (object itemTemp in dataRow.ItemArray)
                                 {
-                                    exportLine += itemTemp.ToString() + Trennzeichen;
+                                    // A value holding the separator, a quote or a carriage return is
+                                    // enclosed in quotes, with its quotes doubled. Line feeds need no
+                                    // quotes, as they become spaces below.
+                                    string value = itemTemp.ToString();
+                                    if (value.Contains(Trennzeichen) || value.IndexOfAny(new[] { '"', '\r' }) >= 0)
+                                        value = "\"" + value.Replace("\"", "\"\"") + "\"";
+                                    exportLine += value + Trennzeichen;
                                 }
                                 // Line feeds inside values become spaces so that each data row
                                 // stays on one line.

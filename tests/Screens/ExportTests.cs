@@ -58,6 +58,23 @@ namespace QuariRo.Tests.Screens
             Assert.Equal(new[] { "Nr.|Messwert|Bemerkung|", "1|" + 0.25 + "|Dose Küche|" }, File.ReadAllLines(file, export.EncodingFormat));
         }
 
+        // A value holding the separator, a quote or a carriage return is enclosed in quotes, with its
+        // quotes doubled, so it stays one value of one row.
+        [Theory]
+        [InlineData("Dose;Küche", "\"Dose;Küche\"")]
+        [InlineData("5\" Rohr", "\"5\"\" Rohr\"")]
+        [InlineData("Dose\rKüche", "\"Dose\rKüche\"")]
+        public void A_csv_value_holding_the_separator_a_quote_or_a_carriage_return_is_quoted(string value, string cell)
+        {
+            var ds = new DataSet();
+            ds.Tables.Add("Messungen").Columns.Add("Bemerkung");
+            ds.Tables[0].Rows.Add(value);
+            string file = Path.Combine(dir, "export.csv");
+            var export = new QuariRo.Export.Export(ds, file, ExportFormat.CSV);
+            export.StartExport(null);
+            Assert.Equal("Bemerkung;" + Environment.NewLine + cell + ";" + Environment.NewLine, File.ReadAllText(file, export.EncodingFormat));
+        }
+
         // Several tables go to one file each, named after the table and its position. The file of
         // a table without rows is closed too, so it can be opened once the export ends.
         [Fact]
