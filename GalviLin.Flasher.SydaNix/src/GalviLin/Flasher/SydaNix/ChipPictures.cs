@@ -81,8 +81,6 @@ namespace GalviLin.Flasher.SydaNix
                 // a page size of 32 and 100 bytes, cnt is 4.
                 var fileData = data.AddPadding(Device.Device.BasePageSize);
                 var cnt = ((int)data.Length + Device.Device.BasePageSize - 1) / Device.Device.BasePageSize;
-                // Above 200 pages, 9 extra pages are sent.
-                if (cnt > 200) cnt += 9;
                 var remainingByte = (int)data.Length;
                 // Without a caller progress, a no-op progress object is used so the loop needs no
                 // null checks.
