@@ -50,16 +50,21 @@ namespace CYTETIA.Device.Communication
 
         public override IReply SendAndReceiveCountOfBytes(String data, Int64 countOfBytes,  int msSleepBetweenSendReceive = 0)
         {
-            ThrowIfNotOpen();
-            // The command is terminated with a carriage return. Exactly countOfBytes bytes are
-            // then read, with no terminator search.
-            SendData((data + "\r").ToByteUTF8());
-            if (msSleepBetweenSendReceive > 0)
+            // Holds the same lock as SendAndReceiveData, so the command and its answer do not
+            // interleave with other commands on the port.
+            lock(_sendReceive)
             {
-                Thread.Sleep(msSleepBetweenSendReceive);
+                ThrowIfNotOpen();
+                // The command is terminated with a carriage return. Exactly countOfBytes bytes are
+                // then read, with no terminator search.
+                SendData((data + "\r").ToByteUTF8());
+                if (msSleepBetweenSendReceive > 0)
+                {
+                    Thread.Sleep(msSleepBetweenSendReceive);
+                }
+                waitForData();
+                return createFrom(SerialPort.Read(countOfBytes));
             }
-            waitForData();
-            return createFrom(SerialPort.Read(countOfBytes));
         }
 
 

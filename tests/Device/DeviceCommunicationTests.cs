@@ -1,5 +1,7 @@
 using System;
 using System.IO.Ports;
+using System.Reflection;
+using System.Threading.Tasks;
 using CYTETIA.Device.Communication;
 using Xunit;
 
@@ -16,6 +18,23 @@ namespace QuariRo.Tests.Device
         public void A_command_is_refused_when_it_is_empty_or_the_port_is_not_open(string command, Type expected)
         {
             Assert.Throws(expected, () => Closed().SendAndReceive(command));
+        }
+
+        // While another command holds the port, a call waits for it instead of touching the port
+        // (which, closed here, makes the call fail at once); once the port is free it goes on.
+        [Theory]
+        [InlineData("count of bytes")]
+        public void A_command_waits_while_another_command_holds_the_port(string call)
+        {
+            DeviceCommunication communication = Closed();
+            object port = typeof(DeviceCommunication).GetField("_sendReceive", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(communication);
+            Task command;
+            lock (port)
+            {
+                command = Task.Run(() => communication.SendAndReceiveCountOfBytes("READ", 4));
+                Assert.False(command.Wait(300));
+            }
+            Assert.IsType<InvalidOperationException>(Assert.Throws<AggregateException>(() => command.Wait()).InnerException);
         }
 
     }
