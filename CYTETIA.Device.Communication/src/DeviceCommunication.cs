@@ -294,54 +294,68 @@ namespace CYTETIA.Device.Communication
 
         public override async Task<IReply> SendAndReceiveCountOfBytesAsync(String data, Int64 countOfBytes,  int msSleepBetweenSendReceive = 0, IProgress<IProgressInfo> progress = null)
         {
-            ThrowIfNotOpen();
-            // The command is terminated with a carriage return, as in the synchronous overload.
-            await SendDataAsync((data + "\r").ToByteUTF8());
-            if (msSleepBetweenSendReceive > 0)
-            {
-                await Task.Delay(msSleepBetweenSendReceive);
-            }
-            await WaitOnDataAsync();
-            byte[] reply = await SerialPort.ReadAsync(countOfBytes);
-            return createFrom(reply);
-        }
+            // A pool thread holds the same lock as the synchronous overload until the answer is
+            // read, so the command does not interleave with other commands on the port.
+            return await Task.Run(() => { lock (_sendReceive) { return exchange().GetAwaiter().GetResult(); } });
 
-        protected override async Task<IReply> SendAndReceiveDataAsync(Byte[] data, String readUntil, int msSleepBetweenSendReceive, IProgress<IProgressInfo> progress)
-        {
-            try
+            async Task<IReply> exchange()
             {
                 ThrowIfNotOpen();
-                await SendDataAsync(data);
+                // The command is terminated with a carriage return, as in the synchronous overload.
+                await SendDataAsync((data + "\r").ToByteUTF8());
                 if (msSleepBetweenSendReceive > 0)
                 {
                     await Task.Delay(msSleepBetweenSendReceive);
                 }
-
                 await WaitOnDataAsync();
-
-                byte[] recvBytes = new byte[0];
-                if (readUntil == null)
-                {
-                    recvBytes = await ReadAnswerFromPortAsync();
-                }
-                else
-                {
-                    recvBytes = (await SerialPort.ReadToAsync(readUntil)).ToByteUTF8();
-                }
-
-                return createFrom(recvBytes);
+                byte[] reply = await SerialPort.ReadAsync(countOfBytes);
+                return createFrom(reply);
             }
-            catch (Exception ex)
+        }
+
+        protected override async Task<IReply> SendAndReceiveDataAsync(Byte[] data, String readUntil, int msSleepBetweenSendReceive, IProgress<IProgressInfo> progress)
+        {
+            // A pool thread holds the same lock as SendAndReceiveData until the answer is read,
+            // so commands from parallel callers, synchronous or not, do not interleave on the port.
+            return await Task.Run(() => { lock (_sendReceive) { return exchange().GetAwaiter().GetResult(); } });
+
+            async Task<IReply> exchange()
             {
-                log.Error("SendAndReceiveDataAsync failed", ex);
-                throw;
-            }
-            finally
-            {
-                // As in the synchronous path, the flush and the 10 ms pause always run, whatever
-                // the outcome.
-                DiscardBuffers();
-                Thread.Sleep(10);
+                try
+                {
+                    ThrowIfNotOpen();
+                    await SendDataAsync(data);
+                    if (msSleepBetweenSendReceive > 0)
+                    {
+                        await Task.Delay(msSleepBetweenSendReceive);
+                    }
+
+                    await WaitOnDataAsync();
+
+                    byte[] recvBytes = new byte[0];
+                    if (readUntil == null)
+                    {
+                        recvBytes = await ReadAnswerFromPortAsync();
+                    }
+                    else
+                    {
+                        recvBytes = (await SerialPort.ReadToAsync(readUntil)).ToByteUTF8();
+                    }
+
+                    return createFrom(recvBytes);
+                }
+                catch (Exception ex)
+                {
+                    log.Error("SendAndReceiveDataAsync failed", ex);
+                    throw;
+                }
+                finally
+                {
+                    // As in the synchronous path, the flush and the 10 ms pause always run, whatever
+                    // the outcome.
+                    DiscardBuffers();
+                    Thread.Sleep(10);
+                }
             }
         }
 

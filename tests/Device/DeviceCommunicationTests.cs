@@ -24,6 +24,8 @@ namespace QuariRo.Tests.Device
         // (which, closed here, makes the call fail at once); once the port is free it goes on.
         [Theory]
         [InlineData("count of bytes")]
+        [InlineData("count of bytes async")]
+        [InlineData("async")]
         public void A_command_waits_while_another_command_holds_the_port(string call)
         {
             DeviceCommunication communication = Closed();
@@ -31,7 +33,9 @@ namespace QuariRo.Tests.Device
             Task command;
             lock (port)
             {
-                command = Task.Run(() => communication.SendAndReceiveCountOfBytes("READ", 4));
+                command = call == "count of bytes" ? Task.Run(() => communication.SendAndReceiveCountOfBytes("READ", 4))
+                    : call == "count of bytes async" ? communication.SendAndReceiveCountOfBytesAsync("READ", 4)
+                    : communication.SendAndReceiveAsync("READ");
                 Assert.False(command.Wait(300));
             }
             Assert.IsType<InvalidOperationException>(Assert.Throws<AggregateException>(() => command.Wait()).InnerException);
