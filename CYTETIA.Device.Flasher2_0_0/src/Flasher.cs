@@ -28,6 +28,8 @@ namespace CYTETIA.Device.Flasher2_0_0
             if (device is null)
                 throw new ArgumentNullException();
             Device = device;
+            // The flasher version this class implements, in the form the device reports it.
+            Version = "02.00.000";
         }
         #endregion
         #region public properties
