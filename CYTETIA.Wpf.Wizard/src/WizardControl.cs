@@ -197,9 +197,9 @@ namespace CYTETIA.Wpf.Wizard
 		/// </summary>
 		private void ExecuteUpdate(object sender, ExecutedRoutedEventArgs e)
 		{
-			// CanExecuteUpdate does not check UpdateCommand, so with no command assigned this call
-			// throws a NullReferenceException.
-			this.UpdateCommand.Execute(null);
+			// CanExecuteUpdate does not check UpdateCommand, so with no command assigned nothing
+			// is executed.
+			this.UpdateCommand?.Execute(null);
 		}
 
 		/// <summary>
