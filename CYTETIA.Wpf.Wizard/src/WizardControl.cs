@@ -166,9 +166,9 @@ namespace CYTETIA.Wpf.Wizard
 		/// <param name="e">An instance of the <see cref="ExecutedRoutedEventArgs"/> class.</param>
 		private void ExecuteFinishWizard(object sender, ExecutedRoutedEventArgs e)
 		{
-			// This closes the application's main window rather than the window that hosts this
-			// control.
-			Application.Current.MainWindow.Close();
+			// This closes the window that hosts this control, which need not be the application's
+			// main window.
+			Window.GetWindow(this).Close();
 		}
 
 		/// <summary>
