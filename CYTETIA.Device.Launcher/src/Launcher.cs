@@ -34,7 +34,7 @@ namespace CYTETIA.Device.Launcher
 
         private string bootloader;
 
-        private IDevice device;
+        private volatile IDevice device;
         #endregion
 
         private IDevice Device { get => device; set => device = value; }
