@@ -156,9 +156,8 @@ namespace QuariRo.ETC
       {
         log.Debug(null);
 
-        // Throws a NullReferenceException if no grid type is selected. Unlike UpdateObject, this
-        // line has no null check.
-        myDLEngine.SetSelectedIndex(AWLListe.AWL_Netzart, this.comboBox_Gebäude_Netzart.SelectedItem.ToString(), this.DeviceId);
+        // When no grid type is selected, the stored selected index is left as it was.
+        if (this.comboBox_Gebäude_Netzart.SelectedItem != null) myDLEngine.SetSelectedIndex(AWLListe.AWL_Netzart, this.comboBox_Gebäude_Netzart.SelectedItem.ToString(), this.DeviceId);
 
         return true;
       }
@@ -282,7 +281,7 @@ namespace QuariRo.ETC
         }
 
         // The list's default index is applied only when it falls inside the list. With an empty
-        // list nothing is selected, and UpdateSelectedIndex would then throw.
+        // list nothing is selected.
         if (auswahlListeNetzart.DefaultIndex < comboBox_Gebäude_Netzart.Items.Count) comboBox_Gebäude_Netzart.SelectedIndex = auswahlListeNetzart.DefaultIndex;
       }
       catch (Exception ex)

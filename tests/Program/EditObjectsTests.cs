@@ -195,6 +195,25 @@ namespace QuariRo.Tests.Program
             Assert.False(changed);
         }
 
+        // Saving the selected indexes of a building's panel with no grid type selected leaves the
+        // stored index as it was and does not abort the save.
+        [Fact]
+        public void A_building_panel_without_a_selected_grid_type_saves_its_selected_indexes()
+        {
+            DataLogicEngine engine = NewDefaultDatabase();
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
+            var gebäude = (Gebäude)engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, device, ref values);
+            var panel = new UC_Details_Gebäude(null, null) { LocaHT = new System.Collections.Hashtable() };
+            IntPtr handle = panel.Handle;
+            panel.InitializeUserControl(engine);
+            panel.ShowData(gebäude);
+
+            ((ComboBox)panel.Controls.Find("comboBox_Gebäude_Netzart", true).Single()).SelectedIndex = -1;
+
+            Assert.True(panel.UpdateSelectedIndex());
+        }
+
         // The table editor binds a copy of the table of the selected object's type; its apply
         // writes the changed cells to the objects of that type, its delete removes the object of
         // the deleted row with all below it.
