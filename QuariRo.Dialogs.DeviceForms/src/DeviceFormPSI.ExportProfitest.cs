@@ -41,6 +41,9 @@ namespace QuariRo.Dialogs.DeviceForms
                 // display error message
                 ShowErrorMessage(Resources.NO_DATA);
 
+                // flag that we are done updating
+                myIsUpdating = false;
+
                 // return
                 return;
             }
