@@ -140,12 +140,12 @@ namespace QuariRo.ETC
             get { return time; }
             set
             {
-                // The value is parsed with the invariant culture and shown in the current thread
-                // culture. If parsing fails, the displayed time keeps its previous value, but
-                // org.Datum below still receives the raw, unparsed string.
+                // The value is parsed and shown in the current thread culture. If parsing fails,
+                // the displayed time keeps its previous value, but org.Datum below still receives
+                // the raw, unparsed string.
                 try
                 {
-                    DateTime d = DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                    DateTime d = DateTime.Parse(value, System.Threading.Thread.CurrentThread.CurrentCulture);
                     time = d.ToString(System.Threading.Thread.CurrentThread.CurrentCulture);
                 }
                 catch (FormatException)
