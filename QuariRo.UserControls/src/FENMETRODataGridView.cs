@@ -418,10 +418,9 @@ namespace QuariRo.UserControls
                     this.myDataMember = MDTable.TT64_Prot_Messwerte_Metriso3000;
                     this.InitializeTableMetriso3000();
                     break;
-                // This case builds columns without setting myDataMember, so FENMETROShowData keeps
-                // the previous data member, which is the empty string after Initialize. The
-                // builder also does not clear Columns first.
+                // The builder does not clear Columns first.
                 case FENMETROTableID.Secutest_PSI:
+                    this.myDataMember = MDTable.TT28_MessungenSecutestPSI_Short;
                     this.InitializeTableSecutestPSI();
                     break;
             }

@@ -59,6 +59,20 @@ namespace QuariRo.Tests.Screens
             }
         }
 
+        // The PSI device window shows its measurements in the grid built for the Secutest PSI table.
+        [Fact]
+        public void The_secutest_psi_grid_shows_the_measurements_of_the_data_set()
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(QuariRo.Utilities.Statics.MDTable.TT28_MessungenSecutestPSI_Short).Columns.Add(QuariRo.Utilities.Statics.MDColumn.TT28_Secutest_PSI_CC000_Nr);
+            ds.Tables[0].Rows.Add("7");
+            using (var grid = Grid(FENMETROTableID.Secutest_PSI))
+            {
+                grid.FENMETROShowData(ds, false);
+                Assert.Equal("7", grid.Rows.Cast<DataGridViewRow>().Single().Cells[QuariRo.Utilities.Statics.MDColumn.TT28_Secutest_PSI_CC000_Nr].Value);
+            }
+        }
+
         // The protocol assistant's column chooser gives back the headers in the chosen order with their
         // visibility.
         [Fact]
