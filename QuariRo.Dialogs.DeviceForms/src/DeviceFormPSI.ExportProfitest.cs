@@ -347,6 +347,9 @@ namespace QuariRo.Dialogs.DeviceForms
                 // display error message
                 ShowErrorMessage(Resources.NO_DATA);
 
+                // flag that we are done updating
+                myIsUpdating = false;
+
                 // return
                 return;
             }
