@@ -333,8 +333,8 @@ namespace QuariRo.Dialogs.DeviceForms
         private void MessungenExportierenSecutestPSI()
         {
             log.Debug(null);
-            // This flag stays set for the whole export and is cleared only at the very end of the
-            // method, after the dialog has closed.
+            // This flag stays set for the whole export and is cleared at the very end of the
+            // method, after the dialog has closed, or when there is no data to export.
             myIsUpdating = true;
             DataSet myDataSet = new DataSet(Properties.Resources.MEASURED_VALUES);
 
@@ -346,6 +346,7 @@ namespace QuariRo.Dialogs.DeviceForms
             if (myDatenSecutestPSI == null)
             {
                 ShowErrorMessage(Properties.Resources.NO_DATA);
+                myIsUpdating = false;
                 return;
             }
 

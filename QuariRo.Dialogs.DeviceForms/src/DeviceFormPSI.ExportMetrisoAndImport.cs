@@ -50,6 +50,7 @@ namespace QuariRo.Dialogs.DeviceForms
             if (myDatenMetriso5000DPI == null)
             {
                 this.ShowErrorMessage(Properties.Resources.NO_DATA);
+                myIsUpdating = false;
                 return;
             }
 
