@@ -177,14 +177,20 @@ namespace QuariRo.Datalogic {
         }
 
         /// <summary>
-        /// Maps a measurement-kind text to its code. The dictionary is built once, from the first
-        /// device passed in, and is then reused for every later device. Selection list 25 applies
+        /// Device for which dictMessarten was built.
+        /// </summary>
+        DeviceID dictMessartenDevice;
+
+        /// <summary>
+        /// Maps a measurement-kind text to its code. The dictionary is built for the device passed
+        /// in and is rebuilt when a later call passes another device. Selection list 25 applies
         /// to DEVICE24430 and list 6 to all other devices. Text not found in the dictionary yields
         /// the value 3333. If the list holds the same text twice, Dictionary.Add throws during the
         /// build.
         /// </summary>
         protected MessartID GetMessartID(string messart, DeviceID device) {
-            if (dictMessarten == null) {
+            if (dictMessarten == null || dictMessartenDevice != device) {
+                dictMessartenDevice = device;
                 dictMessarten = new Dictionary<string, int>();
                 DataTable dtAuswahllisten = myIDB.GetTable(MDTable.T024_Auswahlliste, true);
                 DataTable dt2 = myIDB.GetTable(MDTable.T025_AuswahllistenEintrag, true);

@@ -152,6 +152,35 @@ namespace QuariRo.Tests.Data
             Assert.Null(engine.GetGebäude(verteiler.DatabaseID, ObjektTypes.Distributor));
         }
 
+        // Imported sequence steps take their measurement kind from the selection list of the
+        // device they are imported for, also after a sequence of another device.
+        [Fact]
+        public void An_imported_sequence_step_takes_the_measurement_kind_of_its_own_device()
+        {
+            var db = new DBXML();
+            Assert.True(db.ConnectToDatabase(Path.Combine(dir, "sequences.xml")));
+            var engine = new DataLogicEngine(db);
+            foreach (var (device, code) in new[] { (DeviceID.Profitest_M, "11"), (DeviceID.SecutestS5, "22") })
+            {
+                var kinds = new Auswahlliste("6", "Measurement kinds", "");
+                kinds.Add(code, "Loop");
+                var lists = new Auswahllisten();
+                lists.Add(kinds);
+                engine.ImportAuswahllisten(lists, device, false, false, true);
+            }
+            string Imported(DeviceID device)
+            {
+                var sequenz = new Prüfsequenz { Identnummer = "PS-1", DeviceID = device };
+                sequenz.AddPrüfschritt(new Messung("M-1", "Loop") { Messart = "Loop" });
+                var sequenzen = new Prüfsequenzen();
+                sequenzen.PrüfsequenzenList.Add(sequenz);
+                engine.ImportPrüfsequenzen(sequenzen, device);
+                return db.GetTable(MDTable.T038_PrüfschrittMessung).Rows[0][MDColumn.T014_Messung_C003_ID_Typ].ToString();
+            }
+
+            Assert.Equal(new[] { "11", "22" }, new[] { Imported(DeviceID.Profitest_M), Imported(DeviceID.SecutestS5) });
+        }
+
         // A device parameter changed in the explorer is saved to the parameter table: text and
         // value are read back changed.
         [Fact]
