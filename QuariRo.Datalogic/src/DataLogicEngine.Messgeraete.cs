@@ -211,11 +211,18 @@ namespace QuariRo.Datalogic {
         }
 
         /// <summary>
-        /// Works the same way as GetMessartID: the dictionary is cached after the first call, list
-        /// 26 applies to DEVICE24430 and list 7 to other devices, and unknown text returns 3333.
+        /// Device for which dictMessgroessen was built.
+        /// </summary>
+        DeviceID dictMessgroessenDevice;
+
+        /// <summary>
+        /// Works the same way as GetMessartID: the dictionary is cached for the device of the last
+        /// build, list 26 applies to DEVICE24430 and list 7 to other devices, and unknown text
+        /// returns 3333.
         /// </summary>
         protected Contracts.Enums.MessGrößenID GetMessgrößenID(string messgröße, DeviceID device) {
-            if (dictMessgroessen == null) {
+            if (dictMessgroessen == null || dictMessgroessenDevice != device) {
+                dictMessgroessenDevice = device;
                 dictMessgroessen = new Dictionary<string, int>();
                 DataTable dtAuswahllisten = myIDB.GetTable(MDTable.T024_Auswahlliste, true);
                 DataTable dt2 = myIDB.GetTable(MDTable.T025_AuswahllistenEintrag, true);

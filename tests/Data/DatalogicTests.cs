@@ -152,10 +152,11 @@ namespace QuariRo.Tests.Data
             Assert.Null(engine.GetGebäude(verteiler.DatabaseID, ObjektTypes.Distributor));
         }
 
-        // Imported sequence steps take their measurement kind from the selection list of the
-        // device they are imported for, also after a sequence of another device.
+        // Imported sequence steps take their measurement kind and the quantity of their values
+        // from the selection lists of the device they are imported for, also after a sequence of
+        // another device.
         [Fact]
-        public void An_imported_sequence_step_takes_the_measurement_kind_of_its_own_device()
+        public void An_imported_sequence_step_takes_the_lists_of_its_own_device()
         {
             var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "sequences.xml")));
@@ -164,21 +165,26 @@ namespace QuariRo.Tests.Data
             {
                 var kinds = new Auswahlliste("6", "Measurement kinds", "");
                 kinds.Add(code, "Loop");
+                var quantities = new Auswahlliste("7", "Measured quantities", "");
+                quantities.Add(code, "RLO");
                 var lists = new Auswahllisten();
                 lists.Add(kinds);
+                lists.Add(quantities);
                 engine.ImportAuswahllisten(lists, device, false, false, true);
             }
             string Imported(DeviceID device)
             {
                 var sequenz = new Prüfsequenz { Identnummer = "PS-1", DeviceID = device };
-                sequenz.AddPrüfschritt(new Messung("M-1", "Loop") { Messart = "Loop" });
+                var messung = new Messung("M-1", "Loop") { Messart = "Loop" };
+                messung.Add(new Messwert { Variable = "RLO" });
+                sequenz.AddPrüfschritt(messung);
                 var sequenzen = new Prüfsequenzen();
                 sequenzen.PrüfsequenzenList.Add(sequenz);
                 engine.ImportPrüfsequenzen(sequenzen, device);
-                return db.GetTable(MDTable.T038_PrüfschrittMessung).Rows[0][MDColumn.T014_Messung_C003_ID_Typ].ToString();
+                return db.GetTable(MDTable.T038_PrüfschrittMessung).Rows[0][MDColumn.T014_Messung_C003_ID_Typ] + " " + db.GetTable(MDTable.T040_PrüfschrittResult).Rows[0][MDColumn.T015_Messwert_C001_ID_Variable];
             }
 
-            Assert.Equal(new[] { "11", "22" }, new[] { Imported(DeviceID.Profitest_M), Imported(DeviceID.SecutestS5) });
+            Assert.Equal(new[] { "11 11", "22 22" }, new[] { Imported(DeviceID.Profitest_M), Imported(DeviceID.SecutestS5) });
         }
 
         // A device parameter changed in the explorer is saved to the parameter table: text and
