@@ -245,10 +245,8 @@ namespace QuariRo.Datalogic
                     // strings used by the other Insert methods.
                     string passStr = v.Erfolgreich ? "passt" : "passt nicht";
                     log.DebugFormat("InsertVerification: value={0}, passed={1}, name={2}, messwertart={3}, databaseid={4}", mwValStr, passStr, v.Variable, m.Messart, m.DatabaseID.ToString());
-                    // Only the first verification row gets an empty variable name. Every later row
-                    // carries v.Variable. anyInserted is shared across all matching measurements,
-                    // not reset for each one.
-                    ds.Verifications.AddVerificationsRow(rowCounter.ToString(), anyInserted ? v.Variable : string.Empty, mwValStr, passStr);
+                    // Every verification row carries its variable name.
+                    ds.Verifications.AddVerificationsRow(rowCounter.ToString(), v.Variable, mwValStr, passStr);
                     anyInserted = true;
                 });
             }
