@@ -240,7 +240,7 @@ namespace QuariRo.Datalogic
                     DataRow r = idsTuple[parentObjId];
 
                     dr["WORST_CASE"] = (Convert.ToInt32(r[MDColumn.T045_TUPLE_C002_Main]) == 1);
-                    dr["DURATION"] = Convert.ToInt32(r[MDColumn.T045_TUPLE_C002_Main]);
+                    dr["DURATION"] = Convert.ToInt32(r[MDColumn.T045_TUPLE_C001_Duration]);
                 }
                 // Limits belong to this measured value when their parent ID equals the value's ID
                 // and their parent type is 31. The query is run once per measured value, so the
