@@ -49,13 +49,13 @@ namespace QuariRo.Datalogic
         ht.Add(MDColumn.T014_Messung_C002_Text, messung.Text);
 
         // A MessartID of 3333 means the type ID comes from the device via the Messart text rather
-        // than from the enum. The result is cached in the static dictAWLMessungenID, so each text
-        // costs one lookup per process.
+        // than from the enum. The result is cached in the static dictAWLMessungenID by device and
+        // text, so each text costs one lookup per device and process.
         if (messung.MessartID == MessartID.NO_MEASUREMENT_ID)
         {
-            if (DataLogicEngine.dictAWLMessungenID.ContainsKey(messung.Messart))
+            if (DataLogicEngine.dictAWLMessungenID.ContainsKey(device + "|" + messung.Messart))
             {
-                ht.Add(MDColumn.T014_Messung_C003_ID_Typ, DataLogicEngine.dictAWLMessungenID[messung.Messart]);
+                ht.Add(MDColumn.T014_Messung_C003_ID_Typ, DataLogicEngine.dictAWLMessungenID[device + "|" + messung.Messart]);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace QuariRo.Datalogic
                 // duplicate key.
                 int MessartID = (int)this.GetMessartID(messung.Messart, device);
                 ht.Add(MDColumn.T014_Messung_C003_ID_Typ, MessartID);
-                DataLogicEngine.dictAWLMessungenID.Add(messung.Messart, MessartID);
+                DataLogicEngine.dictAWLMessungenID.Add(device + "|" + messung.Messart, MessartID);
             }
         }
         else
@@ -135,18 +135,18 @@ namespace QuariRo.Datalogic
           Hashtable htm = new Hashtable();
 
           // Same 3333 rule as for the measurement type, resolved through GetMessgrößenID and
-          // cached in dictAWLMessgrößenID by the variable text.
+          // cached in dictAWLMessgrößenID by device and variable text.
           if (messWert.VariableID == MessGrößenID.NO_VARIABLE_ID)
           {
-            if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(messWert.Variable))
+            if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(device + "|" + messWert.Variable))
             {
-                htm.Add(MDColumn.T015_Messwert_C001_ID_Variable, DataLogicEngine.dictAWLMessgrößenID[messWert.Variable]);
+                htm.Add(MDColumn.T015_Messwert_C001_ID_Variable, DataLogicEngine.dictAWLMessgrößenID[device + "|" + messWert.Variable]);
             }
             else
             {
                 int MessgrößenID = (int)this.GetMessgrößenID(messWert.Variable, device);
                 htm.Add(MDColumn.T015_Messwert_C001_ID_Variable, MessgrößenID);
-                DataLogicEngine.dictAWLMessgrößenID.Add(messWert.Variable, MessgrößenID);
+                DataLogicEngine.dictAWLMessgrößenID.Add(device + "|" + messWert.Variable, MessgrößenID);
             }
           }
           else
@@ -230,17 +230,17 @@ namespace QuariRo.Datalogic
           Hashtable htv = new Hashtable();
 
           // The verification variable ID is looked up with GetMessgrößenID and cached in
-          // dictAWLMessgrößenID. Every verification goes through this
+          // dictAWLMessgrößenID by device and text. Every verification goes through this
           // lookup; there is no 3333 check here.
-          if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(verification.Variable))
+          if (DataLogicEngine.dictAWLMessgrößenID.ContainsKey(device + "|" + verification.Variable))
           {
-            htv.Add(MDColumn.T027_Verification_C001_ID_Variable, DataLogicEngine.dictAWLMessgrößenID[verification.Variable]);
+            htv.Add(MDColumn.T027_Verification_C001_ID_Variable, DataLogicEngine.dictAWLMessgrößenID[device + "|" + verification.Variable]);
           }
           else
           {
             int MessgrößenID = (int)this.GetMessgrößenID(verification.Variable, device);
             htv.Add(MDColumn.T027_Verification_C001_ID_Variable, MessgrößenID);
-            DataLogicEngine.dictAWLMessgrößenID.Add(verification.Variable, MessgrößenID);
+            DataLogicEngine.dictAWLMessgrößenID.Add(device + "|" + verification.Variable, MessgrößenID);
 
           }
 

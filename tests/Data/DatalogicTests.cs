@@ -152,11 +152,11 @@ namespace QuariRo.Tests.Data
             Assert.Null(engine.GetGebäude(verteiler.DatabaseID, ObjektTypes.Distributor));
         }
 
-        // Imported sequence steps take their measurement kind and the quantity of their values
-        // from the selection lists of the device they are imported for, also after a sequence of
-        // another device.
+        // Imported sequence steps and received measurements take their measurement kind and the
+        // quantity of their values from the selection lists of their own device, also after those
+        // of another device.
         [Fact]
-        public void An_imported_sequence_step_takes_the_lists_of_its_own_device()
+        public void Imported_sequence_steps_and_received_measurements_take_the_lists_of_their_own_device()
         {
             var db = new DBXML();
             Assert.True(db.ConnectToDatabase(Path.Combine(dir, "sequences.xml")));
@@ -185,6 +185,20 @@ namespace QuariRo.Tests.Data
             }
 
             Assert.Equal(new[] { "11 11", "22 22" }, new[] { Imported(DeviceID.Profitest_M), Imported(DeviceID.SecutestS5) });
+
+            // A measurement received from a device is stored with the codes of that device's lists.
+            var values = new Dictionary<string, string>();
+            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, DeviceID.default_dev, ref values);
+            string Inserted(DeviceID device)
+            {
+                var messung = new Messung("M-" + device, "Loop") { Messart = "Loop" };
+                messung.Add(new Messwert { Variable = "RLO" });
+                engine.InsertObjekt(messung, kunde, device);
+                DataTable messungen = db.GetTable(MDTable.T014_Messung), messwerte = db.GetTable(MDTable.T015_Messwert);
+                return messungen.Rows[messungen.Rows.Count - 1][MDColumn.T014_Messung_C003_ID_Typ] + " " + messwerte.Rows[messwerte.Rows.Count - 1][MDColumn.T015_Messwert_C001_ID_Variable];
+            }
+
+            Assert.Equal(new[] { "11 11", "22 22" }, new[] { Inserted(DeviceID.Profitest_M), Inserted(DeviceID.SecutestS5) });
         }
 
         // A device parameter changed in the explorer is saved to the parameter table: text and
