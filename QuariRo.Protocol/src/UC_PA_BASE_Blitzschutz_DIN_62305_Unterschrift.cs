@@ -89,6 +89,13 @@ namespace QuariRo.Protocol
             textBox_Unterschrift_Ort.Text = Ort;
             dateTimePicker1.Value = Datum;
 
+            // The temp files are removed first, so an image this protocol lacks is not taken
+            // from an earlier protocol when FinalizeDataTable reads them.
+            if (File.Exists(Path.Combine(Path.GetTempPath(), "unterschrift.bmp")))
+                File.Delete(Path.Combine(Path.GetTempPath(), "unterschrift.bmp"));
+            if (File.Exists(Path.Combine(Path.GetTempPath(), "companylogo.bmp")))
+                File.Delete(Path.Combine(Path.GetTempPath(), "companylogo.bmp"));
+
             if (Unterschrift != null && Unterschrift.Length > 0)
             {
                 try

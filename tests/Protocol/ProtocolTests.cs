@@ -249,8 +249,9 @@ namespace QuariRo.Tests.Protocol
             Assert.Equal("Köln", ds.Tables["Unterschrift"].Rows[0]["Ort"]);
         }
 
-        // A protocol opened without signature and logo saves none, even when an earlier protocol
-        // left its images in the shared temp files.
+        // A protocol opened without signature and logo saves none on its earthing or lightning
+        // protection signature page, even when an earlier protocol left its images in the shared
+        // temp files.
         [Fact]
         public void The_signature_page_of_a_protocol_without_images_saves_none_left_by_another()
         {
@@ -263,6 +264,16 @@ namespace QuariRo.Tests.Protocol
                 page.FinalizeDataTable(ds);
             }
             Assert.Equal(new[] { 0, 0 }, new[] { ((byte[])ds.Tables["Unterschrift"].Rows[0]["Unterschrift"]).Length, ((byte[])ds.Tables["Unterschrift"].Rows[0]["Firmenlogo"]).Length });
+
+            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "unterschrift.bmp"), new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "companylogo.bmp"), new byte[] { 4, 5, 6 });
+            var blitzschutz = new DataSet_Pruefung_Blitzschutzsystems();
+            using (var page = new UC_PA_BASE_Blitzschutz_DIN_62305_Unterschrift { Ort = "Köln", Datum = new DateTime(2024, 5, 3), Unterschrift = new byte[0], Firmenlogo = new byte[0] })
+            {
+                typeof(UC_PA_BASE_Blitzschutz_DIN_62305_Unterschrift).GetMethod("RefreshData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
+                page.FinalizeDataTable(blitzschutz);
+            }
+            Assert.Equal(new[] { 0, 0 }, new[] { ((byte[])blitzschutz.Tables["Unterschrift"].Rows[0]["Unterschrift_des_Pruefers"]).Length, ((byte[])blitzschutz.Tables["Unterschrift"].Rows[0]["Firmenlogo"]).Length });
         }
 
         // Previewing and then printing finalizes the lightning protection system page twice; each
