@@ -174,9 +174,10 @@ namespace QuariRo.Tests.Program
         }
 
         // The window refreshes the pick lists while a building is shown: its grid type stays
-        // selected, also one the list lacks, and the building is not marked as changed.
+        // selected, also one the list lacks, and the building is not marked as changed. With no
+        // grid type selected, saving the selected indexes does not abort.
         [Fact]
-        public void A_shown_building_keeps_its_grid_type_when_the_pick_lists_are_refreshed()
+        public void A_shown_building_keeps_its_grid_type_when_the_pick_lists_are_refreshed_and_saves_without_one()
         {
             DataLogicEngine engine = NewDefaultDatabase();
             var values = new Dictionary<string, string>();
@@ -193,24 +194,8 @@ namespace QuariRo.Tests.Program
 
             Assert.Equal("IT-Sondernetz", ((ComboBox)panel.Controls.Find("comboBox_Gebäude_Netzart", true).Single()).SelectedItem);
             Assert.False(changed);
-        }
-
-        // Saving the selected indexes of a building's panel with no grid type selected leaves the
-        // stored index as it was and does not abort the save.
-        [Fact]
-        public void A_building_panel_without_a_selected_grid_type_saves_its_selected_indexes()
-        {
-            DataLogicEngine engine = NewDefaultDatabase();
-            var values = new Dictionary<string, string>();
-            Objekt kunde = engine.InsertNewObjekt("K-1", "Kunde", ObjektTypes.Customer, engine.ExportStartObjekt, device, ref values);
-            var gebäude = (Gebäude)engine.InsertNewObjekt("G-1", "Halle", ObjektTypes.Building, kunde, device, ref values);
-            var panel = new UC_Details_Gebäude(null, null) { LocaHT = new System.Collections.Hashtable() };
-            IntPtr handle = panel.Handle;
-            panel.InitializeUserControl(engine);
-            panel.ShowData(gebäude);
 
             ((ComboBox)panel.Controls.Find("comboBox_Gebäude_Netzart", true).Single()).SelectedIndex = -1;
-
             Assert.True(panel.UpdateSelectedIndex());
         }
 
