@@ -1421,6 +1421,8 @@ namespace QuariRo.Device.Secutest
             catch (TimeoutException ex)
             {
                 log.Debug("ENDE!!!");
+                // The closing tag did not arrive, so no backup was written.
+                Error = true;
             }
             catch (Exception exc)
             {
