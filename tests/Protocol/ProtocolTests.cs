@@ -255,25 +255,21 @@ namespace QuariRo.Tests.Protocol
         [Fact]
         public void The_signature_page_of_a_protocol_without_images_saves_none_left_by_another()
         {
-            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "unterschrift.bmp"), new byte[] { 1, 2, 3 });
-            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "companylogo.bmp"), new byte[] { 4, 5, 6 });
-            var ds = new ErdungsanlageDIN18014();
-            using (var page = new UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift { Ort = "Köln", Datum = new DateTime(2024, 5, 3), Unterschrift = new byte[0], Firmenlogo = new byte[0] })
+            int[] Saved(Control page, DataSet ds, string signatureColumn)
             {
-                typeof(UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift).GetMethod("RefreshData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
-                page.FinalizeDataTable(ds);
+                File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "unterschrift.bmp"), new byte[] { 1, 2, 3 });
+                File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "companylogo.bmp"), new byte[] { 4, 5, 6 });
+                using (page)
+                {
+                    page.GetType().GetMethod("RefreshData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
+                    page.GetType().GetMethod("FinalizeDataTable").Invoke(page, new object[] { ds });
+                }
+                DataRow row = ds.Tables["Unterschrift"].Rows[0];
+                return new[] { ((byte[])row[signatureColumn]).Length, ((byte[])row["Firmenlogo"]).Length };
             }
-            Assert.Equal(new[] { 0, 0 }, new[] { ((byte[])ds.Tables["Unterschrift"].Rows[0]["Unterschrift"]).Length, ((byte[])ds.Tables["Unterschrift"].Rows[0]["Firmenlogo"]).Length });
 
-            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "unterschrift.bmp"), new byte[] { 1, 2, 3 });
-            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), "companylogo.bmp"), new byte[] { 4, 5, 6 });
-            var blitzschutz = new DataSet_Pruefung_Blitzschutzsystems();
-            using (var page = new UC_PA_BASE_Blitzschutz_DIN_62305_Unterschrift { Ort = "Köln", Datum = new DateTime(2024, 5, 3), Unterschrift = new byte[0], Firmenlogo = new byte[0] })
-            {
-                typeof(UC_PA_BASE_Blitzschutz_DIN_62305_Unterschrift).GetMethod("RefreshData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
-                page.FinalizeDataTable(blitzschutz);
-            }
-            Assert.Equal(new[] { 0, 0 }, new[] { ((byte[])blitzschutz.Tables["Unterschrift"].Rows[0]["Unterschrift_des_Pruefers"]).Length, ((byte[])blitzschutz.Tables["Unterschrift"].Rows[0]["Firmenlogo"]).Length });
+            Assert.Equal(new[] { 0, 0 }, Saved(new UC_PA_BASE_Erdungsanlage_DIN_18014_Unterschrift { Ort = "Köln", Datum = new DateTime(2024, 5, 3), Unterschrift = new byte[0], Firmenlogo = new byte[0] }, new ErdungsanlageDIN18014(), "Unterschrift"));
+            Assert.Equal(new[] { 0, 0 }, Saved(new UC_PA_BASE_Blitzschutz_DIN_62305_Unterschrift { Ort = "Köln", Datum = new DateTime(2024, 5, 3), Unterschrift = new byte[0], Firmenlogo = new byte[0] }, new DataSet_Pruefung_Blitzschutzsystems(), "Unterschrift_des_Pruefers"));
         }
 
         // Previewing and then printing finalizes the lightning protection system page twice; each
