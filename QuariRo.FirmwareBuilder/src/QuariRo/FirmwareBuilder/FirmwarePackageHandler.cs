@@ -428,7 +428,7 @@ namespace QuariRo.FirmwareBuilder
         /// </summary>
         /// <param name="firmwareUpdateFiles"></param>
         /// <param name="progress"></param>
-        public async void CreateUpdatePackage(List<FirmwareUpdateFile> firmwareUpdateFiles, IProgress<IProgressInfo> progress)
+        public async Task CreateUpdatePackage(List<FirmwareUpdateFile> firmwareUpdateFiles, IProgress<IProgressInfo> progress)
         {
             _progress = progress;
             await Pack(firmwareUpdateFiles, progress);
