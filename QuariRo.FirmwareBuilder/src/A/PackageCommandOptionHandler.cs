@@ -25,7 +25,7 @@ namespace A {
 			
 			this.Types = tags;
 
-			this.Types = YKU.S(this.Types);
+			this.TypeCount = YKU.S(this.Types);
 		}
 
 		private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

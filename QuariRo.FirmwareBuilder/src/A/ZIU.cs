@@ -47,7 +47,7 @@ namespace A {
 			tags.Add(RAU.pkg_x_mode);
 
 			this.Types = tags;
-			this.Types = YKU.S(this.Types);
+			this.TypeCount = YKU.S(this.Types);
 
 			this.Files = new List<FirmwareUpdateFile>();
 		}
