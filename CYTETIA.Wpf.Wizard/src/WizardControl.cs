@@ -493,9 +493,12 @@ namespace CYTETIA.Wpf.Wizard
 		/// the old value of the dependency property.</param>
 		protected virtual void OnActiveIndexChanged(DependencyPropertyChangedEventArgs e)
 		{
-			// An index outside 0..Count-1 throws ArgumentOutOfRangeException. ActivePage does not
-			// write back to ActiveIndex, so the two can disagree.
-			this.ActivePage = this.Pages[this.ActiveIndex];
+			// An index outside 0..Count-1, such as one set before the pages are added, leaves
+			// ActivePage unchanged. OnActivePageChanged writes the page's index back to ActiveIndex.
+			if (this.ActiveIndex >= 0 && this.ActiveIndex < this.Pages.Count)
+			{
+				this.ActivePage = this.Pages[this.ActiveIndex];
+			}
 		}
 
 		/// <summary>
@@ -527,11 +530,15 @@ namespace CYTETIA.Wpf.Wizard
 		/// the old value of the dependency property.</param>
 		protected virtual void OnActivePageChanged(DependencyPropertyChangedEventArgs e)
 		{
-			// A null page leaves the previously shown content and buttons in place.
+			// A null page leaves the previously shown content, buttons and ActiveIndex in place.
 			if (this.ActivePage == null)
 			{
 				return;
 			}
+
+			// ActiveIndex follows the page, so setting it later to an earlier index is a change.
+			// A page that is not in Pages gives -1.
+			this.ActiveIndex = this.Pages.IndexOf(this.ActivePage);
 
 			// show contents
 			this.ChangeWizardContent(null, new EventArgs());
