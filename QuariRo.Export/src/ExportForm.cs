@@ -75,9 +75,11 @@ namespace QuariRo.Export
             }
             set
             {
-                // Only the field is replaced. The grid source, the combo box and
-                // mySpaltenToExportSL keep their previous state.
+                // Binds the grid to the new set and enables the controls that an empty set
+                // disabled. The combo box and mySpaltenToExportSL are filled from it on Load.
                 this.myDatas = value;
+                this.dataGridView.DataSource = this.myDatas;
+                this.SetControls(true);
             }
         }
 
