@@ -93,7 +93,7 @@ namespace QuariRo.Tests.Instruments2
         [Fact]
         public void A_PSI_dump_of_27_column_records_gives_each_record_with_its_circuit_and_measurements()
         {
-            ProfitestPSI psi = ReadDump(Ident27, Record27 + ";" + Record27.Replace(";S4;", ";S5;") + ";9F");
+            ProfitestPSI psi = ReadDump(Ident27, Record27 + ";" + Record27.Replace(";S4;", ";S5;").Replace("0.45Ω", "---") + ";9F");
 
             Assert.False(psi.Error, psi.ErrorMessage);
             Assert.Equal("PSI-MODUL|GTM5021000R0011|01.02.2011|COM3", string.Join("|", psi.IdentPSI.Gerätetyp,
@@ -109,6 +109,9 @@ namespace QuariRo.Tests.Instruments2
                 "RISO RISO=550E+06", "RISO UISO=500E+00", "RLO RLO=0.12E+00", "RE RE=12.5E+00" }, Values(r.Messungen));
             Assert.Equal("<50E+00", r.Messungen[0].MesswerteList[0].Upperlimit);
             Assert.Equal(new[] { "BM3", "BG3" }, r.ReportDevices.Select(d => d.Identnummer));
+            // A line impedance without a loop impedance still gives its ZLN-IK measurement.
+            Assert.Equal(new[] { "ZLN-IK IK=150E+00", "ZLN-IK ZLN=0.38E+00" },
+                Values(psi.DatenProfitestPSI[1].Messungen).Where(v => v.StartsWith("Z")));
         }
 
         [Fact]
