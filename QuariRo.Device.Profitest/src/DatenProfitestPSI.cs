@@ -753,9 +753,9 @@ namespace QuariRo.Device.Profitest
                 }
 
                 // Handles two-letter units. "50Hz" first loses "z", then "H", and ends as "50"
-                // with E00. A value that consisted only of unit letters would be empty here, and
-                // Substring would throw.
-                buchstabe = newWert.Substring(newWert.Length - 1);
+                // with E00. A value that consisted only of unit letters is empty here and stays
+                // empty, e.g. "V" or "Hz" give "".
+                buchstabe = newWert.Length > 0 ? newWert.Substring(newWert.Length - 1) : string.Empty;
                 switch (buchstabe)
                 {
                     case "W":
@@ -767,10 +767,10 @@ namespace QuariRo.Device.Profitest
                         break;
                 }
 
-                // Exactly one exponent suffix is always appended: the prefix letter is swapped for
-                // its exponent, and anything else gets E00, so every non-empty result carries a
-                // suffix.
-                buchstabe = newWert.Substring(newWert.Length - 1);
+                // Exactly one exponent suffix is appended to a value left after the units are
+                // removed: the prefix letter is swapped for its exponent, and anything else gets
+                // E00, so every non-empty result carries a suffix.
+                buchstabe = newWert.Length > 0 ? newWert.Substring(newWert.Length - 1) : string.Empty;
                 switch (buchstabe)
                 {
                     case "n":
@@ -798,7 +798,7 @@ namespace QuariRo.Device.Profitest
                         newWert += Exponenten.E09_Plus;
                         break;
                     default:
-                        newWert += Exponenten.E00;
+                        newWert += newWert.Length > 0 ? Exponenten.E00 : string.Empty;
                         break;
                 }
             }

@@ -93,7 +93,7 @@ namespace QuariRo.Tests.Instruments2
         [Fact]
         public void A_PSI_dump_of_27_column_records_gives_each_record_with_its_circuit_and_measurements()
         {
-            ProfitestPSI psi = ReadDump(Ident27, Record27 + ";" + Record27.Replace(";S4;", ";S5;").Replace("0.45Ω", "---") + ";9F");
+            ProfitestPSI psi = ReadDump(Ident27, Record27 + ";" + Record27.Replace(";S4;", ";S5;").Replace("0.45Ω", "---").Replace("50Hz", "Hz") + ";9F");
 
             Assert.False(psi.Error, psi.ErrorMessage);
             Assert.Equal("PSI-MODUL|GTM5021000R0011|01.02.2011|COM3", string.Join("|", psi.IdentPSI.Gerätetyp,
@@ -112,6 +112,8 @@ namespace QuariRo.Tests.Instruments2
             // A line impedance without a loop impedance still gives its ZLN-IK measurement.
             Assert.Equal(new[] { "ZLN-IK IK=150E+00", "ZLN-IK ZLN=0.38E+00" },
                 Values(psi.DatenProfitestPSI[1].Messungen).Where(v => v.StartsWith("Z")));
+            // A cell holding only its unit gives an empty value.
+            Assert.Contains("U f=", Values(psi.DatenProfitestPSI[1].Messungen));
         }
 
         [Fact]
