@@ -20,7 +20,7 @@ namespace QuariRo.Tests.Device
         [Fact]
         public void A_volume_lists_the_files_and_directories_of_a_search_from_one_reply()
         {
-            ScriptedCommunication.Use(_ => Listing);
+            ScriptedCommunication.Use(c => c.EndsWith(" loc") ? "<search path=\"loc\"/>" : Listing);
             var volume = new Volume(new FakeDevice()) { Name = "0:" };
 
             IEmbeddedFileList files = volume.GetFiles("locale");
@@ -37,6 +37,12 @@ namespace QuariRo.Tests.Device
 
             // The structure read for "locale" serves the later requests for it.
             Assert.Single(ScriptedCommunication.Sent);
+
+            // A search after formatting, and one for another pattern though contained in "locale", are read anew.
+            volume.Format();
+            volume.GetDirectoryStructure("locale");
+            Assert.Equal(3, ScriptedCommunication.Sent.Count);
+            Assert.Empty(volume.GetFiles("loc"));
         }
 
         [Fact]

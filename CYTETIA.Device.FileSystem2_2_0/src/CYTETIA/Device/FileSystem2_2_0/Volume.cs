@@ -156,6 +156,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
         public void Format()
         {
             IReply reply = _deviceCommunication.SendAndReceive(Resources.SCPICommandPartFormat + Name);
+            embeddedDirectoryStructure = null;
         }
 
         public IEmbeddedFileList GetFiles(string searchPattern)
@@ -165,7 +166,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
 
         public IEmbeddedDirectoryStructure GetDirectoryStructure(string searchPattern)
         {
-            if (embeddedDirectoryStructure != null && embeddedDirectoryStructure.SearchPath.Contains(searchPattern))
+            if (embeddedDirectoryStructure != null && embeddedDirectoryStructure.SearchPath == searchPattern)
             {
                 return embeddedDirectoryStructure;
             }
@@ -301,6 +302,7 @@ namespace CYTETIA.Device.FileSystem2_2_0
         public async Task FormatAsync()
         {
             IReply reply = await this._deviceCommunication.SendAndReceiveAsync(Resources.SCPICommandPartFormat + Name);
+            embeddedDirectoryStructure = null;
         }
 
         public async Task<IEmbeddedFileList> GetFilesAsync(string searchPattern)
